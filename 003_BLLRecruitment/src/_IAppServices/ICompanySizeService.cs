@@ -1,0 +1,44 @@
+using Models.Recruitment;
+using SharedKernel.Global.Dto;
+using SST.ExtensionMethods.Paging;
+
+namespace BLL.Recruitment._IAppServices
+{
+    public interface ICompanySizeService : ILogData
+    {
+        /// <summary>Get Split Details By Id</summary>
+        /// <param name="id">Id</param>
+        /// <returns>Details of required CompanySize Model</returns>
+        CompanySizeDto GetById(int id);
+
+        /// <summary>
+        /// Get All
+        /// </summary>
+        /// <returns></returns>
+        IList<CompanySizeDto> GetAll();
+
+        IList<CompanySizeListDto> GetAllList();
+
+        /// <summary>
+        /// Get All Search
+        /// </summary>
+        /// <param name="search"></param>
+        /// <returns></returns>
+        PagingResult<CompanySizeDto> GetAllSearch(QuickSearchDto search);
+
+        /// <summary>
+        /// Save
+        /// </summary>
+        /// <param name="model"></param>
+        /// <param name="id"></param>
+        /// <returns></returns>
+        int Save(CompanySizeDto model, int id = 0);
+
+        /// <summary>
+        /// Remove
+        /// </summary>
+        /// <param name="id"></param>
+        /// <returns></returns>
+        int Remove(int id);
+    }
+}

@@ -1,0 +1,29 @@
+using Models.Recruitment;
+using SharedKernel.Global.Dto;
+using SST.ExtensionMethods.Paging;
+
+namespace BLL.Recruitment._IAppServices
+{
+    public interface IJobAppService : ILogData
+    {
+        /// <summary>
+        /// Get All
+        /// </summary>
+        PagingResult<PositionDto> GetAll(QuickSearchDto quickSearch);
+
+        /// <summary>
+        /// Get All
+        /// </summary>
+        List<PositionDto> GetAllPosition();
+
+        /// <summary>
+        /// Get By Id
+        /// </summary>
+        PositionDto GetById(string id);
+
+        /// <summary>
+        /// Edit
+        /// </summary>
+        int Edit(PositionDto entityModel, int actionBy);
+    }
+}

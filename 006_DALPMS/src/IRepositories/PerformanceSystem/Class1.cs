@@ -1,0 +1,11 @@
+namespace DAL.PMS.IRepositories.PerformanceSystem
+{
+
+
+    /// <summary>
+    /// Empty internal class with no members.
+    /// </summary>
+    internal class Class1
+    {
+    }
+}

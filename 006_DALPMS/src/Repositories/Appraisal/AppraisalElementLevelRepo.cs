@@ -1,0 +1,67 @@
+#region using System.Linq.Expressions;
+using DAL.PMS.ApplicationContext;
+using DAL.PMS.Entities.Appraisal;
+using DAL.PMS.IRepositories.Appraisal;
+using Microsoft.EntityFrameworkCore;
+using System;
+using System.Linq;
+#endregion using System.Linq.Expressions;
+namespace DAL.PMS.Repositories.Appraisal
+{
+    /// <summary>
+    /// Read-only access to element levels. Nothing is added, edited or removed here.
+    /// </summary>
+    public class AppraisalElementLevelRepo : IAppraisalElementLevelRepo<AppraisalElementLevel>, IDisposable
+    {
+        #region Private Fields
+        private PMSContext _context;
+        #endregion
+        #region Public Constructors
+        public AppraisalElementLevelRepo(PMSContext context)
+        {
+            _context = context;
+        }
+        #endregion
+        #region Implementing IDisposable
+        #region Public Methods
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        #endregion
+        #region Protected Methods
+        /// <summary>
+        /// Disposes the injected context and clears the field so a second call does nothing.
+        /// </summary>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!disposing)
+                return;
+            if (_context == null)
+                return;
+            _context.Dispose();
+            _context = null;
+        }
+        #endregion
+        #endregion
+        #region Public Methods
+        #region GetAll
+        public IQueryable<AppraisalElementLevel> GetAll()
+        {
+            // The query is deferred and untracked, and any filters the caller adds run in SQL.
+            return _context.AppraisalElementLevels
+                            .AsNoTracking()
+                            .AsQueryable();
+        }
+        #endregion
+        #region GetById
+        public AppraisalElementLevel GetById(int code)
+        {
+            // Returns null when no row has this code. The result is untracked.
+            return _context.AppraisalElementLevels.AsNoTracking().FirstOrDefault(x => x.AppraisalElementLevelCode == code);
+        }
+        #endregion
+        #endregion
+    }
+}

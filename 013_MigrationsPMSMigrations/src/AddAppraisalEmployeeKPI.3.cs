@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.PMS.Migrations
+{
+    /// <inheritdoc />
+    public partial class AddAppraisalEmployeeKPI : Migration
+    {
+    }
+}

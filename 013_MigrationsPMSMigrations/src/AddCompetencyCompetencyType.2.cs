@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+#nullable disable
+namespace Migrations.PMS.Migrations
+{
+    /// <inheritdoc />
+    public partial class AddCompetencyCompetencyType : Migration
+    {
+
+    }
+}

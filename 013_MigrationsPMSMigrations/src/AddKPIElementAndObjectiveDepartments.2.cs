@@ -1,0 +1,12 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.PMS.Migrations
+{
+    /// <inheritdoc />
+    public partial class AddKPIElementAndObjectiveDepartments : Migration
+    {
+
+    }
+}

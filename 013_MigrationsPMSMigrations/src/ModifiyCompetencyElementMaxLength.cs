@@ -1,0 +1,9 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace Migrations.PMS.Migrations
+{
+    /// <inheritdoc />
+    public partial class ModifiyCompetencyElementMaxLength : Migration
+    {
+    }
+}

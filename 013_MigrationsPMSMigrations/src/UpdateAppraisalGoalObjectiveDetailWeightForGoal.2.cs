@@ -1,0 +1,15 @@
+using DAL.PMS.ApplicationContext;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.PMS.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(PMSContext))]
+    [Migration("20241128132342_UpdateAppraisalGoalObjectiveDetailWeightForGoal")]
+    public partial class UpdateAppraisalGoalObjectiveDetailWeightForGoal : Migration
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using DAL.PMS.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+
+#nullable disable
+
+namespace Migrations.PMS.Migrations
+{
+    [DbContext(typeof(PMSContext))]
+    [Migration("20241029135307_updateCompetencyElementSection")]
+    partial class updateCompetencyElementSection
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace LoggingDB
+{
+    /// <summary>
+    /// Declares no members and holds no state.
+    /// </summary>
+    public class AuditPlaceholder
+    {
+    }
+}

@@ -1,0 +1,3654 @@
+#nullable disable
+
+using System;
+using DAL.AdditionalHR.ApplicationContext;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+
+namespace Migrations.AdditionalHR.Migrations
+{
+    [DbContext(typeof(AdditionalHRContext))]
+    partial class AdditionalHRContextModelSnapshot : ModelSnapshot
+    {
+        /// <summary>
+        /// Migration tooling compares this model with the current entity configuration to work out
+        /// the next migration. Editing it by hand changes what the next migration generates, not
+        /// the database itself.
+        /// </summary>
+        protected override void BuildModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            // A max identifier length of 128 matches SQL Server's limit on names. Longer generated
+            // key, index or constraint names are shortened to fit.
+            modelBuilder
+                .HasAnnotation("ProductVersion", "9.0.9")
+                .HasAnnotation("Relational:MaxIdentifierLength", 128);
+
+            // Makes identity the default key strategy for the whole model. Each integer key below
+            // still opts in with its own identity call.
+            SqlServerModelBuilderExtensions.UseIdentityColumns(modelBuilder);
+
+            // Every entity here is declared with its columns first and its relationships in a
+            // later block. That way both ends of each relationship exist before any foreign key is
+            // wired up.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.ClosedAnswer", b =>
+            {
+                b.Property<int>("ClosedAnswerCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                // The key is an identity column. Inserts must leave it at zero so SQL Server
+                // assigns the value and EF reads it back.
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("ClosedAnswerCode"));
+
+                b.Property<byte>("AnswerValue")
+                    .HasColumnType("tinyint");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                // The primary key keeps the name it already has in the database. A migration
+                // therefore sees no difference to rename.
+                b.HasKey("ClosedAnswerCode")
+                    .HasName("PK_Rec_ClosedQuestionAnswer");
+
+                // The QuestionTemplateCode index backs the required foreign key to
+                // Rec_QuestionTemplate declared further down.
+                b.HasIndex("QuestionTemplateCode");
+
+                // ExcludeFromMigrations keeps the table queryable through the context. Migrations
+                // never create, alter or drop it, so its shape must already match this mapping in
+                // the database. A null schema means the connection's default schema.
+                b.ToTable("Rec_ClosedAnswer", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.DateRangeAnswer", b =>
+            {
+                b.Property<int>("DateRangeAnswerCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("DateRangeAnswerCode"));
+
+                // FromDate and ToDate use datetime2, which accepts any DateTime including year 1.
+                // The datetime columns elsewhere reject values before 1753.
+                b.Property<DateTime>("FromDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                b.Property<DateTime>("ToDate")
+                    .HasColumnType("datetime2");
+
+                b.HasKey("DateRangeAnswerCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                // The schema is spelled out as dbo here but left null on other excluded tables.
+                // Both resolve to the same table only while the default schema is dbo.
+                b.ToTable("Rec_DateRangeAnswer", "dbo", t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.EmailTemplate", b =>
+            {
+                b.Property<int>("EmailTemplateCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("EmailTemplateCode"));
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                // A max length of 2147483647, which is int.MaxValue, is stored as nvarchar(max)
+                // rather than a sized column.
+                b.Property<string>("Body")
+                    .IsRequired()
+                    .HasMaxLength(2147483647)
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int>("EmailTemplateTypeCode")
+                    .HasColumnType("int");
+
+                // GeneralTypeCode and JobTypeCode are nullable, so a template can leave either
+                // unset.
+                b.Property<byte?>("GeneralTypeCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<bool>("IsDefault")
+                    .HasColumnType("bit");
+
+                b.Property<int?>("JobTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("MessageTemplate")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<string>("Subject")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<int?>("SubjectAppendCode")
+                    .HasColumnType("int");
+
+                b.HasKey("EmailTemplateCode");
+
+                // Indexes the required, cascading foreign key to EmailTemplateType. Deleting a
+                // type also deletes its templates.
+                b.HasIndex("EmailTemplateTypeCode");
+
+                b.ToTable("EmailTemplate", "dbo", t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.EmailTemplateType", b =>
+            {
+                b.Property<int>("EmailTemplateTypeCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("EmailTemplateTypeCode"));
+
+                b.Property<int>("AppModuleCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<bool>("HaveUserAccount")
+                    .HasColumnType("bit");
+
+                b.Property<bool>("IsEditable")
+                    .HasColumnType("bit");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int?>("RequestTypeCode")
+                    .HasColumnType("int");
+
+                b.HasKey("EmailTemplateTypeCode");
+
+                // EmailTemplateType has no foreign keys of its own. AppModuleCode and
+                // RequestTypeCode are plain integers that the database does not check.
+                b.ToTable("EmailTemplateType", null, t => t.ExcludeFromMigrations());
+            });
+
+            // Every code-list and From/To string column here is required. An empty string is
+            // therefore the only way to leave one unset, and null fails on save.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.EmployeeRuleFilter", b =>
+            {
+                b.Property<int>("EmployeeRuleFilterId")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("EmployeeRuleFilterId"));
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("DepartmentCodes")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("DivisionCodes")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("EmployeeFilter")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                // The date bounds are nullable, so a filter can leave either end of a range open.
+                b.Property<DateTime?>("FromContractDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<DateTime?>("FromContractExpireDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<string>("FromDepartmentCode")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("FromDivisionCode")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<DateTime?>("FromHiringDate")
+                    .HasColumnType("datetime2");
+
+                // Level and location bounds are tinyint, so only values from 0 to 255 fit. This
+                // matches the byte keys of Levels and Location.
+                b.Property<byte?>("FromLevelCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<byte?>("FromLocationCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<string>("FromPositionCode")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<DateTime?>("FromProbationDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<string>("FromSectionCode")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<bool>("IsActive")
+                    .HasColumnType("bit");
+
+                b.Property<string>("LevelCodes")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("LocationCodes")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("PositionCodes")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                // SalaryPayWayCode is nullable and not tied to any table in this model.
+                b.Property<int?>("SalaryPayWayCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("SectionCodes")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("SecurityGroupCodes")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<DateTime?>("ToContractDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<DateTime?>("ToContractExpireDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<string>("ToDepartmentCode")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("ToDivisionCode")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<DateTime?>("ToHiringDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<byte?>("ToLevelCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<byte?>("ToLocationCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<string>("ToPositionCode")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<DateTime?>("ToProbationDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<string>("ToSectionCode")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.HasKey("EmployeeRuleFilterId");
+
+                b.ToTable("EmployeeRuleFilter", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.MultiChoiceAnswer", b =>
+            {
+                b.Property<int>("MultiChoiceAnswerCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("MultiChoiceAnswerCode"));
+
+                b.Property<string>("AnswerDescription")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("AnswerDescription_Arabic")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                // IsTrue marks a choice as a correct answer. More than one row per template can be
+                // true, because no constraint limits it.
+                b.Property<bool>("IsTrue")
+                    .HasColumnType("bit");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                b.HasKey("MultiChoiceAnswerCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                b.ToTable("Rec_MultiChoiceAnswer", "dbo", t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Notification", b =>
+            {
+                b.Property<int>("NotificationCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("NotificationCode"));
+
+                b.Property<string>("Body")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int>("CreatedBy")
+                    .HasColumnType("int");
+
+                // CreationDate is datetime, which covers 1753-01-01 to 9999-12-31. An unset
+                // DateTime (year 1) fails on insert.
+                b.Property<DateTime>("CreationDate")
+                    .HasColumnType("datetime");
+
+                // EntityCode and NotificationTypeCode carry no foreign key. The database accepts
+                // any integer in them.
+                b.Property<int?>("EntityCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("NotificationTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("NotificationUrl")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Subject")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.HasKey("NotificationCode");
+
+                b.ToTable("Notification", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.NotificationUser", b =>
+            {
+                b.Property<int>("NotificationUserCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("NotificationUserCode"));
+
+                b.Property<bool>("ActionTaken")
+                    .HasColumnType("bit");
+
+                b.Property<bool>("IsOpened")
+                    .HasColumnType("bit");
+
+                b.Property<bool>("IsReaded")
+                    .HasColumnType("bit");
+
+                // Each NotificationUser row links one notification to one user. Nothing stops
+                // duplicate rows for the same pair.
+                b.Property<int>("NotificationCode")
+                    .HasColumnType("int");
+
+                // ReadingDate stays null until a read is recorded. IsReaded and IsOpened are
+                // separate flags that are not kept in step by the schema.
+                b.Property<DateTime?>("ReadingDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<int>("UserCode")
+                    .HasColumnType("int");
+
+                b.HasKey("NotificationUserCode");
+
+                b.HasIndex("NotificationCode");
+
+                b.ToTable("NotificationUser", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.NumRangeAnswer", b =>
+            {
+                b.Property<int>("NumRangeAnswerCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("NumRangeAnswerCode"));
+
+                // Both bounds are nullable, so a numeric range can be open at either end.
+                b.Property<int?>("FromNumber")
+                    .HasColumnType("int");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("ToNumber")
+                    .HasColumnType("int");
+
+                b.HasKey("NumRangeAnswerCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                b.ToTable("Rec_NumRangeAnswer", "dbo", t => t.ExcludeFromMigrations());
+            });
+
+            // This entity is configured with the misspelled names EmployeOrientationCode,
+            // EmployeCode and EmployeNote. These names are the real column names, so they must not
+            // be corrected here without a matching migration.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.EmployeeOrientation", b =>
+            {
+                b.Property<int>("EmployeOrientationCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("EmployeOrientationCode"));
+
+                b.Property<bool>("Closed")
+                    .HasColumnType("bit");
+
+                // The datetime columns round to about 3 ms and accept nothing before 1753.
+                b.Property<DateTime?>("ClosedDate")
+                    .HasColumnType("datetime");
+
+                b.Property<DateTime?>("DisplayOrientationFromDate")
+                    .HasColumnType("datetime");
+
+                b.Property<DateTime?>("DisplayOrientationToDate")
+                    .HasColumnType("datetime");
+
+                // EmployeCode has no foreign key to Employees in this model. An orientation row
+                // can reference any integer.
+                b.Property<int>("EmployeCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("EmployeNote")
+                    .HasMaxLength(250)
+                    .HasColumnType("nvarchar(250)");
+
+                b.Property<DateTime?>("LastRemindTime")
+                    .HasColumnType("datetime");
+
+                b.Property<int>("OrientationCode")
+                    .HasColumnType("int");
+
+                b.HasKey("EmployeOrientationCode");
+
+                b.HasIndex("OrientationCode");
+
+                // This table is not excluded, so the add-on's migrations own it. (string)null
+                // places it in the default schema.
+                b.ToTable("EmployeOrientation", (string)null);
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.Orientation", b =>
+            {
+                b.Property<int>("OrientationCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("OrientationCode"));
+
+                // AllNewEmployee is a plain flag. Which employees get an orientation is decided in
+                // application code, not by the schema.
+                b.Property<bool>("AllNewEmployee")
+                    .HasColumnType("bit");
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                // DisplayFromHiringDate is required and datetime, so it must be a real date in
+                // range when an orientation is saved.
+                b.Property<DateTime>("DisplayFromHiringDate")
+                    .HasColumnType("datetime");
+
+                b.Property<int>("DurationDisplayOrientations")
+                    .HasColumnType("int");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<string>("Note")
+                    .HasMaxLength(250)
+                    .HasColumnType("nvarchar(250)");
+
+                b.Property<bool>("SendNotifications")
+                    .HasColumnType("bit");
+
+                // SendNotificationsAfterHour is nullable and is only meaningful alongside
+                // SendNotifications. The schema does not enforce the pairing.
+                b.Property<int?>("SendNotificationsAfterHour")
+                    .HasColumnType("int");
+
+                // The key name PK_Orientation is kept explicit so that it matches the existing
+                // constraint.
+                b.HasKey("OrientationCode")
+                    .HasName("PK_Orientation");
+
+                b.ToTable("Orientations");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.OrientationFile", b =>
+            {
+                b.Property<int>("OrientationFileCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("OrientationFileCode"));
+
+                b.Property<string>("FileDescriptionAr")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("FileDescriptionEn")
+                    .HasColumnType("nvarchar(max)");
+
+                // FileName is required and limited to 500 characters. Longer names are rejected by
+                // SQL Server on save.
+                b.Property<string>("FileName")
+                    .IsRequired()
+                    .HasMaxLength(500)
+                    .HasColumnType("nvarchar(500)");
+
+                b.Property<int>("OrientationCode")
+                    .HasColumnType("int");
+
+                b.HasKey("OrientationFileCode");
+
+                b.HasIndex("OrientationCode");
+
+                b.ToTable("OrientationFiles");
+            });
+
+            // A quiz answer records employee, orientation and template separately. Nothing in the
+            // schema ties the template to a question of that orientation.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.OrientationQuestionAnswer", b =>
+            {
+                b.Property<int>("OrientationQuestionAnswerCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("OrientationQuestionAnswerCode"));
+
+                // AnswerGrade, IsTrue and QuestionAnswer are all nullable, so a row may carry only
+                // the fields that suit its question kind.
+                b.Property<int?>("AnswerGrade")
+                    .HasColumnType("int");
+
+                b.Property<int>("EmployeCode")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("IsTrue")
+                    .HasColumnType("bit");
+
+                b.Property<int>("OrientationCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("QuestionAnswer")
+                    .HasMaxLength(250)
+                    .HasColumnType("nvarchar(250)");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                b.HasKey("OrientationQuestionAnswerCode");
+
+                // Each of the three foreign keys gets its own index, so lookups by employee,
+                // orientation or template avoid a full scan.
+                b.HasIndex("EmployeCode");
+
+                b.HasIndex("OrientationCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                b.ToTable("OrientationQuestionAnswer", (string)null);
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.OrientationsFilesSubtitle", b =>
+            {
+                b.Property<int>("FileTranslationCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("FileTranslationCode"));
+
+                b.Property<string>("FileName")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                // LanguageId has no foreign key. Any integer is accepted.
+                b.Property<int>("LanguageId")
+                    .HasColumnType("int");
+
+                b.Property<int>("OrientationFileCode")
+                    .HasColumnType("int");
+
+                // The key name is pinned to the name the database already holds, so migrations do
+                // not try to rename it.
+                b.HasKey("FileTranslationCode")
+                    .HasName("PK__Orientat__1502A8388A43849C");
+
+                b.HasIndex("OrientationFileCode");
+
+                b.ToTable("OrientationsFilesSubtitle", (string)null);
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.OrientationsQuestion", b =>
+            {
+                b.Property<int>("OrientationQuestionCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("OrientationQuestionCode"));
+
+                // FileCode is nullable and not a foreign key. It is not checked against
+                // OrientationFiles.
+                b.Property<int?>("FileCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("OrientationCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                b.HasKey("OrientationQuestionCode");
+
+                b.HasIndex("OrientationCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                b.ToTable("OrientationsQuestion", (string)null);
+            });
+
+            // QuestionTemplate is excluded from migrations, yet the add-on's own tables hold
+            // foreign keys to it. The table must already exist before those migrations run.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.QuestionTemplate", b =>
+            {
+                b.Property<int>("QuestionTemplateCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("QuestionTemplateCode"));
+
+                // IsActive has a store default of 1 and is generated on add. EF treats false as
+                // "not set" for a bool and leaves the column out of the insert, so new rows come
+                // out true.
+                b.Property<bool>("IsActive")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((1))");
+
+                b.Property<bool>("IsDefaultForNewJob")
+                    .HasColumnType("bit");
+
+                b.Property<string>("QuestionDescription")
+                    .IsRequired()
+                    .HasMaxLength(250)
+                    .HasColumnType("nvarchar(250)");
+
+                b.Property<string>("QuestionDescription_Arabic")
+                    .IsRequired()
+                    .HasMaxLength(250)
+                    .HasColumnType("nvarchar(250)");
+
+                b.Property<int?>("QuestionGrade")
+                    .HasColumnType("int");
+
+                // QuestionKind is a plain integer stored as int. Its meaning lives in application
+                // code.
+                b.Property<int>("QuestionKind")
+                    .HasColumnType("int");
+
+                b.Property<int>("QuestionTypeCode")
+                    .HasColumnType("int");
+
+                // SystemMenuCode is nullable and has no foreign key to SystemMenu in this model.
+                b.Property<int?>("SystemMenuCode")
+                    .HasColumnType("int");
+
+                b.HasKey("QuestionTemplateCode");
+
+                b.HasIndex("QuestionTypeCode");
+
+                b.ToTable("Rec_QuestionTemplate", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.QuestionType", b =>
+            {
+                b.Property<int>("QuestionTypeCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("QuestionTypeCode"));
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.HasKey("QuestionTypeCode");
+
+                b.ToTable("Rec_QuestionType", "dbo", t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.RatingAnswer", b =>
+            {
+                b.Property<int>("RatingAnswerCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("RatingAnswerCode"));
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("RatingNumber")
+                    .HasColumnType("int");
+
+                b.Property<string>("RatingSymbolIcon")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.HasKey("RatingAnswerCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                b.ToTable("Rec_RatingAnswer", "dbo", t => t.ExcludeFromMigrations());
+            });
+
+            // This table is owned by the add-on's migrations. Neither code column has a foreign
+            // key, so unknown type or user codes are accepted.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.SecurityUserEmailNotification", b =>
+            {
+                b.Property<int>("SecurityUserEmailNotificationCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SecurityUserEmailNotificationCode"));
+
+                b.Property<int>("EmailTemplateTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("SecurityUserCode")
+                    .HasColumnType("int");
+
+                b.HasKey("SecurityUserEmailNotificationCode");
+
+                b.ToTable("SecurityUserEmailNotification", (string)null);
+            });
+
+            // All Survey-schema tables are created by the add-on's migrations in a schema named
+            // Survey, separate from dbo.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.EmployeeSurvey", b =>
+            {
+                b.Property<int>("EmployeeSurveyCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("EmployeeSurveyCode"));
+
+                b.Property<int>("EmployeeCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("SurveyCode")
+                    .HasColumnType("int");
+
+                b.HasKey("EmployeeSurveyCode");
+
+                // EmployeeCode is indexed for the restricted foreign key to Employees. That table
+                // is excluded from migrations, so it must already exist.
+                b.HasIndex("EmployeeCode");
+
+                b.HasIndex("SurveyCode");
+
+                b.ToTable("EmployeeSurvey", "Survey");
+            });
+
+            // An answer holds both SurveyCode and EmployeeSurveyCode. The schema does not check
+            // that the employee survey belongs to the same survey.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.EmployeeSurveyQuestionAnswer", b =>
+            {
+                b.Property<int>("EmployeeSurveyQuestionAnswerCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("EmployeeSurveyQuestionAnswerCode"));
+
+                b.Property<int?>("AnswerGrade")
+                    .HasColumnType("int");
+
+                // AnswerText is capped at 500 characters, while orientation answers are capped at
+                // 250.
+                b.Property<string>("AnswerText")
+                    .HasMaxLength(500)
+                    .HasColumnType("nvarchar(500)");
+
+                b.Property<int>("EmployeeSurveyCode")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("IsTrue")
+                    .HasColumnType("bit");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                // SurveyCategoryCode is nullable, so an answer may have no category.
+                b.Property<int?>("SurveyCategoryCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("SurveyCode")
+                    .HasColumnType("int");
+
+                b.HasKey("EmployeeSurveyQuestionAnswerCode");
+
+                b.HasIndex("EmployeeSurveyCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                b.HasIndex("SurveyCategoryCode");
+
+                b.HasIndex("SurveyCode");
+
+                b.ToTable("EmployeeSurveyQuestionAnswer", "Survey");
+            });
+
+            // The key is made up of the category and template codes, so each pairing can appear
+            // only once. Both columns are supplied by the caller, because neither is an identity.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.QuestionTemplateSurveyCategory", b =>
+            {
+                b.Property<int>("SurveyCategoryCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                b.HasKey("SurveyCategoryCode", "QuestionTemplateCode");
+
+                // The composite key starts with SurveyCategoryCode. This separate index covers
+                // lookups by template alone.
+                b.HasIndex("QuestionTemplateCode");
+
+                b.ToTable("QuestionTemplateSurveyCategory", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.QuestionTemplateSurveyType", b =>
+            {
+                b.Property<int>("SurveyTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                // The composite key starts with SurveyTypeCode, so each type-template pair can
+                // appear only once. The extra index serves queries by template.
+                b.HasKey("SurveyTypeCode", "QuestionTemplateCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                b.ToTable("QuestionTemplateSurveyType", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.Survey", b =>
+            {
+                b.Property<int>("SurveyCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SurveyCode"));
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                // Every survey must point at an EmployeeRuleFilter row. That table is excluded
+                // from migrations, so the row has to exist first.
+                b.Property<int>("EmployeeRuleFilterId")
+                    .HasColumnType("int");
+
+                // Nothing in the schema requires EndDate to be after StartDate.
+                b.Property<DateTime>("EndDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<DateTime>("StartDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<int>("SurveyTypeCode")
+                    .HasColumnType("int");
+
+                b.HasKey("SurveyCode");
+
+                b.HasIndex("EmployeeRuleFilterId");
+
+                b.HasIndex("SurveyTypeCode");
+
+                b.ToTable("Survey", "Survey");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyCategory", b =>
+            {
+                b.Property<int>("SurveyCategoryCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SurveyCategoryCode"));
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.HasKey("SurveyCategoryCode");
+
+                b.ToTable("SurveyCategory", "Survey");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyQuestion", b =>
+            {
+                b.Property<int>("SurveyQuestionCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SurveyQuestionCode"));
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("SurveyCategoryCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("SurveyCode")
+                    .HasColumnType("int");
+
+                b.HasKey("SurveyQuestionCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                b.HasIndex("SurveyCategoryCode");
+
+                b.HasIndex("SurveyCode");
+
+                b.ToTable("SurveyQuestion", "Survey");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyType", b =>
+            {
+                b.Property<int>("SurveyTypeCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SurveyTypeCode"));
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                // Measurable and WithoutCategories are plain flags. The schema does not stop
+                // categories being linked to a type marked WithoutCategories.
+                b.Property<bool>("Measurable")
+                    .HasColumnType("bit");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<bool>("WithoutCategories")
+                    .HasColumnType("bit");
+
+                b.HasKey("SurveyTypeCode");
+
+                b.ToTable("SurveyType", "Survey");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyTypeCategory", b =>
+            {
+                b.Property<int>("SurveyTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("SurveyCategoryCode")
+                    .HasColumnType("int");
+
+                // SurveyTypeCategory is a join table keyed on the type and category pair.
+                // Duplicates are rejected, and the index on SurveyCategoryCode serves lookups by
+                // category.
+                b.HasKey("SurveyTypeCode", "SurveyCategoryCode");
+
+                b.HasIndex("SurveyCategoryCode");
+
+                b.ToTable("SurveyTypeCategory", "Survey");
+            });
+
+            // This entity lives in the Recruitment namespace but is mapped here so that
+            // QuestionTemplate can expose its RankingAnswers.
+            modelBuilder.Entity("DAL.Recruitment.Entities.RankingAnswer", b =>
+            {
+                b.Property<int>("RankingAnswerCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("RankingAnswerCode"));
+
+                b.Property<string>("AnswerDescription")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("AnswerDescription_Arabic")
+                    .IsRequired()
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int>("QuestionTemplateCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("RankingAnswerCorrect")
+                    .HasColumnType("int");
+
+                b.HasKey("RankingAnswerCode");
+
+                b.HasIndex("QuestionTemplateCode");
+
+                b.ToTable("Rec_RankingAnswer", "dbo", t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.AppModule", b =>
+            {
+                b.Property<int>("AppModuleCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("AppModuleCode"));
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<bool>("IsLicensed")
+                    .HasColumnType("bit");
+
+                b.Property<string>("LicenseNumber")
+                    .HasMaxLength(1000)
+                    .HasColumnType("nvarchar(1000)");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.HasKey("AppModuleCode");
+
+                b.ToTable("AppModule", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.ConfigParameter", b =>
+            {
+                // The string key is nvarchar(450). At 2 bytes per character that is 900 bytes,
+                // which keeps it within SQL Server's index key size limit.
+                b.Property<string>("ConfigKey")
+                    .HasColumnType("nvarchar(450)");
+
+                b.Property<string>("Arabic_Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<int>("ConfigCategoryCode")
+                    .HasColumnType("int");
+
+                b.Property<byte>("ConfigType")
+                    .HasColumnType("tinyint");
+
+                b.Property<string>("ConfigValue")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<bool>("IsVisible")
+                    .HasColumnType("bit");
+
+                b.Property<DateTime?>("ModificationDate")
+                    .HasColumnType("datetime2");
+
+                b.Property<int?>("ModifiedBy")
+                    .HasColumnType("int");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<int>("OrderNo")
+                    .HasColumnType("int");
+
+                b.Property<int?>("RequestTypeId")
+                    .HasColumnType("int");
+
+                b.HasKey("ConfigKey");
+
+                b.ToTable("ConfigParameter", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Department", b =>
+            {
+                // The organisation keys are caller-supplied strings of up to 20 characters, not
+                // identity columns.
+                b.Property<string>("DepartmentCode")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("Arabic_Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                // Closed is nullable with a store default of 0. EF sends only non-null values, so
+                // a null on insert lets the database fill in false.
+                b.Property<bool?>("Closed")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("DivisionCode")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<int?>("ManagerCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<string>("TempSort")
+                    .HasMaxLength(2)
+                    .HasColumnType("nvarchar(2)");
+
+                b.HasKey("DepartmentCode");
+
+                b.HasIndex("DivisionCode");
+
+                b.ToTable("Departments", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Division", b =>
+            {
+                b.Property<string>("DivisionCode")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("Arabic_Name")
+                    .HasMaxLength(60)
+                    .HasColumnType("nvarchar(60)");
+
+                b.Property<int?>("ChiefAccountantCode")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("Closed")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("DirectorOfHumanResourcesCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("FinancialControlerCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("GeneralManagerCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("GovernmentRelationsOfficer")
+                    .HasColumnType("int");
+
+                b.Property<int?>("HRManagerCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("ManagerCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("MandatoryLocation")
+                    .HasColumnType("int");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(60)
+                    .HasColumnType("nvarchar(60)");
+
+                b.Property<int?>("PersonalManagerCode")
+                    .HasColumnType("int");
+
+                b.HasKey("DivisionCode");
+
+                b.ToTable("Divisions", null, t => t.ExcludeFromMigrations());
+            });
+
+            // EmployeeCode is the key but not an identity, so callers must supply it.
+            modelBuilder.Entity("SharedKernel.Global.Entities.Employee", b =>
+            {
+                b.Property<int>("EmployeeCode")
+                    .HasColumnType("int");
+
+                // AccountCode is a string with a numeric store default. A row inserted without it
+                // holds the text 0.
+                b.Property<string>("AccountCode")
+                    .ValueGeneratedOnAdd()
+                    .HasMaxLength(15)
+                    .HasColumnType("nvarchar(15)")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("AccountHours")
+                    .HasMaxLength(15)
+                    .HasColumnType("nvarchar(15)");
+
+                b.Property<byte?>("Active")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((1))");
+
+                b.Property<string>("ArabicFullAddress")
+                    .HasMaxLength(200)
+                    .HasColumnType("nvarchar(200)");
+
+                b.Property<string>("Arabic_Name")
+                    .HasMaxLength(500)
+                    .HasColumnType("nvarchar(500)");
+
+                b.Property<string>("Area")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<double?>("AutoGrossUpTo")
+                    .HasColumnType("float");
+
+                b.Property<string>("BankAccountNumber")
+                    .HasMaxLength(40)
+                    .HasColumnType("nvarchar(40)");
+
+                b.Property<byte?>("BankCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("BasicSalary")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("float")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("BirthCityCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<DateTime?>("BirthDate")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("datetime")
+                    .HasDefaultValueSql("(((1)/(1))/(1970))");
+
+                b.Property<string>("BirthDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("BirthDestination")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<string>("BirthDestinationArabic")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<string>("Blood")
+                    .HasMaxLength(2)
+                    .HasColumnType("nvarchar(2)");
+
+                b.Property<DateTime?>("ChainDate")
+                    .HasColumnType("datetime");
+
+                b.Property<byte?>("Children_Number")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("CityCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("Cola")
+                    .HasColumnType("float");
+
+                b.Property<bool?>("ColleagueBox")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<byte?>("ContractCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((1))");
+
+                b.Property<DateTime?>("ContractDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("ContractDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<DateTime?>("ContractExpireDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("ContractExpireDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("CostCenter")
+                    .ValueGeneratedOnAdd()
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("CurrPercent")
+                    .HasColumnType("float");
+
+                b.Property<byte?>("CurrencyCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("DayRate")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("float")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("DepartmentCode")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("DivisionCode")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("EMail")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<int?>("EmployeeGradeCode")
+                    .HasColumnType("int");
+
+                b.Property<byte?>("EmployeeType")
+                    .HasColumnType("tinyint");
+
+                b.Property<string>("EngArea")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("EngFullAddress")
+                    .HasMaxLength(200)
+                    .HasColumnType("nvarchar(200)");
+
+                b.Property<string>("EngPolice_Station")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<double?>("ExSalary")
+                    .HasColumnType("float");
+
+                b.Property<DateTime?>("ExperienceDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("ExperienceDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<double?>("FixedServeCharge")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("float")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<byte?>("GeneralTypeCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((1))");
+
+                b.Property<byte?>("GrossUpCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<byte?>("GuestCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("HRStatusCode")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("Hidden")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("Hirable")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<DateTime?>("HiringDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("HiringDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<byte?>("IDTypeCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<string>("IDpolice_station")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<int?>("IdCityCode")
+                    .HasColumnType("int");
+
+                b.Property<DateTime?>("IdExpireDate")
+                    .HasColumnType("datetime");
+
+                b.Property<DateTime?>("IdIssueDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("IdIssueFrom")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<string>("IdIssueFromArabic")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<string>("IdNumber")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<byte?>("InsuranceCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("InsuranceNumber")
+                    .HasColumnType("float");
+
+                b.Property<string>("InsureDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                // IsInternalTrainer uses a model default of false rather than SQL. Leaving it
+                // false on insert yields false either way.
+                b.Property<bool>("IsInternalTrainer")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValue(false);
+
+                b.Property<bool?>("KeepHimActiveForOneMonth")
+                    .HasColumnType("bit");
+
+                b.Property<double?>("LastMyoffsetBoll")
+                    .HasColumnType("float");
+
+                b.Property<DateTime?>("LastWage")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("LastWageHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<byte?>("LevelCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("Liveinsurance")
+                    .HasColumnType("float");
+
+                b.Property<byte?>("LocationCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((1))");
+
+                b.Property<double?>("LokerNumber")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("float")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<byte?>("MaritalCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((1))");
+
+                b.Property<string>("MedicalId")
+                    .HasMaxLength(15)
+                    .HasColumnType("nvarchar(15)");
+
+                b.Property<double?>("Minimum12")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("float")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("Mobile")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("MotherName")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(500)
+                    .HasColumnType("nvarchar(500)");
+
+                b.Property<byte?>("NationalityCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((1))");
+
+                b.Property<bool?>("New")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<DateTime?>("NextWageReviewDate")
+                    .HasColumnType("datetime");
+
+                b.Property<bool?>("NoGrossForTaxes")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("NoGrossForinsurance")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("NoTaxAbsolution")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("NoTaxes")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("NotApplicableToHolidayAllowance")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("NotApplicableToTransportationAllowance")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("OldFullAddress")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<double?>("OldSalary")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("float")
+                    .HasDefaultValueSql("((0))");
+
+                // The Org4Code to Org9Code columns are unbounded strings, unlike the 20-character
+                // section and department codes.
+                b.Property<string>("Org4Code")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Org5Code")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Org6Code")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Org7Code")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Org8Code")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Org9Code")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int?>("OrganizationStructureCode")
+                    .HasColumnType("int");
+
+                b.Property<double?>("Otherallowance")
+                    .HasColumnType("float");
+
+                b.Property<bool?>("OutofattendanceMachine")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("PayStatusCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("PensionCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("Police_Station")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                // PositionCode here allows 3 characters, but the Positions key allows 30. No
+                // foreign key links them, so longer position codes cannot be stored on an
+                // employee.
+                b.Property<string>("PositionCode")
+                    .HasMaxLength(3)
+                    .HasColumnType("nvarchar(3)");
+
+                b.Property<DateTime?>("PostingRecordDate")
+                    .HasColumnType("datetime");
+
+                b.Property<DateTime?>("ProbationDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("ProbationDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<int?>("ProjectCode")
+                    .HasColumnType("int");
+
+                b.Property<byte?>("ReligionCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((1))");
+
+                b.Property<byte?>("ResignationCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("ResignationComment")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<DateTime?>("ResignationDate")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("datetime")
+                    .HasDefaultValueSql("(((12)/(12))/(2112))");
+
+                b.Property<string>("ResignationDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<DateTime?>("ResignationPostingDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("ResignationPostingDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<byte?>("RestaurantCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<bool?>("RetestMedical")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("RoomNumber")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("SectionCode")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<byte?>("Security")
+                    .HasColumnType("tinyint");
+
+                b.Property<double?>("ServiceFixedFactor")
+                    .HasColumnType("float");
+
+                b.Property<bool?>("Sex")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("SickOld")
+                    .HasColumnType("float");
+
+                b.Property<string>("SpecialID")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<bool?>("StopPayment")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("StopPaymentThisMonthOnly")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("StopSalary")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("StopSalaryReason")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<bool?>("StopServiceCharge")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("TaskForce")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("TaxTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("TaxsForNotResident")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("Telephone")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<double?>("TempValue")
+                    .HasColumnType("float");
+
+                b.Property<int?>("TimeRuleCode")
+                    .HasColumnType("int");
+
+                b.Property<double?>("TotalSalary")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("float")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("Transfer")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<byte?>("VacationCalcCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("WorkHoures")
+                    .HasColumnType("float");
+
+                b.HasKey("EmployeeCode");
+
+                // Both indexes back optional foreign keys declared further down.
+                b.HasIndex("LocationCode");
+
+                b.HasIndex("SectionCode");
+
+                b.ToTable("Employees", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.EmployeesExtend", b =>
+            {
+                // EmployeeExtendCode is both the key and the foreign key to Employees. This gives
+                // at most one extension row per employee.
+                b.Property<int>("EmployeeExtendCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("AcceptResignationDate")
+                    .HasColumnType("int");
+
+                b.Property<double?>("AccruedAirTicketsPerMonth")
+                    .HasColumnType("float");
+
+                b.Property<double?>("AccruedBonus")
+                    .HasColumnType("float");
+
+                b.Property<double?>("AirTicketCount")
+                    .HasColumnType("float");
+
+                b.Property<bool?>("AllowManualWorkingAndExtraHours")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("Arabic_Name1")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("Arabic_Name2")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("Arabic_Name3")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("Arabic_Name4")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("BankAcc2")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<int?>("BankAccountTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("CardNumber")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("ChainDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("Comment")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<int?>("CompanyPercent")
+                    .HasColumnType("int");
+
+                b.Property<int?>("CompanyPercent2")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("CostAllocationByDays")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("DefaultShiftCode")
+                    .HasMaxLength(2)
+                    .HasColumnType("nvarchar(2)");
+
+                b.Property<string>("EMail2")
+                    .HasMaxLength(200)
+                    .HasColumnType("nvarchar(200)");
+
+                b.Property<DateTime?>("EmployeeAddDate")
+                    .HasColumnType("datetime");
+
+                b.Property<DateTime?>("EntryDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("EntryDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("EntryNumber")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("EntryPort")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<DateTime?>("ExpireBankCard")
+                    .HasColumnType("datetime");
+
+                b.Property<DateTime?>("ExpireDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("ExpireDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("ExtensionNumber")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<bool?>("FireTeam")
+                    .HasColumnType("bit");
+
+                b.Property<DateTime?>("HafthaExpireDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("HafthaExpireDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<DateTime?>("HafthaIssueDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("HafthaIssueDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<double?>("HafthaNumber")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("float")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("HafthaSource")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("HandicappedDescription")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<string>("HandicappedNumber")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("HealthInsuranceTypeCode")
+                    .HasMaxLength(3)
+                    .HasColumnType("nvarchar(3)");
+
+                b.Property<bool?>("HoldAsCash")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("HousingAmount")
+                    .HasColumnType("float");
+
+                b.Property<string>("HousingBuilding")
+                    .HasMaxLength(250)
+                    .HasColumnType("nvarchar(250)");
+
+                b.Property<DateTime?>("HousingDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("HousingDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("HousingRoom")
+                    .HasMaxLength(6)
+                    .HasColumnType("nvarchar(6)");
+
+                b.Property<string>("IdExpireDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("IdIssueDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<DateTime?>("IssueDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("IssueDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("IssuePlace")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("LaborOfficeCard")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<DateTime?>("LastIncreaseDate")
+                    .HasColumnType("datetime");
+
+                b.Property<double?>("LastIncreaseOldBasicSalary")
+                    .HasColumnType("float");
+
+                b.Property<double?>("LastIncreaseOldTotalSalary")
+                    .HasColumnType("float");
+
+                b.Property<string>("LastOldPosition")
+                    .HasMaxLength(3)
+                    .HasColumnType("nvarchar(3)");
+
+                b.Property<DateTime?>("LastStartDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("LastStartDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("LearnerID")
+                    .HasMaxLength(6)
+                    .HasColumnType("nvarchar(6)");
+
+                b.Property<int?>("LifeInsurance1")
+                    .HasColumnType("int");
+
+                b.Property<int?>("LifeInsurance2")
+                    .HasColumnType("int");
+
+                b.Property<int?>("ManagerCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("ManagerCode2")
+                    .HasColumnType("int");
+
+                b.Property<string>("Name1")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("Name2")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("Name3")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("Name4")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("NextWageReviewDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<bool?>("NotApplicableToMinimumIncome")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("NotApplicableToTerminalAward")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("NotSubjectToChangeTheLackOfTimeToabsence")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("NumberInTimeMachine")
+                    .HasColumnType("int");
+
+                b.Property<int?>("OleExtraCode")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("OutOfAttendanceSystem")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("OutOfHeadCount")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("OutofBusSystem")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("POBox")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<DateTime?>("PassportExpireDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("PassportExpireDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<DateTime?>("PassportIssueDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("PassportIssueDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("PassportNumber")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("PassportPlace")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<int?>("PassportPlaceCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("PassportSource")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("PassportSourceArabic")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<string>("PostalCode")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<double?>("PreviousFlexibleMinutes")
+                    .HasColumnType("float");
+
+                b.Property<bool?>("ProbationAlarm1")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("ProbationAlarm2")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("ProbationAlarm3")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<DateTime?>("ReCheckDate")
+                    .HasColumnType("datetime");
+
+                b.Property<int?>("ResidenceCode")
+                    .HasColumnType("int");
+
+                b.Property<DateTime?>("ResidenceExpireDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("ResidenceExpireDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<DateTime?>("ResidenceIssueDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("ResidenceIssueDateHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<string>("ResidenceJob")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("ResidenceNumber")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("ResidenceSource")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<int?>("ResponsibleCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("ResponsibleName")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<int?>("SalaryPayWayCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("SalaryWords")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<string>("SalaryWordsArabic")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<string>("SalaryWordsArabicBasicOnly")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<string>("SalaryWordsBasicOnly")
+                    .HasMaxLength(255)
+                    .HasColumnType("nvarchar(255)");
+
+                b.Property<string>("SpecialBankData")
+                    .HasMaxLength(200)
+                    .HasColumnType("nvarchar(200)");
+
+                b.Property<double?>("SpecialLateMinutes")
+                    .HasColumnType("float");
+
+                b.Property<double?>("SpecifiedTransportationAmount")
+                    .HasColumnType("float");
+
+                b.Property<int?>("SponsorCode")
+                    .HasColumnType("int");
+
+                b.Property<double?>("StandardNet")
+                    .HasColumnType("float");
+
+                b.Property<double?>("StandardNetWithAllowances")
+                    .HasColumnType("float");
+
+                b.Property<double?>("StandardTaxes")
+                    .HasColumnType("float");
+
+                b.Property<DateTime?>("StartDateOfIndemnity")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("StartDateOfIndemnityHijri")
+                    .HasMaxLength(10)
+                    .HasColumnType("nvarchar(10)");
+
+                b.Property<bool?>("TempBit")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("TimeMachinesGroupCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("TimeRecordTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("TimeScheduleTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<DateTime?>("TimeStartDate")
+                    .HasColumnType("datetime");
+
+                b.Property<short?>("TrainingCategoryCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("smallint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("UserID")
+                    .HasMaxLength(6)
+                    .HasColumnType("nvarchar(6)");
+
+                b.Property<string>("VisaNumber")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.HasKey("EmployeeExtendCode");
+
+                b.ToTable("EmployeesExtend", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.HRStatus", b =>
+            {
+                b.Property<int>("HRStatusCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("HRStatusCode"));
+
+                b.Property<string>("Arabic_Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<byte?>("HRActive")
+                    .HasColumnType("tinyint");
+
+                b.Property<bool>("IsTerminated")
+                    .HasColumnType("bit");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<bool?>("OutOfAttendanceMachine")
+                    .HasColumnType("bit");
+
+                b.Property<bool?>("OutOfAttendanceSystem")
+                    .HasColumnType("bit");
+
+                b.Property<bool?>("OutOfCount")
+                    .HasColumnType("bit");
+
+                b.Property<int?>("PayStatusCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("StatusProcedureCode")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("TerminatedProcedure")
+                    .HasColumnType("bit");
+
+                b.HasKey("HRStatusCode");
+
+                b.ToTable("HRStatus", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Level", b =>
+            {
+                // LevelCode and LocationCode are byte keys without identity, so values run from 0
+                // to 255 and are assigned by the caller.
+                b.Property<byte>("LevelCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<string>("Acc")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("Arabic_Name")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<int?>("CentralCode")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("Closed")
+                    .HasColumnType("bit");
+
+                b.Property<byte?>("FollowGm")
+                    .HasColumnType("tinyint");
+
+                b.Property<bool?>("HideinAttendant")
+                    .HasColumnType("bit");
+
+                b.Property<string>("JvClass")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<bool?>("LevelNotApplicableToTransportationAllowance")
+                    .HasColumnType("bit");
+
+                b.Property<DateTime?>("MDT")
+                    .HasColumnType("datetime2");
+
+                b.Property<bool?>("Manager")
+                    .HasColumnType("bit");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<byte?>("NoSick")
+                    .HasColumnType("tinyint");
+
+                b.Property<bool?>("NotApplicableToCalculateExtraHours")
+                    .HasColumnType("bit");
+
+                b.Property<bool?>("NotApplicableToHolidayAllowanceInLevel")
+                    .HasColumnType("bit");
+
+                b.Property<bool?>("OutOfJvHours")
+                    .HasColumnType("bit");
+
+                b.Property<bool?>("OutofattendanceMachine")
+                    .HasColumnType("bit");
+
+                b.HasKey("LevelCode");
+
+                b.ToTable("Levels", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Location", b =>
+            {
+                b.Property<byte>("LocationCode")
+                    .HasColumnType("tinyint");
+
+                b.Property<string>("ArabicCompanyAddress")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("ArabicCompanyArea")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                // HasColumnName repeats the property name. The column keeps exactly this name even
+                // if a naming convention would change it.
+                b.Property<string>("Arabic_Name")
+                    .HasColumnName("Arabic_Name")
+                    .HasMaxLength(200)
+                    .HasColumnType("nvarchar(200)");
+
+                b.Property<string>("Area")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("AsBe")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("BuildingNumber")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("City")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<bool?>("Closed")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("CompanyArabicName")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("CompanyName")
+                    .HasMaxLength(60)
+                    .HasColumnType("nvarchar(60)");
+
+                b.Property<string>("Confess")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("GMArabicName")
+                    .HasColumnName("GMArabicName")
+                    .HasMaxLength(60)
+                    .HasColumnType("nvarchar(60)");
+
+                b.Property<string>("GMEnglishName")
+                    .HasColumnName("GMEnglishName")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("HrManager")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("Insurnumber")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<bool?>("IsMain")
+                    .HasColumnType("bit");
+
+                b.Property<string>("LocationLogo")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<string>("LowStatus")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<byte?>("MainLink")
+                    .HasColumnType("tinyint");
+
+                b.Property<int?>("ManagerCode")
+                    .HasColumnType("int");
+
+                b.Property<DateTime?>("MyDate")
+                    .HasColumnType("datetime");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(200)
+                    .HasColumnType("nvarchar(200)");
+
+                b.Property<string>("Office")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("Section")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("StreetName")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.Property<string>("Telephone")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<string>("Village")
+                    .HasMaxLength(100)
+                    .HasColumnType("nvarchar(100)");
+
+                b.HasKey("LocationCode");
+
+                b.ToTable("Location", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Position", b =>
+            {
+                // The Positions key is a string of up to 30 characters supplied by the caller.
+                b.Property<string>("PositionCode")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<short?>("Actual")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("smallint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("ActualForeigner")
+                    .HasColumnType("float");
+
+                b.Property<double?>("ActualLocal")
+                    .HasColumnType("float");
+
+                b.Property<string>("Arabic_Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<double?>("AutomaticRaiseAmount")
+                    .HasColumnType("float");
+
+                b.Property<double?>("AutomaticRaiseTotalLessThan")
+                    .HasColumnType("float");
+
+                b.Property<double?>("AverageSalary")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("float")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<short?>("Budget")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("smallint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("BudgetForeigner")
+                    .HasColumnType("float");
+
+                b.Property<double?>("BudgetLocal")
+                    .HasColumnType("float");
+
+                b.Property<bool?>("CertificateOfMeasuringtheLevelOfSkillRequired")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("Closed")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("DrivingLicenceRequired")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("EnglishLanguageGradeCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("Extra")
+                    .HasColumnType("int");
+
+                b.Property<short?>("GradeCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("smallint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<byte?>("GuestCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("HealthCertificate")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("HiddenInChart")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("HideEmployees")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("InFirstSlide")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("IsDifferent")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("IsFirstPosition")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("JobCategoryCode")
+                    .HasColumnType("int");
+
+                b.Property<byte?>("LevelCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("tinyint")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("MarineCertificateRequired")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("MaximumSalary")
+                    .HasColumnType("float");
+
+                b.Property<double?>("MinimumSalary")
+                    .HasColumnType("float");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<string>("PerformanceFormType")
+                    .HasMaxLength(50)
+                    .HasColumnType("nvarchar(50)");
+
+                b.Property<bool?>("RescueCertificateRequired")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("Shape")
+                    .HasColumnType("int");
+
+                b.Property<int?>("ShowEmployeeMax")
+                    .HasColumnType("int");
+
+                b.Property<bool?>("SubPosition")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("UpperPosition")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<string>("WDName")
+                    .HasMaxLength(200)
+                    .HasColumnType("nvarchar(200)");
+
+                b.HasKey("PositionCode");
+
+                b.ToTable("Positions", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Section", b =>
+            {
+                b.Property<string>("SectionCode")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<int?>("Actual")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("ActualForeigner")
+                    .HasColumnType("float");
+
+                b.Property<double?>("ActualLocal")
+                    .HasColumnType("float");
+
+                b.Property<int?>("ActualManager")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<int?>("ActualNormal")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("AllowedCreditHours")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("Arabic_Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<int?>("Budget")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<double?>("BudgetForeigner")
+                    .HasColumnType("float");
+
+                b.Property<double?>("BudgetLocal")
+                    .HasColumnType("float");
+
+                b.Property<int?>("BudgetManager")
+                    .HasColumnType("int");
+
+                b.Property<int?>("BudgetNormal")
+                    .HasColumnType("int");
+
+                b.Property<int?>("Cagual_Actual")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<bool?>("Closed")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("bit")
+                    .HasDefaultValueSql("((0))");
+
+                b.Property<string>("CostCenter")
+                    .HasMaxLength(30)
+                    .HasColumnType("nvarchar(30)");
+
+                b.Property<string>("DepartmentCode")
+                    .HasMaxLength(20)
+                    .HasColumnType("nvarchar(20)");
+
+                b.Property<int?>("FPCode")
+                    .HasColumnType("int");
+
+                b.Property<DateTime?>("LastTimeCheckDate")
+                    .HasColumnType("datetime");
+
+                b.Property<int?>("ManagerCode")
+                    .HasColumnType("int");
+
+                b.Property<int?>("ManagerCode2")
+                    .HasColumnType("int");
+
+                b.Property<int?>("MandatoryLocation")
+                    .HasColumnType("int");
+
+                b.Property<string>("Name")
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<int?>("OccupancyTypeCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("TempSort")
+                    .HasMaxLength(2)
+                    .HasColumnType("nvarchar(2)");
+
+                b.Property<string>("WDName")
+                    .HasMaxLength(200)
+                    .HasColumnType("nvarchar(200)");
+
+                b.HasKey("SectionCode");
+
+                b.HasIndex("DepartmentCode");
+
+                b.ToTable("Sections", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.SecurityUser", b =>
+            {
+                // SecurityUser is mapped for reading only as far as migrations go: the table is
+                // excluded and must exist already.
+                b.Property<int>("SecurityUserCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SecurityUserCode"));
+
+                b.Property<string>("Arabic_Name")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int?>("DefaultMenuCode")
+                    .HasColumnType("int");
+
+                b.Property<string>("Email")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int?>("EmployeeCode")
+                    .HasColumnType("int");
+
+                b.Property<bool>("IsActive")
+                    .HasColumnType("bit");
+
+                b.Property<bool>("IsAdmin")
+                    .HasColumnType("bit");
+
+                b.Property<bool>("IsEditable")
+                    .HasColumnType("bit");
+
+                b.Property<string>("Lang")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int?>("MaxStorageSize")
+                    .HasColumnType("int");
+
+                b.Property<string>("Name")
+                    .HasColumnType("nvarchar(max)");
+
+                // Password is an unbounded string column. Its format is decided outside this
+                // model.
+                b.Property<string>("Password")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<bool>("RecieveEmailNotifications")
+                    .HasColumnType("bit");
+
+                b.Property<bool>("RecruitResponsibleInterview")
+                    .HasColumnType("bit");
+
+                b.Property<int>("SecurityGroupCode")
+                    .HasColumnType("int");
+
+                b.Property<int>("SecurityLevel")
+                    .HasColumnType("int");
+
+                b.Property<string>("SignaturePhoto")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Skin")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("UserImage")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("UserName")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<int?>("UserTypeCode")
+                    .HasColumnType("int");
+
+                b.HasKey("SecurityUserCode");
+
+                b.ToTable("SecurityUser", null, t => t.ExcludeFromMigrations());
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.SystemMenu", b =>
+            {
+                b.Property<int>("SystemMenuCode")
+                    .ValueGeneratedOnAdd()
+                    .HasColumnType("int");
+
+                SqlServerPropertyBuilderExtensions.UseIdentityColumn(b.Property<int>("SystemMenuCode"));
+
+                b.Property<string>("ActionName")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("Arabic_Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<string>("ControllerName")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("HTTPMethod")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<string>("ImageURL")
+                    .HasColumnType("nvarchar(max)");
+
+                b.Property<bool>("IsVisible")
+                    .HasColumnType("bit");
+
+                b.Property<string>("Name")
+                    .IsRequired()
+                    .HasMaxLength(150)
+                    .HasColumnType("nvarchar(150)");
+
+                b.Property<int?>("ParentID")
+                    .HasColumnType("int");
+
+                b.Property<int?>("Sequence")
+                    .HasColumnType("int");
+
+                b.Property<bool>("ShowInPrivilegePage")
+                    .HasColumnType("bit");
+
+                b.HasKey("SystemMenuCode");
+
+                b.ToTable("SystemMenu", null, t => t.ExcludeFromMigrations());
+            });
+
+            // No delete behaviour is given, so a required relationship is created without cascade
+            // on the database side. Deleting a question template that still has answer rows fails.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.ClosedAnswer", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplateNavigation")
+                    .WithMany()
+                    .HasForeignKey("QuestionTemplateCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_Rec_ClosedAnswer_Rec_QuestionTemplate");
+
+                b.Navigation("QuestionTemplateNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.DateRangeAnswer", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplateNavigation")
+                    .WithMany()
+                    .HasForeignKey("QuestionTemplateCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_Rec_DateRangeAnswer_Rec_QuestionTemplate");
+
+                b.Navigation("QuestionTemplateNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.EmailTemplate", b =>
+            {
+                // EmailTemplate is the only add-on relationship set to cascade. Removing an
+                // EmailTemplateType removes its templates in the same delete.
+                b.HasOne("DAL.AdditionalHR.Entities.EmailTemplateType", "EmailTemplateType")
+                    .WithMany("EmailTemplates")
+                    .HasForeignKey("EmailTemplateTypeCode")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired();
+
+                b.Navigation("EmailTemplateType");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.MultiChoiceAnswer", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplateNavigation")
+                    .WithMany("MultiChoiceAnswers")
+                    .HasForeignKey("QuestionTemplateCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_Rec_MultiChoiceAnswer_Rec_QuestionTemplate");
+
+                b.Navigation("QuestionTemplateNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.NotificationUser", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.Notification", "Notification")
+                    .WithMany("NotificationUsers")
+                    .HasForeignKey("NotificationCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_NotificationUser_Notification");
+
+                b.Navigation("Notification");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.NumRangeAnswer", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplateNavigation")
+                    .WithMany()
+                    .HasForeignKey("QuestionTemplateCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_Rec_NumRangeAnswer_Rec_QuestionTemplate");
+
+                b.Navigation("QuestionTemplateNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.EmployeeOrientation", b =>
+            {
+                // No OnDelete is given, so deleting an orientation that still has employee rows is
+                // refused by SQL Server.
+                b.HasOne("DAL.AdditionalHR.Entities.Orientations.Orientation", "OrientationCodeNavigation")
+                    .WithMany("EmployeOrientations")
+                    .HasForeignKey("OrientationCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_EmployeOrientation_Orientation");
+
+                b.Navigation("OrientationCodeNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.Orientation", b =>
+            {
+                // Audit is an owned type split into the owner's own table. Its four columns live
+                // in Orientations and share OrientationCode as their key.
+                b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                {
+                    b1.Property<int>("OrientationCode")
+                        .HasColumnType("int");
+
+                    // CreatedBy defaults to 1 and CreationDate to getdate() in the store. As with
+                    // IsActive, a CLR default value of 0 or year 1 is left out of the insert, so
+                    // the database values are used.
+                    b1.Property<int>("CreatedBy")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasDefaultValueSql("((1))")
+                        .HasColumnName("CreatedBy");
+
+                    b1.Property<DateTime>("CreationDate")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("datetime")
+                        .HasDefaultValueSql("getdate()")
+                        .HasColumnName("CreationDate");
+
+                    b1.Property<DateTime?>("ModificationDate")
+                        .HasColumnType("datetime")
+                        .HasColumnName("ModificationDate");
+
+                    b1.Property<int?>("ModifiedBy")
+                        .HasColumnType("int")
+                        .HasColumnName("ModifiedBy");
+
+                    b1.HasKey("OrientationCode");
+
+                    b1.ToTable("Orientations");
+
+                    // The owner link goes through the owner's primary key, so an Audit row cannot
+                    // exist without its orientation.
+                    b1.WithOwner()
+                        .HasForeignKey("OrientationCode");
+                });
+
+                // A required Audit means the owner cannot be saved with Audit set to null.
+                b.Navigation("Audit")
+                    .IsRequired();
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.OrientationFile", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.Orientations.Orientation", "OrientationCodeNavigation")
+                    .WithMany("OrientationFiles")
+                    .HasForeignKey("OrientationCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_OrientationFiles_Orientations");
+
+                b.Navigation("OrientationCodeNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.OrientationQuestionAnswer", b =>
+            {
+                // This relationship creates a foreign key from an add-on table to Employees, which
+                // this add-on does not migrate. The referenced table must be present before the
+                // migration runs.
+                b.HasOne("SharedKernel.Global.Entities.Employee", "EmployeCodeNavigation")
+                    .WithMany()
+                    .HasForeignKey("EmployeCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_OrientationQuestionAnswer_Employees");
+
+                b.HasOne("DAL.AdditionalHR.Entities.Orientations.Orientation", "OrientationCodeNavigation")
+                    .WithMany()
+                    .HasForeignKey("OrientationCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_OrientationQuestionAnswer_Orientations");
+
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplateCodeNavigation")
+                    .WithMany()
+                    .HasForeignKey("QuestionTemplateCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_OrientationQuestionAnswer_Rec_QuestionTemplate");
+
+                b.Navigation("EmployeCodeNavigation");
+
+                b.Navigation("OrientationCodeNavigation");
+
+                b.Navigation("QuestionTemplateCodeNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.OrientationsFilesSubtitle", b =>
+            {
+                // Deleting an orientation file with subtitle rows is refused, because no cascade
+                // is set.
+                b.HasOne("DAL.AdditionalHR.Entities.Orientations.OrientationFile", "OrientationFileCodeNavigation")
+                    .WithMany("OrientationsFilesSubtitles")
+                    .HasForeignKey("OrientationFileCode")
+                    .IsRequired()
+                    .HasConstraintName("FK__Orientati__Orien__319A94C7");
+
+                b.Navigation("OrientationFileCodeNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.OrientationsQuestion", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.Orientations.Orientation", "OrientationCodeNavigation")
+                    .WithMany("OrientationsQuestions")
+                    .HasForeignKey("OrientationCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_dbo.OrientationsQuestion_Orientations");
+
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplateCodeNavigation")
+                    .WithMany()
+                    .HasForeignKey("QuestionTemplateCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_OrientationsQuestion_Rec_QuestionTemplate");
+
+                b.Navigation("OrientationCodeNavigation");
+                b.Navigation("QuestionTemplateCodeNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.QuestionTemplate", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionType", "QuestionTypeNavigation")
+                    .WithMany("QuestionTemplates")
+                    .HasForeignKey("QuestionTypeCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_Rec_QuestionTemplate_Rec_QuestionType");
+
+                // This Audit is split into Rec_QuestionTemplate. Its columns carry no explicit
+                // names, so they follow the owned-type naming convention of this EF version.
+                b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                {
+                    b1.Property<int>("QuestionTemplateCode")
+                        .HasColumnType("int");
+
+                    b1.Property<int>("CreatedBy")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("int")
+                        .HasDefaultValueSql("((1))");
+
+                    b1.Property<DateTime>("CreationDate")
+                        .ValueGeneratedOnAdd()
+                        .HasColumnType("datetime")
+                        .HasDefaultValueSql("getdate()");
+
+                    b1.Property<DateTime?>("ModificationDate")
+                        .HasColumnType("datetime");
+
+                    b1.Property<int?>("ModifiedBy")
+                        .HasColumnType("int");
+
+                    b1.HasKey("QuestionTemplateCode");
+
+                    b1.ToTable("Rec_QuestionTemplate");
+
+                    b1.WithOwner()
+                        .HasForeignKey("QuestionTemplateCode");
+                });
+
+                b.Navigation("Audit")
+                    .IsRequired();
+
+                b.Navigation("QuestionTypeNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.RatingAnswer", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplateNavigation")
+                    .WithMany("RatingAnswers")
+                    .HasForeignKey("QuestionTemplateCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_Rec_RatingAnswers_Rec_QuestionTemplate");
+
+                b.Navigation("QuestionTemplateNavigation");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.EmployeeSurvey", b =>
+            {
+                // Restrict means removing an employee or survey with employee-survey rows fails
+                // until those rows are removed first.
+                b.HasOne("SharedKernel.Global.Entities.Employee", "Employee")
+                    .WithMany()
+                    .HasForeignKey("EmployeeCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.Survey", "Survey")
+                    .WithMany("EmployeeSurveys")
+                    .HasForeignKey("SurveyCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.Navigation("Employee");
+
+                b.Navigation("Survey");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.EmployeeSurveyQuestionAnswer", b =>
+            {
+                // Every relationship from an answer is restrictive. Answers have to be deleted
+                // before their employee survey, survey, template or category.
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.EmployeeSurvey", "EmployeeSurvey")
+                    .WithMany("EmployeeSurveyQuestionAnswer")
+                    .HasForeignKey("EmployeeSurveyCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplate")
+                    .WithMany()
+                    .HasForeignKey("QuestionTemplateCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                // The category link is optional, matching the nullable SurveyCategoryCode.
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.SurveyCategory", "SurveyCategory")
+                    .WithMany("EmployeeSurveyQuestionAnswer")
+                    .HasForeignKey("SurveyCategoryCode")
+                    .OnDelete(DeleteBehavior.Restrict);
+
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.Survey", "Survey")
+                    .WithMany("EmployeeSurveyQuestionAnswer")
+                    .HasForeignKey("SurveyCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                // Unlike Orientation and QuestionTemplate, the survey Audit columns have no store
+                // defaults. CreatedBy and CreationDate must be set by the application, and an
+                // unset CreationDate (year 1) is outside the datetime range and fails.
+                b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                {
+                    b1.Property<int>("EmployeeSurveyQuestionAnswerCode")
+                        .HasColumnType("int");
+
+                    b1.Property<int>("CreatedBy")
+                        .HasColumnType("int")
+                        .HasColumnName("CreatedBy");
+
+                    b1.Property<DateTime>("CreationDate")
+                        .HasColumnType("datetime")
+                        .HasColumnName("CreationDate");
+
+                    b1.Property<DateTime?>("ModificationDate")
+                        .HasColumnType("datetime")
+                        .HasColumnName("ModificationDate");
+
+                    b1.Property<int?>("ModifiedBy")
+                        .HasColumnType("int")
+                        .HasColumnName("ModifiedBy");
+
+                    b1.HasKey("EmployeeSurveyQuestionAnswerCode");
+
+                    b1.ToTable("EmployeeSurveyQuestionAnswer", "Survey");
+
+                    b1.WithOwner()
+                        .HasForeignKey("EmployeeSurveyQuestionAnswerCode");
+                });
+
+                b.Navigation("Audit")
+                    .IsRequired();
+
+                b.Navigation("EmployeeSurvey");
+
+                b.Navigation("QuestionTemplate");
+
+                b.Navigation("Survey");
+
+                b.Navigation("SurveyCategory");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.QuestionTemplateSurveyCategory", b =>
+            {
+                // Both sides are restrictive. A template or category still linked through this
+                // table cannot be deleted.
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplate")
+                    .WithMany()
+                    .HasForeignKey("QuestionTemplateCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.SurveyCategory", "SurveyCategory")
+                    .WithMany()
+                    .HasForeignKey("SurveyCategoryCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.Navigation("QuestionTemplate");
+
+                b.Navigation("SurveyCategory");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.QuestionTemplateSurveyType", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplate")
+                    .WithMany()
+                    .HasForeignKey("QuestionTemplateCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.SurveyType", "SurveyType")
+                    .WithMany()
+                    .HasForeignKey("SurveyTypeCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.Navigation("QuestionTemplate");
+
+                b.Navigation("SurveyType");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.Survey", b =>
+            {
+                // The rule filter cannot be deleted while any survey uses it.
+                b.HasOne("DAL.AdditionalHR.Entities.EmployeeRuleFilter", "EmployeeRuleFilter")
+                    .WithMany()
+                    .HasForeignKey("EmployeeRuleFilterId")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.SurveyType", "SurveyType")
+                    .WithMany("Surveys")
+                    .HasForeignKey("SurveyTypeCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                // Survey Audit has no defaults. The caller must fill CreatedBy and a CreationDate
+                // on or after 1753.
+                b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                {
+                    b1.Property<int>("SurveyCode")
+                        .HasColumnType("int");
+
+                    b1.Property<int>("CreatedBy")
+                        .HasColumnType("int")
+                        .HasColumnName("CreatedBy");
+
+                    b1.Property<DateTime>("CreationDate")
+                        .HasColumnType("datetime")
+                        .HasColumnName("CreationDate");
+
+                    b1.Property<DateTime?>("ModificationDate")
+                        .HasColumnType("datetime")
+                        .HasColumnName("ModificationDate");
+
+                    b1.Property<int?>("ModifiedBy")
+                        .HasColumnType("int")
+                        .HasColumnName("ModifiedBy");
+
+                    b1.HasKey("SurveyCode");
+
+                    b1.ToTable("Survey", "Survey");
+
+                    b1.WithOwner()
+                        .HasForeignKey("SurveyCode");
+                });
+
+                b.Navigation("Audit")
+                    .IsRequired();
+
+                b.Navigation("EmployeeRuleFilter");
+
+                b.Navigation("SurveyType");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyCategory", b =>
+            {
+                // Category Audit has no defaults, so CreationDate must be set before saving.
+                b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                {
+                    b1.Property<int>("SurveyCategoryCode")
+                        .HasColumnType("int");
+
+                    b1.Property<int>("CreatedBy")
+                        .HasColumnType("int")
+                        .HasColumnName("CreatedBy");
+
+                    b1.Property<DateTime>("CreationDate")
+                        .HasColumnType("datetime")
+                        .HasColumnName("CreationDate");
+
+                    b1.Property<DateTime?>("ModificationDate")
+                        .HasColumnType("datetime")
+                        .HasColumnName("ModificationDate");
+
+                    b1.Property<int?>("ModifiedBy")
+                        .HasColumnType("int")
+                        .HasColumnName("ModifiedBy");
+
+                    b1.HasKey("SurveyCategoryCode");
+
+                    b1.ToTable("SurveyCategory", "Survey");
+
+                    b1.WithOwner()
+                        .HasForeignKey("SurveyCategoryCode");
+                });
+
+                b.Navigation("Audit")
+                    .IsRequired();
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyQuestion", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplate")
+                    .WithMany()
+                    .HasForeignKey("QuestionTemplateCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                // Optional link. A question with no category is allowed, and a category still used
+                // by questions cannot be deleted.
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.SurveyCategory", "SurveyCategory")
+                    .WithMany("SurveyQuestions")
+                    .HasForeignKey("SurveyCategoryCode")
+                    .OnDelete(DeleteBehavior.Restrict);
+
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.Survey", "Survey")
+                    .WithMany("SurveyQuestions")
+                    .HasForeignKey("SurveyCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.Navigation("QuestionTemplate");
+
+                b.Navigation("Survey");
+
+                b.Navigation("SurveyCategory");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyType", b =>
+            {
+                // SurveyType Audit has no defaults, so CreatedBy and CreationDate are required on
+                // insert.
+                b.OwnsOne("SharedKernel.Global.Entities.CreateModify", "Audit", b1 =>
+                {
+                    b1.Property<int>("SurveyTypeCode")
+                        .HasColumnType("int");
+
+                    b1.Property<int>("CreatedBy")
+                        .HasColumnType("int")
+                        .HasColumnName("CreatedBy");
+
+                    b1.Property<DateTime>("CreationDate")
+                        .HasColumnType("datetime")
+                        .HasColumnName("CreationDate");
+
+                    b1.Property<DateTime?>("ModificationDate")
+                        .HasColumnType("datetime")
+                        .HasColumnName("ModificationDate");
+
+                    b1.Property<int?>("ModifiedBy")
+                        .HasColumnType("int")
+                        .HasColumnName("ModifiedBy");
+
+                    b1.HasKey("SurveyTypeCode");
+
+                    b1.ToTable("SurveyType", "Survey");
+
+                    b1.WithOwner()
+                        .HasForeignKey("SurveyTypeCode");
+                });
+
+                b.Navigation("Audit")
+                    .IsRequired();
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyTypeCategory", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.SurveyCategory", "SurveyCategory")
+                    .WithMany("SurveyTypeCategories")
+                    .HasForeignKey("SurveyCategoryCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.HasOne("DAL.AdditionalHR.Entities.Survey.SurveyType", "SurveyType")
+                    .WithMany("SurveyTypeCategories")
+                    .HasForeignKey("SurveyTypeCode")
+                    .OnDelete(DeleteBehavior.Restrict)
+                    .IsRequired();
+
+                b.Navigation("SurveyCategory");
+
+                b.Navigation("SurveyType");
+            });
+
+            modelBuilder.Entity("DAL.Recruitment.Entities.RankingAnswer", b =>
+            {
+                b.HasOne("DAL.AdditionalHR.Entities.QuestionTemplate", "QuestionTemplateNavigation")
+                    .WithMany("RankingAnswers")
+                    .HasForeignKey("QuestionTemplateCode")
+                    .IsRequired()
+                    .HasConstraintName("FK_Rec_RankingAnswers_Rec_QuestionTemplate");
+
+                b.Navigation("QuestionTemplateNavigation");
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Department", b =>
+            {
+                // The foreign key is optional because DivisionCode is nullable. A department may
+                // have no division.
+                b.HasOne("SharedKernel.Global.Entities.Division", "Division")
+                    .WithMany("Departments")
+                    .HasForeignKey("DivisionCode")
+                    .HasConstraintName("FK_Departments_Divisions");
+
+                b.Navigation("Division");
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Employee", b =>
+            {
+                b.HasOne("SharedKernel.Global.Entities.Location", "Location")
+                    .WithMany("Employees")
+                    .HasForeignKey("LocationCode")
+                    .HasConstraintName("FK_Employees_Location");
+
+                b.HasOne("SharedKernel.Global.Entities.Section", "Section")
+                    .WithMany("Employees")
+                    .HasForeignKey("SectionCode")
+                    .HasConstraintName("FK_Employees_Sections");
+
+                b.Navigation("Location");
+
+                b.Navigation("Section");
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.EmployeesExtend", b =>
+            {
+                // Deleting an Employee cascades to its EmployeesExtend row, but only through
+                // EF-tracked deletes or an existing database constraint, because neither table is
+                // migrated here.
+                b.HasOne("SharedKernel.Global.Entities.Employee", "EmployeeExtend")
+                    .WithOne("EmployeesExtend")
+                    .HasForeignKey("SharedKernel.Global.Entities.EmployeesExtend", "EmployeeExtendCode")
+                    .OnDelete(DeleteBehavior.Cascade)
+                    .IsRequired()
+                    .HasConstraintName("FK_EmployeesExtend_Employees");
+
+                b.Navigation("EmployeeExtend");
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Section", b =>
+            {
+                b.HasOne("SharedKernel.Global.Entities.Department", "Department")
+                    .WithMany("Sections")
+                    .HasForeignKey("DepartmentCode")
+                    .HasConstraintName("FK_Sections_Departments");
+
+                b.Navigation("Department");
+            });
+
+            // This block only declares the inverse navigation. It adds no columns or keys.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.EmailTemplateType", b =>
+            {
+                b.Navigation("EmailTemplates");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Notification", b =>
+            {
+                b.Navigation("NotificationUsers");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.Orientation", b =>
+            {
+                b.Navigation("EmployeOrientations");
+
+                b.Navigation("OrientationFiles");
+
+                b.Navigation("OrientationsQuestions");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Orientations.OrientationFile", b =>
+            {
+                b.Navigation("OrientationsFilesSubtitles");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.QuestionTemplate", b =>
+            {
+                // Only multi-choice, ranking and rating answers have a collection on the template.
+                // Closed, date-range and numeric-range answers are reached only from their own
+                // side.
+                b.Navigation("MultiChoiceAnswers");
+
+                b.Navigation("RankingAnswers");
+
+                b.Navigation("RatingAnswers");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.QuestionType", b =>
+            {
+                b.Navigation("QuestionTemplates");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.EmployeeSurvey", b =>
+            {
+                b.Navigation("EmployeeSurveyQuestionAnswer");
+            });
+
+            // A survey exposes its answers both directly and through its employee surveys. The two
+            // sets are kept consistent only by application code.
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.Survey", b =>
+            {
+                b.Navigation("EmployeeSurveyQuestionAnswer");
+
+                b.Navigation("EmployeeSurveys");
+
+                b.Navigation("SurveyQuestions");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyCategory", b =>
+            {
+                b.Navigation("EmployeeSurveyQuestionAnswer");
+
+                b.Navigation("SurveyQuestions");
+
+                b.Navigation("SurveyTypeCategories");
+            });
+
+            modelBuilder.Entity("DAL.AdditionalHR.Entities.Survey.SurveyType", b =>
+            {
+                b.Navigation("SurveyTypeCategories");
+
+                b.Navigation("Surveys");
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Department", b =>
+            {
+                b.Navigation("Sections");
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Division", b =>
+            {
+                b.Navigation("Departments");
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Employee", b =>
+            {
+                b.Navigation("EmployeesExtend");
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Location", b =>
+            {
+                b.Navigation("Employees");
+            });
+
+            modelBuilder.Entity("SharedKernel.Global.Entities.Section", b =>
+            {
+                b.Navigation("Employees");
+            });
+#pragma warning restore 612, 618
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using DAL.AdditionalHR.ApplicationContext;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.AdditionalHR.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AdditionalHRContext))]
+    [Migration("20251102131542_OrientationsFilesSubtitle")]
+    public partial class OrientationsFilesSubtitle : Migration
+    {
+    }
+}

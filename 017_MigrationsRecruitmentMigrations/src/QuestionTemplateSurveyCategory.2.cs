@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.Recruitment.Migrations
+{
+    /// <inheritdoc />
+    public partial class QuestionTemplateSurveyCategory : Migration
+    {
+    }
+}

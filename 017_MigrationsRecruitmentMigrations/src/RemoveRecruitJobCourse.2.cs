@@ -1,0 +1,16 @@
+using DAL.Recruitment.ApplicationContext;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Migrations.Recruitment.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(RecruitmentContext))]
+    [Migration("20260302093025_RemoveRecruitJobCourse")]
+    public partial class RemoveRecruitJobCourse : Migration
+    {
+    
+    }
+}

@@ -1,0 +1,44 @@
+using FluentValidation;
+using Models.Training.Resource;
+using System.Linq;
+using static SharedKernel.Training.PropertiesLengthFields;
+
+namespace Models.Training
+{
+    /// <summary>
+    /// Validates a course plan's text lengths, date range, degrees, attendance minimum and audience
+    /// flags.
+    /// </summary>
+    public class CoursePlanValidator : AbstractValidator<CoursePlanDto>
+    {
+        public CoursePlanValidator()
+        {
+            // Length(0, _500_) accepts an empty value, and FluentValidation's length check passes
+            // a null one.
+            RuleFor(x => x.CoursePlanRequirments).Length(0 , _500_).WithMessage(TrainingCommonRes.CourseRequirmentsExceededMaxLength);
+
+            RuleFor(x => x.CoursePlanContents).Length(0, _500_).WithMessage(TrainingCommonRes.CourseContentsExceededMaxLength);
+
+            // ToDate must be non-default only while FromDate <= ToDate; when ToDate is earlier,
+            // this rule is skipped and no message is raised.
+            RuleFor(x => x.ToDate).NotNull().NotEmpty().When(x => x.FromDate <= x.ToDate).WithMessage(TrainingCommonRes.FromDateToDateValidation);
+
+            // TimeSpan.Days counts whole days, so from day 1 08:00 to day 5 07:00 gives 3. The
+            // check runs only when that span reaches DaysCount.
+            RuleFor(x => x.ToDate).NotNull().NotEmpty().When(x => (x.ToDate.Subtract(x.FromDate).Days) >= x.DaysCount).WithMessage(TrainingCommonRes.DaysCountValidation);
+
+            // MaxDegree must be non-zero only while SuccessDegree does not exceed it.
+            RuleFor(x => x.MaxDegree).NotNull().NotEmpty().When(x => (x.SuccessDegree <= x.MaxDegree)).WithMessage(TrainingCommonRes.MaxDegreeSuccessDegreeValidation);
+
+            // Runs only when the minimum is between 1 and DaysCount. NotEmpty on an int rejects 0.
+            RuleFor(x => x.DaysCount).NotNull().NotEmpty().When(x => x.MinimumAttendanceDaysCount <= x.DaysCount && x.MinimumAttendanceDaysCount > 0).WithMessage(TrainingCommonRes.MinimumAttendanceDaysCountValidation);
+
+            // A null list counts as empty through ?.Any() == true. All four lists must be
+            // non-empty for IsForAllCompany to be forced false.
+            RuleFor(x => x.IsForAllCompany).Equal(false).When(x => (x.CoursePlanSections?.Any() == true && x.CoursePlanPositions?.Any() == true && x.CoursePlanLevels?.Any() == true && x.CoursePlanEmployees?.Any() == true)).WithMessage(TrainingCommonRes.IsForAllCompanyValidation);
+
+            // Listing any employee requires IsDependOnEmployee to be true.
+            RuleFor(x => x.IsDependOnEmployee).Equal(true).When(x => x.CoursePlanEmployees?.Any() == true).WithMessage(TrainingCommonRes.IsDependOnEmployeeValidation);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+namespace SharedKernel.Global.Dto
+{
+    /// <summary>
+    /// Same fields as DivisionDto but with no Departments collection. Copying between the two drops
+    /// nothing except that collection.
+    /// </summary>
+    public class DivisionListDto
+    {
+        public string DivisionCode { get; set; }
+        public string Name { get; set; }
+        public string Arabic_Name { get; set; }
+        public bool? Closed { get; set; }
+        public int? MandatoryLocation { get; set; }
+        public int? ManagerCode { get; set; }
+        public int? PersonalManagerCode { get; set; }
+        public int? HRManagerCode { get; set; }
+        public int? ChiefAccountantCode { get; set; }
+        public int? FinancialControlerCode { get; set; }
+        public int? FinancialControlerCode2 { get; set; }
+        public int? GeneralManagerCode { get; set; }
+        public int? GovernmentRelationsOfficer { get; set; }
+        public int? DirectorOfHumanResourcesCode { get; set; }
+    }
+}
