@@ -75,7 +75,7 @@ namespace SharedKernel.BLL
             if (isGeneralPassword)
             {
                 var alternateReceiveEmail = string.Empty;
-                alternateReceiveEmail = SST.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
+                alternateReceiveEmail = DALTATO.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
             "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='AlternateReceiveEmail'", null).FirstOrDefault();
 
                 if (to != null && to.Any())
@@ -109,17 +109,17 @@ namespace SharedKernel.BLL
                 // missing key gives FirstOrDefault's default: null, false or 0.
                 var emailSettings = new Global.SendEmailSetting.EmailSettings
                 {
-                    HostName = SST.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
+                    HostName = DALTATO.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
             "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='MailHost'", null).FirstOrDefault(),
-                    EnableSsl = SST.Dapper.DapperDataLayer.Query<bool>(threadConnectionString,
+                    EnableSsl = DALTATO.Dapper.DapperDataLayer.Query<bool>(threadConnectionString,
               "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='MailIsEnableSSL'", null).FirstOrDefault(),
-                    FromAddress = SST.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
+                    FromAddress = DALTATO.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
               "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='FromAddress'", null).FirstOrDefault(),
-                    PortNumber = SST.Dapper.DapperDataLayer.Query<int>(threadConnectionString,
+                    PortNumber = DALTATO.Dapper.DapperDataLayer.Query<int>(threadConnectionString,
               "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='MailPort'", null).FirstOrDefault(),
-                    UserName = SST.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
+                    UserName = DALTATO.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
               "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='MailUserName'", null).FirstOrDefault(),
-                    Password = SST.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
+                    Password = DALTATO.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
               "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='MailPassword'", null).FirstOrDefault()
                 };
 
@@ -183,7 +183,7 @@ namespace SharedKernel.BLL
                 // Text values go through EscapeSqlText. Numbers are inserted as they are.
                 // CreationDate comes from the database server's clock.
                 query.AppendLine($"({model.TransactionCode},'{EscapeSqlText(model.ToUsers)}' ,'{EscapeSqlText(model.CCUsers)}' ,{status},'{EscapeSqlText(model.ErrorMessage)}',{model.AppModuleCode},{model.RequestTypeId} ,GETDATE(),{model.CreatedBy})");
-                SST.Dapper.DapperDataLayer.Execute(threadConnectionString, query.ToString());
+                DALTATO.Dapper.DapperDataLayer.Execute(threadConnectionString, query.ToString());
             }
             catch (Exception)
             {
@@ -293,7 +293,7 @@ namespace SharedKernel.BLL
             List<Global.Dto.ConfigParameterDto> configValueList = new List<Global.Dto.ConfigParameterDto>();
             if (configs == null)
             {
-                configValueList = SST.Dapper.DapperDataLayer.Query<Global.Dto.ConfigParameterDto>(connectionString,
+                configValueList = DALTATO.Dapper.DapperDataLayer.Query<Global.Dto.ConfigParameterDto>(connectionString,
                "select ConfigValue,ConfigKey from ConfigParameter where ConfigKey in( 'MailHost','MailUserName','MailPassword','MailPort','MailSenderName')", null)
                    .ToList();
             }

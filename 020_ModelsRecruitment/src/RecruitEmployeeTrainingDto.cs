@@ -1,5 +1,5 @@
 using System;
-using SST.ExtensionMethods.Files;
+using DALTATO.ExtensionMethods.Files;
 
 namespace Models.Recruitment
 {

@@ -2,8 +2,8 @@ using FluentValidation;
 using Models.Recruitment.Resource;
 using SharedKernel.Global.Dto;
 using SharedKernel.Recruitment;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Files;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Files;
 
 namespace Models.Recruitment
 {

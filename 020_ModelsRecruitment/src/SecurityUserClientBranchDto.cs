@@ -1,4 +1,4 @@
-using SST.ExtensionMethods.Files;
+using DALTATO.ExtensionMethods.Files;
 
 namespace Models.Recruitment
 {

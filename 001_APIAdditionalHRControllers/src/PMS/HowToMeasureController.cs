@@ -7,15 +7,15 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Threading.Tasks;
-using SST.ApiCoreBase;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.Integration;
 
 namespace API.AdditionalHR.Controllers.PMS
 {
     /// <summary>
     /// Defines the <see cref="HowToMeasureController" />
     /// </summary>
-    public class HowToMeasureController : SSTControllerBaseController
+    public class HowToMeasureController : DALTATOControllerBaseController
     {
         #region Constructors
         /// <summary>

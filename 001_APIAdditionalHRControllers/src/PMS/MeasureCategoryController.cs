@@ -5,9 +5,9 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Models.PMS;
 using SharedKernel.Global.Filters;
-using SST.ApiCoreBase;
-using SST.ExtensionMethods.Paging;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Integration;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -18,7 +18,7 @@ namespace API.AdditionalHR.Controllers.PMS
     /// <summary>
     /// Defines the <see cref="MeasureCategoryController" />
     /// </summary>
-    public class MeasureCategoryController : SSTControllerBaseController
+    public class MeasureCategoryController : DALTATOControllerBaseController
     {
         #region Constructors
         /// <summary>
@@ -38,7 +38,7 @@ namespace API.AdditionalHR.Controllers.PMS
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
         #region HttpActions
 
-        [SSTAuthorizationAction]
+        [DALTATOAuthorizationAction]
         [HttpGet]
         public async Task<IActionResult> GetMeasureCategorys()
         {
@@ -58,7 +58,7 @@ namespace API.AdditionalHR.Controllers.PMS
         /// </summary>
         /// <param name="id">The id<see cref="int"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTAuthorizationAction]
+        [DALTATOAuthorizationAction]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(int id)
         {
@@ -79,7 +79,7 @@ namespace API.AdditionalHR.Controllers.PMS
         /// <param name="id">The id<see cref="int"/></param>
         /// <param name="value">The value<see cref="MeasureCategoryDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTAuthorizationAction]
+        [DALTATOAuthorizationAction]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, MeasureCategoryDto value)
         {
@@ -101,7 +101,7 @@ namespace API.AdditionalHR.Controllers.PMS
         /// </summary>
         /// <param name="value">The value<see cref="MeasureCategoryDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTAuthorizationAction]
+        [DALTATOAuthorizationAction]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] MeasureCategoryDto value)
         {
@@ -123,7 +123,7 @@ namespace API.AdditionalHR.Controllers.PMS
         /// </summary>
         /// <param name="id">The id<see cref="int"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTAuthorizationAction]
+        [DALTATOAuthorizationAction]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(int id)
         {
@@ -144,7 +144,7 @@ namespace API.AdditionalHR.Controllers.PMS
         /// </summary>
         /// <param name="search">The search<see cref="SharedKernel.Global.Dto.QuickSearchDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTAuthorizationAction]
+        [DALTATOAuthorizationAction]
         [Route("GetMeasureCategorysSearch")]
         [HttpPost]
         public async Task<IActionResult> GetMeasureCategorysSearch(SharedKernel.Global.Dto.QuickSearchDto search)

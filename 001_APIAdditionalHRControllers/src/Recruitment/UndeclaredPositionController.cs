@@ -4,8 +4,8 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Models.Recruitment;
 using SharedKernel.Global.Filters;
-using SST.ApiCoreBase;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.Integration;
 using System;
 using System.Threading.Tasks;
 using RecruitEmployeeDto = Models.Recruitment.RecruitEmployeeDto;
@@ -15,7 +15,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
     /// <summary>
     /// Defines the <see cref="UndeclaredPositionController" />
     /// </summary>
-    public class UndeclaredPositionController : SSTControllerBaseController
+    public class UndeclaredPositionController : DALTATOControllerBaseController
     {
         private readonly BLL.Recruitment._IAppServices.IUndeclaredPositionService appService;
 
@@ -34,7 +34,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// </summary>
         /// <param name="search">The search<see cref="CandidatesUndeclaredPositionSearchDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5129])]
+        [DALTATOPermissionAction([5129])]
         [Route("CandidatesUndeclaredPosition")]
         [HttpPost]
         public async Task<IActionResult> CandidatesUndeclaredPosition(CandidatesUndeclaredPositionSearchDto search)

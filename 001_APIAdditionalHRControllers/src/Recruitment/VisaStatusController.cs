@@ -6,9 +6,9 @@ using Microsoft.Extensions.Configuration;
 using Models.Recruitment;
 using SharedKernel.Global;
 using SharedKernel.Global.Filters;
-using SST.ApiCoreBase;
-using SST.ExtensionMethods.Paging;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Integration;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -19,7 +19,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
     /// <summary>
     /// Defines the <see cref="VisaStatusController" />
     /// </summary>
-    public class VisaStatusController : SSTControllerBaseController
+    public class VisaStatusController : DALTATOControllerBaseController
     {
         private readonly IVisaStatusService _appService;
 
@@ -36,7 +36,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// The GetVisaStatus
         /// </summary>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5012])]
+        [DALTATOPermissionAction([5012])]
         [HttpGet]
         public async Task<IActionResult> GetVisaStatus()
         {
@@ -56,7 +56,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// </summary>
         /// <param name="id">The id<see cref="int"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5014])]
+        [DALTATOPermissionAction([5014])]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(int id)
         {
@@ -77,7 +77,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// <param name="id">The id<see cref="int"/></param>
         /// <param name="value">The value<see cref="VisaStatusDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5014, 5016])]
+        [DALTATOPermissionAction([5014, 5016])]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, VisaStatusDto value)
         {
@@ -99,7 +99,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// </summary>
         /// <param name="value">The value<see cref="VisaStatusDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5013, 5016])]
+        [DALTATOPermissionAction([5013, 5016])]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] VisaStatusDto value)
         {
@@ -121,7 +121,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// </summary>
         /// <param name="id">The id<see cref="int"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5015])]
+        [DALTATOPermissionAction([5015])]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(int id)
         {
@@ -142,7 +142,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// </summary>
         /// <param name="search">The search<see cref="SharedKernel.Global.Dto.QuickSearchDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5012])]
+        [DALTATOPermissionAction([5012])]
         [Route("GetVisaStatusSearch")]
         [HttpPost]
         public async Task<IActionResult> GetVisaStatusSearch(Dto.QuickSearchDto search)

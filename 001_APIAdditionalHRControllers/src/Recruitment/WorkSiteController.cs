@@ -6,9 +6,9 @@ using Microsoft.Extensions.Configuration;
 using Models.Recruitment;
 using SharedKernel.Global;
 using SharedKernel.Global.Filters;
-using SST.ApiCoreBase;
-using SST.ExtensionMethods.Paging;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Integration;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -19,7 +19,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
     /// <summary>
     /// Defines the <see cref="WorkSiteController" />
     /// </summary>
-    public class WorkSiteController : SSTControllerBaseController
+    public class WorkSiteController : DALTATOControllerBaseController
     {
         private readonly IWorkSiteService _appService;
 
@@ -36,7 +36,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// The GetWorkSite
         /// </summary>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5030])]
+        [DALTATOPermissionAction([5030])]
         [HttpGet]
         public async Task<IActionResult> GetWorkSite()
         {
@@ -56,7 +56,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// </summary>
         /// <param name="id">The id<see cref="int"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5032])]
+        [DALTATOPermissionAction([5032])]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(int id)
         {
@@ -77,7 +77,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// <param name="id">The id<see cref="int"/></param>
         /// <param name="value">The value<see cref="WorkSiteDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5032, 5034])]
+        [DALTATOPermissionAction([5032, 5034])]
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, WorkSiteDto value)
         {
@@ -99,7 +99,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// </summary>
         /// <param name="value">The value<see cref="WorkSiteDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5031, 5034])]
+        [DALTATOPermissionAction([5031, 5034])]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] WorkSiteDto value)
         {
@@ -121,7 +121,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// </summary>
         /// <param name="id">The id<see cref="int"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5033])]
+        [DALTATOPermissionAction([5033])]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(int id)
         {
@@ -142,7 +142,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// </summary>
         /// <param name="search">The search<see cref="Dto.QuickSearchDto"/></param>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5030])]
+        [DALTATOPermissionAction([5030])]
         [Route("GetWorkSiteSearch")]
         [HttpPost]
         public async Task<IActionResult> GetWorkSiteSearch(Dto.QuickSearchDto search)
@@ -162,7 +162,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         /// The GetWorkSiteList
         /// </summary>
         /// <returns>The <see cref="Task{IActionResult}"/></returns>
-        [SSTPermissionAction([5030])]
+        [DALTATOPermissionAction([5030])]
         [Route("GetWorkSiteList")]
         [HttpGet]
         public async Task<IActionResult> GetWorkSiteList()

@@ -8,8 +8,8 @@ using Models.Training;
 using Newtonsoft.Json;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global.Filters;
-using SST.ApiCoreBase;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.Integration;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
@@ -20,7 +20,7 @@ namespace API.AdditionalHR.Controllers.Training
     /// Endpoints for required position courses; both actions share permission 24087, so access to
     /// one grants the other.
     /// </summary>
-    public class RequiredPositionCoursesController : SSTControllerBaseController
+    public class RequiredPositionCoursesController : DALTATOControllerBaseController
     {
         private readonly IRequiredPositionCoursesService _appService;
 
@@ -30,7 +30,7 @@ namespace API.AdditionalHR.Controllers.Training
             _appService = appService;
         }
 
-        [SSTPermissionAction(24087)]
+        [DALTATOPermissionAction(24087)]
         [HttpPost("GetRequiredPositionCourses")]
         public async Task<IActionResult> GetRequiredPositionCourses([FromBody] RequiredPositionCoursesSearch search)
         {
@@ -50,7 +50,7 @@ namespace API.AdditionalHR.Controllers.Training
             }
         }
 
-        [SSTPermissionAction(24087)]
+        [DALTATOPermissionAction(24087)]
         [HttpGet("GetEmployeeDataByCourseCode")]
         public async Task<IActionResult> GetEmployeeDataByCourseCode(int courseCode)
         {

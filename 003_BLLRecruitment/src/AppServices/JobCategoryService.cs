@@ -6,9 +6,9 @@ using Microsoft.EntityFrameworkCore;
 using Models.Recruitment;
 using Models.Recruitment.Resource;
 using SharedKernel.Recruitment;
-using SST.Exceptions;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.Recruitment.AppServices
 {

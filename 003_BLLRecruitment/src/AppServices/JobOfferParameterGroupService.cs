@@ -4,9 +4,9 @@ using DAL.Recruitment;
 using DAL.Recruitment.Entities;
 using Models.Recruitment;
 using Models.Recruitment.Resource;
-using SST.Exceptions;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.Recruitment.AppServices
 {

@@ -10,12 +10,12 @@ using Models.Recruitment.Resource;
 using SharedKernel.BLL;
 using SharedKernel.Global.Helper;
 using SharedKernel.Recruitment;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
-using SST.Exceptions;
-using SST.DateUtilities;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
+using DALTATO.DateUtilities;
 using System.Net.Mail;
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 
 namespace BLL.Recruitment.AppServices
 {

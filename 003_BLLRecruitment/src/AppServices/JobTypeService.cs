@@ -5,9 +5,9 @@ using DAL.Recruitment.Entities;
 using Models.Recruitment;
 using Models.Recruitment.Resource;
 using SharedKernel.Global.Dto;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
-using SST.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
 
 
 using System;

@@ -7,9 +7,9 @@ using Models.Recruitment.Resource;
 using SharedKernel.Global.Dto;
 using SharedKernel.Recruitment;
 using SharedKernel.Recruitment.Enums;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
-using SST.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
 
 using System;
 using System.Collections.Generic;

@@ -5,9 +5,9 @@ using Models.Recruitment;
 using Models.Recruitment.Resource;
 using BLL.Recruitment._IAppServices;
 using SharedKernel.Global.Dto;
-using SST.Exceptions;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
 using System.Linq.Expressions;
 
 namespace BLL.Recruitment.AppServices

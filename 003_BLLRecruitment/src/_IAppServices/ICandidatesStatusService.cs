@@ -1,6 +1,6 @@
 using DAL.Recruitment.Models;
 using Models.Recruitment;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.Recruitment._IAppServices
 {

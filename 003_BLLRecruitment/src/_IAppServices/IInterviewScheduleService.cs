@@ -1,5 +1,5 @@
 using Models.Recruitment;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.Recruitment._IAppServices
 {

@@ -1,6 +1,6 @@
 using Models.Recruitment;
 using SharedKernel.Global.Dto;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.Recruitment._IAppServices
 {

@@ -2,7 +2,7 @@ using DAL.Recruitment.Entities;
 using DAL.Recruitment.Models;
 using Models.Recruitment;
 using SharedKernel.Global.Dto;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.Recruitment._IAppServices
 {

@@ -1,7 +1,7 @@
 using System.Text;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
-using SST.Dapper;
+using DALTATO.Dapper;
 
 namespace DAL.AdditionalHR.ApplicationContext; 
 
@@ -13,7 +13,7 @@ public class ConnectionManager
     public static string logDbName;
     public static int ActionBy;
 
-    private static string dbClientName => "SST.ERP_Client";
+    private static string dbClientName => "DALTATO.ERP_Client";
  
     public static int ClientCode { get; set; } = 0;
     public static int BranchId { get; set; } = 0;

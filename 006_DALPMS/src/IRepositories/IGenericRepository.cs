@@ -1,4 +1,4 @@
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace DAL.PMS.IRepositories;
 

@@ -1,5 +1,5 @@
 using DAL.PMS.Entities;
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 
 namespace DAL.PMS.IRepositories
 {

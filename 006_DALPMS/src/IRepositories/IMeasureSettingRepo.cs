@@ -1,4 +1,4 @@
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 using DAL.PMS.Model;
 
 namespace DAL.PMS.IRepositories
@@ -30,7 +30,7 @@ namespace DAL.PMS.IRepositories
         /// </summary>
         /// <param name="search">The search criteria for measure settings.</param>
         /// <returns>A paginated result of measure settings.</returns>
-        SST.ExtensionMethods.Paging.PagingResult<MeasureSetting> GetAllSearch(SearchMeasureSettingDto search);
+        DALTATO.ExtensionMethods.Paging.PagingResult<MeasureSetting> GetAllSearch(SearchMeasureSettingDto search);
 
         /// <summary>
         /// Gets a measure setting by its ID.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using DAL.Recruitment.Entities;
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 
 namespace DAL.Recruitment.IRepositories
 {

@@ -1,10 +1,10 @@
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DAL.Recruitment.Entities;
 using DAL.Recruitment.Models;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace DAL.Recruitment.IRepositories
 {

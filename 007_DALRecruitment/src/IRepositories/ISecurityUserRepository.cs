@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 
 namespace DAL.Recruitment.IRepositories
 {

@@ -2,7 +2,7 @@ using DAL.Recruitment.Entities;
 using DAL.Recruitment.IRepositories;
 using Microsoft.EntityFrameworkCore;
 using SharedKernel.Recruitment.Enums;
-using SST.ArchitectureBase;
+using DALTATO.ArchitectureBase;
 using System;
 using System.Linq;
 

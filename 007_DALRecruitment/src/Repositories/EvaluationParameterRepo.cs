@@ -1,11 +1,11 @@
 using DAL.Recruitment.Entities;
 using DAL.Recruitment.IRepositories;
 using Microsoft.EntityFrameworkCore;
-using SST.ArchitectureBase;
+using DALTATO.ArchitectureBase;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SST.ExtensionMethods;
+using DALTATO.ExtensionMethods;
 
 namespace DAL.Recruitment.Repositories
 {

@@ -3,9 +3,9 @@ using DAL.Training.Entities;
 using DAL.Training.IRepositories;
 using DAL.Training.Model;
 using Microsoft.EntityFrameworkCore;
-using SST.ArchitectureBase.IRepositories;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ArchitectureBase.IRepositories;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
 
 namespace DAL.Training.Repositories
 {

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using SST.ExtensionMethods;
+using DALTATO.ExtensionMethods;
 
 #nullable disable
 

@@ -4,7 +4,7 @@ using System.Net;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
-using SST.Dapper;
+using DALTATO.Dapper;
 
 namespace SharedKernel.Global.Exceptions
 {
@@ -39,42 +39,42 @@ namespace SharedKernel.Global.Exceptions
                         problemDetails = FillProblemDetails(ex, HttpStatusCode.Conflict);
                         break;
 
-                    case "SST.Exceptions.ConflictException":
+                    case "DALTATO.Exceptions.ConflictException":
                         problemDetails = FillProblemDetails(ex, HttpStatusCode.Conflict);
                         break;
 
-                    case "SST.Exceptions.DependencyException":
+                    case "DALTATO.Exceptions.DependencyException":
                         problemDetails = FillProblemDetails(ex, HttpStatusCode.PreconditionFailed);
                         break;
 
-                    case "SST.Exceptions.ModelNotValidException":
+                    case "DALTATO.Exceptions.ModelNotValidException":
                         problemDetails = FillProblemDetails(ex, HttpStatusCode.BadRequest);
                         break;
 
-                    case "SST.Exceptions.NotExistException":
+                    case "DALTATO.Exceptions.NotExistException":
                         problemDetails = FillProblemDetails(ex, HttpStatusCode.NotFound);
                         break;
 
                     // A not-modified error is reported as 409 Conflict, not 304.
-                    case "SST.Exceptions.NotModifiedException":
+                    case "DALTATO.Exceptions.NotModifiedException":
                         problemDetails = FillProblemDetails(ex, HttpStatusCode.Conflict);
                         break;
 
                     // Only this case and the default case write to the log. Known business errors
                     // return their status without a log row.
-                    case "SST.Exceptions.ServerErrorException":
+                    case "DALTATO.Exceptions.ServerErrorException":
                         LogException(ex, title);
                         // Returns 417 Expectation Failed, not 500, so clients can tell it apart
                         // from unexpected failures.
                         problemDetails = FillProblemDetails(ex, HttpStatusCode.ExpectationFailed);
                         break;
 
-                    case "SST.Exceptions.UnAuthorizedException":
+                    case "DALTATO.Exceptions.UnAuthorizedException":
                         problemDetails = FillProblemDetails(ex, HttpStatusCode.Unauthorized);
                         break;
 
                     // A custom exception returns 500 but is not logged, unlike the default case.
-                    case "SST.Exceptions.CustomException":
+                    case "DALTATO.Exceptions.CustomException":
                         problemDetails = FillProblemDetails(ex, HttpStatusCode.InternalServerError);
                         break;
 

@@ -5,8 +5,8 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using SharedKernel.Global.Exceptions;
 using SharedKernel.Global.Filters;
-using SST.ApiCoreBase;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.Integration;
 using System.Net;
 using System.Threading.Tasks;
 using static SharedKernel.Global.Exceptions.CustomException;
@@ -17,7 +17,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
     /// Closing an evaluation is split into a read (permission 26150) and a save (permission 26151),
     /// so a user may preview percentages without being allowed to close.
     /// </summary>
-    public class CloseEvaluationController : SSTControllerBaseController
+    public class CloseEvaluationController : DALTATOControllerBaseController
     {
         private readonly ICloseEvaluationAppService _appService;
         public CloseEvaluationController(ICloseEvaluationAppService appService, IConfiguration configuration, IIntegrationManagerForCore integrationManager) : base(configuration, integrationManager)
@@ -25,7 +25,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             _appService = appService;
         }
 
-        [SSTPermissionAction(26150)]
+        [DALTATOPermissionAction(26150)]
         [Route("GetCloseEvaluationSearch")]
         [HttpGet]
         public async Task<IActionResult> GetCloseEvaluationSearch(int appraisalSettingCode, int appraisalSettingPeriodCode, int subEvaluationCode)
@@ -43,7 +43,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(26151)]
+        [DALTATOPermissionAction(26151)]
         [HttpPost("SaveClosedEvaluation")]
         public async Task<IActionResult> SaveClosedEvaluation(int appraisalSettingCode, int appraisalSettingPeriodCode, int subEvaluationCode)
         {

@@ -4,9 +4,9 @@ using Microsoft.Extensions.Configuration;
 using Models.PMS.PerformanceSystem;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Filters;
-using SST.ApiCoreBase;
-using SST.ExtensionMethods.Paging;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Integration;
 using System;
 using System.Net;
 using System.Threading.Tasks;
@@ -14,7 +14,7 @@ using DAL.PMS;
 
 namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
 {
-    public class CompetencyController : SSTControllerBaseController
+    public class CompetencyController : DALTATOControllerBaseController
     {
         private readonly ICompetencyAppService _appService;
         public CompetencyController(
@@ -25,7 +25,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             _appService = appService;
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Edit)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Edit)]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(int id)
         {
@@ -40,7 +40,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Edit)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Edit)]
         [HttpPut]
         public async Task<IActionResult> Put(CompetencyDto value)
         {
@@ -57,7 +57,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Add)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Add)]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] CompetencyDto value)
         {
@@ -74,7 +74,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Delete)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Delete)]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(int id)
         {
@@ -90,7 +90,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Search)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Search)]
         [Route("GetCompetencySearch")]
         [HttpPost]
         public async Task<IActionResult> GetCompetencySearch(QuickSearchDto search)
@@ -121,7 +121,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Search)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.Competency.Search)]
         [HttpGet("GetDetails/{id}")]
         public async Task<IActionResult> GetDetails(int id)
         {

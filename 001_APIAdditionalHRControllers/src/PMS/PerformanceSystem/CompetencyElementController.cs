@@ -4,9 +4,9 @@ using Microsoft.Extensions.Configuration;
 using Models.PMS.PerformanceSystem;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Filters;
-using SST.ApiCoreBase;
-using SST.ExtensionMethods.Paging;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.ExtensionMethods.Paging;
+using DALTATO.Integration;
 using System;
 using System.Net;
 using System.Threading.Tasks;
@@ -15,7 +15,7 @@ using System.Collections.Generic;
 
 namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
 {
-    public class CompetencyElementController : SSTControllerBaseController
+    public class CompetencyElementController : DALTATOControllerBaseController
     {
         private readonly ICompetencyElementAppService _appService;
         public CompetencyElementController(
@@ -26,7 +26,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             _appService = appService;
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Edit)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Edit)]
         [HttpGet("{id}")]
         public async Task<IActionResult> Get(int id)
         {
@@ -41,7 +41,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Edit)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Edit)]
         [HttpPut]
         public async Task<IActionResult> Put(CompetencyElementDto value)
         {
@@ -58,7 +58,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Add)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Add)]
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] CompetencyElementDto value)
         {
@@ -75,7 +75,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Delete)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Delete)]
         [HttpDelete("{id}")]
         public async Task<IActionResult> Delete(int id)
         {
@@ -91,7 +91,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Search)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Search)]
         [Route("GetCompetencyElementSearch")]
         [HttpPost]
         public async Task<IActionResult> GetCompetencyElementSearch(QuickSearchDto search)
@@ -122,7 +122,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Search)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyElement.Search)]
         [HttpGet("GetDetails/{id}")]
         public async Task<IActionResult> GetDetails(int id)
         {

@@ -4,15 +4,15 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Models.PMS.PerformanceSystem;
 using SharedKernel.Global.Filters;
-using SST.ApiCoreBase;
-using SST.Integration;
+using DALTATO.ApiCoreBase;
+using DALTATO.Integration;
 using System;
 using System.Net;
 using System.Threading.Tasks;
 
 namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
 {
-    public class CompetencyManagerEvaluationController : SSTControllerBaseController
+    public class CompetencyManagerEvaluationController : DALTATOControllerBaseController
     {
         private readonly ICompetencyManagerEvaluationAppService _appService;
         public CompetencyManagerEvaluationController(
@@ -24,7 +24,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             _appService = appService;
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Details)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Details)]
         [HttpGet]
         [Route("GetCompetencyManagerEvaluation")]
         public async Task<IActionResult> GetCompetencyManagerEvaluation(int competencyTypeSettingDetailCode)
@@ -41,7 +41,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         }
 
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Edit)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Edit)]
         [HttpPost]
         [Route("SaveCompetencyManagerEvaluation")]
         public async Task<IActionResult> SaveCompetencyManagerEvaluation([FromBody] CompetencyManagerEvaluationAddDto value)
@@ -75,7 +75,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Details)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Details)]
         [HttpGet]
         [Route("GetListCompetencyManagerUsers")]
         public async Task<IActionResult> GetListCompetencyManagerUsers(int competencyTypeSettingDetailCode)
@@ -91,7 +91,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Details)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Details)]
         [HttpGet]
         [Route("GetCompetencyManagerUserEmployees")]
         public async Task<IActionResult> GetCompetencyManagerUserEmployees(int competencyTypeSettingDetailCode, int? competencyManagerUserCode)
@@ -107,7 +107,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Details)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Details)]
         [Route("GetAppraisalSettingManagerUserEmployees")]
         [HttpGet]
         public async Task<IActionResult> GetAppraisalSettingManagerUserEmployees(int appraisalSettingDetailCode, int? competencyManagerUserCode)
@@ -123,7 +123,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Edit)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Edit)]
         [Route("SaveAppraisalSettingManagerEvaluation")]
         [HttpPost]
         public async Task<IActionResult> SaveAppraisalSettingManagerEvaluation([FromBody] AppraisalSettingManagerEvaluationModel value)
@@ -141,7 +141,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
-        [SSTPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Edit)]
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Edit)]
         [Route("SaveAllCompetencyManagerEvaluation")]
         [HttpPost]
         public async Task<IActionResult> SaveAllCompetencyManagerEvaluation([FromBody] CompetencyManagerEvaluationAddDto value)

@@ -6,8 +6,8 @@ using DAL.PMS.Entities.Appraisal;
 using Models.PMS.Appraisal;
 using SharedKernel.Global.Dto;
 using SharedKernel.PMS;
-using SST.Exceptions;
-using SST.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods.Paging;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -43,7 +43,7 @@ namespace BLL.PMS.AppServices.Appraisal
         /// Paged category grid. Quick search is applied only when it is switched on and the text is
         /// non-empty. Unlike the sub-evaluation grid, an empty page is returned as is.
         /// </summary>
-        public SST.ExtensionMethods.Paging.PagingResult<AppraisalCategoryDto> GetAll(QuickSearchDto searchDto)
+        public DALTATO.ExtensionMethods.Paging.PagingResult<AppraisalCategoryDto> GetAll(QuickSearchDto searchDto)
         {
             var dbResult = _unitOfWork.AppraisalCategoryRepo
                 .GetAll();

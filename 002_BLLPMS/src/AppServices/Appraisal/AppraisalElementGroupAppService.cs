@@ -7,7 +7,7 @@ using Models.PMS;
 using Models.PMS.Appraisal;
 using SharedKernel.Global.Dto;
 using SharedKernel.PMS;
-using SST.ExtensionMethods.Paging;
+using DALTATO.ExtensionMethods.Paging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,7 +9,7 @@ using BLL.PMS._IAppServices;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using DAL.PMS;
 using DAL.PMS.Entities.PerformanceSystem;
-using SST.Exceptions;
+using DALTATO.Exceptions;
 
 namespace BLL.PMS.AppServices.PerformanceSystem
 {

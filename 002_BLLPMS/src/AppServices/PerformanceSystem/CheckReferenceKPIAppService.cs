@@ -9,7 +9,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
     using Models.PMS.Resource;
     using SharedKernel.Global.Entities;
     using SharedKernel.PMS;
-    using SST.Exceptions;
+    using DALTATO.Exceptions;
     using System.Collections.Generic;
     using System.Linq;
 

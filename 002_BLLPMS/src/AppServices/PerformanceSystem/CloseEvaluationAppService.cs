@@ -8,7 +8,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
     using Models.PMS.PerformanceSystem;
     using Models.PMS.Resource;
     using SharedKernel.PMS;
-    using SST.Exceptions;
+    using DALTATO.Exceptions;
     using System;
     using System.Collections.Generic;
     using System.Linq;

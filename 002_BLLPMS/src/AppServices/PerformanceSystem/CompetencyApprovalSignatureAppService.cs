@@ -1,8 +1,8 @@
 using BLL.PMS._IAppServices;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using BLL.PMS.Helper;
-using SST.ExtensionMethods;
-using SST.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.Exceptions;
 using DAL.PMS.Entities.PerformanceSystem;
 using DAL.PMS.IRepositories;
 using DAL.PMS;

@@ -6,9 +6,9 @@ using DAL.PMS.Entities.PerformanceSystem;
 using Models.PMS.PerformanceSystem;
 using Models.PMS.Resource;
 using SharedKernel.Global.Dto;
-using SST.Exceptions;
-using SST.ExtensionMethods;
-using SST.ExtensionMethods.Paging;
+using DALTATO.Exceptions;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,7 +54,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             return models;
         }
 
-        public SST.ExtensionMethods.Paging.PagingResult<SubEvaluationGridDto> GetAllSearch(QuickSearchDto search)
+        public DALTATO.ExtensionMethods.Paging.PagingResult<SubEvaluationGridDto> GetAllSearch(QuickSearchDto search)
         {
             var query = _unitOfWork.SubEvaluationRepository.GetAllQueryable().AsQueryable();
             // Filtering happens only when quick search is on and the text is non-empty. The match

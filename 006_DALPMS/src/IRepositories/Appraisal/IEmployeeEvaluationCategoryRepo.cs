@@ -1,5 +1,5 @@
 using DAL.PMS.Entities.Appraisal;
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 namespace DAL.PMS.IRepositories.Appraisal;
 
 /// <summary>

@@ -1,5 +1,5 @@
 using System.Linq.Expressions;
-using SST.ArchitectureBase.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 
 namespace DAL.PMS.IRepositories.Appraisal;
 

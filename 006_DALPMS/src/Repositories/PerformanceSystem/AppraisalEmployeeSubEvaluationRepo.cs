@@ -2,7 +2,7 @@ using DAL.PMS.ApplicationContext;
 using DAL.PMS.Entities.PerformanceSystem;
 using DAL.PMS.IRepositories.PerformanceSystem;
 using Microsoft.EntityFrameworkCore;
-using SST.Dapper;
+using DALTATO.Dapper;
 using System.Text;
 
 namespace DAL.PMS.Repositories.PerformanceSystem

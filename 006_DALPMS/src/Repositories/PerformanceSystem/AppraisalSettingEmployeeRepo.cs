@@ -6,7 +6,7 @@ using Microsoft.EntityFrameworkCore;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SST.ExtensionMethods; // WhereIf
+using DALTATO.ExtensionMethods; // WhereIf
 
 namespace DAL.PMS.Repositories.PerformanceSystem
 {

@@ -3,7 +3,7 @@ using DAL.PMS.Entities.PerformanceSystem;
 using DAL.PMS.IRepositories.PerformanceSystem;
 using DAL.PMS.Model;
 using Microsoft.EntityFrameworkCore;
-using SST.Dapper;
+using DALTATO.Dapper;
 using System.Collections.Generic;
 using System.Linq;
 
