@@ -1,6 +1,15 @@
 using AutoMapper;
-using Models.PMS.DTO;
-using Models.PMS.ViewModels;
+using DAL.PMS.Entities;
+using DAL.PMS.Entities.Appraisal;
+using DAL.PMS.Entities.PerformanceSystem;
+using DAL.PMS.Model;
+using DALTATO.ExtensionMethods.Paging;
+using Models.PMS;
+using Models.PMS.Appraisal;
+using Models.PMS.PerformanceSystem;
+using Models.PMS.PerformanceSystem.QuestionTemplate;
+using SharedKernel.Global.Dto;
+using SharedKernel.Global.Entities;
 using System;
 using System.Globalization;
 
@@ -8,6 +17,77 @@ namespace BLL.PMS
 {
     public partial class AutoMapping : Profile
     {
+        public AutoMapping()
+        {
+            CreateMap(typeof(PagingResult<>), typeof(PagingResult<>));
+            CreateMap<CreateModify, CreateModifyDto>().ReverseMap();
+            CreateMap<HowToMeasure, HowToMeasureDto>().ReverseMap();
+            CreateMap<TargetValueType, TargetValueTypeDto>().ReverseMap();
+            CreateMap<MeasureType, MeasureTypeDto>().ReverseMap();
+            CreateMap<MeasureType, MeasureTypeGridDto>().ReverseMap();
+            CreateMap<MeasureCategory, MeasureCategoryDto>().ReverseMap();
+            CreateMap<MeasureSetting, MeasureSettingDto>().ReverseMap();
+            CreateMap<MeasureSetting, MeasureSettingGridDto>().ReverseMap();
+            CreateMap<MeasureSetting, MeasureSettingListDto>().ReverseMap();
+            CreateMap<MeasureSettingEmployee, MeasureSettingEmployeeDto>().ReverseMap();
+            CreateMap<MeasureSettingAssignation, MeasureSettingAssignationDto>().ReverseMap();
+            CreateMap<CalculationMethod, CalculationMethodDto>().ReverseMap();
+            CreateMap<CategoryType, CategoryTypeDto>().ReverseMap();
+            CreateMap<AppraisalCategory, AppraisalCategoryDto>().ReverseMap();
+            CreateMap<AppraisalCategoryDepartment, AppraisalCategoryDepartmentDto>().ReverseMap();
+            CreateMap<AppraisalElement, AppraisalElementDto>().ReverseMap();
+            CreateMap<AppraisalElementGroup, AppraisalElementGroupDto>().ReverseMap();
+            CreateMap<AppraisalElementLevel, AppraisalElementLevelDto>().ReverseMap();
+            CreateMap<AppraisalElementCategory, AppraisalElementCategoryDto>().ReverseMap();
+            CreateMap<Appraisallevel, AppraisallevelDto>().ReverseMap();
+            CreateMap<AttendancePointSetup, AttendancePointSetupDto>().ReverseMap();
+            CreateMap<Curve, CurveDto>().ReverseMap();
+            CreateMap<DepartmentAppraisalElement, DepartmentAppraisalElementDto>().ReverseMap();
+            CreateMap<DepartmentEvaluation, DepartmentEvaluationDto>().ReverseMap();
+            CreateMap<DepartmentRelationship, DepartmentRelationshipDto>().ReverseMap();
+            CreateMap<EmployeeEvaluation, EmployeeEvaluationDto>().ReverseMap();
+            CreateMap<EmployeeEvaluationCategory, EmployeeEvaluationCategoryModel>().ReverseMap();
+            CreateMap<EvaluationTypeCategory, EvaluationTypeCategoryDto>().ReverseMap();
+            CreateMap<PromotionStatus, PromotionStatusDto>().ReverseMap();
+            CreateMap<Department, DepartmentDto>().ReverseMap();
+            CreateMap<MeasureTool, MeasureToolDto>().ReverseMap();
+            CreateMap<CompanyGoal, CompanyGoalDto>().ReverseMap();
+            CreateMap<GoalType, GoalTypeDto>().ReverseMap();
+            CreateMap<Objective, ObjectiveDto>().ReverseMap();
+            CreateMap<KPIElement, KPIElementDto>().ReverseMap();
+            CreateMap<CompetencyType, CompetencyTypeDto>().ReverseMap();
+            CreateMap<Competency, CompetencyDto>().ReverseMap();
+            CreateMap<CompetencyElement, CompetencyElementDto>().ReverseMap();
+            CreateMap<CompetencyElementLevel, CompetencyElementLevelDto>().ReverseMap();
+            CreateMap<Evaluation, EvaluationDto>().ReverseMap();
+            CreateMap<SubEvaluation, SubEvaluationDto>().ReverseMap();
+            CreateMap<EvaluationTrack, EvaluationTrackDto>().ReverseMap();
+            CreateMap<AppEvaluationType, AppEvaluationTypeDto>().ReverseMap();
+            CreateMap<AppraisalSetting, AppraisalSettingAddDto>().ReverseMap();
+            CreateMap<AppraisalSetting, AppraisalSettingEditDto>().ReverseMap();
+            CreateMap<AppraisalSettingDetail, AppraisalSettingDetailAddDto>().ReverseMap();
+            CreateMap<AppraisalSettingDetailQuestion, AppraisalSettingDetailQuestionAddEditDto>().ReverseMap();
+            CreateMap<AppraisalSettingEmployee, AppraisalSettingEmployeeDto>().ReverseMap();
+            CreateMap<AppraisalSettingPeriod, AppraisalSettingPeriodAddDto>().ReverseMap();
+            CreateMap<AppraisalSettingPeriod, AppraisalSettingPeriodEditDto>().ReverseMap();
+            CreateMap<AppraisalGoalSetting, AppraisalGoalSettingAddDto>().ReverseMap();
+            CreateMap<AppraisalGoalSetting, AppraisalGoalSettingEditDto>().ReverseMap();
+            CreateMap<AppraisalGoalSettingResponsible, AppraisalGoalSettingResponsibleDto>().ReverseMap();
+            CreateMap<CompetencySetting, CompetencySettingDto>().ReverseMap();
+            CreateMap<CompetencyTypeSetting, CompetencyTypeSettingDto>().ReverseMap();
+            CreateMap<CompetencyTypeSettingDetail, CompetencyTypeSettingDetailDto>().ReverseMap();
+            CreateMap<CompetencySettingAttendance, CompetencySettingAttendanceDto>().ReverseMap();
+            CreateMap<CompetencyManagerEvaluation, CompetencyManagerEvaluationAddDto>().ReverseMap();
+            CreateMap<CompetencyManagerUser, CompetencyManagerUserDto>().ReverseMap();
+            CreateMap<CompetencyManagerHierarchy, CompetencyManagerHierarchyDto>().ReverseMap();
+            CreateMap<EmployeeEvaluationSurveyAnswer, EmployeeEvaluationSurveyAnswerDto>().ReverseMap();
+            CreateMap<CloseEvaluation, CloseEvaluationModel>().ReverseMap();
+            CreateMap<EmployeeEvaluationModel, AppEmployeeEvaluationGridDto>().ReverseMap();
+            CreateMap<EmailTemplateModel, EmailTemplateDto>().ReverseMap();
+            CreateMap<SecurityUserCustomModel, SecurityUserCustomDto>().ReverseMap();
+            CreateMap<SecurityUserCustomModel, SecurityUserCustomForAppGoalSettingMangerDto>().ReverseMap();
+        }
+
         /// <summary>
         /// Reads the current thread's culture on every access, so the result can change.
         /// </summary>

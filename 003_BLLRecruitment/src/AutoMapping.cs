@@ -444,7 +444,7 @@ public class AutoMapping : Profile
          .ReverseMap();
 
 
-        CreateMap<Position, PositionDto>()
+        CreateMap<DAL.Recruitment.Entities.Position, Models.Recruitment.PositionDto>()
          .ReverseMap();
 
         CreateMap<PositionCourse, PositionCourseDto>()

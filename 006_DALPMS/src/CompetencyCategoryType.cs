@@ -18,6 +18,7 @@ namespace DAL.PMS
         /// <summary>
         /// الكل
         /// </summary>
-        All=3
+        All=3,
+        Core=4
     }
 }

@@ -8,7 +8,7 @@ namespace DAL.PMS
         /// <summary>
         /// مؤشرات الأداء KPI
         /// </summary>
-        Kpi=1,
+        KPI=1,
         /// <summary>
         /// الكفاءات و السلوكيات
         /// </summary>

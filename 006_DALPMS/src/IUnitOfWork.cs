@@ -1,6 +1,7 @@
 using DAL.PMS.IRepositories;
 using DAL.PMS.IRepositories.Appraisal;
 using DAL.PMS.IRepositories.PerformanceSystem;
+using DALTATO.ArchitectureBase.IRepositories;
 using System;
 
 namespace DAL.PMS
@@ -60,6 +61,8 @@ namespace DAL.PMS
         /// طريقة احتساب مجموعة مؤشرات
         /// </summary>
         IGenericRepository<DAL.PMS.Entities.Appraisal.CalculationMethod> CalculationMethodRepo { get; }
+
+        IGenericRepository<DAL.PMS.Entities.Appraisal.CategoryType> CategoryTypeRepo { get; }
 
         /// <summary>
         /// The AppraisalCategory repository

@@ -14,6 +14,7 @@ namespace DAL.Recruitment
         DateRangeQuestion = 4 ,
         MultiChoiceQuestion = 5 ,
         RatingQuestion=6 ,
+        RankingQuestion=7,
     }
     /// <summary>
     /// Each value is a privilege code; the numbers are not consecutive and not grouped by feature,
@@ -528,6 +529,40 @@ namespace DAL.Recruitment
     {
         Compatible=1,
         InCompatible=2,
-        NotExist=3
+        NotExist=3,
+        Rejected=InCompatible
+    }
+    public enum EnPassedStatus
+    {
+        InMt=1,
+        NotPassed=2
+    }
+    public enum StageResult
+    {
+        Acceptance=EnPassedStatus.InMt
+    }
+    public enum FilterWithStageResult
+    {
+        AcceptedInStage=1,
+        RejectedInStage=2,
+        EvaluationOfTheStage=3
+    }
+    public enum FilterWithEvaluationStatus
+    {
+        EvalautionSucessfull=1,
+        EvalautionFailurre=2,
+        Pending=3,
+        Rejected=4
+    }
+    public enum FilterWithJobOffer
+    {
+        Accepted=1,
+        Refused=2
+    }
+    public enum FilterWithHired
+    {
+        Hired=1,
+        Rejected=2,
+        Modified=3
     }
 }

@@ -2,6 +2,7 @@ using System;
 using DAL.Recruitment.Entities;
 using DAL.Recruitment.IRepositories;
 using SharedKernel.Recruitment;
+using DALTATO.ArchitectureBase.IRepositories;
 
 namespace DAL.Recruitment
 {

@@ -1,5 +1,6 @@
 using SharedKernel.Global.Log;
 using DAL.Training.IRepositories;
+using DALTATO.ArchitectureBase.IRepositories;
 using SharedKernel.Global.Entities;
 namespace DAL.Training
 {

@@ -1,6 +1,8 @@
 using DAL.Training.ApplicationContext;
 using DAL.Training.IRepositories;
 using DAL.Training.Repositories;
+using DALTATO.ArchitectureBase;
+using DALTATO.ArchitectureBase.IRepositories;
 using LoggingDB;
 using LoggingDB.Model;
 using Microsoft.EntityFrameworkCore.ChangeTracking;

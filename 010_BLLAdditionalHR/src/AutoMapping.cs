@@ -3,7 +3,6 @@ using DAL.AdditionalHR.Entities;
 using DAL.AdditionalHR.Entities.Orientations;
 using DAL.AdditionalHR.Entities.Survey;
 using Models.AdditionalHR;
-using Models.AdditionalHR.Common;
 using Models.AdditionalHR.Orientations;
 using Models.AdditionalHR.Survey;
 using SharedKernel.AdditionalHR.Dtos;

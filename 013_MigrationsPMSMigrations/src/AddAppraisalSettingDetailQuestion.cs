@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.PMS.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(PMSContext))]
-    [Migration("20251112101006_AddAppraisalSettingDetailQuestion")]
     public partial class AddAppraisalSettingDetailQuestion : Migration
     {
         /// <inheritdoc />

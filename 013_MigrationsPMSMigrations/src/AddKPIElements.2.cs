@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.PMS.Migrations
 {
-    [DbContext(typeof(DAL.PMS.ApplicationContext.PMSContext))]
-    [Migration("20241023064237_AddKPIElements")]
     public partial class AddKPIElements : Migration
     {
         /// <summary>

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.PMS.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(PMSContext))]
-    [Migration("20241126090531_UpdateAppraisalGoalObjectiveMangerUserCode")]
     public partial class UpdateAppraisalGoalObjectiveMangerUserCode : Migration
     {
         /// <inheritdoc />

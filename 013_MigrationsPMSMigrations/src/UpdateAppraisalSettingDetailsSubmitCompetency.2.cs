@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Migrations.PMS.Migrations
 {
-    [DbContext(typeof(PMSContext))]
-    [Migration("20250121125528_UpdateAppraisalSettingDetailsSubmitCompetency")]
     public partial class UpdateAppraisalSettingDetailsSubmitCompetency : Migration
     {
     }

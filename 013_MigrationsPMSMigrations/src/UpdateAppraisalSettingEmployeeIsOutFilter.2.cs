@@ -1,5 +1,4 @@
 using DAL.PMS.ApplicationContext;
-using DAL.PMS.Database.Entities;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.PMS.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(PMSContext))]
-    [Migration("20241105121201_UpdateCompetencyElementAddCompetency")]
     public partial class UpdateCompetencyElementAddCompetency : Migration
     {
     }

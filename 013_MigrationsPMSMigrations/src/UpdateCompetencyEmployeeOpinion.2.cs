@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.PMS.Migrations
 {
-    [DbContext(typeof(DAL.PMS.ApplicationContext.PMSContext))]
-    [Migration("20251109115500_UpdateCompetencyEmployeeOpinion")]
     /// <inheritdoc />
     public partial class UpdateCompetencyEmployeeOpinion : Migration
     {

@@ -6,7 +6,7 @@ namespace Migrations.PMS.Migrations
 {
     [DbContext(typeof(DAL.PMS.ApplicationContext.PMSContext))]
     [Migration("20251110090500_addCompetencyTypeSettingQuestions")]
-    public class addCompetencyTypeSettingQuestions : Migration
+    public partial class addCompetencyTypeSettingQuestions : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)

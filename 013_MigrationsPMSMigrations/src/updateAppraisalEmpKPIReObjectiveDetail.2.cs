@@ -7,8 +7,6 @@ using DAL.PMS.ApplicationContext;
 
 namespace Migrations.PMS.Migrations
 {
-    [DbContext(typeof(PMSContext))]
-    [Migration("20241229085155_updateAppraisalEmpKPIReObjectiveDetail")]
     public partial class updateAppraisalEmpKPIReObjectiveDetail : Migration
     {
     }

@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.PMS.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(PMSContext))]
-    [Migration("20241226104025_updateAppraisalSettingDetailTrackCom")]
     public partial class updateAppraisalSettingDetailTrackCom : Migration
     {
     }

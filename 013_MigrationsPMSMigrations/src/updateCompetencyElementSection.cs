@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.PMS.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(PMSContext))]
-    [Migration("20241029135307_updateCompetencyElementSection")]
     public partial class updateCompetencyElementSection : Migration
     {
         /// <inheritdoc />

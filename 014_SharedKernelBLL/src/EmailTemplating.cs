@@ -35,7 +35,7 @@ namespace SharedKernel.BLL
             return allowedDocs;
         }
 
-        public static string RazorParse(string body, object model)
+        public static string RazorParse(this string body, object model)
         {
             // A fresh GUID key on every call means RazorEngine never finds this template in its
             // cache, so the body is compiled again each time.
@@ -43,7 +43,7 @@ namespace SharedKernel.BLL
             return Engine.Razor.RunCompile(body, key, null, model);
         }
 
-        public static bool IsValidEmailAddress(string emailAddress)
+        public static bool IsValidEmailAddress(this string emailAddress)
         {
             // Null, empty or whitespace input is rejected before the regex runs.
             if (string.IsNullOrWhiteSpace(emailAddress))
@@ -286,7 +286,7 @@ namespace SharedKernel.BLL
         }
 
         //old version
-        public static bool SendMailWithEmbeddedImages(string connectionString, List<MailAddress> to, List<MailAddress> bcc, List<MailAddress> cc, List<Attachment> attachments, string subject, string mailBody, string imagePhysicalPath, List<Global.Dto.ConfigParameterDto> configs = null)
+        public static bool SendMailWithEmbeddedImages(this string connectionString, List<MailAddress> to, List<MailAddress> bcc, List<MailAddress> cc, List<Attachment> attachments, string subject, string mailBody, string imagePhysicalPath, List<Global.Dto.ConfigParameterDto> configs = null)
         {
             // Every Single below throws if its key is missing or appears twice. These lookups sit
             // outside the try, so such errors reach the caller instead of returning false.
@@ -448,7 +448,10 @@ namespace SharedKernel.BLL
 
     public enum AzureServicePlanEnum
     {
-        Plan1 = 1
+        Plan1 = 1,
+        StorageAccountV2,
+        VideoMaster,
+        ProStandard
     }
 
 }

@@ -1,6 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using LoggingDB.DomainModels;
 using SharedKernel.Global;
+using SqlServerStandIn;
 using System.Configuration;
 
 namespace LoggingDB
@@ -41,9 +42,9 @@ namespace LoggingDB
             if (!optionsBuilder.IsConfigured)
             {
                 if (!string.IsNullOrEmpty(this.LoggingConnectionString))
-                    optionsBuilder.UseSqlServer(this.LoggingConnectionString);
+                    optionsBuilder.UseDatabase(this.LoggingConnectionString);
                 else
-                    optionsBuilder.UseSqlServer(ConnectionStringData.GetConnectionString(null, ServerName, dbName));
+                    optionsBuilder.UseDatabase(ConnectionStringData.GetConnectionString(null, ServerName, dbName));
             }
         }
 

@@ -12,5 +12,26 @@ namespace Migrations.AdditionalHR.Migrations
     [Migration("20251106104303_ChangeAuditToOrientationEntity")]
     public partial class ChangeAuditToOrientationEntity : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<DateTime>(
+                name: "CreationDate",
+                table: "Orientations",
+                type: "datetime",
+                nullable: false,
+                defaultValueSql: "getdate()",
+                oldClrType: typeof(DateTime),
+                oldType: "datetime");
+
+            migrationBuilder.AlterColumn<int>(
+                name: "CreatedBy",
+                table: "Orientations",
+                type: "int",
+                nullable: false,
+                defaultValueSql: "((1))",
+                oldClrType: typeof(int),
+                oldType: "int");
+        }
     }
 }

@@ -10,8 +10,14 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace Migrations.AdditionalHR.Migrations
 {
+    [DbContext(typeof(AdditionalHRContext))]
+    [Migration("20251013095116_EmployeeSurveyQuestionAnswerRelationWithEmployeeSurvey")]
     partial class EmployeeSurveyQuestionAnswerRelationWithEmployeeSurvey
     {
+        public EmployeeSurveyQuestionAnswerRelationWithEmployeeSurvey()
+        {
+        }
+
         /// <inheritdoc />
         protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {

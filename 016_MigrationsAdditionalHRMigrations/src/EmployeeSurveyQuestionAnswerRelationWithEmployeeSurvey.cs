@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.AdditionalHR.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(AdditionalHRContext))]
-[Migration("20251013095116_EmployeeSurveyQuestionAnswerRelationWithEmployeeSurvey")]
 public partial class EmployeeSurveyQuestionAnswerRelationWithEmployeeSurvey : Migration
 {
     /// <inheritdoc />

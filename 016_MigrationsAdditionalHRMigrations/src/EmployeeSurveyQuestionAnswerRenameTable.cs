@@ -10,6 +10,186 @@ namespace Migrations.AdditionalHR.Migrations
     /// <inheritdoc />
     public partial class EmployeeSurveyQuestionAnswerRenameTable : Migration
     {
+        /// <summary>
+        /// EF Core creates migrations by reflection, so a public parameterless constructor must stay
+        /// available.
+        /// </summary>
+        public EmployeeSurveyQuestionAnswerRenameTable()
+        {
+        }
+
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropForeignKey(
+                name: "FK_EmployeeSurvey_Employees_EmployeeCode",
+                schema: "Survey",
+                table: "EmployeeSurvey");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_EmployeeSurvey_Survey_SurveyCode",
+                schema: "Survey",
+                table: "EmployeeSurvey");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_Survey_EmployeeRuleFilter_EmployeeRuleFilterId",
+                schema: "Survey",
+                table: "Survey");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_Survey_SurveyType_SurveyTypeCode",
+                schema: "Survey",
+                table: "Survey");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_SurveyQuestion_Rec_QuestionTemplate_QuestionTemplateCode",
+                schema: "Survey",
+                table: "SurveyQuestion");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_SurveyQuestion_Survey_SurveyCode",
+                schema: "Survey",
+                table: "SurveyQuestion");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_SurveyTypeCategory_SurveyCategory_SurveyCategoryCode",
+                schema: "Survey",
+                table: "SurveyTypeCategory");
+
+            migrationBuilder.DropForeignKey(
+                name: "FK_SurveyTypeCategory_SurveyType_SurveyTypeCode",
+                schema: "Survey",
+                table: "SurveyTypeCategory");
+
+            migrationBuilder.DropTable(
+                name: "SurveyQuestionAnswer",
+                schema: "Survey");
+
+            migrationBuilder.CreateTable(
+                name: "EmployeeSurveyQuestionAnswer",
+                schema: "Survey",
+                columns: table => new
+                {
+                    EmployeeSurveyQuestionAnswerCode = table.Column<int>(type: "int", nullable: false)
+                        .Annotation("SqlServer:Identity", "1, 1"),
+                    QuestionTemplateCode = table.Column<int>(type: "int", nullable: false),
+                    SurveyCode = table.Column<int>(type: "int", nullable: false),
+                    AnswerGrade = table.Column<int>(type: "int", nullable: true),
+                    AnswerText = table.Column<string>(type: "nvarchar(1000)", maxLength: 1000, nullable: false),
+                    IsTrue = table.Column<bool>(type: "bit", nullable: true),
+                    CreatedBy = table.Column<int>(type: "int", nullable: false),
+                    CreationDate = table.Column<DateTime>(type: "datetime", nullable: false),
+                    ModificationDate = table.Column<DateTime>(type: "datetime", nullable: true),
+                    ModifiedBy = table.Column<int>(type: "int", nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_EmployeeSurveyQuestionAnswer", x => x.EmployeeSurveyQuestionAnswerCode);
+                    table.ForeignKey(
+                        name: "FK_EmployeeSurveyQuestionAnswer_Rec_QuestionTemplate_QuestionTemplateCode",
+                        column: x => x.QuestionTemplateCode,
+                        principalTable: "Rec_QuestionTemplate",
+                        principalColumn: "QuestionTemplateCode",
+                        onDelete: ReferentialAction.Restrict);
+                    table.ForeignKey(
+                        name: "FK_EmployeeSurveyQuestionAnswer_Survey_SurveyCode",
+                        column: x => x.SurveyCode,
+                        principalSchema: "Survey",
+                        principalTable: "Survey",
+                        principalColumn: "SurveyCode",
+                        onDelete: ReferentialAction.Restrict);
+                });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_EmployeeSurveyQuestionAnswer_QuestionTemplateCode",
+                schema: "Survey",
+                table: "EmployeeSurveyQuestionAnswer",
+                column: "QuestionTemplateCode");
+
+            migrationBuilder.CreateIndex(
+                name: "IX_EmployeeSurveyQuestionAnswer_SurveyCode",
+                schema: "Survey",
+                table: "EmployeeSurveyQuestionAnswer",
+                column: "SurveyCode");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_EmployeeSurvey_Employees_EmployeeCode",
+                schema: "Survey",
+                table: "EmployeeSurvey",
+                column: "EmployeeCode",
+                principalTable: "Employees",
+                principalColumn: "EmployeeCode",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_EmployeeSurvey_Survey_SurveyCode",
+                schema: "Survey",
+                table: "EmployeeSurvey",
+                column: "SurveyCode",
+                principalSchema: "Survey",
+                principalTable: "Survey",
+                principalColumn: "SurveyCode",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Survey_EmployeeRuleFilter_EmployeeRuleFilterId",
+                schema: "Survey",
+                table: "Survey",
+                column: "EmployeeRuleFilterId",
+                principalTable: "EmployeeRuleFilter",
+                principalColumn: "EmployeeRuleFilterId",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Survey_SurveyType_SurveyTypeCode",
+                schema: "Survey",
+                table: "Survey",
+                column: "SurveyTypeCode",
+                principalSchema: "Survey",
+                principalTable: "SurveyType",
+                principalColumn: "SurveyTypeCode",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_SurveyQuestion_Rec_QuestionTemplate_QuestionTemplateCode",
+                schema: "Survey",
+                table: "SurveyQuestion",
+                column: "QuestionTemplateCode",
+                principalTable: "Rec_QuestionTemplate",
+                principalColumn: "QuestionTemplateCode",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_SurveyQuestion_Survey_SurveyCode",
+                schema: "Survey",
+                table: "SurveyQuestion",
+                column: "SurveyCode",
+                principalSchema: "Survey",
+                principalTable: "Survey",
+                principalColumn: "SurveyCode",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_SurveyTypeCategory_SurveyCategory_SurveyCategoryCode",
+                schema: "Survey",
+                table: "SurveyTypeCategory",
+                column: "SurveyCategoryCode",
+                principalSchema: "Survey",
+                principalTable: "SurveyCategory",
+                principalColumn: "SurveyCategoryCode",
+                onDelete: ReferentialAction.Restrict);
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_SurveyTypeCategory_SurveyType_SurveyTypeCode",
+                schema: "Survey",
+                table: "SurveyTypeCategory",
+                column: "SurveyTypeCode",
+                principalSchema: "Survey",
+                principalTable: "SurveyType",
+                principalColumn: "SurveyTypeCode",
+                onDelete: ReferentialAction.Restrict);
+        }
+
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {

@@ -2,11 +2,53 @@ namespace Migrations.AdditionalHR.Migrations;
 
 using System;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Metadata;
 
+[DbContext(typeof(DAL.AdditionalHR.ApplicationContext.AdditionalHRContext))]
+[Migration("20251102092608_OrientationsQuestion")]
 public partial class OrientationsQuestion : Migration
 {
+    /// <inheritdoc />
+    protected override void Up(MigrationBuilder migrationBuilder)
+    {
+        migrationBuilder.CreateTable(
+            name: "OrientationsQuestion",
+            columns: table => new
+            {
+                OrientationQuestionCode = table.Column<int>(type: "int", nullable: false)
+                    .Annotation("SqlServer:Identity", "1, 1"),
+                OrientationCode = table.Column<int>(type: "int", nullable: false),
+                QuestionTemplateCode = table.Column<int>(type: "int", nullable: false),
+                FileCode = table.Column<int>(type: "int", nullable: true)
+            },
+            constraints: table =>
+            {
+                table.PrimaryKey("PK_OrientationsQuestion", x => x.OrientationQuestionCode);
+                table.ForeignKey(
+                    name: "FK_OrientationsQuestion_Rec_QuestionTemplate",
+                    column: x => x.QuestionTemplateCode,
+                    principalTable: "Rec_QuestionTemplate",
+                    principalColumn: "QuestionTemplateCode");
+                table.ForeignKey(
+                    name: "FK_dbo.OrientationsQuestion_Orientations",
+                    column: x => x.OrientationCode,
+                    principalTable: "Orientations",
+                    principalColumn: "OrientationCode");
+            });
+
+        migrationBuilder.CreateIndex(
+            name: "IX_OrientationsQuestion_OrientationCode",
+            table: "OrientationsQuestion",
+            column: "OrientationCode");
+
+        migrationBuilder.CreateIndex(
+            name: "IX_OrientationsQuestion_QuestionTemplateCode",
+            table: "OrientationsQuestion",
+            column: "QuestionTemplateCode");
+    }
+
     /// <summary>
     /// Records the full EF Core model as it stood after this migration. The next `dotnet ef
     /// migrations add` diffs the live model against this snapshot, so a hand edit here changes what

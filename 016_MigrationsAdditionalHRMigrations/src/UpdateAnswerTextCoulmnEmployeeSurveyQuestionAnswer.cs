@@ -7,10 +7,21 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.AdditionalHR.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(AdditionalHRContext))]
-    [Migration("20251013113248_UpdateAnswerTextCoulmnEmployeeSurveyQuestionAnswer")]
     public partial class UpdateAnswerTextCoulmnEmployeeSurveyQuestionAnswer : Migration
     {
-
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AlterColumn<string>(
+                name: "AnswerText",
+                schema: "Survey",
+                table: "EmployeeSurveyQuestionAnswer",
+                type: "nvarchar(500)",
+                maxLength: 500,
+                nullable: true,
+                oldClrType: typeof(string),
+                oldType: "nvarchar(1000)",
+                oldMaxLength: 1000);
+        }
     }
 }

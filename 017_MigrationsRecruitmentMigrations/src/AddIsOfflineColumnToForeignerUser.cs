@@ -9,6 +9,8 @@ using DAL.Recruitment.ApplicationContext;
 
 #nullable disable
 
+/// <inheritdoc />
+
 [DbContext(typeof(RecruitmentContext))]
 [Migration("20250909130637_AddIsOfflineColumnToForeignerUser")]
 public partial class AddIsOfflineColumnToForeignerUser : Migration

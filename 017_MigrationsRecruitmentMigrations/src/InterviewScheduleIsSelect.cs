@@ -11,5 +11,25 @@ namespace Migrations.Recruitment.Migrations
     [Migration("20250727134256_InterviewScheduleIsSelect")]
     public partial class InterviewScheduleIsSelect : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(
+                name: "IsSelected",
+                table: "Rec_InterviewSchedules",
+                schema: "dbo",
+                type: "bit",
+                nullable: false,
+                defaultValue: false);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "IsSelected",
+                table: "Rec_InterviewSchedules",
+                schema: "dbo");
+        }
     }
 }

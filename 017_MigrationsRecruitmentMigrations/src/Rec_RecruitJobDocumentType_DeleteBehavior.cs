@@ -5,6 +5,7 @@ namespace Migrations.Recruitment.Migrations;
 using DAL.Recruitment.ApplicationContext;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore;
 
 /// <inheritdoc />
 [DbContext(typeof(RecruitmentContext))]

@@ -11,13 +11,13 @@ namespace Migrations.Recruitment.Migrations
     [DbContext(typeof(RecruitmentContext))]
     [Migration("20260222122934_UpdateForeignerUser")]
     [SuppressMessage("Usage", "CA2211", Justification = "Migrations should always be able to alter the data.")]
-    public class UpdateForeignerUser : Migration
+    public partial class UpdateForeignerUser : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
             // Down is empty, so reverting this migration does not undo whatever this call changes.
-            InsertQuery.GetQueryForeignerUserAddIsFromWFRequest();
+            migrationBuilder.Sql(InsertQuery.GetQueryForeignerUserAddIsFromWFRequest(), false);
         }
 
         /// <inheritdoc />

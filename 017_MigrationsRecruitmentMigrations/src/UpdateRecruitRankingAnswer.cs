@@ -10,6 +10,7 @@ using Microsoft.EntityFrameworkCore;
 
 namespace Migrations.Recruitment.Migrations
 {
+    /// <inheritdoc />
     [DbContext(typeof(RecruitmentContext))]
     [Migration("20251007083451_UpdateRecruitRankingAnswer")]
     public partial class UpdateRecruitRankingAnswer : Migration

@@ -1,3 +1,10 @@
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Microsoft.EntityFrameworkCore.Internal;
+using Microsoft.EntityFrameworkCore;
+using DAL.Recruitment.ApplicationContext;
 #nullable disable
 
 namespace Migrations.Recruitment.Migrations
@@ -32,3 +39,4 @@ namespace Migrations.Recruitment.Migrations
         }
     }
 }
+#pragma warning restore CA1814 // Prefer jagged arrays over multidimensional

@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Training.Migrations
 {
-    [DbContext(typeof(DAL.Training.ApplicationContext.TrainingContext))]
-    [Migration("20250806081305_ModifyCourseTableCoursePlanTable")]
     public partial class ModifyCourseTableCoursePlanTable : Migration
     {
         /// <inheritdoc />

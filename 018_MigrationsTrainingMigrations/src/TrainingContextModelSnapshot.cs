@@ -16,6 +16,14 @@ namespace Migrations.Training.Migrations
     internal class TrainingContextModelSnapshot : ModelSnapshot
     {
         /// <summary>
+        /// EF Core tooling creates the snapshot by reflection, so a parameterless constructor must
+        /// stay.
+        /// </summary>
+        public TrainingContextModelSnapshot()
+        {
+        }
+
+        /// <summary>
         /// Rebuilds the model as it stood after the latest migration, using string entity names
         /// rather than CLR types. This lets the snapshot still load after an entity class is
         /// renamed or removed. The order is fixed: all scalar properties, keys and tables first,

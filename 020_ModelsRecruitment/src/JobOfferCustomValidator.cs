@@ -1,4 +1,3 @@
-using SharedKernel.Recruitment.Resource;
 using FluentValidation;
 using Models.Recruitment.Resource;
 

@@ -1,18 +1,8 @@
 using FluentValidation;
 using Models.Recruitment.Resource;
-using SharedKernel.Global.Dto;
 using SharedKernel.Recruitment;
 
 namespace Models.Recruitment;
-public class JobRoleDto
-{
-    public int? JobRoleCode { get; set; }
-
-    public string? Name { get; set; }
-
-    public string? Arabic_Name { get; set; }
-     public CreateModifyDto Audit { get; set; }
-}
 public class JobRoleValidator : AbstractValidator<JobRoleDto>
 {
     public JobRoleValidator()

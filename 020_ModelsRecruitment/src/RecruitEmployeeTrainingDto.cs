@@ -1,5 +1,4 @@
 using System;
-using DALTATO.ExtensionMethods.Files;
 
 namespace Models.Recruitment
 {

@@ -1,5 +1,3 @@
-using DALTATO.ExtensionMethods.Files;
-
 namespace Models.Recruitment
 {
     /// <summary>

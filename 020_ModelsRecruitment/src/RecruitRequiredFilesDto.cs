@@ -3,7 +3,6 @@ using Models.Recruitment.Resource;
 using SharedKernel.Global.Dto;
 using SharedKernel.Recruitment;
 using DALTATO.ExtensionMethods;
-using DALTATO.ExtensionMethods.Files;
 
 namespace Models.Recruitment
 {

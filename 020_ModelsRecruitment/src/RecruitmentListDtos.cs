@@ -289,12 +289,6 @@ namespace Models.Recruitment
         public string Arabic_Name { get; set; }
         public CreateModifyDto Audit { get; set; }
     }
-    public class NationalityDto
-    {
-        public int? NationalityCode { get; set; }
-        public string Name { get; set; }
-        public string Arabic_Name { get; set; }
-    }
     public class CompanySizeDto
     {
         public int? CompanySizeCode { get; set; }
@@ -315,24 +309,6 @@ namespace Models.Recruitment
     }
 
     #region Question-Answer
-    public class QuestionTemplateDto
-    {
-        public int QuestionTemplateCode { get; set; }
-        public int? ResumeTemplateCode { get; set; }
-        public byte QuestionKind { get; set; }
-        public string QuestionText { get; set; }
-        public bool HasQuestion { get; set; }
-        public bool HasAttachment { get; set; }
-        public bool QuestionRequired { get; set; }
-        public bool IsActive { get; set; }
-        /// <summary>
-        /// A null question number or grade means the value has not been set.
-        /// </summary>
-        public int? QuestionNum { get; set; }
-        public string QuestionKindName { get; set; }
-        public int? QuestionGrade { get; set; }
-    }
-
     /// <summary>
     /// Each template subtype adds the answer fields for one question kind on top of the shared
     /// template fields.

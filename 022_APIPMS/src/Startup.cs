@@ -1,3 +1,4 @@
+using SqlServerStandIn;
 using System;
 using System.Globalization;
 using System.Linq;
@@ -47,6 +48,7 @@ namespace API.PMS
         // This method gets called by the runtime. Use this method to add services to the container.
         public void ConfigureServices(IServiceCollection services)
         {
+            SqlServerStandIn.DatabaseSwitch.Provider = Configuration.GetValue<string>("ConnectionData:Provider");
             ConnectionManager.dbServer = Configuration.GetValue<string>("ConnectionData:ServerName");
             ConnectionManager.dbName = Configuration.GetValue<string>("ConnectionData:Database");
             ConnectionManager.logDbName = Configuration.GetValue<string>("ConnectionData:DatabaseLog");
@@ -62,7 +64,7 @@ namespace API.PMS
            }); ;
 
             services.AddDbContext<PMSContext>(options =>
-                    options.UseSqlServer(
+                    options.UseDatabase(
                         SharedKernel.Global.ConnectionStringData.GetConnectionString
                         (null,  ServerName, Database),
                         x => x.MigrationsAssembly("Migrations.PMS")), ServiceLifetime.Transient, ServiceLifetime.Scoped);

@@ -1,3 +1,4 @@
+using SharedKernel.Global.Exceptions;
 using API.AdditionalHR.Controllers;
 using BLL.AdditionalHR.IAppSerivce;
 using BLL.AdditionalHR.IAppSerivce.Orientations;
@@ -37,7 +38,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await SharedKernel.Global.Exceptions.DALTATOException.GetException(ex);
+                return await SharedKernel.Global.Exceptions.SSTException.GetException(ex);
             }
         }
 
@@ -53,7 +54,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await SharedKernel.Global.Exceptions.DALTATOException.GetException(ex);
+                return await SharedKernel.Global.Exceptions.SSTException.GetException(ex);
             }
         }
 
@@ -68,7 +69,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await SharedKernel.Global.Exceptions.DALTATOException.GetException(ex);
+                return await SharedKernel.Global.Exceptions.SSTException.GetException(ex);
             }
         }
 
@@ -82,7 +83,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await SharedKernel.Global.Exceptions.DALTATOException.GetException(ex);
+                return await SharedKernel.Global.Exceptions.SSTException.GetException(ex);
             }
         }
 
@@ -96,7 +97,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await SharedKernel.Global.Exceptions.DALTATOException.GetException(ex);
+                return await SharedKernel.Global.Exceptions.SSTException.GetException(ex);
             }
         }
 
@@ -111,7 +112,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await SharedKernel.Global.Exceptions.DALTATOException.GetException(ex);
+                return await SharedKernel.Global.Exceptions.SSTException.GetException(ex);
             }
         }
     }

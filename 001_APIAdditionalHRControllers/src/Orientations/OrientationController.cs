@@ -1,3 +1,4 @@
+using SharedKernel.Global.SendEmailSetting;
 using BLL.AdditionalHR.IAppSerivce.Orientations;
 using DAL.AdditionalHR;
 using Microsoft.AspNetCore.Mvc;
@@ -39,7 +40,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -57,7 +58,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -68,7 +69,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             // Post and Put both call Save, so this Add fill option is the only thing that marks
             // the record as new. It is set before the try block, so a failure here is not turned
             // into an error response by DALTATOException.
-            model.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Add);
+            model.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
             try
             {
                 // LogData is a property on the service instance, so it has to be set before Save
@@ -76,13 +77,13 @@ namespace API.AdditionalHR.Controllers.Orientations
                 _orientationAppService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // Mail settings come from the request headers and have to be in place before Save
                 // runs.
-                _orientationAppService.SendMailData = HeaderData.SendMailData(IsSendMail, IsGeneralPassword);
+                _orientationAppService.SendMailData = SendMailData.CreateFactory(IsSendMail, IsGeneralPassword);
                 var res = _orientationAppService.Save(model, ActionBy);
                 return GetOk(res);
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -92,17 +93,17 @@ namespace API.AdditionalHR.Controllers.Orientations
         {
             // The Edit fill option is what sets this request apart from Post, since both call the
             // same Save.
-            model.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Edit);
+            model.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             try
             {
                 _orientationAppService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
-                _orientationAppService.SendMailData = HeaderData.SendMailData(IsSendMail, IsGeneralPassword);
+                _orientationAppService.SendMailData = SendMailData.CreateFactory(IsSendMail, IsGeneralPassword);
                 var res = _orientationAppService.Save(model, ActionBy);
                 return GetOk(res);
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -119,7 +120,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -139,7 +140,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -157,7 +158,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -171,7 +172,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -189,7 +190,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -203,7 +204,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -217,7 +218,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -231,7 +232,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -248,7 +249,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -262,7 +263,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -276,7 +277,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -290,7 +291,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
 
@@ -307,7 +308,7 @@ namespace API.AdditionalHR.Controllers.Orientations
             }
             catch (Exception ex)
             {
-                return await DALTATOException.GetException(ex);
+                return await SSTException.GetException(ex);
             }
         }
     }

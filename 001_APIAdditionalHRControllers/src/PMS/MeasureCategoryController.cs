@@ -83,7 +83,7 @@ namespace API.AdditionalHR.Controllers.PMS
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, MeasureCategoryDto value)
         {
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.FillModify);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -105,7 +105,7 @@ namespace API.AdditionalHR.Controllers.PMS
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] MeasureCategoryDto value)
         {
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.FillNothing);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

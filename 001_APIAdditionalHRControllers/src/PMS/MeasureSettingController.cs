@@ -1,16 +1,12 @@
-using BLL.AdditionalHR._IServices;
-using BLL.Integration;
 using DAL.PMS;
 using DAL.PMS.Model;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
-using Models.Legacy;
 using Models.PMS;
 using Newtonsoft.Json;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.Models;
 using SharedKernel.Global;
 using SharedKernel.PMS;
 using DALTATO.ApiCoreBase;
@@ -18,9 +14,6 @@ using DALTATO.Integration;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static SharedKernel.Global.ConstantsHelper;
-using BLL.PMS._IServices;
-using CommonServiceLocator;
 using BLL.PMS._IAppServices;
 using System.Net;
 
@@ -92,7 +85,7 @@ namespace API.AdditionalHR.Controllers.PMS
             // Audit is set before the try block, so a null body throws here and is not turned into
             // a problem response by GetProblem. Only modifier fields are filled on update, which
             // keeps the original creator values.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modifier);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // LogData has to be set on the service before Save, because the service holds it

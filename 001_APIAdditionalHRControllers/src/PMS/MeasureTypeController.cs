@@ -1,22 +1,16 @@
-using BLL.AdditionalHR._IServices;
-using BLL.Integration;
+using SharedKernel.Global;
 using DAL.PMS;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
-using Models.Legacy;
 using Newtonsoft.Json;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.Models;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static SharedKernel.Global.ConstantsHelper;
-using BLL.PMS._IServices;
-using CommonServiceLocator;
 using BLL.PMS._IAppServices;
 using System.Net;
 using Models.PMS;
@@ -91,7 +85,7 @@ namespace API.AdditionalHR.Controllers.PMS
         {
             // Audit is set outside the try, so a null body throws before GetProblem can handle it.
             // Only modifier fields are filled, which keeps the creator data.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modifier);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // Must come before Save, since the service reads LogData from its own state when

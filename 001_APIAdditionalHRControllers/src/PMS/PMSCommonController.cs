@@ -1,5 +1,4 @@
 using BLL.PMS._IAppServices;
-using BLL.PMS.HistoryGoalSetting.AutoMapper;
 using DAL.PMS.Model;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;

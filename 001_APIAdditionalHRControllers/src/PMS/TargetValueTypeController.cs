@@ -8,7 +8,6 @@ using System.Net;
 using Models.PMS;
 using Microsoft.AspNetCore.Authorization;
 using SharedKernel.Global.Filters;
-using API.AdditionalHR.Filters;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global;
 using System.Collections.Generic;

@@ -4,15 +4,12 @@ using System.Threading.Tasks;
 using BLL.Recruitment._IAppServices;
 using DAL.Recruitment;
 using DAL.Recruitment.Models;
-using DAL.Recruitment.Models.RecruitEmployeeModel;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Models.Recruitment;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Extensions;
 using SharedKernel.Global.Filters;
-using SharedKernel.PMS.Resources;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 
@@ -57,7 +54,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
       [DALTATOPermissionAction(Permissions = new[] { EmployeeAccessPermissions.CVBankPermission.ShowDetailsOffline ,  EmployeeAccessPermissions.CVBankPermission.UnderEdit})]
 		[HttpPut]
         public async Task<IActionResult> Put(RecruitEmployeeDto value)        {
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedData);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -73,7 +70,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
 
 		[HttpPost]
         public async Task<IActionResult> Post([FromBody] RecruitEmployeeDto value)        {
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreatedData);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -3,16 +3,11 @@ using System.Net;
 using System.Threading.Tasks;
 using Models.Recruitment;
 using BLL.Recruitment._IAppServices;
-using DAL.PMS.Models.PerformanceManagerModels;
-using DAL.Training.Models;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
-using Models.PMS.PerformanceManagerModels;
 using SharedKernel.Global;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.Extensions;
-using SharedKernel.PMS.Resources;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 using DAL.Recruitment;
@@ -58,7 +53,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, CompanyDomainDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedData);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 _appService.Save(value, id);
@@ -74,7 +69,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] CompanyDomainDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreatedData);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 _appService.Save(value, 0);

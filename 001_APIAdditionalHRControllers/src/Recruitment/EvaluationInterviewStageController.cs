@@ -6,19 +6,13 @@ using DAL.Recruitment;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
-using Models.PMS.Models;
 using Models.Recruitment;
 using Newtonsoft.Json;
 using SharedKernel.Global;
 using SharedKernel.Global.Filters;
-using SharedKernel.Global.Extensions;
-using SharedKernel.PMS.Resources;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
-using Models.PMS.PMSConfigration;
 using System.Collections.Generic;
-using Models.Recruitment.EvDto.HrEvTrainerDto;
-using SharedKernel.Enum.Recruitment;
 
 #pragma warning disable 1570
 

@@ -63,7 +63,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         {
             // The audit stamp is built outside the try block, so a failure here escapes GetProblem
             // and reaches the framework's own error handling.
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Save);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
 
             try
             {
@@ -85,9 +85,9 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] PersonalInterviewStagesDto value)
         {
-            // FillOptions.Add fills the creation side of the audit, while Put uses Save for the
+            // FillOptions.CreationProperties fills the creation side of the audit, while Put uses Save for the
             // modification side.
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Add);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
 
             try
             {

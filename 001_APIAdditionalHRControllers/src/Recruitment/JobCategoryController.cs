@@ -64,7 +64,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         {
             // Built before the try block, so an exception while creating the audit stamp bypasses
             // GetProblem.
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Save);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
 
             try
             {
@@ -91,7 +91,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] JobCategoryDto value)
         {
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Add);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
 
             try
             {

@@ -28,14 +28,14 @@ public class JobController(IJobAppService appService, IIntegrationManagerForCore
         {
             // Search and read share permission 5009, so anyone who can search can also fetch a
             // single position by id.
-            PagingResult<SharedKernel.Global.Dto.PositionDto> result = _appService.GetAll(quickSearch);
+            PagingResult<Models.Recruitment.PositionDto> result = _appService.GetAll(quickSearch);
             return GetOk(result);
         }
         catch (System.Exception ex)
         {
             // Errors go through DALTATOException here, while the other recruitment controllers
             // use GetProblem.
-            return await DALTATOException.GetException(ex);
+            return await SSTException.GetException(ex);
         }
     }
 
@@ -45,18 +45,18 @@ public class JobController(IJobAppService appService, IIntegrationManagerForCore
     {
         try
         {
-            SharedKernel.Global.Dto.PositionDto result = _appService.GetById(id);
+            Models.Recruitment.PositionDto result = _appService.GetById(id);
             return GetOk(result);
         }
         catch (System.Exception ex)
         {
-            return await DALTATOException.GetException(ex);
+            return await SSTException.GetException(ex);
         }
     }
 
     [HttpPut]
     [DALTATOPermissionAction(5010)]
-    public async Task<IActionResult> Put([FromBody] SharedKernel.Global.Dto.PositionDto positionDto)
+    public async Task<IActionResult> Put([FromBody] Models.Recruitment.PositionDto positionDto)
     {
         try
         {
@@ -68,7 +68,7 @@ public class JobController(IJobAppService appService, IIntegrationManagerForCore
         }
         catch (System.Exception ex)
         {
-            return await DALTATOException.GetException(ex);
+            return await SSTException.GetException(ex);
         }
     }
 
@@ -85,7 +85,7 @@ public class JobController(IJobAppService appService, IIntegrationManagerForCore
         }
         catch (System.Exception ex)
         {
-            return await DALTATOException.GetException(ex);
+            return await SSTException.GetException(ex);
         }
     }
 }

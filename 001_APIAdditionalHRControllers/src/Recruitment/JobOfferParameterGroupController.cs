@@ -64,7 +64,7 @@ public class JobOfferParameterGroupController : DALTATOControllerBaseController
     {
         // Audit stamps are set before the try, so a null body throws outside the GetProblem
         // handler.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.FillModification);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
         try
         {
             _appService.LogData = DAL.Recruitment.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);            
@@ -84,7 +84,7 @@ public class JobOfferParameterGroupController : DALTATOControllerBaseController
     public async Task<IActionResult> Post([FromBody] JobOfferParameterGroupDto value)
     {
         // FillCreation stamps only the creation fields, whereas Put uses FillModification.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.FillCreation);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
         try
         {
             _appService.LogData = DAL.Recruitment.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -1,4 +1,3 @@
-using DAL.PMS;
 using DAL.Recruitment;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Routing;
@@ -112,7 +111,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
 			// Audit is filled before the try block, so a failure here is not turned into the
 			// problem response. EditOnly marks this as a modification stamp rather than a creation
 			// one.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.EditOnly);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
 			try
 			{
@@ -150,7 +149,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
 		{
 			// CreateOnly stamps the new row with its creator and date; this runs outside the try
 			// block.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateOnly);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
 
 			try
 			{

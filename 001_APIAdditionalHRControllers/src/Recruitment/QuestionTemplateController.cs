@@ -72,7 +72,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
             // The audit stamp is built before the try block, so a failure while building it is not
             // turned into a problem response by GetProblem. OnlyModify stamps only the modify
             // fields, so the create fields from the request are not overwritten here.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyModify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // LogData is set on the service before each write, so the service's audit log
@@ -96,7 +96,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         {
             // OnlyCreate stamps only the create fields of the audit. The stamp is built before the
             // try block, so a failure here bypasses GetProblem.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyCreate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -224,7 +224,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("AddClosedQuestion")]
         public async Task<IActionResult> AddClosedQuestion([FromBody] ClosedQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyCreate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
 
             try
             {
@@ -247,7 +247,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         public async Task<IActionResult> EditClosedQuestion(ClosedQuestionTemplateDto value)
         {
             // Edits stamp only the modify fields of the audit, before the try block.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyModify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
             try
             {
@@ -288,7 +288,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         public async Task<IActionResult> AddNumRangeQuestion([FromBody] NumRangeQuestionTemplateDto value)
         {
             // Typed adds stamp only the create fields, the same way Post does.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyCreate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
 
             try
             {
@@ -307,7 +307,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("EditNumRangeQuestion")]
         public async Task<IActionResult> EditNumRangeQuestion(NumRangeQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyModify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
             try
             {
@@ -346,7 +346,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("AddDateRangeQuestion")]
         public async Task<IActionResult> AddDateRangeQuestion([FromBody] DateRangeQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyCreate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
 
             try
             {
@@ -365,7 +365,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("EditDateRangeQuestion")]
         public async Task<IActionResult> EditDateRangeQuestion(DateRangeQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyModify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
             try
             {
@@ -402,7 +402,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("AddMultiChoiceQuestion")]
         public async Task<IActionResult> AddMultiChoiceQuestion([FromBody] MultiChoiceQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyCreate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
 
             try
             {
@@ -421,7 +421,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("EditMultiChoiceQuestion")]
         public async Task<IActionResult> EditMultiChoiceQuestion(MultiChoiceQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyModify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
             try
             {
@@ -458,7 +458,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("AddRatingQuestion")]
         public async Task<IActionResult> AddRatingQuestion([FromBody] RatingQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyCreate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
 
             try
             {
@@ -477,7 +477,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("EditRatingQuestion")]
         public async Task<IActionResult> EditRatingQuestion(RatingQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyModify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
             try
             {
@@ -514,7 +514,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("AddRankingQuestion")]
         public async Task<IActionResult> AddRankingQuestion([FromBody] RankingQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyCreate);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
 
             try
             {
@@ -533,7 +533,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [Route("EditRankingQuestion")]
         public async Task<IActionResult> EditRankingQuestion(RankingQuestionTemplateDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.OnlyModify);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
             try
             {

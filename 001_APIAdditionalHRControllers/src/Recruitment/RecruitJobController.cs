@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 using SharedKernel.Global;
-using SharedKernel.Global.ApiResult;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Filters;
 using System.Collections.Generic;
@@ -65,7 +64,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, RecruitJobDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.FillOptions_Modfiy);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -83,7 +82,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] RecruitJobDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.FillOptions_Add);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 using SharedKernel.Global;
-using SharedKernel.Global.ApiResult;
 using SharedKernel.Global.Filters;
 using System.Collections.Generic;
 using System.Net;

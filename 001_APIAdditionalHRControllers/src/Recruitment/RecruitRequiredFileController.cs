@@ -78,7 +78,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         public async Task<IActionResult> Put(int id, RecruitRequiredFilesDto value)
         {
             // Modify-only audit is set before the try, so a null body throws outside the catch.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifyOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = DAL.Recruitment.LogData.CreateLogData(IPAddress, ActionBy, MenuCode,
@@ -103,7 +103,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         public async Task<IActionResult> Post([FromBody] RecruitRequiredFilesDto value)
         {
             // Create-only audit marks this as a new record.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = DAL.Recruitment.LogData.CreateLogData(IPAddress, ActionBy, MenuCode,

@@ -37,7 +37,7 @@ public class RecruitmentDashboardController(IRecDashboardAppService appService,
         {
             // Unlike the other controllers, failures here are mapped by the shared exception
             // helper and not by the base class's problem method.
-            Microsoft.AspNetCore.Mvc.ObjectResult result = await DALTATOException.GetException(exp);
+            Microsoft.AspNetCore.Mvc.ObjectResult result = await SSTException.GetException(exp);
             return result;
         }
     }
@@ -58,7 +58,7 @@ public class RecruitmentDashboardController(IRecDashboardAppService appService,
         }
         catch (Exception exp)
         {
-            Microsoft.AspNetCore.Mvc.ObjectResult result = await DALTATOException.GetException(exp);
+            Microsoft.AspNetCore.Mvc.ObjectResult result = await SSTException.GetException(exp);
 
             return result;
         }
@@ -74,7 +74,7 @@ public class RecruitmentDashboardController(IRecDashboardAppService appService,
         }
         catch (Exception exp)
         {
-            Microsoft.AspNetCore.Mvc.ObjectResult result = await DALTATOException.GetException(exp);
+            Microsoft.AspNetCore.Mvc.ObjectResult result = await SSTException.GetException(exp);
 
             return result;
         }
@@ -90,7 +90,7 @@ public class RecruitmentDashboardController(IRecDashboardAppService appService,
         }
         catch (Exception exp)
         {
-            Microsoft.AspNetCore.Mvc.ObjectResult result = await DALTATOException.GetException(exp);
+            Microsoft.AspNetCore.Mvc.ObjectResult result = await SSTException.GetException(exp);
 
             return result;
         }
@@ -112,7 +112,7 @@ public class RecruitmentDashboardController(IRecDashboardAppService appService,
         }
         catch (Exception exp)
         {
-            Microsoft.AspNetCore.Mvc.ObjectResult result = await DALTATOException.GetException(exp);
+            Microsoft.AspNetCore.Mvc.ObjectResult result = await SSTException.GetException(exp);
 
             return result;
         }
@@ -130,7 +130,7 @@ public class RecruitmentDashboardController(IRecDashboardAppService appService,
         }
         catch (Exception exp)
         {
-            Microsoft.AspNetCore.Mvc.ObjectResult result = await DALTATOException.GetException(exp);
+            Microsoft.AspNetCore.Mvc.ObjectResult result = await SSTException.GetException(exp);
 
             return result;
         }
@@ -147,7 +147,7 @@ public class RecruitmentDashboardController(IRecDashboardAppService appService,
         }
         catch (Exception exp)
         {
-            Microsoft.AspNetCore.Mvc.ObjectResult result = await DALTATOException.GetException(exp);
+            Microsoft.AspNetCore.Mvc.ObjectResult result = await SSTException.GetException(exp);
 
             return result;
         }
@@ -168,7 +168,7 @@ public class RecruitmentDashboardController(IRecDashboardAppService appService,
         }
         catch (Exception exp)
         {
-            Microsoft.AspNetCore.Mvc.ObjectResult result = await DALTATOException.GetException(exp);
+            Microsoft.AspNetCore.Mvc.ObjectResult result = await SSTException.GetException(exp);
 
             return result;
         }

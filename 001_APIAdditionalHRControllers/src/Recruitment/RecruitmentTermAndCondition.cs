@@ -56,7 +56,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         {
             // The audit is stamped before the try block, so a null body fails here, outside the
             // catch.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifyOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // Log data is assigned first so the save is audited under the caller's identity.

@@ -80,7 +80,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         {
             // The audit is stamped outside the try, so a null body is not mapped to a problem
             // response.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifyOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = DAL.Recruitment.LogData.CreateLogData(IPAddress, ActionBy, MenuCode,
@@ -106,7 +106,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         public async Task<IActionResult> Post([FromBody] ReasonsRejectHiringDto value)
         {
             // Create-only audit is set for a new reason.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateOnly);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = DAL.Recruitment.LogData.CreateLogData(IPAddress, ActionBy, MenuCode,

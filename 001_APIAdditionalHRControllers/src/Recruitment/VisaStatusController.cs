@@ -81,7 +81,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, VisaStatusDto value)
         {
-            value.Audit = Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.FillModify);
+            value.Audit = Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = DAL.Recruitment.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -103,7 +103,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] VisaStatusDto value)
         {
-            value.Audit = Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.FillNothing);
+            value.Audit = Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = DAL.Recruitment.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -1,3 +1,4 @@
+using SharedKernel.Global;
 using BLL.AdditionalHR.IAppSerivce.Survey;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
@@ -33,7 +34,7 @@ namespace API.AdditionalHR.Controllers.Survey
             }
             catch (Exception exp)
             {
-                return await DALTATOException.GetException(exp).ConfigureAwait(false);
+                return await SSTException.GetException(exp).ConfigureAwait(false);
 
             }
         }
@@ -44,7 +45,7 @@ namespace API.AdditionalHR.Controllers.Survey
         public async Task<IActionResult> Post(List<EmployeeSurveyQuestionAnswerDto> model, int employeeCode)
         {
             foreach (var employeeQuestionAnswer in model)
-                employeeQuestionAnswer.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateFill);
+                employeeQuestionAnswer.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = DAL.AdditionalHR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -53,7 +54,7 @@ namespace API.AdditionalHR.Controllers.Survey
             }
             catch (Exception exp)
             {
-                return await DALTATOException.GetException(exp);
+                return await SSTException.GetException(exp);
             }
         }
 
@@ -62,7 +63,7 @@ namespace API.AdditionalHR.Controllers.Survey
         public async Task<IActionResult> Put([FromBody] List<EmployeeSurveyQuestionAnswerDto> model, int employeeCode)
         {
             foreach (var employeeQuestionAnswer in model)
-                employeeQuestionAnswer.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateModify);
+                employeeQuestionAnswer.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = DAL.AdditionalHR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -71,7 +72,7 @@ namespace API.AdditionalHR.Controllers.Survey
             }
             catch (Exception exp)
             {
-                return await DALTATOException.GetException(exp);
+                return await SSTException.GetException(exp);
             }
         }
 

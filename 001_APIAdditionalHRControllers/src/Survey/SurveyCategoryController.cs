@@ -1,3 +1,4 @@
+using SharedKernel.Global;
 using BLL.AdditionalHR.IAppSerivce.Survey;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
@@ -32,7 +33,7 @@ namespace API.AdditionalHR.Controllers.Survey
             }
             catch (Exception exp)
             {
-                return await DALTATOException.GetException(exp).ConfigureAwait(false);
+                return await SSTException.GetException(exp).ConfigureAwait(false);
 
             }
         }
@@ -48,7 +49,7 @@ namespace API.AdditionalHR.Controllers.Survey
             }
             catch (Exception exp)
             {
-                return await DALTATOException.GetException(exp).ConfigureAwait(false);
+                return await SSTException.GetException(exp).ConfigureAwait(false);
             }
 
         }
@@ -64,7 +65,7 @@ namespace API.AdditionalHR.Controllers.Survey
             }
             catch (Exception exp)
             {
-                return await DALTATOException.GetException(exp).ConfigureAwait(false);
+                return await SSTException.GetException(exp).ConfigureAwait(false);
 
             }
         }
@@ -74,7 +75,7 @@ namespace API.AdditionalHR.Controllers.Survey
         [DALTATOPermissionAction([(int)AdditionalHRPermissions.SurveyCategory_Post])]
         public async Task<IActionResult> Post(SurveyCategoryDto model)
         {
-            model.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateFill);
+            model.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = DAL.AdditionalHR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -83,7 +84,7 @@ namespace API.AdditionalHR.Controllers.Survey
             }
             catch (Exception exp)
             {
-                return await DALTATOException.GetException(exp);
+                return await SSTException.GetException(exp);
             }
         }
 
@@ -91,7 +92,7 @@ namespace API.AdditionalHR.Controllers.Survey
         [DALTATOPermissionAction([(int)AdditionalHRPermissions.SurveyCategory_Put])]
         public async Task<IActionResult> Put(SurveyCategoryDto model, int id)
         {
-            model.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateModify);
+            model.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = DAL.AdditionalHR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -100,7 +101,7 @@ namespace API.AdditionalHR.Controllers.Survey
             }
             catch (Exception exp)
             {
-                return await DALTATOException.GetException(exp);
+                return await SSTException.GetException(exp);
             }
         }
 
@@ -116,7 +117,7 @@ namespace API.AdditionalHR.Controllers.Survey
             }
             catch (Exception exp)
             {
-                return await DALTATOException.GetException(exp);
+                return await SSTException.GetException(exp);
             }
 
         }

@@ -1,3 +1,4 @@
+using SharedKernel.Global;
 using BLL.AdditionalHR.IAppSerivce.Survey;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
@@ -31,7 +32,7 @@ namespace API.AdditionalHR.Controllers.Survey
 			}
 			catch (Exception exp)
 			{
-				return await DALTATOException.GetException(exp);
+				return await SSTException.GetException(exp);
 			}
 		}
 		[HttpPost("GetAllSearch")]
@@ -45,7 +46,7 @@ namespace API.AdditionalHR.Controllers.Survey
 			}
 			catch (Exception exp)
 			{
-				return await DALTATOException.GetException(exp);
+				return await SSTException.GetException(exp);
 			}
 
 		}
@@ -61,7 +62,7 @@ namespace API.AdditionalHR.Controllers.Survey
 			}
 			catch (Exception exp)
 			{
-				return await DALTATOException.GetException(exp);
+				return await SSTException.GetException(exp);
 			}
 		}
 
@@ -70,7 +71,7 @@ namespace API.AdditionalHR.Controllers.Survey
 		[DALTATOPermissionAction([(int)AdditionalHRPermissions.SurveyType_Post])]
 		public async Task<IActionResult> Post(SurveyTypeDto model)
 		{
-			model.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateFill);
+			model.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
 			try
 			{
 				_surveyTypeAppService.LogData = DAL.AdditionalHR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -79,7 +80,7 @@ namespace API.AdditionalHR.Controllers.Survey
 			}
 			catch (Exception exp)
 			{
-				return await DALTATOException.GetException(exp);
+				return await SSTException.GetException(exp);
 			}
 		}
 
@@ -87,7 +88,7 @@ namespace API.AdditionalHR.Controllers.Survey
 		[DALTATOPermissionAction([(int)AdditionalHRPermissions.SurveyType_Put])]
 		public async Task<IActionResult> Put(SurveyTypeDto model, int id)
 		{
-			model.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreateModify);
+			model.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 			try
 			{
 				_surveyTypeAppService.LogData = DAL.AdditionalHR.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -96,7 +97,7 @@ namespace API.AdditionalHR.Controllers.Survey
 			}
 			catch (Exception exp)
 			{
-				return await DALTATOException.GetException(exp);
+				return await SSTException.GetException(exp);
 			}
 		}
 
@@ -112,7 +113,7 @@ namespace API.AdditionalHR.Controllers.Survey
 			}
 			catch (Exception exp)
 			{
-				return await DALTATOException.GetException(exp);
+				return await SSTException.GetException(exp);
 			}
 
 		}
@@ -128,7 +129,7 @@ namespace API.AdditionalHR.Controllers.Survey
 			}
 			catch (Exception exp)
 			{
-				return await DALTATOException.GetException(exp).ConfigureAwait(false);
+				return await SSTException.GetException(exp).ConfigureAwait(false);
 
 			}
 

@@ -1,5 +1,4 @@
 using BLL.Training._IAppServices;
-using DAL.Training.BaseModels;
 using Microsoft.AspNetCore.Mvc;
 using Models.Training;
 using SharedKernel.Global;
@@ -113,7 +112,7 @@ namespace API.AdditionalHR.Controllers.Training
         {
             // The audit comes from the caller's identity and action time, replacing any audit data
             // in the request body, and uses the modified fill option for an update.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedOrFullFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // Set before Save so the write carries this request's IP address, user, menu code,
@@ -144,7 +143,7 @@ namespace API.AdditionalHR.Controllers.Training
         public async Task<IActionResult> Post([FromBody] AcademicYearDto value)
         {
             // Uses the created-only fill option, unlike the modify option used by Put.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreatedOnlyFullFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(this.IPAddress, this.ActionBy, this.MenuCode, this.WinUserName, this.IsAuditingDataEnabled);

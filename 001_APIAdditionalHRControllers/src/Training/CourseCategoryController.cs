@@ -5,7 +5,6 @@ using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Filters;
 using SharedKernel.Global.Log;
-using SharedKernel.Global.Validation;
 using DALTATO.ApiCoreBase;
 using DALTATO.ExtensionMethods.File;
 using DALTATO.ExtensionMethods.Paging;
@@ -114,7 +113,7 @@ namespace API.AdditionalHR.Controllers.Training
         {
             // The audit is built from the caller and action time with the modified fill option,
             // overwriting whatever audit the client posted.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedOrFullFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // Assigned before Save so the write has this request's IP address, user, menu
@@ -145,7 +144,7 @@ namespace API.AdditionalHR.Controllers.Training
         public async Task<IActionResult> Post([FromBody] CourseCategoryDto value)
         {
             // The created-only fill option applies to inserts, where Put uses the modify option.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreatedOnlyFullFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(this.IPAddress, this.ActionBy, this.MenuCode, this.WinUserName, this.IsAuditingDataEnabled);

@@ -1,5 +1,4 @@
 using BLL.Training._IAppServices;
-using DAL.Training.BaseModels;
 using DAL.Training.Model;
 using Microsoft.AspNetCore.Mvc;
 using Models.Training;
@@ -7,7 +6,6 @@ using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Filters;
 using SharedKernel.Global.Log;
-using SharedKernel.Global.Validation;
 using DALTATO.ApiCoreBase;
 using DALTATO.ExtensionMethods.File;
 using DALTATO.ExtensionMethods.Paging;
@@ -117,7 +115,7 @@ namespace API.AdditionalHR.Controllers.Training
         {
             // The audit is taken from the caller and action time with the modified fill option,
             // replacing any audit data the client sent.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedOrFullFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // Set before Save so the write carries this request's IP address, user, menu code,
@@ -148,7 +146,7 @@ namespace API.AdditionalHR.Controllers.Training
         public async Task<IActionResult> Post([FromBody] CourseDto value)
         {
             // The created-only fill option is used here; Put uses the modify option.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreatedOnlyFullFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(this.IPAddress, this.ActionBy, this.MenuCode, this.WinUserName, this.IsAuditingDataEnabled);

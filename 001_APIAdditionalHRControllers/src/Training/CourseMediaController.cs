@@ -1,5 +1,4 @@
 using BLL.Training._IAppServices;
-using DAL.Training.BaseModels;
 using DAL.Training.Model;
 using Microsoft.AspNetCore.Mvc;
 using Models.Training;
@@ -7,7 +6,6 @@ using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Filters;
 using SharedKernel.Global.Log;
-using SharedKernel.Global.Validation;
 using DALTATO.ApiCoreBase;
 using DALTATO.ExtensionMethods.File;
 using DALTATO.ExtensionMethods.Paging;
@@ -118,7 +116,7 @@ namespace API.AdditionalHR.Controllers.Training
         {
             // The audit comes from the caller and action time with the modified fill option,
             // overwriting any audit data in the body.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModifiedOrFullFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // Must be set before SaveAsync starts so the save carries this request's IP
@@ -147,7 +145,7 @@ namespace API.AdditionalHR.Controllers.Training
         public async Task<IActionResult> Post([FromBody] CourseMediaDto value)
         {
             // The created-only fill option is used for inserts.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreatedOnlyFullFill);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(this.IPAddress, this.ActionBy, this.MenuCode, this.WinUserName, this.IsAuditingDataEnabled);

@@ -1,3 +1,4 @@
+using SharedKernel.Global.SendEmailSetting;
 using BLL.Training._IAppServices;
 using DAL.Training.Model;
 using Microsoft.AspNetCore.Authorization;
@@ -84,7 +85,7 @@ namespace API.AdditionalHR.Controllers.Training
         {
             // An update stamps only the modify fields; DontFillDateInsert keeps the original
             // insert date.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.DontFillDateInsert);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
             try
             {
@@ -107,7 +108,7 @@ namespace API.AdditionalHR.Controllers.Training
         public async Task<IActionResult> Post([FromBody] CoursePlanDto value)
         {
             // A new plan gets both the insert and the modify dates from this request.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.FillBothDates);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.AllProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -195,13 +196,13 @@ namespace API.AdditionalHR.Controllers.Training
         public async Task<IActionResult> ChangeCoursePlanStatus([FromBody] CoursePlanDto value)
         {
             // A status change counts as a modification, so the insert date is left as it is.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.DontFillDateInsert);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // The mail settings must be set before ChangeCoursePlanStatus, which reads them to
                 // decide whether a notice is sent.
-                _appService.SendMailData = SendEmailSetting.SendMailData.CreateFactory(IsSendMail, IsGeneralPassword);
+                _appService.SendMailData = SendMailData.CreateFactory(IsSendMail, IsGeneralPassword);
                 _appService.ChangeCoursePlanStatus(value);
                 return GetOk(value);
             }

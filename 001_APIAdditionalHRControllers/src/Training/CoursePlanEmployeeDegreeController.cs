@@ -80,7 +80,7 @@ namespace API.AdditionalHR.Controllers.Training
         public async Task<IActionResult> Put(int id, CoursePlanEmployeeDegreeDto value)
         {
             // An update keeps the stored insert date and stamps only the modify fields.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.DontFillDateInsert);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
             try
             {
@@ -103,7 +103,7 @@ namespace API.AdditionalHR.Controllers.Training
             // existing row and keeps its insert date, one without is new and gets both dates. For
             // example, a list of two rows, one with a code and one without, gets one of each
             // stamp.
-            value.ForEach(v => v.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, v.CoursePlanEmployeeDegreeCode.HasValue ? FillOptions.DontFillDateInsert : FillOptions.FillBothDates));
+            value.ForEach(v => v.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, v.CoursePlanEmployeeDegreeCode.HasValue ? FillOptions.ModificationProperties : FillOptions.AllProperties));
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -86,7 +86,7 @@ namespace API.AdditionalHR.Controllers.Training
         public async Task<IActionResult> Put(int id, CoursePlanMediaDto value)
         {
             // An update keeps the stored insert date; only the modify fields are stamped.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.DontFillDateInsert);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
             try
             {
@@ -109,7 +109,7 @@ namespace API.AdditionalHR.Controllers.Training
         public async Task<IActionResult> Post([FromBody] CoursePlanMediaDto value)
         {
             // A new media record gets both the insert and the modify dates.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.FillBothDates);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.AllProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -1,3 +1,4 @@
+using SharedKernel.Global;
 using BLL.Training._IAppServices;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
@@ -225,7 +226,7 @@ public class CoursePlanRegistrationController : DALTATOControllerBaseController
     {
         // Edit audit is used here, unlike the create audit in Post, because an existing
         // registration is being changed.
-        value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);
+        value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
         try
         {

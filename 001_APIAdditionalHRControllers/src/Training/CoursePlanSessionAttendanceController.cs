@@ -1,3 +1,4 @@
+using SharedKernel.Global;
 using BLL.Training._IAppServices;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
@@ -108,7 +109,7 @@ public class CoursePlanSessionAttendanceController : DALTATOControllerBaseContro
     {
         // Edit audit is stamped from the current request, replacing any audit values sent by the
         // client.
-        value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);
+        value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
         try
         {
@@ -134,7 +135,7 @@ public class CoursePlanSessionAttendanceController : DALTATOControllerBaseContro
         // Attendance is posted as a batch. Every item gets the same edit-style audit, with one
         // user and date, even when the records are new. An empty list reaches Save with nothing
         // stamped.
-        value.ForEach(v => v.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit));
+        value.ForEach(v => v.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties));
 
         try
         {

@@ -1,3 +1,4 @@
+using SharedKernel.Global;
 using BLL.Training._IAppServices;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
@@ -106,7 +107,7 @@ public class CoursePlanSessionController : DALTATOControllerBaseController
     public async Task<IActionResult> Put(int id, CoursePlanSessionDto value)
     {
         // Edit audit is stamped from the current request, replacing any client-sent values.
-        value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);
+        value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
         try
         {

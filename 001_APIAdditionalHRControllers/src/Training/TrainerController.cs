@@ -1,3 +1,4 @@
+using SharedKernel.Global;
 using BLL.Training._IAppServices;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Configuration;
@@ -105,7 +106,7 @@ public class TrainerController : DALTATOControllerBaseController
     public async Task<IActionResult> Put(int id, TrainerDto value)
     {
         // Edit audit is stamped from the current request, replacing any client-sent values.
-        value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);
+        value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 
         try
         {

@@ -119,5 +119,57 @@ namespace BLL.PMS.AppServices
         }
 
         public DAL.PMS.LogData LogData { get; set; }
+
+        public IList<MeasureCategoryDto> GetMeasureCategoryByEmployee(DateTime requestDate, int employeeCode)
+        {
+            var records = _unitOfWork.MeasureCategoryRepository.GetAllQueryable()
+                .Where(p => p.EntryStartDate <= requestDate && p.EntryEndDate >= requestDate)
+                .Where(p => p.MeasureSettings.Any(s => s.MeasureSettingAssignations.Any(a => a.EmployeeCode == employeeCode)))
+                .ToList();
+            if (!records.Any())
+            {
+                throw new CustomException(PMSCommonRes.NotExistdata);
+            }
+            return _mapper.Map<IList<MeasureCategoryDto>>(records);
+        }
+
+        public IList<EmployeeTargetDto> GetEmployeeTarget(int employeeCode, int measureCategoryCode, string measureSettingAssignationCodes)
+        {
+            var codes = (measureSettingAssignationCodes ?? string.Empty)
+                .Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+                .Select(int.Parse)
+                .ToList();
+            var result = _unitOfWork.MeasureSettingAssignationRepo.GetAllQueryable()
+                .Where(p => p.EmployeeCode == employeeCode && p.MeasureSetting.MeasureCategoryCode == measureCategoryCode)
+                .WhereIf(codes.Any(), p => codes.Contains(p.MeasureSettingAssignationCode))
+                .OrderBy(p => p.Sequence)
+                .Select(p => new EmployeeTargetDto
+                {
+                    MeasureSettingAssignationCode = p.MeasureSettingAssignationCode,
+                    MeasureSettingCode = p.MeasureSettingCode,
+                    MeasureSettingNameEn = p.MeasureSetting.Name,
+                    MeasureSettingNameAr = p.MeasureSetting.Arabic_Name,
+                    DescriptionEn = p.MeasureSetting.DescriptionEn,
+                    DescriptionAr = p.MeasureSetting.DescriptionAr,
+                    MeasureTypeNameEn = p.MeasureSetting.MeasureType.Name,
+                    MeasureTypeNameAr = p.MeasureSetting.MeasureType.Arabic_Name,
+                    Sequence = p.Sequence,
+                    ContributionRate = p.ContributionRate,
+                    NumericTargetValue = p.NumericTargetValue,
+                    NumericLowerValue = p.NumericLowerValue,
+                    NumericUpperValue = p.NumericUpperValue,
+                    DateTargetValue = p.DateTargetValue,
+                    DateLowerValue = p.DateLowerValue,
+                    DateUpperValue = p.DateUpperValue,
+                    HowToMeasureCode = p.MeasureSetting.MeasureType.HowToMeasureCode,
+                    TargetValueTypeCode = p.MeasureSetting.MeasureType.TargetValueTypeCode
+                })
+                .ToList();
+            if (!result.Any())
+            {
+                throw new CustomException(PMSCommonRes.NotExistdata);
+            }
+            return result;
+        }
     }
 }

@@ -208,6 +208,27 @@ namespace BLL.PMS.AppServices
             return _unitOfWork.Commit();
         }
 
+        public MeasureSettingAssignationEmployeesDto GetMeasureSettingAssignation(int measureSettingCode, int locationCode, string countryCode)
+        {
+            var measureSetting = _unitOfWork.MeasureSettingRepo.GetById(measureSettingCode);
+            if (measureSetting is null)
+                throw new CustomException(PMSCommonRes.NotExistdata);
+            var employeeCodes = _unitOfWork.MeasureSettingRepo.GetEmployeeCodesOfMeasureSettingFilters(measureSettingCode, locationCode, countryCode).ToList();
+            var employeeData = _unitOfWork.EmployeeRepo.GetListEmployeeByEmployeeCodes(employeeCodes);
+            var departmentCodes = employeeData.Select(p => p.DepartmentCode).Distinct().ToList();
+            var departmentData = _unitOfWork.DepartmentRepo.Find(p => departmentCodes.Contains(p.DepartmentCode)).ToList();
+            var managerCodes = departmentData.Where(p => p.ManagerCode.HasValue).Select(p => p.ManagerCode.Value).Distinct().ToList();
+            var managersData = _unitOfWork.EmployeeRepo.GetListEmployeeByEmployeeCodes(managerCodes);
+            var oldAssignation = _unitOfWork.MeasureSettingRepo.GetMeasureSettingAssignation(measureSettingCode).ToList();
+            return new MeasureSettingAssignationEmployeesDto
+            {
+                MeasureSetting = _mapper.Map<MeasureSettingGridDto>(measureSetting),
+                MeasureSettingAssignations = employeeData
+                    .Select(employee => FillAssignationFromSetting(employee, measureSetting, oldAssignation, departmentData, managersData, employeeData))
+                    .ToList()
+            };
+        }
+
         public List<int> GetMeasureSettingAssignationCodes(int measureSettingCode)
         {
             return _unitOfWork.MeasureSettingRepo.GetMeasureSettingAssignationCodes(measureSettingCode);

@@ -135,7 +135,7 @@ namespace BLL.PMS.AppServices
             // An empty or null filter returns all active users. Otherwise the filter is matched
             // case-insensitively against either "UserName - Arabic_Name" or "UserName - Name". The
             // display language only picks which form is shown, not which form is matched.
-            return _unitOfWork.SecurityUserRepo.GetAllQueryable().Where(p => p.IsActive).Where(p => string.IsNullOrEmpty(filter) || (p.UserName + " - " + p.Arabic_Name).ToLower().Contains(filter.ToLower()) || (p.UserName + " - " + p.Name).ToLower().Contains(filter.ToLower())).Select(p => new SecurityUserCustomDto { SecurityUserCode = p.SecurityUserCode, UserName = HeaderDataProperties.CurrentLanguage == Languages.ar ? p.UserName + " - " + p.Arabic_Name : p.UserName + " - " + p.Name }).ToList();
+            return _unitOfWork.SecurityUserRepo.GetAllQueryable().Where(p => p.IsActive).Where(p => string.IsNullOrEmpty(filter) || (p.UserName + " - " + p.Arabic_Name).ToLower().Contains(filter.ToLower()) || (p.UserName + " - " + p.Name).ToLower().Contains(filter.ToLower())).Select(p => new SecurityUserCustomDto { SecurityUserCode = p.SecurityUserCode, UserName = HeaderDataProperties.CurrentLanguage == Languages.Arabic ? p.UserName + " - " + p.Arabic_Name : p.UserName + " - " + p.Name }).ToList();
         }
         public SecurityUserCustomDto GetSecurityUserById(int securityUserCode)
         {
@@ -146,7 +146,7 @@ namespace BLL.PMS.AppServices
             return new SecurityUserCustomDto
             {
                 SecurityUserCode = user.SecurityUserCode,
-                UserName = HeaderDataProperties.CurrentLanguage == Languages.ar ? user.UserName + " - " + user.Arabic_Name : user.UserName + " - " + user.Name
+                UserName = HeaderDataProperties.CurrentLanguage == Languages.Arabic ? user.UserName + " - " + user.Arabic_Name : user.UserName + " - " + user.Name
             };
         }
         public List<SecurityUserCustomForAppGoalSettingMangerDto> GetSecurityUserByDepartmentCode(string departmentCode)
@@ -204,39 +204,39 @@ namespace BLL.PMS.AppServices
             // below unless an option has that value. When no branch matches, no organisation types
             // are removed.
             var addOrganizationStructureFrom = Convert.ToInt16(_unitOfWork.ConfigParameterRepository.GetConfigParameterValueByKey(ConfigParametersKeys.AddOrganizationStructureFrom));
-            if (addOrganizationStructureFrom == (short)LookupResEnum.OrganizationsOptions.Example)
+            if (addOrganizationStructureFrom == (short)AddOrganizationStructureFrom.Default)
             {
-                // For the Example option, all organisation types 30 to 35 are hidden.
+                // For the Default option, all organisation types 30 to 35 are hidden.
                 list = list.Where(p => !OrgUserTypeList.Contains(p.LookupCode)).ToList();
             }
-            else if (addOrganizationStructureFrom == (short)LookupResEnum.OrganizationsOptions.Sector)
+            else if (addOrganizationStructureFrom == (short)AddOrganizationStructureFrom.Org9)
             {
-                // Each deeper starting level hides one more type counting down from 35: Sector
-                // hides 35, Adminstration hides 34 and 35, and so on to UnitTeamWork, which hides
-                // 31 to 35. Code 30 is only ever hidden by Example.
+                // Each deeper starting level hides one more type counting down from 35: Org9
+                // hides 35, Org8 hides 34 and 35, and so on to Org5, which hides
+                // 31 to 35. Code 30 is only ever hidden by Default.
                 OrgUserTypeList = new List<int> { 35 };
                 list = list.Where(p => !OrgUserTypeList.Contains(p.LookupCode)).ToList();
 
             }
-            else if (addOrganizationStructureFrom == (short)LookupResEnum.OrganizationsOptions.Adminstration)
+            else if (addOrganizationStructureFrom == (short)AddOrganizationStructureFrom.Org8)
             {
                 OrgUserTypeList = new List<int> { 34, 35 };
                 list = list.Where(p => !OrgUserTypeList.Contains(p.LookupCode)).ToList();
 
             }
-            else if (addOrganizationStructureFrom == (short)LookupResEnum.OrganizationsOptions.Department)
+            else if (addOrganizationStructureFrom == (short)AddOrganizationStructureFrom.Org7)
             {
                 OrgUserTypeList = new List<int> { 33, 34, 35 };
                 list = list.Where(p => !OrgUserTypeList.Contains(p.LookupCode)).ToList();
 
             }
-            else if (addOrganizationStructureFrom == (short)LookupResEnum.OrganizationsOptions.Section)
+            else if (addOrganizationStructureFrom == (short)AddOrganizationStructureFrom.Org6)
             {
                 OrgUserTypeList = new List<int> { 32, 33, 34, 35 };
                 list = list.Where(p => !OrgUserTypeList.Contains(p.LookupCode)).ToList();
 
             }
-            else if (addOrganizationStructureFrom == (short)LookupResEnum.OrganizationsOptions.UnitTeamWork)
+            else if (addOrganizationStructureFrom == (short)AddOrganizationStructureFrom.Org5)
             {
                 OrgUserTypeList = new List<int> { 31, 32, 33, 34, 35 };
                 list = list.Where(p => !OrgUserTypeList.Contains(p.LookupCode)).ToList();

@@ -1,6 +1,8 @@
+using DAL.PMS;
 using Models.PMS;
 using Models.PMS.Resource;
 using SharedKernel.Global;
+using SharedKernel.PMS;
 
 
 namespace BLL.PMS.Helper
@@ -34,8 +36,8 @@ namespace BLL.PMS.Helper
         {
             return new List<LookupDto>()
             {
-                new LookupDto() { LookupCode = (int)SubjectToEvaluate.Subject, LookupName = PerformanceSystemCommonRes.SubjectLabel },
-                new LookupDto() { LookupCode = (int)SubjectToEvaluate.NotSubject, LookupName = PerformanceSystemCommonRes.NotSubjectLabel },
+                new LookupDto() { LookupCode = (int)DAL.PMS.SubjectToEvaluateEnum.Subject, LookupName = PerformanceSystemCommonRes.SubjectLabel },
+                new LookupDto() { LookupCode = (int)DAL.PMS.SubjectToEvaluateEnum.NotSubject, LookupName = PerformanceSystemCommonRes.NotSubjectLabel },
             };
         }
 
@@ -43,7 +45,7 @@ namespace BLL.PMS.Helper
         {
             return new List<LookupDto>()
             {
-                new LookupDto() { LookupCode = (int)ManagerEvaluatorTypes.ManagerFromHierarchy, LookupName = PerformanceSystemCommonRes.FromHierarchyLabel },
+                new LookupDto() { LookupCode = (int)ManagerEvaluatorTypes.Hierarchy, LookupName = PerformanceSystemCommonRes.FromHierarchyLabel },
                 new LookupDto() { LookupCode = (int)ManagerEvaluatorTypes.SpecificUser, LookupName = PerformanceSystemCommonRes.SpecificUserLabel },
             };
         }

@@ -31,7 +31,7 @@ namespace BLL.PMS.Helper
             // The async call is not awaited, so this method returns before sending finishes and
             // any failure in it is not seen here.
             SharedKernel.BLL.ExtensionMethods.SendMailWithEmbeddedImagesAsync(
-                SystemModules.PMS,
+                SystemModules.Appraisal,
                 lstMailAddresses,
                 new List<EmployeeDto>(),
                 null,
@@ -41,7 +41,8 @@ namespace BLL.PMS.Helper
                 actionBy,
                 sendMailData.IsSendMail,
                 sendMailData.IsGeneralPassword,
-                AppConfiguration.BranchConnectionString);
+                AppConfiguration.BranchConnectionString,
+                string.Empty);
 
             #region Send Notification To User System
 

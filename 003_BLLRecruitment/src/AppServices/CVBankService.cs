@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using ApplicationContext = DAL.Recruitment.ApplicationContext;
 
 namespace BLL.Recruitment.AppServices
 {

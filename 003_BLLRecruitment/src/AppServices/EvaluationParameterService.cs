@@ -5,6 +5,7 @@ using DAL.Recruitment.Entities;
 using Models.Recruitment;
 using Models.Recruitment.Resource;
 using SharedKernel.Global.Dto;
+using SharedKernel.Recruitment;
 using DALTATO.Exceptions;
 using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
@@ -172,6 +173,23 @@ namespace BLL.Recruitment.AppServices
             if (entity is null || !entity.Any())
                 throw new CustomException(RecruitmentCommonRes.NotExistdata);
             return _mapper.Map<IList<ParameterTypeDto>>(entity);
+        }
+
+        public IList<EvaluationParameterDto> GetEvaluationParameterForInterviewStage(int? parameterTypeCode, int personalInterviewStageCode)
+        {
+            return _unitOfWork.EvaluationParameterRepository.GetAllQueryable()
+                .Where(p => p.IsActive && (parameterTypeCode == null || p.ParameterTypeCode == parameterTypeCode))
+                .Select(p => new EvaluationParameterDto()
+                {
+                    EvaluationParameterCode = p.EvaluationParameterCode,
+                    Name = p.Name,
+                    Arabic_Name = p.Arabic_Name,
+                    ParameterName = HeaderDataProperties.IsSecondLang ? p.Arabic_Name : p.Name,
+                    IsActive = p.IsActive,
+                    ParameterTypeCode = p.ParameterTypeCode,
+                    MaxValueDegree = p.MaxValueDegree,
+                    IsParameterUsed = p.EvaluationInterviewStages.Any(x => x.PersonalInterviewStageCode == personalInterviewStageCode)
+                }).ToList();
         }
         #endregion
     }

@@ -15,6 +15,7 @@ using DAL.Recruitment.IRepositories;
 using SharedKernel.BLL;
 using SharedKernel.Global.Entities;
 using BLL.Recruitment.AppServices;
+using ApplicationContext = DAL.Recruitment.ApplicationContext;
 
 namespace BLL.Recruitment.AppServices
 {
@@ -100,7 +101,7 @@ namespace BLL.Recruitment.AppServices
 
             #region sending email to user
 
-            var emailCode = EmailTemplateCodes.CandidateHired_ToUser;
+            var emailCode = EmailTemplateCodes.SendEmailForHiredCndidate;
             var emailTemplate = _unitOfWork.EmailTemplateLevelRepository.GetEmailTemplate((int)emailCode);
 
             var endorser_MailingList = GetToUserMailingList(new List<int> { model.ForeignerUserCode });
@@ -132,7 +133,7 @@ namespace BLL.Recruitment.AppServices
 
                 if (lstHRUser != null && lstHRUser.Any())
                 {
-                    emailCode = EmailTemplateCodes.CompleteHiringData_ToUser;
+                    emailCode = EmailTemplateCodes.CompleteHiringData;
                     var emailHrTemplate = _unitOfWork.EmailTemplateLevelRepository.GetEmailTemplate((int)emailCode);
                     ExtensionMethods.SendMailWithEmbeddedImages(ApplicationContext.ConnectionManager.BranchConnectionString, lstHRUser, null, null, null, emailHrTemplate.Subject, emailHrTemplate.Body,
                         ApplicationContext.AppConfiguration.EmailFilesCompleteHiringDataFolder, configs);

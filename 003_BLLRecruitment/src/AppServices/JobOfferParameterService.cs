@@ -160,5 +160,19 @@ namespace BLL.Recruitment.AppServices
 
             return _mapper.Map<List<JobOfferParameterDto>>(jobOfferParameters);
         }
+
+        public int UpdateJobParameterSort(List<JobOfferParameterDto> lstJobOfferParameter, DateTime currentDate, int userCode)
+        {
+            _unitOfWork.LogData = LogData;
+            foreach (var item in lstJobOfferParameter)
+            {
+                var entity = _unitOfWork.JobOfferParameterRepository.GetById(item.JobOfferParameterCode.GetValueOrDefault()) ?? throw new CustomException(RecruitmentCommonRes.NotExistdata);
+                entity.OrderNo = item.OrderNo;
+                entity.ModifiedBy = userCode;
+                entity.ModificationDate = currentDate;
+            }
+
+            return _unitOfWork.Commit();
+        }
     }
 }

@@ -127,7 +127,7 @@ namespace BLL.Recruitment.AppServices
         public int CancelJobOffer(int jobOfferCode)
         {
             var model = _unitOfWork.JobOfferRepository.GetOfferDetailsById(jobOfferCode);
-            model.OfferStatus = (byte)JobOfferStatusEnum.Cancelled;
+            model.OfferStatus = (byte)OfferStatus.RefucedByRecruiter;
 
             _unitOfWork.JobOfferRepository.JobOfferChangeStatus(model);
 
@@ -307,7 +307,7 @@ namespace BLL.Recruitment.AppServices
             recruitJob.RecruitJobOfferParameters = parameters;
 
             var mailtemplate = _unitOfWork.EmailTemplateLevelRepository.GetEmailTemplateByJobType(
-               (int)EmailTemplatesConfigration.RecruitJobOffer, recruitJob.GeneralTypeCode, recruitJob.JobTypeCode);
+               (int)EmailTemplateCodes.SendOfferForCndidate, recruitJob.GeneralTypeCode, recruitJob.JobTypeCode);
 
             var currentDateTime = GetClientDateTime(DateTime.UtcNow);
 
@@ -368,11 +368,11 @@ namespace BLL.Recruitment.AppServices
             {
                 // lastOffer is non-null here whenever previous offers exist, since
                 // GetOfferDetailsById throws instead of returning null.
-                result.IsViewDetails = lastOffer.OfferStatus != (byte)JobOfferStatusEnum.Accepted;
+                result.IsViewDetails = lastOffer.OfferStatus != (byte)OfferStatus.ApprovedByCandidate;
             }
             if (lastOffer != null)
             {
-                if (lastOffer.OfferStatus == (byte)JobOfferStatusEnum.Cancelled || lastOffer.OfferStatus == (byte)JobOfferStatusEnum.Rejected)
+                if (lastOffer.OfferStatus == (byte)OfferStatus.RefucedByRecruiter || lastOffer.OfferStatus == (byte)OfferStatus.RefucedByCandidate)
                 {
                     result.IsViewDetails = false;
                 }
@@ -437,7 +437,7 @@ namespace BLL.Recruitment.AppServices
                     CreationDate = model.ActionDate,
                     CreationDateHijri = SharedKernel.Global.Helper.DateUtilities.ConvertDateToHijri(model.ActionDate.GetValueOrDefault(), (byte)Calendar.Hijri),
                     SendEmail = false,
-                    OfferStatus = (byte)JobOfferStatusEnum.Offer,
+                    OfferStatus = (byte)OfferStatus.Pending,
                     JobOfferDetails = _mapper.Map<List<JobOfferDetail>>(model.JobOfferDetails)
                 };
 

@@ -8,6 +8,8 @@ using SharedKernel.BLL;
 using System.Net.Mail;
 using static SharedKernel.Recruitment.HeaderDataProperties;
 using DALTATO.Exceptions;
+using ApplicationContext = DAL.Recruitment.ApplicationContext;
+
 namespace BLL.Recruitment.AppServices
 {
     public class RecruitEmployeeDataService : CommonFunctionsService, IRecruitEmployeeDataService, ILogData

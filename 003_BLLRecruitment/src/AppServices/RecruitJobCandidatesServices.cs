@@ -1,26 +1,22 @@
 using AutoMapper;
 using BLL.Recruitment.Helper;
 using BLL.Recruitment._IAppServices;
-using BLL.Recruitment._IAppServices._IAITalentMatchingServices;
 using DAL.Recruitment;
 using DAL.Recruitment.ApplicationContext;
 using DAL.Recruitment.Entities;
 using DAL.Recruitment.Models;
-using DAL.Recruitment.RecruitmentEnums;
 using Models.Recruitment;
-using Models.Recruitment.ModelMessages;
 using Models.Recruitment.Resource;
 using SharedKernel.BLL;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Models;
-using SharedKernel.Global.RecruitmentEnums;
 using SharedKernel.Recruitment;
 using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
 using DALTATO.Exceptions;
 using System.Transactions;
 using DALTATO.DateUtilities;
+using DALTATO.Dapper;
 using DALTATO.Dapper.TransactionManagmentPattern;
 
 namespace BLL.Recruitment.AppServices;
@@ -82,6 +78,33 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
         }
         return _mapper.Map<IList<RecruitJobCandidatesDto>>(lstModels);
     }
+    public RecruitJobCandidatesDto GetById(int id)
+    {
+        var model = _unitOfWork.ApplyForJobsRepository.GetById(id) ?? throw new CustomException(RecruitmentCommonRes.NotExistdata);
+        return _mapper.Map<RecruitJobCandidatesDto>(model);
+    }
+
+    public void UpdateEvaluationStatus(List<ApplyForJobDto> lstRecruitJobCandidates, DateTime currentDate, string currentDateHijri, int actionBy)
+    {
+        _unitOfWork.LogData = LogData;
+        var configs = DapperDataLayer.Query<ConfigParameterDto>(ConnectionManager.BranchConnectionString, "select ConfigValue,ConfigKey from ConfigParameter where ConfigKey in( 'MailHost','MailUserName','MailPassword','MailPort','MailSenderName')").ToList();
+        foreach (var candidate in lstRecruitJobCandidates)
+        {
+            var entity = _mapper.Map<ApplyForJobDto, ApplyForJob>(candidate);
+            entity.EvaluationDate = currentDate;
+            entity.EvaluationDateHijri = currentDateHijri;
+            _unitOfWork.ApplyForJobsRepository.UpdateEvaluationStatus(entity, currentDate, currentDateHijri, actionBy);
+        }
+
+        _unitOfWork.Commit();
+        foreach (var candidate in lstRecruitJobCandidates.Where(p => p.SendEmailEvalStatus))
+        {
+            CheckAndSendEmails(candidate, configs);
+        }
+
+        _unitOfWork.Commit();
+    }
+
     public PagingResult<RecruitJobCandidatesDto> GetCandidates(RecruitJobCandidatesSearchDto search)
     {
         IQueryable<ApplyForJob> lstEntities = _unitOfWork.ApplyForJobsRepository.GetCandidatesSearch();
@@ -105,7 +128,7 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
 
             // Convert.ToBoolean throws FormatException for any string other than "True" or "False"
             // (case-insensitive). A null value gives false.
-            bool aIRecruitmentTalentMatchingwithOpenAIChatGPT = Convert.ToBoolean(_unitOfWork.ConfigParameterRepository.GetConfigParameterValueByKey(Convert.ToString(Enums.ConfigCodes.Rec_AIRecruitmentTalentMatchingwithOpenAIChatGPT))); ;
+            bool aIRecruitmentTalentMatchingwithOpenAIChatGPT = Convert.ToBoolean(_unitOfWork.ConfigParameterRepository.GetConfigParameterValueByKey(ConfigParametersKeys.AIRecruitmentTalentMatchingwithOpenAIChatGPT)); ;
 
             // EvaluationStatus has two mutually exclusive branches: a non-zero status filters on
             // that value, while null or 0 shows only rows with no evaluation yet. So the default
@@ -245,7 +268,7 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
 
         // Only status 1 counts as qualified. Every other value, including null, sends the "not
         // qualified" template.
-        EmailTemplateCodes emailTemplateCode = lstRecruitJobCandidates.EvaluationStatus == 1 ? EmailTemplateCodes.CandidateQualifiedForNextStage : EmailTemplateCodes.CandidateIsNotQualifiedForNextStage;
+        EmailTemplateCodes emailTemplateCode = lstRecruitJobCandidates.EvaluationStatus == 1 ? EmailTemplateCodes.EvaluationStatusSuccess : EmailTemplateCodes.EvaluationStatusFailed;
         int recruitJobCode = lstRecruitJobCandidates.RecruitJobCode;
 
         IList<RecruitJobStages> lstRecruitJobStages = _unitOfWork.RecruitJobStagesRepository.GetRecruitJobStagesByJobCode(recruitJobCode);
@@ -274,11 +297,11 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
 
 
 
-        if (emailTemplateCode == EmailTemplateCodes.CandidateQualifiedForNextStage && !string.IsNullOrEmpty(entity.UserCodeResponsibleInterview) && !personalInterviewStag.NeedInvatition)
+        if (emailTemplateCode == EmailTemplateCodes.EvaluationStatusSuccess && !string.IsNullOrEmpty(entity.UserCodeResponsibleInterview) && !personalInterviewStag.NeedInvatition)
         {
             var recruitModel = _unitOfWork.RecruitJobRepository.GetById(recruitJobCode);
             var recruitJob = _mapper.Map<RecruitJobDto>(recruitModel);
-            EmailTemplateCodes emailTemplate2Code = EmailTemplateCodes.RecruitEmployeeInterviewInvitation;
+            EmailTemplateCodes emailTemplate2Code = EmailTemplateCodes.ApprovalInterviewStageForApplicants;
 
             // The return value is discarded. The interviewers then receive the candidate template
             // subject and body (emailTemplate, emialBody1), not the interview invitation.
@@ -468,7 +491,7 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
 
         _unitOfWork.ApplyForJobsRepository.UpdateCandidateSendEmailEvalStatus(applyForJobCode, true);
 
-        EmailTemplateCodes emailTemplateCodes = evaluationStatus == 1 ? EmailTemplateCodes.CandidateQualifiedForNextStage : EmailTemplateCodes.CandidateIsNotQualifiedForNextStage;
+        EmailTemplateCodes emailTemplateCodes = evaluationStatus == 1 ? EmailTemplateCodes.EvaluationStatusSuccess : EmailTemplateCodes.EvaluationStatusFailed;
 
         EmailTemplate emailTemplate = _unitOfWork.EmailTemplateLevelRepository.GetEmailTemplate((int)emailTemplateCodes, null, generalTypeCode);
 

@@ -10,6 +10,7 @@ using SharedKernel.Recruitment;
 using DALTATO.Exceptions;
 using DALTATO.ExtensionMethods.Paging;
 using System.Linq.Expressions;
+using ApplicationContext = DAL.Recruitment.ApplicationContext;
 
 namespace BLL.Recruitment.AppServices
 {
@@ -503,6 +504,38 @@ namespace BLL.Recruitment.AppServices
             return string.Join(" - ", siteList);
         }
 
+
+        public List<RecruitJobStagesDto> GetPersonalInterviewStagesRecJob(int? recruitJobCode)
+        {
+            var jobStages = recruitJobCode == null ? new List<RecruitJobStages>() : _unitOfWork.RecruitJobStagesRepository.GetRecruitJobStagesByJobCode(recruitJobCode.Value);
+            return _unitOfWork.PersonalInterviewStagesRepository.GetAll().Select(stage =>
+            {
+                var jobStage = jobStages.FirstOrDefault(x => x.PersonalInterviewStageCode == stage.PersonalInterviewStageCode);
+                return new RecruitJobStagesDto()
+                {
+                    RecruitJobStageCode = jobStage?.RecruitJobStageCode,
+                    RecruitJobCode = recruitJobCode ?? 0,
+                    PersonalInterviewStageCode = stage.PersonalInterviewStageCode,
+                    StepNumber = jobStage?.StepNumber ?? 0,
+                    UserCodeResponsibleInterview = jobStage?.UserCodeResponsibleInterview,
+                    UserCodeResponsibleList = string.IsNullOrEmpty(jobStage?.UserCodeResponsibleInterview) ? new List<int>() : jobStage.UserCodeResponsibleInterview.Split(',').Select(int.Parse).ToList(),
+                    IsSelected = jobStage != null,
+                    PersonalInterviewStageName = HeaderDataProperties.IsSecondLang ? stage.Arabic_Name : stage.Name
+                };
+            }).OrderByDescending(x => x.IsSelected).ThenBy(x => x.StepNumber).ToList();
+        }
+
+        public List<JobDocumentsTypesDto> GetRecruitJobDocumentTypes(int recruitJobCode)
+        {
+            var selectedIds = _unitOfWork.RecruitJobDocumentTypeRepository.GetAllQueryable().Where(x => x.RecruitJobCode == recruitJobCode).Select(x => x.DocumentTypeCode).ToList();
+            return _unitOfWork.DocumentsTypesRepository.GetAllQueryable().Select(x => new JobDocumentsTypesDto()
+            {
+                DocumentTypeCode = x.DocumentTypeCode,
+                Name = x.Name,
+                Arabic_Name = x.Arabic_Name,
+                IsSelected = selectedIds.Contains(x.DocumentTypeCode)
+            }).ToList();
+        }
 
         public void SaveJobDocumentTypes(int recruitJobCode, int[] selectedIds)
         {

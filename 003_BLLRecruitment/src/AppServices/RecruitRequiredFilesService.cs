@@ -7,6 +7,7 @@ using Models.Recruitment;
 using Models.Recruitment.Resource;
 using SharedKernel.BLL;
 using SharedKernel.Global.Dto;
+using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
 using DALTATO.Exceptions;
 using System.Threading.Tasks;
@@ -204,7 +205,7 @@ namespace BLL.Recruitment.AppServices
                 // Azure and local storage both delete the file named in the record, inside the
                 // folder for the record code.
                 await azureStorageManagement.DeleteFile(entity.RecruitRequiredFileCode
-                    .ToString(AppConfiguration.StringRecruitFileFormatCode) ?? "", prefixDirectory: entity.FileName);
+                    .ToString(AppConfiguration.StringRecruitFileFormatCode) ?? "", entity.FileName);
             }
             else if (!_isAzure)
             {

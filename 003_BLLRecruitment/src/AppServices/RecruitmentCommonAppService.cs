@@ -25,9 +25,9 @@ namespace BLL.Recruitment.AppServices
         {
             return new List<LookupDto>
             {
-                new LookupDto{ LookupCode = (int)Enums.KillerQuestionStatus.Compatible , LookupName = RecruitmentCommonRes.MsgCompatible },
-                new LookupDto{ LookupCode = (int)Enums.KillerQuestionStatus.InCompatible , LookupName = RecruitmentCommonRes.MsgInCompatible },
-                new LookupDto{ LookupCode = (int)Enums.KillerQuestionStatus.NotExist , LookupName = RecruitmentCommonRes.MsgNotExist },
+                new LookupDto{ LookupCode = (int)KillerQuestionStatus.Compatible , LookupName = RecruitmentCommonRes.MsgCompatible },
+                new LookupDto{ LookupCode = (int)KillerQuestionStatus.InCompatible , LookupName = RecruitmentCommonRes.MsgInCompatible },
+                new LookupDto{ LookupCode = (int)KillerQuestionStatus.NotExist , LookupName = RecruitmentCommonRes.MsgNotExist },
             };
         }
         /// <summary>

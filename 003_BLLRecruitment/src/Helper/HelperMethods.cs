@@ -1,15 +1,9 @@
 using DAL.Recruitment;
 using Microsoft.EntityFrameworkCore;
-using DAL.Recruitment.Entity;
-using Models.Recruitment.EntityList;
 using Models.Recruitment.Resource;
-using Models.Recruitment.ViewModels;
-using SharedKernel.BLL.Utilities;
-using SharedKernel.Global.Classes;
-using SharedKernel.Recruitment.Classes;
 using System;
 using System.IO;
-
+using ApplicationContext = DAL.Recruitment.ApplicationContext;
 
 namespace BLL.Recruitment.Helper
 {
@@ -78,10 +72,10 @@ namespace BLL.Recruitment.Helper
             // as a null status.
             switch ((AiApprovalStatusEnum)status.Value)
             {
-                case AiApprovalStatusEnum.IsApproved: return RecruitmentCommonRes.ApprovedLabel;
-                case AiApprovalStatusEnum.NeedsReview: return RecruitmentCommonRes.ReviewLabel;
-                case AiApprovalStatusEnum.PartiallyMatched: return RecruitmentCommonRes.WeakMatchLabel;
-                case AiApprovalStatusEnum.NotApproved: return RecruitmentCommonRes.RejectedLabel;
+                case AiApprovalStatusEnum.Approved: return RecruitmentCommonRes.ApprovedLabel;
+                case AiApprovalStatusEnum.Review: return RecruitmentCommonRes.ReviewLabel;
+                case AiApprovalStatusEnum.WeakMatch: return RecruitmentCommonRes.WeakMatchLabel;
+                case AiApprovalStatusEnum.Rejected: return RecruitmentCommonRes.RejectedLabel;
                 default: return string.Empty;
             }
         }

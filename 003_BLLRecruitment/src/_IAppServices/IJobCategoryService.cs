@@ -1,5 +1,6 @@
 using Models.Recruitment;
 using SharedKernel.Global.Dto;
+using PositionDto = Models.Recruitment.PositionDto;
 using DALTATO.ExtensionMethods.Paging;
 
 namespace BLL.Recruitment._IAppServices

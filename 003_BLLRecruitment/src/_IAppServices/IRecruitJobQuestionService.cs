@@ -2,7 +2,6 @@ using Models.Recruitment;
 using DAL.Recruitment.Models;
 using DALTATO.ExtensionMethods.Paging;
 using System.Collections.Generic;
-using Models.Recruitment.Enums;
 
 namespace BLL.Recruitment._IAppServices
 {

@@ -1,5 +1,4 @@
 using Models.Recruitment;
-using Models.Recruitment.Enums;
 using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global.Dto;
 using System.Collections.Generic;

@@ -2,6 +2,7 @@ using AutoMapper;
 using BLL.Training._IAppServices;
 using BLL.Training.Helper;
 using DAL.Training;
+using ApplicationContext = DAL.Training.ApplicationContext;
 using DAL.Training.Entities;
 using DAL.Training.Model;
 using Models.Training;

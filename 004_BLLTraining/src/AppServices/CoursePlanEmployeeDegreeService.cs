@@ -41,7 +41,7 @@ namespace BLL.Training.AppServices
             var PagingResult = _unitOfWork.CoursePlanEmployeeDegreeRepository.GetAllSearch(search);
 
             // A missing course plan code is looked up as plan 0.
-            var CoursePlanRegistration = _unitOfWork.CoursePlanRegistrationRepository.GetByCoursePlan(search.CoursePlanCode.GetValueOrDefault()).Where(p=>p.RegistrationStatus==(int)RegistrationStatus.Accepted).ToList();
+            var CoursePlanRegistration = _unitOfWork.CoursePlanRegistrationRepository.GetByCoursePlan(search.CoursePlanCode.GetValueOrDefault()).Where(p=>p.RegistrationStatus==(int)SharedKernel.Training.RegistrationStatus.Basic).ToList();
 
             var result = new List<CoursePlanEmployeeDegreeDto>();
 

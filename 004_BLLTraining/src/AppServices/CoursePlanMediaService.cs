@@ -1,6 +1,7 @@
 using AutoMapper;
 using BLL.Training.Helper;
 using DAL.Training;
+using ApplicationContext = DAL.Training.ApplicationContext;
 using DAL.Training.Entities;
 using DAL.Training.Model;
 using Models.Training;
@@ -103,7 +104,7 @@ public class CoursePlanMediaService : _IAppServices.ICoursePlanMediaService, ILo
     private async Task<byte[]> ReadFile(int clientCode, int branchId, CoursePlanMediaDto coursePlanMedia)
     {
         // Both storage helpers are built on every call, though only one of them is used.
-        var azureStorageManagement = new AzureStorageManagement(AzureServicePlanEnum.SharedKernel, moduleDirectory, clientCode, branchId);
+        var azureStorageManagement = new AzureStorageManagement(AzureServicePlanEnum.ProStandard, moduleDirectory, clientCode, branchId);
         var localStorageManagement = new LocalStorageManagement(moduleDirectory);
         byte[] fileStreamResult;
         if (_isAzure)
@@ -172,7 +173,7 @@ public class CoursePlanMediaService : _IAppServices.ICoursePlanMediaService, ILo
         var courseCode = _unitOfWork.CoursePlanRepository.GetById(model.CoursePlanCode).CourseCode;
         if (_isAzure)
         {
-            var azureStorageManagement = new AzureStorageManagement(AzureServicePlanEnum.SharedKernel, moduleDirectory, model.ClientCode, model.BranchId);
+            var azureStorageManagement = new AzureStorageManagement(AzureServicePlanEnum.ProStandard, moduleDirectory, model.ClientCode, model.BranchId);
             await azureStorageManagement.CreateFolder(courseCode.ToString(courseCodeFormat) ?? "");
 
             if (model.Content is not null)

@@ -145,7 +145,7 @@ public class CoursePlanRegistrationService : _IAppServices.ICoursePlanRegistrati
 
         // The cancellation e-mail is sent only after the commit succeeds, so a failed delete sends
         // no mail.
-        HelperMethods.SendMail(_mapper, _unitOfWork, coursePlanEntity, LogData.UserCode, new List<EmployeeDto>() { employeeDto }, EmailTemplateTypesCode.TrainingCoursePlanRegistrationCancel,
+        HelperMethods.SendMail(_mapper, _unitOfWork, coursePlanEntity, LogData.UserCode, new List<EmployeeDto>() { employeeDto }, EmailTemplateTypesCode.CoursePlanRegistrationCancel,
             SendMailData, employeeLoggedInDto.Name, TrainingCommonRes.RegistrationCanceled, false);
 
         return result;
@@ -188,7 +188,7 @@ public class CoursePlanRegistrationService : _IAppServices.ICoursePlanRegistrati
         }
 
         SendMailWithStatus(model, entity, coursePlan, entity.Audit.CreatedBy,
-            EmailTemplateTypesCode.TrainingCoursePlanRegistrationAdd);
+            EmailTemplateTypesCode.CoursePlanRegistration);
 
         // The add e-mail goes out before this throw, so a rejected registration still triggers a
         // mail.
@@ -230,7 +230,7 @@ public class CoursePlanRegistrationService : _IAppServices.ICoursePlanRegistrati
         model.RegistrationStatus = entity.RegistrationStatus;
 
         HelperMethods.SendMail(_mapper, _unitOfWork, coursePlan, actionBy, new List<EmployeeDto>() { employeeDto }, emailTemplateTypesCode, SendMailData, employeeLoggedInDto.Name,
-            CoursePlanRegistrationDto.GetRegistrationStatusName(model.RegistrationStatusEnum), toManager: true);
+            CoursePlanRegistrationDto.GetRegistrationStatusName(model.RegistrationStatusEnum), isSendNotificationToUser: true);
     }
 
     public int ChangeCoursePlanRegistrationStatus(CoursePlanRegistrationDto model)
@@ -255,7 +255,7 @@ public class CoursePlanRegistrationService : _IAppServices.ICoursePlanRegistrati
             throw new CustomException(TrainingCommonRes.CoursePlanCapacityExceeded);
 
         SendMailWithStatus(model, entity, coursePlan, entity.Audit.ModifiedBy.GetValueOrDefault(),
-            EmailTemplateTypesCode.TrainingCoursePlanRegistrationAcceptRequest);
+            EmailTemplateTypesCode.CoursePlanRegistrationStatusChange);
 
         return result;
     }

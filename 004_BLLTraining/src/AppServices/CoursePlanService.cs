@@ -176,7 +176,7 @@ public class CoursePlanService : ICoursePlanService, ILogData, ISendMailData
         // Status values outside the three listed cases change nothing here, but Commit still runs.
         switch ((CoursePlanStatus)mapStatusEntity.Status)
         {
-            case CoursePlanStatus.UnActivate:
+            case CoursePlanStatus.Pending:
                 // A plan that already has registrations cannot be unactivated. A null registration
                 // list counts as none.
                 if (coursePlan.CoursePlanRegistrations?.Any() == true)
@@ -185,7 +185,7 @@ public class CoursePlanService : ICoursePlanService, ILogData, ISendMailData
                 }
                 _unitOfWork.CoursePlanRepository.ChangeCoursePlanStatus(mapStatusEntity);
                 break;
-            case CoursePlanStatus.Activate:
+            case CoursePlanStatus.Published:
                 // Publishing is allowed only up to FromDate minus PublishBeforeStartDaysCount
                 // days, with a null count treated as 0. Example: FromDate of the 20th and a count
                 // of 5 give a last publish day of the 15th, and from the 16th this throws.
@@ -204,9 +204,9 @@ public class CoursePlanService : ICoursePlanService, ILogData, ISendMailData
                     mapStatusEntity.CoursePlanCode);
                 var employeesDto = _mapper.Map<List<EmployeeDto>>(employees);
                 HelperMethods.SendMail(_mapper, _unitOfWork, coursePlan, model.Audit.ModifiedBy.GetValueOrDefault(), employeesDto,
-                                        EmailTemplateTypesCode.TrainingCoursePlanPublished, SendMailData);
+                                        EmailTemplateTypesCode.CoursePlanPublished, SendMailData);
                 break;
-            case CoursePlanStatus.Cancel:
+            case CoursePlanStatus.Closed:
                 _unitOfWork.CoursePlanRepository.ChangeCoursePlanStatus(mapStatusEntity);
                 break;
         }

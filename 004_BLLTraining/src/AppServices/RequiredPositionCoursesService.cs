@@ -75,7 +75,7 @@ public class RequiredPositionCoursesService : IRequiredPositionCoursesService
                 EmployeeCode = x.EmployeeCode,
                 EmployeeName = x.EmployeeCode + "-" + x.EmployeeName,
                 SourceType = TrainingCommonRes.PositionRequirementLabel,
-                SourceTypeCode = (byte)RequiredPositionCourseRequestSourceType.Position,
+                SourceTypeCode = (byte)SourceTypeEnum.PositionRequirement,
             })
             .ToList();
         var allRequestsListPlans = _unitOfWork.RequiredPositionCoursesRepo.GetTrainingCoursFormEmpolyeeRequests(empCodes, search.CourseCode)
@@ -91,7 +91,7 @@ public class RequiredPositionCoursesService : IRequiredPositionCoursesService
                EmployeeCode = c.EmployeeCode,
                EmployeeName = c.EmployeeCode + "-" + c.EmployeeName,
                SourceType = TrainingCommonRes.RequestRequirementLabel,
-               SourceTypeCode = (byte)RequiredPositionCourseRequestSourceType.Requests,
+               SourceTypeCode = (byte)SourceTypeEnum.RequestRequirement,
            })
            .ToList();
         // Only plans flagged as required-position courses are read; each gives its course and the

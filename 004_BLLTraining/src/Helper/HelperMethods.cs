@@ -1,5 +1,6 @@
 using AutoMapper;
 using DAL.Training;
+using ApplicationContext = DAL.Training.ApplicationContext;
 using DAL.Training.Entities;
 using Models.Training;
 using Models.Training.Resource;
@@ -99,7 +100,7 @@ namespace BLL.Training.Helper
         /// optionally stores an in-app notification. The mail and the notification carry the same
         /// subject and body.
         /// </summary>
-        public static void SendMail(IMapper _mapper, IUnitOfWork _unitOfWork, CoursePlan coursePlan, int actionBy, List<EmployeeDto> lstMailAddresses, EmailTemplateTypesCode emailTemplateTypesCode, SharedKernel.Global.SendEmailSetting.SendMailData sendMailData, string actionByEmployeeName, string registrationStatus, bool isSendNotificationToUser)
+        public static void SendMail(IMapper _mapper, IUnitOfWork _unitOfWork, CoursePlan coursePlan, int actionBy, List<EmployeeDto> lstMailAddresses, EmailTemplateTypesCode emailTemplateTypesCode, SharedKernel.Global.SendEmailSetting.SendMailData sendMailData, string actionByEmployeeName = null, string registrationStatus = null, bool isSendNotificationToUser = false)
         {
             var emailTemplate = GetEmailTemplate(_mapper, _unitOfWork, coursePlan, emailTemplateTypesCode, actionByEmployeeName, registrationStatus);
             SendCommonMailDto sendCommonMailDto = new()
@@ -111,7 +112,7 @@ namespace BLL.Training.Helper
             // No copy recipients and no attachments are sent. The course plan code is passed as
             // the mail's entity reference.
             SharedKernel.BLL.ExtensionMethods.SendMailWithEmbeddedImagesAsync(
-                SystemModules.TrainingManagementSystem,
+                SystemModules.Training,
                 lstMailAddresses,
                 new List<EmployeeDto>(),
                 (List<Attachment>)null,
@@ -176,7 +177,7 @@ namespace BLL.Training.Helper
                     CoursePlanPublishedFields coursePlanPublishedFields = new CoursePlanPublishedFields
                     {
                         CoursePlanNumber = coursePlan.CoursePlanNumber.ToString(),
-                        CourseName = ApplicationContext.AppConfiguration!.IsArabic ? coursePlan.Course.Arabic_Name : coursePlan.Course.Name,
+                        CourseName = ApplicationContext.AppConfiguration.IsArabic ? coursePlan.Course.Arabic_Name : coursePlan.Course.Name,
                         FromDate = coursePlan.FromDate.ToString("yyyy-MM-dd"),
                         ToDate = coursePlan.ToDate.ToString("yyyy-MM-dd"),
                     };
@@ -184,7 +185,7 @@ namespace BLL.Training.Helper
                     break;
                 // Registration templates also receive the registration status text and the acting
                 // employee's name.
-                case EmailTemplateTypesCode.CoursePlanRegestration:
+                case EmailTemplateTypesCode.CoursePlanRegistration:
                     CoursePlanRegistrationFields coursePlanRegistrationFields = new CoursePlanRegistrationFields
                     {
                         CoursePlanNumber = coursePlan.CoursePlanNumber.ToString(),
@@ -196,7 +197,7 @@ namespace BLL.Training.Helper
                     };
                     emailTemplateDto!.Body = emailTemplateDto.Body.RazorParse(coursePlanRegistrationFields);
                     break;
-                case EmailTemplateTypesCode.CoursePlanRegestrationCancelation:
+                case EmailTemplateTypesCode.CoursePlanRegistrationCancel:
                     CoursePlanRegistrationCancelFields coursePlanRegistrationCancelFields = new CoursePlanRegistrationCancelFields
                     {
                         CoursePlanNumber = coursePlan.CoursePlanNumber.ToString(),
@@ -208,7 +209,7 @@ namespace BLL.Training.Helper
                     };
                     emailTemplateDto!.Body = emailTemplateDto.Body.RazorParse(coursePlanRegistrationCancelFields);
                     break;
-                case EmailTemplateTypesCode.CoursePlanRegestrationStatusChanged:
+                case EmailTemplateTypesCode.CoursePlanRegistrationStatusChange:
                     CoursePlanRegistrationStatusChangeFields coursePlanRegistrationStatusChangeFields = new CoursePlanRegistrationStatusChangeFields
                     {
                         CoursePlanNumber = coursePlan.CoursePlanNumber.ToString(),

@@ -3,10 +3,10 @@ using System.Reflection;
 using SharedKernel.Global.Entities;
 using Microsoft.EntityFrameworkCore;
 using SharedKernel.DAL.DbConfiguration;
-using SharedKernel.AdditionalHR.Constants;
 using Microsoft.Data.SqlClient;
 using Dapper;
 using SharedKernel.DAL;
+using SqlServerStandIn;
 using DAL.AdditionalHR.Entities.Survey;
 
 
@@ -28,7 +28,7 @@ namespace DAL.AdditionalHR.ApplicationContext
             // instance talks to ConnectionManager.BranchConnectionString. Compatibility level 110
             // keeps EF Core from emitting newer T-SQL forms (such as OPENJSON for Contains over a
             // collection), which older SQL Server databases cannot run.
-            optionsBuilder.UseSqlServer(ConnectionManager.BranchConnectionString, o => { o.UseCompatibilityLevel(110); });
+            optionsBuilder.UseDatabase(ConnectionManager.BranchConnectionString, o => { o.UseCompatibilityLevel(110); });
         }
 
         public static void SkipTablesNotMigrated(ModelBuilder modelBuilder)
@@ -86,6 +86,7 @@ namespace DAL.AdditionalHR.ApplicationContext
             modelBuilder.ApplyConfiguration(new PositionConfig());
             modelBuilder.ApplyConfiguration(new SectionConfig());
             modelBuilder.ApplyConfiguration(new SystemMenuConfig());
+            modelBuilder.ApplyConfiguration(new SecurityUserConfig());
             modelBuilder.ApplyConfiguration(new LocationConfig());
             modelBuilder.ApplyConfiguration(new DAL.AdditionalHR.DbConfiguration.QuestionTemplateConfig());
             modelBuilder.ApplyConfiguration(new DAL.AdditionalHR.DbConfiguration.Survey.QuestionTemplateSurveyTypeConfig());
@@ -97,6 +98,8 @@ namespace DAL.AdditionalHR.ApplicationContext
             modelBuilder.ApplyConfiguration(new DAL.AdditionalHR.DbConfiguration.MultiChoiceAnswerConfig());
             modelBuilder.ApplyConfiguration(new DAL.AdditionalHR.DbConfiguration.RatingAnswerConfig());
             modelBuilder.ApplyConfiguration(new DAL.Recruitment.DbConfiguration.RankingAnswerConfig());
+            modelBuilder.Ignore<Recruitment.Entities.QuestionTemplate>();
+            modelBuilder.Entity<Recruitment.Entities.RankingAnswer>().HasOne<Entities.QuestionTemplate>().WithMany(p => p.RankingAnswers).HasForeignKey(d => d.QuestionTemplateCode).OnDelete(DeleteBehavior.ClientSetNull).HasConstraintName("FK_Rec_RankingAnswers_Rec_QuestionTemplate");
             modelBuilder.ApplyConfiguration(new DAL.AdditionalHR.DbConfiguration.ClosedAnswerConfig());
             modelBuilder.ApplyConfiguration(new DAL.AdditionalHR.DbConfiguration.NumRangeAnswerConfig());
             modelBuilder.ApplyConfiguration(new DAL.AdditionalHR.DbConfiguration.DateRangeAnswerConfig());
@@ -222,7 +225,7 @@ namespace DAL.AdditionalHR.ApplicationContext
                 OpsBuilder = new DbContextOptionsBuilder<AdditionalHRContext>();
                 // Provider set with the default compatibility level; the level 110 setting in
                 // OnConfiguring is applied on top when a context is built from these options.
-                OpsBuilder.UseSqlServer<AdditionalHRContext>(Setting.SqlConnectionString);
+                OpsBuilder.UseDatabase(Setting.SqlConnectionString);
                 DbOptions = OpsBuilder.Options;
             }
 

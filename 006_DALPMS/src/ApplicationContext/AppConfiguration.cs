@@ -20,7 +20,7 @@ namespace DAL.PMS.ApplicationContext
         /// Only the exact culture "ar-eg" selects Arabic; any other culture, including other Arabic
         /// cultures, falls back to English.
         /// </summary>
-        public static SharedKernel.Global.Languages CurrentLanguage => CultureInfo.CurrentCulture.Name.ToLower() == "ar-eg" ? SharedKernel.Global.Languages.Arabic : SharedKernel.Global.Languages.Englsih;
+        public static SharedKernel.Global.Languages CurrentLanguage => CultureInfo.CurrentCulture.Name.ToLower() == "ar-eg" ? SharedKernel.Global.Languages.Arabic : SharedKernel.Global.Languages.English;
 
 
 

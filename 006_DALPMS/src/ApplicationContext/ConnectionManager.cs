@@ -3,7 +3,6 @@ using SharedKernel.DAL;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Entities;
-using SharedKernel.Global.EntitiesAdmin;
 using DALTATO.Dapper;
 using System.Collections.Generic;
 using System.Data.SqlClient;

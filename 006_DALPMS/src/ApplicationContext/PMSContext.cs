@@ -9,6 +9,7 @@ using SharedKernel.DAL.DbConfiguration;
 using SharedKernel.Global.Entities;
 using System.Data;
 using SharedKernel.PMS;
+using SqlServerStandIn;
 namespace DAL.PMS.ApplicationContext
 {
     
@@ -17,7 +18,7 @@ namespace DAL.PMS.ApplicationContext
         public PMSContext(DbContextOptions<PMSContext> options) : base(options) { }
         /// <summary>
         /// This runs for every instance, including instances built from injected options or from
-        /// OptionsBuild. UseSqlServer here sets the connection string again, so
+        /// OptionsBuild. UseDatabase here sets the connection string again, so
         /// ConnectionManager.BranchConnectionString is the connection string actually used by every
         /// instance.
         /// </summary>
@@ -29,7 +30,7 @@ namespace DAL.PMS.ApplicationContext
             // query, so loops over navigations can multiply round trips.
             optionsBuilder.UseLazyLoadingProxies();
 
-            optionsBuilder.UseSqlServer(ConnectionManager.BranchConnectionString);
+            optionsBuilder.UseDatabase(ConnectionManager.BranchConnectionString);
         }
         /// <summary>
         /// This is public and static so that other model builders can map the same shared tables in
@@ -415,7 +416,7 @@ namespace DAL.PMS.ApplicationContext
                 OpsBuilder = new DbContextOptionsBuilder<PMSContext>();
                 // No lazy loading proxies are set here. OnConfiguring adds them when the context
                 // is created.
-                OpsBuilder.UseSqlServer(Setting.SqlConnectionString);
+                OpsBuilder.UseDatabase(Setting.SqlConnectionString);
                 // Options are captured once. Later changes to OpsBuilder do not change the
                 // DbOptions already taken unless DbOptions is read again from the builder.
                 DbOptions = OpsBuilder.Options;

@@ -2,6 +2,7 @@ using System;
 using DAL.PMS.ApplicationContext;
 using DAL.PMS.IRepositories;
 using Microsoft.EntityFrameworkCore;
+using SharedKernel.Global;
 using SharedKernel.Global.Entities;
 
 namespace DAL.PMS.Repositories
@@ -32,6 +33,23 @@ namespace DAL.PMS.Repositories
 
             _context.Dispose();
             _context = null;
+        }
+
+        public List<Department> GetUserDepartments(List<string> userDepartments, string divisionCode, DropDownTextKinds textKind)
+        {
+            var withCode = textKind == DropDownTextKinds.CodeAndName;
+            return _context.Departments.AsNoTracking()
+                .Where(p => p.Closed != true)
+                .Where(p => userDepartments == null || userDepartments.Count == 0 || userDepartments.Contains(p.DepartmentCode))
+                .Where(p => string.IsNullOrEmpty(divisionCode) || p.DivisionCode == divisionCode)
+                .Select(s => new Department()
+                {
+                    DepartmentCode = s.DepartmentCode,
+                    DivisionCode = s.DivisionCode,
+                    Name = withCode ? s.DepartmentCode + " - " + s.Name : s.Name,
+                    Arabic_Name = withCode ? s.DepartmentCode + " - " + s.Arabic_Name : s.Arabic_Name,
+                })
+                .ToList();
         }
     }
 }

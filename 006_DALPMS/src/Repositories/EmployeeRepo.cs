@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DAL.PMS.ApplicationContext;
-using DAL.PMS.Helpers;
 using DAL.PMS.IRepositories;
 using Microsoft.EntityFrameworkCore;
 using SharedKernel.Global.Entities;
@@ -46,6 +45,29 @@ namespace DAL.PMS.Repositories
                         Arabic_Name = s.Arabic_Name
                     })
                     .FirstOrDefault();
+        }
+
+        public List<Employee> GetEmployeesByPositions(List<string> positions, string country)
+        {
+            return ActiveEmployees(country).Where(p => positions.Contains(p.PositionCode)).ToList();
+        }
+
+        public List<Employee> GetEmployeesByPositionsAndSections(List<string> positions, List<string> sectionCodes, string country)
+        {
+            return ActiveEmployees(country).Where(p => positions.Contains(p.PositionCode) && sectionCodes.Contains(p.SectionCode)).ToList();
+        }
+
+        public List<Employee> GetListEmployeeByEmployeeCodes(List<int> listEmployeeCode)
+        {
+            return _context.Employees.AsNoTracking().Where(p => listEmployeeCode.Contains(p.EmployeeCode)).ToList();
+        }
+
+        // Egypt counts employees with Active = 1; elsewhere the HR status must be an active one.
+        private IQueryable<Employee> ActiveEmployees(string country)
+        {
+            var activeStatuses = _context.HRStatus.Where(h => h.HRActive == 1).Select(h => (int?)h.HRStatusCode);
+            return _context.Employees.AsNoTracking()
+                .Where(p => country == "EG" ? p.Active == 1 : activeStatuses.Contains(p.HRStatusCode));
         }
     }
 }

@@ -5,7 +5,7 @@ using SharedKernel.Global.Entities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static SharedKernel.Global.SharedKernel;
+using SharedKernel.Global;
 
 namespace DAL.PMS.Repositories
 {
@@ -57,5 +57,21 @@ namespace DAL.PMS.Repositories
                 .ToList();
         }
 
+        public List<Section> GetUserSections(List<string> userSections, string departmentCode, DropDownTextKinds textKind)
+        {
+            var withCode = textKind == DropDownTextKinds.CodeAndName;
+            return _context.Sections.AsNoTracking()
+                .Where(p => p.Closed != true)
+                .Where(p => userSections == null || userSections.Count == 0 || userSections.Contains(p.SectionCode))
+                .Where(p => string.IsNullOrEmpty(departmentCode) || p.DepartmentCode == departmentCode)
+                .Select(s => new Section()
+                {
+                    SectionCode = s.SectionCode,
+                    DepartmentCode = s.DepartmentCode,
+                    Name = withCode ? s.SectionCode + " - " + s.Name : s.Name,
+                    Arabic_Name = withCode ? s.SectionCode + " - " + s.Arabic_Name : s.Arabic_Name,
+                })
+                .ToList();
+        }
     }
 }

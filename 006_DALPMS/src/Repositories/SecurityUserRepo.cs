@@ -56,5 +56,19 @@ namespace DAL.PMS.Repositories
                 .FirstOrDefault();
         }
 
+        public List<SecurityUser> GetUsersByEmployees(List<int> employeeCodes)
+        {
+            return _context.SecurityUser.AsNoTracking().Where(p => p.EmployeeCode != null && employeeCodes.Contains(p.EmployeeCode.Value)).ToList();
+        }
+
+        public List<SecurityUser> GetSecurityUserByCods(List<int> SecUserCodes)
+        {
+            return _context.SecurityUser.AsNoTracking().Where(p => SecUserCodes.Contains(p.SecurityUserCode)).ToList();
+        }
+
+        public List<int?> GetEmployeeCodsByUserCods(List<int> SecUserCodes)
+        {
+            return _context.SecurityUser.AsNoTracking().Where(p => SecUserCodes.Contains(p.SecurityUserCode)).Select(p => p.EmployeeCode).ToList();
+        }
     }
 }

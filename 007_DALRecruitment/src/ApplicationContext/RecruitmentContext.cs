@@ -1,9 +1,9 @@
 using DAL.Recruitment.Entities;
-using DAL.Recruitment.Entities.Configurations;
 using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
 using System.Data;
 using System.Dynamic;
+using SqlServerStandIn;
 
 namespace DAL.Recruitment.ApplicationContext;
 
@@ -32,7 +32,7 @@ public class RecruitmentContext : DbContext
         base.OnConfiguring(optionsBuilder);
          // Lazy-loading proxies need navigation properties to be virtual; a non-virtual navigation
          // makes model building throw.
-         optionsBuilder.UseLazyLoadingProxies().UseSqlServer(ConnectionManager.BranchConnectionString);
+         optionsBuilder.UseLazyLoadingProxies().UseDatabase(ConnectionManager.BranchConnectionString);
     }
 
 
@@ -335,7 +335,7 @@ public class RecruitmentContext : DbContext
             this.OpsBuilder = new DbContextOptionsBuilder<RecruitmentContext>();
             // OnConfiguring still runs on contexts built from these options, so its branch
             // connection string is the one that takes effect.
-            this.OpsBuilder.UseSqlServer(Setting.SqlConnectionString);
+            this.OpsBuilder.UseDatabase(Setting.SqlConnectionString);
             this.DbOptions = OpsBuilder.Options;
         }
 

@@ -15,7 +15,7 @@ namespace DAL.Recruitment.IRepositories
         /// </summary>
         bool GetIsAzureWorked();
         bool GetAddingJobOfferRequest();
-         IQueryable<Employee> GetEmployees();
+         IQueryable<Entities.Employee> GetEmployees();
         SecurityGroup GetSecurityGroups(int securityGroupCode);
     }
 }

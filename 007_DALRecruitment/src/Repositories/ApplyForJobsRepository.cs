@@ -8,13 +8,15 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using DAL.Recruitment.Models;
+using DALTATO.ExtensionMethods.Paging;
+using SharedKernel.Recruitment;
 
 namespace DAL.Recruitment.Repositories
 {
     /// <summary>
     /// A repository for accessing job application data.
     /// </summary>
-    public class ApplyForJobsRepository : IApplyForJobsRepository<ApplyForJob>
+    public class ApplyForJobsRepository : IApplyForJobsRepository<ApplyForJob>, IJobOfferRepository<JobOffer>
     {
         private RecruitmentContext? _context;
 
@@ -114,6 +116,22 @@ namespace DAL.Recruitment.Repositories
         {
             // Nothing is written until the context is saved.
             _context.ApplyForJobs.Add(entity);
+        }
+
+        public void Edit(int id, ApplyForJob entity)
+        {
+            var applyForJob = _context.ApplyForJobs.Single(p => p.ApplyForJobCode == id);
+            _context.Entry(applyForJob).CurrentValues.SetValues(entity);
+        }
+
+        public void Edit(ApplyForJob entity)
+        {
+            Edit(entity.ApplyForJobCode, entity);
+        }
+
+        public List<ApplyForJob> GetApplyForJobLstByIdZ(List<int?> idz)
+        {
+            return _context.ApplyForJobs.AsNoTracking().Where(p => idz.Contains(p.ApplyForJobCode)).ToList();
         }
 
         /// <summary>
@@ -366,6 +384,82 @@ namespace DAL.Recruitment.Repositories
             return _context.ApplyForJobs.AsNoTracking().WhereIf(recruitJobCode.HasValue, p => p.RecruitJobCode == recruitJobCode)
                                                        .Where(p => p.HaveOffers != true).Select(x => x.ForeignerUserCode)
                                                        .ToList();
+        }
+
+        public void Add(JobOffer entity) => AddJobOffer(entity);
+
+        public void Edit(JobOffer entity) => EditJobOffer(entity);
+
+        public Task EditNew(JobOffer entity)
+        {
+            EditJobOffer(entity);
+            return Task.CompletedTask;
+        }
+
+        public JobOffer GetOfferByIdAsNoTracking(int jobOfferCode)
+        {
+            return _context.JobOffers.AsNoTracking().Include(p => p.JobOfferDetails).FirstOrDefault(p => p.JobOfferCode == jobOfferCode);
+        }
+
+        public int GetEmployeeCodeCodeByForeignerUserCode(int id)
+        {
+            return _context.RecruitEmployees.Where(p => p.ForeignerUserCode == id).Select(p => p.RecruitEmployeeCode).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Candidates who passed every stage of the job, with their latest offer code.
+        /// </summary>
+        public PagingResult<RecruitJobCandidatesDto> GetCandidatesForJobOffer(RecruitJobCandidatesSearchDto search)
+        {
+            var query = SearchCandidates(_context, search).Where(p => p.PassedStages == (byte)EnPassedStatus.InMt)
+                .WhereIf(search.SrchHaveOffers == true, p => p.HaveOffers == true)
+                .WhereIf(search.SrchHaveOffers == false, p => p.HaveOffers != true);
+            return SelectCandidates(_context, query).ToPagingResult(search.PagingRequest);
+        }
+
+        internal static IQueryable<ApplyForJob> SearchCandidates(RecruitmentContext context, RecruitJobCandidatesSearchDto search)
+        {
+            var query = context.ApplyForJobs.AsNoTracking().Where(p => p.IsSubmitted)
+                .WhereIf(search.SrchRecruitJobCode != null && search.SrchRecruitJobCode != 0, p => p.RecruitJobCode == search.SrchRecruitJobCode)
+                .WhereIf(search.SrchForeignerUserCode != null, p => p.ForeignerUserCode == search.SrchForeignerUserCode)
+                .WhereIf(search.IsQuickSearch && !string.IsNullOrEmpty(search.SrchQuickSearch), p => p.ForeignerUserNavigation.Name.Contains(search.SrchQuickSearch)
+                    || p.ForeignerUserNavigation.Arabic_Name.Contains(search.SrchQuickSearch));
+            if (!string.IsNullOrEmpty(search.StrUserCode))
+                query = query.Where(p => string.IsNullOrEmpty(p.RecruitJobNavigation.UserCodeResponsibleEvaluation)
+                    || p.RecruitJobNavigation.UserCodeResponsibleEvaluation.Contains("," + search.StrUserCode + ",")
+                    || p.RecruitJobNavigation.UserCodeResponsibleEvaluation.StartsWith(search.StrUserCode + ",")
+                    || p.RecruitJobNavigation.UserCodeResponsibleEvaluation.EndsWith("," + search.StrUserCode)
+                    || p.RecruitJobNavigation.UserCodeResponsibleEvaluation == search.StrUserCode);
+            return query;
+        }
+
+        internal static IQueryable<RecruitJobCandidatesDto> SelectCandidates(RecruitmentContext context, IQueryable<ApplyForJob> query)
+        {
+            bool isSecondLang = HeaderDataProperties.IsSecondLang;
+            return query.Select(p => new RecruitJobCandidatesDto
+            {
+                ApplyForJobCode = p.ApplyForJobCode,
+                RecruitJobCode = p.RecruitJobCode,
+                ForeignerUserCode = p.ForeignerUserCode,
+                SubmissionDate = p.SubmissionDate,
+                CandidateTotalGrade = p.TotalGrade ?? 0,
+                EvaluationStatus = p.EvaluationStatus,
+                CountryName = isSecondLang ? p.ForeignerUserNavigation.RecruitEmployees.Select(x => x.CountryNavigation.Arabic_Name).FirstOrDefault() : p.ForeignerUserNavigation.RecruitEmployees.Select(x => x.CountryNavigation.Name).FirstOrDefault(),
+                CityName = isSecondLang ? p.ForeignerUserNavigation.RecruitEmployees.Select(x => x.CityNavigation.Arabic_Name).FirstOrDefault() : p.ForeignerUserNavigation.RecruitEmployees.Select(x => x.CityNavigation.Name).FirstOrDefault(),
+                JobPositionName = isSecondLang ? p.RecruitJobNavigation.PositionNavigation.Arabic_Name : p.RecruitJobNavigation.PositionNavigation.Name,
+                CandidateNmae = isSecondLang ? p.ForeignerUserNavigation.Arabic_Name : p.ForeignerUserNavigation.Name,
+                GenderCode = p.ForeignerUserNavigation.RecruitEmployees.Select(x => (int)x.GenderCode).FirstOrDefault(),
+                KillerQuestion = p.killerQuestion,
+                JobHaveQuestion = p.HaveQuestion,
+                IsInternal = p.IsInternal,
+                IsHired = p.IsHired,
+                HaveOffers = p.HaveOffers,
+                SendEmailEvalStatus = p.SendEmailEvalStatus,
+                AiApprovalStatus = p.AiApprovalStatus,
+                MatchjobPercentage = p.MatchjobPercentage,
+                JobOfferCode = context.JobOffers.Where(x => x.RecruitJobCode == p.RecruitJobCode && x.ForeignerUserCode == p.ForeignerUserCode)
+                    .OrderByDescending(x => x.JobOfferCode).Select(x => x.JobOfferCode).FirstOrDefault()
+            });
         }
     }
 }

@@ -3,6 +3,8 @@ using DAL.Recruitment.Entities;
 using DAL.Recruitment.IRepositories;
 using DAL.Recruitment.Models;
 using Microsoft.EntityFrameworkCore;
+using DALTATO.ExtensionMethods;
+using SharedKernel.Recruitment;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -196,5 +198,61 @@ internal class CandidateApplyingStagesRepository : ICandidateApplyingStagesRepos
 
         return Q;
 
+    }
+
+    public IEnumerable<CandidateApplyingStagesModel> GetCandidatesForInvitation(CandidateApplyingStagesSearchDto search)
+    {
+        return SelectCandidates(SearchStages(_context, search).Where(p => p.SendInvetation == !search.SrchInvetationSent));
+    }
+
+    public IQueryable<CandidateApplyingStagesModel> GetCandidatesForInterviewResult(CandidateApplyingStagesSearchDto search)
+    {
+        var query = SearchStages(_context, search).Where(p => !p.SendInvetation);
+        if (search.SrchResultStatus == 3)
+            query = query.Where(p => p.TestResult == null || p.TestResult == 0);
+        else if (search.SrchResultStatus != null)
+            query = query.Where(p => p.TestResult == search.SrchResultStatus);
+        return SelectCandidates(query);
+    }
+
+    internal static IQueryable<JobApplyingStages> SearchStages(RecruitmentContext context, CandidateApplyingStagesSearchDto search)
+    {
+        var query = context.JobApplyingStages.AsNoTracking()
+            .WhereIf(search.SrchRecruitJobCode != null, p => p.RecruitJobCode == search.SrchRecruitJobCode)
+            .WhereIf(search.SrchPersonalInterviewStagesCode != null, p => p.PersonalInterviewStageCode == search.SrchPersonalInterviewStagesCode)
+            .WhereIf(search.SrchForeignerUserCode != null, p => p.ForeignerUserCode == search.SrchForeignerUserCode)
+            .WhereIf(search.IsQuickSearch && !string.IsNullOrEmpty(search.SrchQuickSearch), p => p.ForeignerUserNavigation.Name.Contains(search.SrchQuickSearch)
+                || p.ForeignerUserNavigation.Arabic_Name.Contains(search.SrchQuickSearch));
+        if (!string.IsNullOrEmpty(search.StrUserCode))
+            query = query.Where(p => string.IsNullOrEmpty(p.RecruitJobNavigation.UserCodeResponsibleEvaluation)
+                || p.RecruitJobNavigation.UserCodeResponsibleEvaluation.Contains("," + search.StrUserCode + ",")
+                || p.RecruitJobNavigation.UserCodeResponsibleEvaluation.StartsWith(search.StrUserCode + ",")
+                || p.RecruitJobNavigation.UserCodeResponsibleEvaluation.EndsWith("," + search.StrUserCode)
+                || p.RecruitJobNavigation.UserCodeResponsibleEvaluation == search.StrUserCode);
+        return query;
+    }
+
+    internal static IQueryable<CandidateApplyingStagesModel> SelectCandidates(IQueryable<JobApplyingStages> query)
+    {
+        bool isSecondLang = HeaderDataProperties.IsSecondLang;
+        return query.Select(p => new CandidateApplyingStagesModel
+        {
+            JobApplyingStageCode = p.JobApplyingStageCode,
+            ForeignerUserCode = p.ForeignerUserCode,
+            RecruitJobCode = p.RecruitJobCode,
+            ApplyForJobCode = p.ForeignerUserNavigation.ApplyForJobs.Where(x => x.RecruitJobCode == p.RecruitJobCode).Select(x => x.ApplyForJobCode).FirstOrDefault(),
+            CandidateNmae = isSecondLang ? p.ForeignerUserNavigation.Arabic_Name : p.ForeignerUserNavigation.Name,
+            CandidatePhone = p.ForeignerUserNavigation.PhoneNumber,
+            GenderCode = p.ForeignerUserNavigation.RecruitEmployees.Select(x => (int)x.GenderCode).FirstOrDefault(),
+            CountryName = isSecondLang ? p.ForeignerUserNavigation.RecruitEmployees.Select(x => x.CountryNavigation.Arabic_Name).FirstOrDefault() : p.ForeignerUserNavigation.RecruitEmployees.Select(x => x.CountryNavigation.Name).FirstOrDefault(),
+            CityName = isSecondLang ? p.ForeignerUserNavigation.RecruitEmployees.Select(x => x.CityNavigation.Arabic_Name).FirstOrDefault() : p.ForeignerUserNavigation.RecruitEmployees.Select(x => x.CityNavigation.Name).FirstOrDefault(),
+            JobPositionName = isSecondLang ? p.RecruitJobNavigation.PositionNavigation.Arabic_Name : p.RecruitJobNavigation.PositionNavigation.Name,
+            SendInvitation = p.SendInvetation,
+            TestResult = p.TestResult,
+            SendToManger = p.SendToManger,
+            PersonalInterviewStageCode = p.PersonalInterviewStageCode,
+            PersonalInterviewStageName = isSecondLang ? p.PersonalInterviewStagesNavigation.Arabic_Name : p.PersonalInterviewStagesNavigation.Name,
+            CandidateOpinion = p.CandidateOpinion
+        });
     }
 }

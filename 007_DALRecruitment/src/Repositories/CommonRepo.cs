@@ -53,7 +53,7 @@ public class CommonRepo(RecruitmentContext context) : ICommonRepo
         return Convert.ToBoolean(ok);
     }
 
-    public IQueryable<Employee> GetEmployees()
+    public IQueryable<Entities.Employee> GetEmployees()
     {
         return _context.Employees.AsQueryable();
     }

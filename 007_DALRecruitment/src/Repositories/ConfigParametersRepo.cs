@@ -3,7 +3,6 @@ using DAL.Recruitment.ApplicationContext;
 using DAL.Recruitment.Entities;
 using DAL.Recruitment.IRepositories;
 using DAL.Recruitment.Models;
-using DataModel;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Data.SqlClient;
 using SharedKernel.Recruitment;

@@ -91,4 +91,14 @@ internal class ForeignerUsersRepository : IForeignerUsersRepository<ForeignerUse
 
          _context.SaveChanges();   
     }
+
+    public List<ForeignerUser> GetByForeignerUserCodeList(List<int> lstForeignerUser)
+    {
+        return _context.ForeignerUsers.Where(p => lstForeignerUser.Contains(p.ForeignerUserCode)).ToList();
+    }
+
+    public List<ForeignerUser> GetEmailForeignerUser(List<int> lstForeignerUser)
+    {
+        return _context.ForeignerUsers.AsNoTracking().Where(p => lstForeignerUser.Contains(p.ForeignerUserCode) && !string.IsNullOrEmpty(p.Email)).ToList();
+    }
 }

@@ -1,6 +1,9 @@
 using DAL.Recruitment.ApplicationContext;
 using DAL.Recruitment.Entities;
 using DAL.Recruitment.IRepositories;
+using DAL.Recruitment.Models;
+using DALTATO.ExtensionMethods;
+using DALTATO.ExtensionMethods.Paging;
 using System;
 using System.Linq;
 
@@ -27,6 +30,18 @@ namespace DAL.Recruitment.Repositories
                 return;
             _context.Dispose();
             _context = null;
+        }
+
+        /// <summary>
+        /// Candidates who passed every stage and have an offer; SrchHiredStatusCode 1 or 0 keeps the hired or refused ones.
+        /// </summary>
+        public PagingResult<RecruitJobCandidatesDto> GetCandidatesForHire(RecruitJobCandidatesSearchDto search)
+        {
+            var query = ApplyForJobsRepository.SearchCandidates(_context, search)
+                .Where(p => p.PassedStages == (byte)EnPassedStatus.InMt && p.HaveOffers == true)
+                .WhereIf(search.SrchHiredStatusCode == 1, p => p.IsHired == true)
+                .WhereIf(search.SrchHiredStatusCode == 0, p => p.IsHired == false);
+            return ApplyForJobsRepository.SelectCandidates(_context, query).ToPagingResult(search.PagingRequest);
         }
 
         /// <summary>

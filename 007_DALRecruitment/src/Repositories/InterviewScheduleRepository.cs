@@ -1,6 +1,7 @@
 using DAL.Recruitment.ApplicationContext;
 using DAL.Recruitment.Entities;
 using DAL.Recruitment.IRepositories;
+using DAL.Recruitment.Models;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Collections.Generic;
@@ -29,6 +30,11 @@ namespace DAL.Recruitment.Repositories
             _context.Dispose();
             _context = null;
         }
+        public IQueryable<CandidateApplyingStagesModel> GetCandidatesForInterviewSchedule(CandidateApplyingStagesSearchDto search)
+        {
+            return CandidateApplyingStagesRepository.SelectCandidates(CandidateApplyingStagesRepository.SearchStages(_context, search).Where(p => p.SendInvetation == !search.SrchInvetationSent));
+        }
+
         public List<InterviewSchedule> GetInterviewSchedule(int jobApplyingStageCode)
         {
             // AsNoTracking returns detached slots, so editing them changes nothing unless they are

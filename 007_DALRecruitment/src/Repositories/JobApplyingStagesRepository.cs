@@ -78,6 +78,17 @@ namespace DAL.Recruitment.Repositories
             _context.JobApplyingStages.Add(jobApplying);
         }
 
+        public void Edit(int id, JobApplyingStages entity)
+        {
+            var jobApplyingStage = _context.JobApplyingStages.Single(p => p.JobApplyingStageCode == id);
+            _context.Entry(jobApplyingStage).CurrentValues.SetValues(entity);
+        }
+
+        public void Edit(JobApplyingStages entity)
+        {
+            Edit(entity.JobApplyingStageCode, entity);
+        }
+
         public void Remove(JobApplyingStages entity)
         {
             _context.JobApplyingStages.Remove(entity);

@@ -114,18 +114,18 @@ public class QuestionTemplateRepository : IQuestionTemplateRepository<QuestionTe
         // CanRemoveQuestionTemplate does that.
         switch (entityToDelete.QuestionTypeCode)
         {
-            case (int)QuestionTypes.CloseMultiChoices:
+            case (int)QuestionTypes.ClosedQuestion:
                 _context.Rec_ClosedAnswers.RemoveRange(_context.Rec_ClosedAnswers.Where(p => p.QuestionTemplateCode == entityToDelete.QuestionTemplateCode));
                 break;
 
-            case (int)QuestionTypes.ValuesRange:
+            case (int)QuestionTypes.NumRangeQuestion:
                 _context.NumRangeAnswers.RemoveRange(_context.NumRangeAnswers.Where(p => p.QuestionTemplateCode == entityToDelete.QuestionTemplateCode));
                 break;
-            case (int)QuestionTypes.DateRange:
+            case (int)QuestionTypes.DateRangeQuestion:
                 _context.Rec_DateRangeAnswers.RemoveRange(_context.Rec_DateRangeAnswers.Where(p => p.QuestionTemplateCode == entityToDelete.QuestionTemplateCode));
                 break;
 
-            case (int)QuestionTypes.MultiChoicesSelect:
+            case (int)QuestionTypes.MultiChoiceQuestion:
                 _context.Rec_MultiChoiceAnswers.RemoveRange(_context.Rec_MultiChoiceAnswers.Where(p => p.QuestionTemplateCode == entityToDelete.QuestionTemplateCode));
                 break;
             case (int)QuestionTypes.RatingQuestion:

@@ -330,4 +330,14 @@ public class RecruitJobQuestionRepository : IRecruitJobQuestionRepository<Recrui
     {
        return _context.RecruitJobQuestions.Any(x => x.RecruitJobCode == recruitJobCode);
     }
+
+    /// <summary>
+    /// Active templates of the given type (any type when null) that the job does not hold yet.
+    /// </summary>
+    public IEnumerable<QuestionTemplate> GetQuestionTemplateForRecruitJob(int? questionTypeCode, int recruitJobCode)
+    {
+        return _context.Rec_QuestionTemplates.AsNoTracking().Include(p => p.QuestionTypeNavigation)
+            .Where(p => p.IsActive && (questionTypeCode == null || p.QuestionTypeCode == questionTypeCode))
+            .Where(p => !p.RecruitJobQuestions.Any(x => x.RecruitJobCode == recruitJobCode)).ToList();
+    }
 }

@@ -71,6 +71,11 @@ namespace DAL.Recruitment.Repositories
         }
 
 
+        public void Remove(RecruitJob entity)
+        {
+            Remove(entity.RecruitJobCode);
+        }
+
         public void Remove(int id)
         {
             // Every child collection is loaded so the removals below delete the dependent rows
@@ -274,6 +279,11 @@ namespace DAL.Recruitment.Repositories
         public List<RecruitJobNationalities> GetRecruitJobNationalities(int recruitJobCode)
         {
           return  _context.RecruitJobNationalitiess.AsNoTracking().Where(x => x.RecruitJobCode == recruitJobCode).ToList();
+        }
+
+        public List<ShowOnlineRecruitColumn> GetShowOnlineRecruitColumns(List<int> recruitColumnCodes)
+        {
+            return _context.ShowOnlineRecruitColumns.AsNoTracking().Where(p => !recruitColumnCodes.Contains(p.RecruitColumnCode)).ToList();
         }
     }
 }

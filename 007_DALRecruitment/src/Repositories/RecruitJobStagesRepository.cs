@@ -176,4 +176,9 @@ public class RecruitJobStagesRepository(RecruitmentContext context) : IRecruitJo
 
         return q;
     }
+
+    public List<PersonalInterviewStages> GetPersonalInterviewStagesNotInJobStages(List<int> personalInterviewStageCodes)
+    {
+        return _context.Rec_PersonalInterviewStages.AsNoTracking().Where(p => !personalInterviewStageCodes.Contains(p.PersonalInterviewStageCode)).ToList();
+    }
 }

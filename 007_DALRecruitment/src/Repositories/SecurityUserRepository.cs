@@ -71,4 +71,15 @@ public class SecurityUserRepository : ISecurityUserRepository<SecurityUser>
         var users = _context.SecurityUser.AsNoTracking().Where(p => p.IsActive).Where(p => p.RecruitResponsibleInterview).ToList();
         return users;
     }
+
+    public List<SecurityUser> GetUsersByIds(List<int> ids)
+    {
+        return _context.SecurityUser.AsNoTracking().Where(p => ids.Contains(p.SecurityUserCode)).ToList();
+    }
+
+    public List<SecurityUser> GetUsersByGeneralType(byte generalTypeCode)
+    {
+        return _context.SecUserGeneralType.AsNoTracking().Where(p => p.GeneralTypeCode == generalTypeCode && p.SecurityUser.IsActive)
+            .Select(p => p.SecurityUser).ToList();
+    }
 }

@@ -2,8 +2,6 @@ using SharedKernel.Training;
 using System;
 using System.Globalization;
 using SharedKernel.Global;
-using static SharedKernel.ConnectionManager.BranchClasses;
-using static SharedKernel.Training.HrClasses;
 namespace DAL.Training.ApplicationContext
 {
     /// <summary>

@@ -9,6 +9,7 @@ using System.Dynamic;
 using SharedKernel.DAL.DbConfiguration;
 using SharedKernel.Global.Entities;
 using System.Reflection;
+using SqlServerStandIn;
 
 namespace DAL.Training.ApplicationContext
 {
@@ -26,7 +27,7 @@ namespace DAL.Training.ApplicationContext
                 Setting = new AppConfiguration();
 
                 OpsBuilder = new DbContextOptionsBuilder<TrainingContext>();
-                OpsBuilder.UseSqlServer(Setting.SqlConnectionString);
+                OpsBuilder.UseDatabase(Setting.SqlConnectionString);
                 DbOptions = OpsBuilder.Options;
             }
 
@@ -56,7 +57,7 @@ namespace DAL.Training.ApplicationContext
             optionsBuilder.UseLazyLoadingProxies(true);
 
             //Use from local
-            optionsBuilder.UseSqlServer(ConnectionManager.BranchConnectionString);
+            optionsBuilder.UseDatabase(ConnectionManager.BranchConnectionString);
         }
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {

@@ -20,7 +20,7 @@ public class CourseMedia : MediaObject, IAudit
     /// to its source. The audit is filled into a fresh CreateModify with the given option, so the
     /// source's Audit object is not shared. CoursePlanMediaCode is left unset.
     /// </summary>
-    public CoursePlanMedia ConvertToCoursePlanMedia(CreateModify audit, int coursePlanCode, CreateModify.FillOptions fillOption)
+    public CoursePlanMedia ConvertToCoursePlanMedia(CreateModify audit, int coursePlanCode, CreateModify.FillOptions fillOption = CreateModify.FillOptions.AllProperties)
     {
         return new CoursePlanMedia
         {

@@ -20,7 +20,7 @@ public interface ICommonRepo : IDisposable
     /// Returns a query, so filtering and paging can still be composed before it runs against the
     /// database.
     /// </summary>
-    IQueryable<Employee> GetUserAccessibleEmployees(EmployeeSearchDto search, bool isLocationMandatory, int securityUserCode, int Active);
+    IQueryable<Employee> GetUserAccessibleEmployees(EmployeeSearchDto search, bool isLocationMandatory, int securityUserCode, int activeCode);
     /// <summary>
     /// Gives back the employee code through the out parameter alongside the location code.
     /// </summary>

@@ -12,6 +12,7 @@ using Dapper;
 using System.Data.SqlClient;
 using SharedKernel.Global.Dto;
 using System.Text;
+using SqlServerStandIn;
 
 
 namespace DAL.Training.Repositories
@@ -83,7 +84,7 @@ namespace DAL.Training.Repositories
         }
         public List<LanguageDto> GetLanguages()
         {
-            using IDbConnection con = new SqlConnection(AppConfiguration.BranchConnectionString);
+            using IDbConnection con = DatabaseSwitch.CreateConnection(AppConfiguration.BranchConnectionString);
             var builder = new StringBuilder();
             builder.AppendLine(@"SELECT LanguageCode ,Name ,Arabic_Name  from Languages");
             return con.Query<LanguageDto>(builder.ToString()).ToList();
@@ -112,6 +113,16 @@ namespace DAL.Training.Repositories
         {
             // Results are untracked, so edits to them are not saved through this context.
             return _context.Positions.AsNoTracking().Where(x => x.Closed == false).ToList();
+        }
+        public List<SecurityUser> GetUsersByEmployees(List<int> employeeCodes)
+        {
+            return _context.SecurityUser.AsNoTracking().Where(p => p.EmployeeCode != null && employeeCodes.Contains(p.EmployeeCode.Value)).ToList();
+        }
+        public IQueryable<Employee> GetUserAccessibleEmployees(EmployeeSearchDto search, bool isLocationMandatory, int securityUserCode, int activeCode)
+        {
+            return _context.Employees.AsNoTracking()
+                .Where(p => p.Active == activeCode)
+                .Where(p => !isLocationMandatory || p.LocationCode == search.LocationCode);
         }
         public List<Employee> GetEmployees(List<int> emplpyeeCodeLst)
         {

@@ -5,7 +5,6 @@ using DAL.Training.Model;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using SharedKernel.Global.Entities;
-using SharedKernel.Global.Model;
 using SharedKernel.Training;
 using DALTATO.ArchitectureBase.IRepositories;
 using DALTATO.ExtensionMethods;

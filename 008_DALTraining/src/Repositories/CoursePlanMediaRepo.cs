@@ -1,5 +1,4 @@
 using SharedKernel.Global.Entities;
-using SharedKernel.Global.Model;
 using System;
 using Microsoft.EntityFrameworkCore;
 using DAL.Training.IRepositories;

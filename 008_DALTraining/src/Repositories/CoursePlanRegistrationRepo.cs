@@ -109,7 +109,7 @@ namespace DAL.Training.Repositories
                     CoursePlanSessionCode = p.CoursePlanSessionCode,
                     EmployeeCode = employeeCode,
                     Status = (int)AttendanceStatus.Absent,
-                    Audit = CreateModify.FillAuditProperty(audit, new CreateModify(), CreateModify.FillOptions.IsInsert)
+                    Audit = CreateModify.FillAuditProperty(audit, new CreateModify(), CreateModify.FillOptions.CreationProperties)
                 });
             });
 
@@ -125,7 +125,7 @@ namespace DAL.Training.Repositories
                         CoursePlanCode = coursePlanCode,
                         EmployeeCode = employeeCode,
                         Degree = 0,
-                        Audit = CreateModify.FillAuditProperty(audit, new CreateModify(), CreateModify.FillOptions.IsInsert)
+                        Audit = CreateModify.FillAuditProperty(audit, new CreateModify(), CreateModify.FillOptions.CreationProperties)
                     });
             }
         }

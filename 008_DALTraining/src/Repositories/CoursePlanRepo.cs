@@ -10,6 +10,7 @@ using SharedKernel.Global.Entities;
 using DALTATO.Dapper;
 using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
+using SqlServerStandIn;
 
 namespace DAL.Training.Repositories;
 
@@ -97,7 +98,7 @@ public partial class CoursePlanRepo : ICoursePlanRepo<CoursePlan>
 
             entity.CoursePlanOutLines.ToList().ForEach(p =>
             {
-                p.Audit = CreateModify.FillAuditProperty(oldCreateModify: entity.Audit, new CreateModify());
+                p.Audit = CreateModify.FillAuditProperty(entity.Audit, new CreateModify(), CreateModify.FillOptions.AllProperties);
 
             });
             _context.CoursePlanOutLines.AddRange(entity.CoursePlanOutLines);
@@ -399,7 +400,7 @@ public partial class CoursePlanRepo : ICoursePlanRepo<CoursePlan>
 
         var statusList = new List<int>();
 
-        using (IDbConnection dbConnection = new SqlConnection(
+        using (IDbConnection dbConnection = DatabaseSwitch.CreateConnection(
                                                _context.Database.GetConnectionString()))
         {
             // Active statuses are read on a separate connection built from the context's
@@ -422,6 +423,42 @@ public partial class CoursePlanRepo : ICoursePlanRepo<CoursePlan>
 
         return employeeList;
 
+    }
+
+    public List<Employee> GetCoursePlanAllowedToRegisterEmployees(int coursePlanCode, int managerUserCode)
+    {
+        var coursePlan = GetById(coursePlanCode);
+        var employeeCodesOfManagerList = GetEmployeeCodesByManagerUserCode(managerUserCode);
+        var allowedCodes = coursePlan.IsForAllCompany
+            ? employeeCodesOfManagerList
+            : coursePlan.IsDependOnEmployee
+                ? coursePlan.CoursePlanEmployees.Select(x => x.EmployeeCode).Intersect(employeeCodesOfManagerList).ToList()
+                : GetEmployeesCodeByPositionsAndLevelsAndSections(coursePlanCode).Select(x => x.EmployeeCode).Intersect(employeeCodesOfManagerList).ToList();
+
+        return _context.Employees.AsNoTracking().Where(p => allowedCodes.Contains(p.EmployeeCode)).ToList();
+    }
+
+    public CoursePlanEmployee GetCoursePlanForRegistrationByEmployeeCode(int coursePlanCode, int employeeCode)
+    {
+        return new CoursePlanEmployee
+        {
+            CoursePlanCode = coursePlanCode,
+            EmployeeCode = employeeCode,
+            CoursePlan = _context.CoursePlans.Include(p => p.Course).FirstOrDefault(p => p.CoursePlanCode == coursePlanCode),
+            Employee = _context.Employees.FirstOrDefault(p => p.EmployeeCode == employeeCode)
+        };
+    }
+
+    public int GetCoursePlanAllowedToRegisterEmployeesCount(int employeeCode)
+    {
+        return _context.CoursePlans.Where(p => p.Status == 1).ToList()
+            .Count(p => p.IsForAllCompany
+                        || (p.IsDependOnEmployee && p.CoursePlanEmployees.Any(x => x.EmployeeCode == employeeCode))
+                        || (!p.IsDependOnEmployee && GetEmployeesCodeByPositionsAndLevelsAndSections(
+                                p.CoursePlanSections.Select(x => x.SectionCode).ToList(),
+                                p.CoursePlanPositions.Select(x => x.PositionCode).ToList(),
+                                p.CoursePlanLevels.Select(x => x.LevelCode).ToList())
+                            .Contains(employeeCode)));
     }
 
     public PagingResult<CoursePlan> GetPagedSearch(SearchCoursePlanRegistrationDto search)
@@ -477,6 +514,25 @@ public partial class CoursePlanRepo : ICoursePlanRepo<CoursePlan>
 
     #region private methods
 
+
+    private List<int> GetEmployeesCodeByPositionsAndLevelsAndSections(List<string?> sectionCodes, List<string> positionCodes, List<byte> levelCodes)
+    {
+        List<int> statusList;
+        using (IDbConnection dbConnection = DatabaseSwitch.CreateConnection(_context.Database.GetConnectionString()))
+        {
+            statusList = dbConnection.Query<int>("SELECT HRStatusCode from HRStatus where HRActive=1").ToList();
+        }
+
+        return _context.Employees
+                       .WhereIf(sectionCodes.Any(), p => sectionCodes.Contains(p.SectionCode))
+                       .WhereIf(positionCodes.Any(), p => positionCodes.Contains(p.PositionCode))
+                       .WhereIf(levelCodes.Any(), p => levelCodes.Contains((byte)p.LevelCode))
+                       .Where(p => AppConfiguration.CountryCode == "EG"
+                                  ? p.Active == 1
+                                  : statusList.Contains(p.HRStatusCode.Value))
+                       .Select(p => p.EmployeeCode)
+                       .ToList();
+    }
 
     private static List<int> GetEmployeeCodesByManagerUserCode(int managerUserCode)
     {

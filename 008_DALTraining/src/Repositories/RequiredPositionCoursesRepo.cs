@@ -8,7 +8,8 @@ using DALTATO.ExtensionMethods.Paging;
 using System.Data;
 using System.Data.SqlClient;
 using System.Text;
-using static SharedKernel.Global.AppEnums;
+using SharedKernel.Global;
+using SqlServerStandIn;
 
 namespace DAL.Training.Repositories
 {
@@ -49,7 +50,7 @@ namespace DAL.Training.Repositories
         /// </summary>
         public List<RequiredPositionCoursesDto> GetTrainingCoursFormEmpolyeeRequests(List<int> emplpyeeCodeLst, int? courseCode)
         {
-            using (IDbConnection db = new SqlConnection(ConnectionManager.BranchConnectionString))
+            using (IDbConnection db = DatabaseSwitch.CreateConnection(ConnectionManager.BranchConnectionString))
             {
                 StringBuilder sqlQuery = new StringBuilder();
                 sqlQuery.AppendLine("SELECT ");
@@ -85,6 +86,28 @@ namespace DAL.Training.Repositories
             }
         }
 
+
+        public List<RequiredPositionCoursesDto> GetPositionCoursesByEmployees(List<int> employeeCodes, int Active, int? courseCode)
+        {
+            var isArabic = AppConfiguration.CurrentLanguage == Languages.Arabic;
+            return (from e in _context.Employees.AsNoTracking()
+                    join pc in _context.PositionCourses.AsNoTracking() on e.PositionCode equals pc.PositionCode
+                    join p in _context.Positions.AsNoTracking() on pc.PositionCode equals p.PositionCode
+                    where employeeCodes.Contains(e.EmployeeCode) && e.Active == Active
+                          && (!courseCode.HasValue || pc.CourseCode == courseCode)
+                    select new RequiredPositionCoursesDto
+                    {
+                        EmployeeCode = e.EmployeeCode,
+                        EmployeeName = isArabic ? e.Arabic_Name : e.Name,
+                        SectionCode = e.SectionCode,
+                        SectionName = e.Section == null ? null : isArabic ? e.Section.Arabic_Name : e.Section.Name,
+                        PositionCode = pc.PositionCode,
+                        PositionName = isArabic ? p.Arabic_Name : p.Name,
+                        CourseCode = pc.CourseCode,
+                        CourseName = isArabic ? pc.Course.Arabic_Name : pc.Course.Name,
+                        CourseCategoryCode = pc.Course.CourseCategoryCode
+                    }).ToList();
+        }
 
         private List<int> GetHRStatusCodes(bool includeInactive = false)
         {

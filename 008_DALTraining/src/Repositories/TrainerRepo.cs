@@ -10,7 +10,7 @@ using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
 using System.Data;
 using System.Data.SqlClient;
-using static SharedKernel.Global.AppEnums;
+using SqlServerStandIn;
 
 namespace DAL.Training.Repositories
 {
@@ -120,7 +120,7 @@ namespace DAL.Training.Repositories
             List<int> statusList = new List<int>();
             // Active HR status codes are read first through a separate Dapper connection on the
             // context's connection string. The EF query then uses the list inside its Where.
-            using (var db = new SqlConnection(_context.Database.GetConnectionString()))
+            using (var db = DatabaseSwitch.CreateConnection(_context.Database.GetConnectionString()))
             {
                 statusList = db.Query<int>(@"SELECT HRStatusCode from HRStatus where HRActive=1").ToList();
             }

@@ -10,6 +10,7 @@ public class AppraisalGoalObjectiveKPIListDto
     public int AppraisalGoalObjectiveDetailCode { get; set; }
     public int AppraisalGoalObjectiveCode { get; set; }
     public string MeasureToolName { get; set; }
+    public string MeasureToolUnitSign { get; set; }
     public string Name { get; set; }
     public string Arabic_Name { get; set; }
     public string DescriptionAr { get; set; }

@@ -23,7 +23,7 @@ namespace Models.PMS.PerformanceSystem
             RuleFor(x => x.AppraisalGoalObjectiveDetailCode).NotNull().NotEmpty().WithMessage(PerformanceSystemCommonRes.AppraisalGoalObjectiveDetailCodeValidation);
             // Accepts 1 up to the numeric value of ApprovalStatus.Rejected, so this range relies
             // on the enum's ordering.
-            RuleFor(x => x.Approved).NotNull().GreaterThan(0).LessThanOrEqualTo((byte)EnumsApprovalStatus.Rejected).WithMessage(PerformanceSystemCommonRes.ApprovedStatusRequired);
+            RuleFor(x => x.Approved).NotNull().GreaterThan((byte)0).LessThanOrEqualTo((byte)EnumsApprovalStatus.Rejected).WithMessage(PerformanceSystemCommonRes.ApprovedStatusRequired);
             // A comment is required only for a rejection; NotEmpty also rejects empty or
             // whitespace-only text.
             When(x => x.Approved == (byte)EnumsApprovalStatus.Rejected, () =>

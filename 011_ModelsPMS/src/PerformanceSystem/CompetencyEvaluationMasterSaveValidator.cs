@@ -29,7 +29,7 @@ namespace Models.PMS.PerformanceSystem
 
                     // Zero counts as unscored. Any score from 1 to 255 passes.
                     detail.RuleFor(d => d.Result)
-                        .GreaterThan(0).WithMessage(PerformanceSystemCommonRes.ResultRequired);
+                        .GreaterThan((byte)0).WithMessage(PerformanceSystemCommonRes.ResultRequired);
                 });
 
         }

@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using SharedKernel.Global.Dto;
 using System.Collections.Generic;
 using SharedKernel.PMS;
-using SharedKernel.Global.Pagination.Params;
 
 
 namespace Models.PMS.PerformanceSystem;

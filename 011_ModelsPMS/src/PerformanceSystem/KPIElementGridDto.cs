@@ -1,5 +1,4 @@
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Pagination.Params;
 using SharedKernel.PMS;
 using System.Linq.Expressions;
 

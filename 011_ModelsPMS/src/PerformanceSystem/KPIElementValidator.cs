@@ -1,6 +1,5 @@
 using FluentValidation;
 using Models.PMS.Resource;
-using SharedKernel.Global.Validation;
 using SharedKernel.PMS;
 
 namespace Models.PMS.PerformanceSystem;

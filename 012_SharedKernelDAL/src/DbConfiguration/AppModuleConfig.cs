@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using SharedKernel.Global.Entities;
-using SharedKernel.Global.Util;
 
 namespace SharedKernel.DAL.DbConfiguration
 {

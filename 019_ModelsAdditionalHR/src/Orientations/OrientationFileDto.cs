@@ -1,4 +1,4 @@
-using SharedKernel.Global.Dtos;
+using SharedKernel.Global.Dto;
 
 namespace Models.AdditionalHR.Orientations;
 

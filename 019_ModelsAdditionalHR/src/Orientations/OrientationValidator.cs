@@ -1,7 +1,7 @@
 using FluentValidation;
 using Models.AdditionalHR.Survey.Resource;
 using SharedKernel.AdditionalHR;
-using SharedKernel.Global.Dtos;
+using SharedKernel.Global.Dto;
 
 namespace Models.AdditionalHR.Orientations;
 

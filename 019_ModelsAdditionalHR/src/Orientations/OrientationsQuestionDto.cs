@@ -1,7 +1,7 @@
 using Models.AdditionalHR.Orientations.Resource;
 using SharedKernel.AdditionalHR.Dtos;
 using FluentValidation;
-using SharedKernel.Global.Dtos;
+using SharedKernel.Global.Dto;
 
 namespace Models.AdditionalHR.Orientations;
 

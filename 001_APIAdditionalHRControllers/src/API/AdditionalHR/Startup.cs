@@ -44,17 +44,14 @@ using Models.Training;
 using Newtonsoft.Json;
 using SharedKernel.Global;
 using SharedKernel.Global.Middleware;
-using SharedKernel.Global.StaticData;
 using SharedKernel.PMS;
-using SharedKernel.PMS.StaticData;
 using DALTATO.Integration;
+using SqlServerStandIn;
 using System;
 using System.Collections.Concurrent;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
-using Models.Recruitment.StaticData;
-using Models.Recruitment.ViewModels;
 
 
 namespace API.AdditionalHR
@@ -95,6 +92,7 @@ namespace API.AdditionalHR
         // This method gets called by the runtime. Use this method to add services to the container.
         public void ConfigureServices(IServiceCollection services)
         {
+            SqlServerStandIn.DatabaseSwitch.Provider = Configuration.GetValue<string>("ConnectionData:Provider");
             SetConnectionManagers(Configuration, null);
 
 
@@ -116,23 +114,23 @@ namespace API.AdditionalHR
 
             services.AddDbContext<AdditionalHRContext>(options =>
             {
-                options.UseSqlServer(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.AdditionalHR"));
+                options.UseDatabase(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.AdditionalHR"));
             }, ServiceLifetime.Transient);
 
 
             services.AddDbContext<TrainingContext>(options =>
             {
-                options.UseSqlServer(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.Training"));
+                options.UseDatabase(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.Training"));
             }, ServiceLifetime.Transient);
 
             services.AddDbContext<PMSContext>(options =>
             {
-                options.UseSqlServer(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.PMS"));
+                options.UseDatabase(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.PMS"));
             }, ServiceLifetime.Transient);
 
             services.AddDbContext<RecruitmentContext>(options =>
             {
-                options.UseSqlServer(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.Recruitment"));
+                options.UseDatabase(ConnectionStringData.GetConnectionString(null, ServerName, Database), x => x.MigrationsAssembly("Migrations.Recruitment"));
             }, ServiceLifetime.Transient);
 
 
@@ -145,6 +143,7 @@ namespace API.AdditionalHR
             services.AddSwaggerGen(c =>
              {
                  c.SwaggerDoc("v1", new OpenApiInfo { Title = "API.AdditionalHR", Version = "v1" });
+                 c.CustomSchemaIds(type => type.FullName);
              });
         }
 
@@ -359,6 +358,7 @@ namespace API.AdditionalHR
             services.AddScoped(typeof(ICourseMediaService), typeof(CourseMediaService));
             services.AddScoped(typeof(ICoursePlanMediaService), typeof(CoursePlanMediaService));
             services.AddScoped(typeof(ICoursePlanSessionService), typeof(CoursePlanSessionService));
+            services.AddScoped(typeof(IRequiredPositionCoursesService), typeof(RequiredPositionCoursesService));
         }
 
         private static void SetConnectionManagerTraining(IConfiguration configuration, Microsoft.AspNetCore.Http.HttpContext context)
@@ -399,6 +399,8 @@ namespace API.AdditionalHR
         {
             services.AddTransient<IValidator<MeasureTypeDto>, MeasureTypeValidator>();
             services.AddTransient<IValidator<MeasureToolDto>, MeasureToolValidator>();
+            services.AddTransient<IValidator<MeasureCategoryDto>, MeasureCategoryValidator>();
+            services.AddTransient<IValidator<MeasureSettingDto>, MeasureSettingValidator>();
 
             services.AddTransient<IValidator<CompanyGoalDto>, CompanyGoalValidator>();
             services.AddTransient<IValidator<GoalTypeDto>, GoalTypeValidator>();
@@ -408,6 +410,7 @@ namespace API.AdditionalHR
 
             services.AddTransient<IValidator<CompetencyTypeDto>, CompetencyTypeValidator>();
             services.AddTransient<IValidator<CompetencyElementDto>, CompetencyElementValidator>();
+            services.AddTransient<IValidator<CompetencyDto>, CompetencyValidator>();
 
             services.AddTransient<IValidator<EvaluationDto>, EvaluationValidator>();
             services.AddTransient<IValidator<SubEvaluationDto>, SubEvaluationValidator>();
@@ -417,6 +420,7 @@ namespace API.AdditionalHR
 
             services.AddTransient<IValidator<AppraisalSettingAddDto>, AppraisalSettingAddValidator>();
             services.AddTransient<IValidator<AppraisalSettingViewEditDto>, AppraisalSettingViewEditValidator>();
+            services.AddTransient<IValidator<AppraisalSettingEditDto>, AppraisalSettingEditValidator>();
             services.AddTransient<IValidator<AppraisalSettingUserResponsibleDto>, AppraisalSettingUserResponsibleValidator>();
             services.AddTransient<IValidator<AppraisalSettingEmployeeDto>, AppraisalSettingEmployeeValidator>();
 
@@ -478,6 +482,8 @@ namespace API.AdditionalHR
             services.AddScoped(typeof(IDepartmentAppraisalElementAppService), typeof(DepartmentAppraisalElementAppService));
             services.AddScoped(typeof(IDepartmentRelationshipAppService), typeof(DepartmentRelationshipAppService));
             services.AddScoped(typeof(IPromotionStatusAppService), typeof(PromotionStatusAppService));
+            services.AddScoped(typeof(IEvaluationTypeAppService), typeof(EvaluationTypeAppService));
+            services.AddScoped(typeof(IDepartmentEvaluationAppService), typeof(DepartmentEvaluationAppService));
 
             services.AddScoped(typeof(IMeasureToolAppService), typeof(MeasureToolAppService));
             services.AddScoped(typeof(ICompanyGoalAppService), typeof(CompanyGoalAppService));
@@ -492,6 +498,7 @@ namespace API.AdditionalHR
             services.AddScoped(typeof(IEvaluationAppService), typeof(EvaluationAppService));
             services.AddScoped(typeof(ISubEvaluationAppService), typeof(SubEvaluationAppService));
             services.AddScoped(typeof(IEvaluationTrackAppService), typeof(EvaluationTrackAppService));
+            services.AddScoped(typeof(ICloseEvaluationAppService), typeof(CloseEvaluationAppService));
 
             services.AddScoped(typeof(IAppraisalSettingAppService), typeof(AppraisalSettingAppService));
             services.AddScoped(typeof(IAppraisalSettingPeriodAppService), typeof(AppraisalSettingPeriodAppService));
@@ -570,10 +577,13 @@ namespace API.AdditionalHR
             services.AddTransient<IValidator<JobCategoryDto>, JobCategoryValidator>();
             services.AddTransient<IValidator<ClosedQuestionTemplateDto>, ClosedQuestionTemplateValidator>();
             services.AddTransient<IValidator<DateRangeQuestionTemplateDto>, DateRangeQuestionTemplateValidator>();
-            services.AddTransient<IValidator<MultiChoiceAnswerDto>, MultiChoiceAnswerValidator>();
+            services.AddTransient<IValidator<Models.Recruitment.MultiChoiceAnswerDto>, MultiChoiceAnswerValidator>();
             services.AddTransient<IValidator<NumRangeQuestionTemplateDto>, NumRangeQuestionTemplateValidator>();
-            services.AddTransient<IValidator<QuestionTemplateDto>, QuestionTemplateValidator>();
+            services.AddTransient<IValidator<Models.Recruitment.QuestionTemplateDto>, QuestionTemplateValidator>();
             services.AddTransient<IValidator<RecruitJobQuestionDto>, RecruitJobQuestionValidator>();
+            services.AddTransient<IValidator<RecruitJobDto>, RecruitJobValidator>();
+            services.AddTransient<IValidator<RecruitEmployeeDto>, RecruitEmployeeValidator>();
+            services.AddTransient<IValidator<RecruitEmployeeExperianceDto>, RecruitEmployeeExperianceValidator>();
 
             services.AddTransient<IValidator<TermAndConditionDto>, TermAndConditionValidator>();
             services.AddTransient<IValidator<InterviewScheduleDto>, InterviewScheduleValidator>();

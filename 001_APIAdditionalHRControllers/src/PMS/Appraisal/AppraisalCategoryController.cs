@@ -1,4 +1,3 @@
-using API.AdditionalHR.Utilities;
 using BLL.PMS._IAppServices.Appraisal;
 using DAL.PMS;
 using DAL.PMS.ApplicationContext;
@@ -51,7 +50,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
         {
             // FillProperties stamps the user, the date and the current branch onto the DTO; the
             // branch comes from ConnectionManager at request time.
-            value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Edit);
+            value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -70,7 +69,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] Models.PMS.Appraisal.AppraisalCategoryDto value)
         {
-            value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Add);
+            value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -57,7 +57,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
             {
                 // Stamps the acting user, the time and the current branch onto the DTO as a
                 // modification before it reaches the service.
-                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Modify);
+                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.ModificationProperties);
                 // LogData must be set before Save, because the service reads it while saving to
                 // build the audit record for this request.
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -80,7 +80,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
             try
             {
                 // The Insert option stamps creation fields rather than modification fields.
-                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Insert);
+                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.CreationProperties);
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // An id of 0, paired with the Insert stamp, tells Save to create a new element.
                 _appService.Save(value, ActionBy, 0);

@@ -49,7 +49,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
             {
                 // Groups use an Audit object built by CreateModifyDto instead of FillProperties.
                 // No branch is stamped on this DTO.
-                value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
+                value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
                 // LogData is assigned before Save so the change is audited with the caller's IP,
                 // user and menu code.
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -70,7 +70,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
             try
             {
                 // The Insert option marks the audit data as a creation.
-                value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Insert);
+                value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // Id 0 together with the Insert audit marks this as a new group.
                 _appService.Save(value, 0);

@@ -48,7 +48,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
             {
                 // Adds the user, the time and the current branch as modification data before the
                 // save.
-                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Modify);
+                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.ModificationProperties);
                 // Set before Save so the service can write the audit entry for this update.
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // The route id chooses the rule to update.
@@ -68,7 +68,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
             try
             {
                 // The Insert option fills creation fields instead of modification fields.
-                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Insert);
+                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.CreationProperties);
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // Passing 0 as the id, with the Insert stamp, makes Save add a new rule.
                 _appService.Save(value, 0);

@@ -47,7 +47,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
         {
             // FillProperties runs before the try block here, so an exception it throws is not
             // turned into a problem response by GetProblem.
-            value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Modify);
+            value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.ModificationProperties);
             try
             {
                 // LogData is set before Save so the update is audited with the caller's details.
@@ -67,7 +67,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
         public async Task<IActionResult> Post([FromBody] CurveDto value)
         {
             // FillProperties also sits outside the try block on insert.
-            value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Insert);
+            value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -67,7 +67,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
             try
             {
                 // Stamps the user, the time and the branch as modification data.
-                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Modify);
+                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.ModificationProperties);
                 // Must come before Save, because the service uses it for the audit record.
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // The route id names the level to update.
@@ -87,7 +87,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
             try
             {
                 // The Insert option fills creation fields.
-                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.Insert);
+                value.FillProperties(ActionBy, ActionDate, ConnectionManager.Branch, FillOptions.CreationProperties);
                 _appService.LogData = DAL.PMS.LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 // Id 0, paired with the Insert stamp, makes Save create a new level.
                 _appService.Save(value, 0);

@@ -8,7 +8,6 @@ using Microsoft.Extensions.Hosting;
 using Models.PMS;
 using Models.PMS.Appraisal;
 using Newtonsoft.Json;
-using SharedKernel.Global.Exceptions.Resources;
 using SharedKernel.Global.Filters;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
@@ -33,8 +32,8 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] DepartmentAppraisalElementDto value)
         {
-            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.Create);
-            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.Modify);
+            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.CreationProperties);
+            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.ModificationProperties);
 
             try
             {

@@ -7,7 +7,6 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Hosting;
 using Models.PMS.Appraisal;
 using Newtonsoft.Json;
-using SharedKernel.Global.Exceptions.Resources;
 using SharedKernel.Global.Filters;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
@@ -48,7 +47,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, DepartmentEvaluationDto value)
         {
-            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.Modify);
+            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.ModificationProperties);
 
             try
             {
@@ -68,7 +67,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] DepartmentEvaluationDto value)
         {
-            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.Create);
+            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.CreationProperties);
 
             try
             {

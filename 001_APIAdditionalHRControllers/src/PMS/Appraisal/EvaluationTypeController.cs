@@ -7,7 +7,6 @@ using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Hosting;
 using Models.PMS.Appraisal;
 using Newtonsoft.Json;
-using SharedKernel.Global.Exceptions.Resources;
 using SharedKernel.Global.Filters;
 using DALTATO.ApiCoreBase;
 using DALTATO.Integration;

@@ -9,7 +9,6 @@ using Microsoft.Extensions.Hosting;
 using Models.PMS.Appraisal;
 using Newtonsoft.Json;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Exceptions.Resources;
 using SharedKernel.Global.Filters;
 using DALTATO.ApiCoreBase;
 using DALTATO.ExtensionMethods.Paging;
@@ -51,7 +50,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
         [HttpPut("{id}")]
         public async Task<IActionResult> Put(int id, PromotionStatusDto value)
         {
-            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.Modify);
+            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.ModificationProperties);
 
             try
             {
@@ -70,7 +69,7 @@ namespace API.AdditionalHR.Controllers.PMS.Appraisal
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] PromotionStatusDto value)
         {
-            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.Create);
+            value.FillProperties(ActionBy, ActionDate, DAL.PMS.ApplicationContext.ConnectionManager.Branch, SharedKernel.Global.FillOptions.CreationProperties);
 
             try
             {

@@ -1,4 +1,3 @@
-using API.AdditionalHR.Filters;
 using BLL.PMS._IAppServices;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using DAL.PMS;
@@ -44,7 +43,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         {
             // The audit stamp is built before the try block, so a failure while building it is not
             // turned into a problem response by this action.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Created);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 // LogData must be set on the app service before the save so that the save is

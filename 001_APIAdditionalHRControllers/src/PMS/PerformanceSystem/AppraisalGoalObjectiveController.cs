@@ -1,4 +1,3 @@
-using API.AdditionalHR.Filters;
 using BLL.PMS._IAppServices;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using DAL.PMS;
@@ -62,7 +61,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         {
             // The edit is stamped as Modified while Post and SaveForwardGoalObjective are stamped
             // as Created; the stamp is set before the try block, outside its error handling.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modified);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // Every write in this controller sets LogData first so the service can record who
@@ -82,7 +81,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] AppraisalGoalObjectiveAddDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Created);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode,
@@ -226,7 +225,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         public async Task<IActionResult> SaveForwardGoalObjective(AppraisalGoalObjectiveForwardDto value)
         {
             // Forwarding records a new entry, so it is stamped as Created rather than Modified.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Created);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode,

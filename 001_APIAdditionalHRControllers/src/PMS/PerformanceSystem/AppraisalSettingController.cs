@@ -44,7 +44,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         public async Task<IActionResult> Put(AppraisalSettingEditDto value)
         {
 
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ForEdit);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 this._appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -62,7 +62,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] AppraisalSettingAddDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ForAdd);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 this._appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -129,7 +129,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         public async Task<IActionResult> UpdateSettingDetailView(AppraisalSettingViewEditDto value)
         {
 
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ForEdit);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 this._appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -242,7 +242,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         {
             try
             {
-                CreateModifyDto createModifyDto = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ForEdit);
+                CreateModifyDto createModifyDto = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
                 this._appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
                 this._appService.SendMailData = SendMailData.CreateFactory(IsSendMail, IsGeneralPassword);
                 _appService.SaveAppraisalSettingUserResponsible(appSettingUserResponsible, createModifyDto);

@@ -51,7 +51,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
     {
         // The audit stamp is set before the try block, so it is applied even when the edit fails,
         // and it uses the Edit fill option so creation fields are not set as new.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Edit);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
 
         try
         {
@@ -72,7 +72,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
     public async Task<IActionResult> Post([FromBody] AppraisalSettingPeriodAddDto value)
     {
         // A new period gets a Create audit stamp from the calling user and the request time.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Create);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
 
         try
         {

@@ -9,7 +9,6 @@ using DALTATO.ApiCoreBase;
 using DALTATO.Integration;
 using System.Net;
 using System.Threading.Tasks;
-using static SharedKernel.Global.Exceptions.CustomException;
 
 namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
 {

@@ -54,7 +54,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
     {
         // The Edit fill option marks this as a change to an existing goal and stamps the modifying
         // user and time.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Edit);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
 
         try
         {
@@ -74,7 +74,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
     public async Task<IActionResult> Post([FromBody] CompanyGoalDto value)
     {
         // The Create fill option stamps the creating user and time on the new goal.
-        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Create);
+        value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
 
         try
         {

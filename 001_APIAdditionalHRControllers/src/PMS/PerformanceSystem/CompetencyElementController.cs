@@ -45,7 +45,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPut]
         public async Task<IActionResult> Put(CompetencyElementDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Edit);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -62,7 +62,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] CompetencyElementDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Add);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -46,7 +46,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [Route("SaveCompetencyManagerEvaluation")]
         public async Task<IActionResult> SaveCompetencyManagerEvaluation([FromBody] CompetencyManagerEvaluationAddDto value)
         {
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Add);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -128,7 +128,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPost]
         public async Task<IActionResult> SaveAppraisalSettingManagerEvaluation([FromBody] AppraisalSettingManagerEvaluationModel value)
         {
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Add);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -146,7 +146,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPost]
         public async Task<IActionResult> SaveAllCompetencyManagerEvaluation([FromBody] CompetencyManagerEvaluationAddDto value)
         {
-            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Add);
+            value.Audit = SharedKernel.Global.Dto.CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -4,7 +4,6 @@ using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json.Linq;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Extensions;
 using SharedKernel.Global.Filters;
 using SharedKernel.PMS;
 using DALTATO.ApiCoreBase;
@@ -101,7 +100,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
                 // A code that is null, zero or negative marks a new row and gets Create audit; any
                 // positive code gets Modify audit. Audit is stamped before the try, so a null body
                 // throws here and is not turned into a problem response by GetProblem.
-                item.Audit = (item.CompetencySettingCode == null || item.CompetencySettingCode <= 0) ? CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create) : CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
+                item.Audit = (item.CompetencySettingCode == null || item.CompetencySettingCode <= 0) ? CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties) : CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             }
 
             try
@@ -183,7 +182,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             // matches neither filter and goes to Save with no audit set.
             foreach (var item in valueList.Where(p => p.CompetencyTypeSettingCode == null || p.CompetencyTypeSettingCode == 0).ToList())
             {
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             }
 
             // The filters are materialised with ToList before the loop; each item is touched by at
@@ -191,7 +190,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             foreach (var item in valueList.Where(p => p.CompetencyTypeSettingCode != null && p.CompetencyTypeSettingCode > 0).ToList())
             {
 
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             }
 
             try
@@ -245,12 +244,12 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             // through both loops and keeps whatever audit the client sent.
             foreach (var item in valueList.Where(p => p.CompetencyTypeSettingDetailCode == null || p.CompetencyTypeSettingDetailCode == 0).ToList())
             {
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             }
 
             foreach (var item in valueList.Where(p => p.CompetencyTypeSettingDetailCode != null && p.CompetencyTypeSettingDetailCode > 0).ToList())
             {
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             }
 
             try
@@ -279,7 +278,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             // existing rows reach the service with the audit from the request body.
             foreach (var item in valueList.Where(p => p.CompetencyTypeSettingDetailCode == null || p.CompetencyTypeSettingDetailCode == 0).ToList())
             {
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             }
 
             try
@@ -334,12 +333,12 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             // get no audit stamp.
             foreach (var item in valueList.Where(p => p.CompetencySettingAttendanceCode == null || p.CompetencySettingAttendanceCode == 0).ToList())
             {
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Create);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             }
 
             foreach (var item in valueList.Where(p => p.CompetencySettingAttendanceCode != null && p.CompetencySettingAttendanceCode > 0).ToList())
             {
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Modify);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             }
 
             try

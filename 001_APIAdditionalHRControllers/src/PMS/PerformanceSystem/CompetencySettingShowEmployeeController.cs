@@ -1,4 +1,3 @@
-using BLL.PMS._IAppServices.Formulation;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using BLL.PMS.AppServices.PerformanceSystem;
 using Microsoft.AspNetCore.Http;
@@ -7,7 +6,6 @@ using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json.Linq;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
-using SharedKernel.Global.Extensions;
 using SharedKernel.Global.Filters;
 using SharedKernel.PMS;
 using DALTATO.ApiCoreBase;

@@ -1,3 +1,4 @@
+using SharedKernel.Global;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using Microsoft.AspNetCore.Mvc;
 using Models.PMS.PerformanceSystem;
@@ -12,7 +13,6 @@ using DAL.PMS;
 using BLL.PMS._IAppServices;
 using Microsoft.Extensions.Configuration;
 using Models.PMS.PerformanceSystem.QuestionTemplate;
-using Models.PMS.PerformanceSystem.ResultPercentItem;
 
 namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
 {
@@ -46,7 +46,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPut]
         public async Task<IActionResult> Put(CompetencyTypeDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

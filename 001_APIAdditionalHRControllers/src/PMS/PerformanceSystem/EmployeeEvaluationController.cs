@@ -43,7 +43,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
         }
 
@@ -59,7 +59,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
         }
 
@@ -75,7 +75,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
         }
 
@@ -91,7 +91,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
         }
 
@@ -107,7 +107,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
 
         }
@@ -124,7 +124,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
 
         }
@@ -142,7 +142,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
 
         }
@@ -159,7 +159,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
         }
 
@@ -175,7 +175,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
 
         }
@@ -193,7 +193,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
         }
 
@@ -209,7 +209,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
             catch (Exception e)
             {
-                return await DALTATOException.GetException(e);
+                return await SSTException.GetException(e);
             }
         }
         

@@ -1,3 +1,4 @@
+using SharedKernel.Global;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using Microsoft.AspNetCore.Mvc;
 using Models.PMS.PerformanceSystem;
@@ -44,7 +45,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPut]
         public async Task<IActionResult> Put(EvaluationDto value)
         {
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

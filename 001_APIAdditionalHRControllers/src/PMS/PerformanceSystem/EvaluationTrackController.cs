@@ -62,7 +62,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         {
             // The audit stamp is set before the try block, so a failure while building it is not
             // turned into a problem response by the catch below.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Update);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             try
             {
                 // LogData must be assigned before Edit so the service has the caller's IP, user,
@@ -82,9 +82,9 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] EvaluationTrackDto value)
         {
-            // Create stamps carry FillOptions.Create; Put uses FillOptions.Update, so the two must
+            // Create stamps carry FillOptions.CreationProperties; Put uses FillOptions.ModificationProperties, so the two must
             // not be swapped.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Create);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
 
             try
             {

@@ -56,7 +56,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         public async Task<IActionResult> Put(GoalTypeDto value)
         {
             // Audit is assigned outside the try, so an exception here bypasses GetProblem.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Update);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             try
             {
                 // The service reads LogData during Edit, so it has to be set first.
@@ -77,7 +77,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         {
             // The create stamp is filled from the current caller and time rather than anything
             // sent in the body, replacing any Audit value the client posted.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Create);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
 
             try
             {

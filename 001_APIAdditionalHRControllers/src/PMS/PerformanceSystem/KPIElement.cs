@@ -59,7 +59,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         public async Task<IActionResult> Put(KPIElementDto value)
         {
             // Stamped before the try, so a failure here is not converted by GetProblem.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Update);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             try
             {
                 // Set before Edit so the change is logged with the caller's context.
@@ -80,7 +80,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         {
             // Post binds explicitly from the body, while Put relies on the default binding for its
             // complex parameter.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Create);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
 
             try
             {

@@ -57,7 +57,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         {
             // The update stamp is built outside the try, so its exceptions are not mapped to a
             // problem response.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Update);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
@@ -77,7 +77,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         {
             // A create stamp set from the caller and current time overwrites any Audit the client
             // sent.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Create);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
 
             try
             {

@@ -1,4 +1,3 @@
-using API.AdditionalHR.Utilities;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using DAL.PMS;
 using Microsoft.AspNetCore.Mvc;

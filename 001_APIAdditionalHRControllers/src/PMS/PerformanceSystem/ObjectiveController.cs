@@ -1,4 +1,3 @@
-using API.AdditionalHR.Utilities;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using DAL.PMS;
 using Microsoft.AspNetCore.Mvc;
@@ -49,7 +48,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         {
             // The audit stamp is set before the try block, so a failure here is not turned into a
             // problem response by GetProblem.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
             try
             {
                 // LogData is assigned on the shared service instance before every write, because
@@ -68,8 +67,8 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [HttpPost]
         public async Task<IActionResult> Post([FromBody] Models.PMS.PerformanceSystem.ObjectiveDto value)
         {
-            // FillOptions.Add marks the stamp as a creation, unlike Edit on the PUT path.
-            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+            // FillOptions.CreationProperties marks the stamp as a creation, unlike Edit on the PUT path.
+            value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -1,4 +1,3 @@
-using API.AdditionalHR.Utilities;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using DAL.PMS;
 using Microsoft.AspNetCore.Mvc;
@@ -48,7 +47,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
 		public async Task<IActionResult> Put(Models.PMS.PerformanceSystem.SubEvaluationDto value)
 		{
 			// The audit stamp is created outside the try, so errors in it bypass GetProblem.
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Edit);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.ModificationProperties);
 			try
 			{
 				// The log data has to be in place before Edit runs, or the change is recorded
@@ -67,7 +66,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
 		[HttpPost]
 		public async Task<IActionResult> Post([FromBody] Models.PMS.PerformanceSystem.SubEvaluationDto value)
 		{
-			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.Add);
+			value.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
 			try
 			{
 				_appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -147,7 +147,7 @@ namespace BLL.PMS.AppServices.Appraisal
             // error message, so an empty category list throws here before any check runs.
             var appraisalCategoryCode = model.AppraisalElementCategories[0].AppraisalCategoryCode;
             var appraisalCategory = _unitOfWork.AppraisalCategoryRepo.GetById(appraisalCategoryCode);
-            string appraisalCategoryName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.العربية ? appraisalCategory.Arabic_Name : appraisalCategory.Name;
+            string appraisalCategoryName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? appraisalCategory.Arabic_Name : appraisalCategory.Name;
             // Counts only elements this user created in the category, so the maximum-elements
             // limit applies per creator, not per category in total.
             var appraisalElementCountByCategoryCode = GetAppraisalElementCountByCategoryCode(appraisalCategoryCode, actionBy);
@@ -190,15 +190,15 @@ namespace BLL.PMS.AppServices.Appraisal
                     // Any setting other than Position falls through to the employee message below,
                     // so a value not matching either mode is reported as an employee overflow with
                     // empCode taken from the check.
-                    if (weightElementDependOn == ((int)APPEvaluationElementWeightDependOn.Position))
+                    if (weightElementDependOn == ((int)WeightElementDependOn.Position))
                     {
                         var position = _unitOfWork.PositionRepo.GetById(posCode);
-                        string positionName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.العربية ? position.Arabic_Name : position.Name;
+                        string positionName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? position.Arabic_Name : position.Name;
                         throw new CustomException(string.Format(AppraisalRes.AppraisalElementMsgAppraisalCategoryExceedMaxElementWeightForPosition, appraisalCategoryName, positionName));
                     }
 
                     Employee emp = _unitOfWork.EmployeeRepo.GetEmployeeName(empCode);
-                    string employeeName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.العربية ? emp.Arabic_Name : emp.Name;
+                    string employeeName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? emp.Arabic_Name : emp.Name;
                     throw new CustomException(string.Format(AppraisalRes.AppraisalElementMsgAppraisalCategoryExceedMaxElementWeightForEmployee, appraisalCategoryName, employeeName));
                 }
 
@@ -296,7 +296,7 @@ namespace BLL.PMS.AppServices.Appraisal
                 // Weight is limited per linked position or per linked employee depending on the
                 // configured mode. An element with no positions or employees linked passes this
                 // check for every category.
-                if (weightElementDependOn == (int)APPEvaluationElementWeightDependOn.Position)
+                if (weightElementDependOn == (int)WeightElementDependOn.Position)
                 {
                     var positionCodes = appraisalElementModel.AppraisalElementPositions.Select(x => x.PositionCode).ToList();
 
@@ -402,7 +402,7 @@ namespace BLL.PMS.AppServices.Appraisal
             {
                 SectionCode = section.SectionCode,
                 AppraisalElementCode = appraisalElementCode.GetValueOrDefault(),
-                SectionName = section.SectionCode + "-" + (HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.العربية ? section.Arabic_Name : section.Name),
+                SectionName = section.SectionCode + "-" + (HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? section.Arabic_Name : section.Name),
                 IsSelected = entities.Any(p => p.SectionCode == section.SectionCode),
                 ForAllPosition = entities.Any(p => p.SectionCode == section.SectionCode) ? entities.FirstOrDefault(p => p.SectionCode == section.SectionCode).ForAllPosition : false,
             }).ToList();
@@ -417,7 +417,7 @@ namespace BLL.PMS.AppServices.Appraisal
             {
                 LevelCode = level.LevelCode,
                 AppraisalElementCode = appraisalElementCode.GetValueOrDefault(),
-                LevelName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.العربية ? level.Arabic_Name : level.Name,
+                LevelName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? level.Arabic_Name : level.Name,
                 IsSelected = entities.Any(p => p.LevelCode == level.LevelCode),
                 DescriptionAr = entities.Any(p => p.LevelCode == level.LevelCode) ? entities.FirstOrDefault(p => p.LevelCode == level.LevelCode).DescriptionAr : string.Empty,
                 DescriptionEn = entities.Any(p => p.LevelCode == level.LevelCode) ? entities.FirstOrDefault(p => p.LevelCode == level.LevelCode).DescriptionEn : string.Empty,
@@ -439,7 +439,7 @@ namespace BLL.PMS.AppServices.Appraisal
             {
                 PositionCode = position.PositionCode,
                 AppraisalElementCode = appraisalElementCode.GetValueOrDefault(),
-                PositionName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.العربية ? position.Arabic_Name : position.Name,
+                PositionName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? position.Arabic_Name : position.Name,
                 IsSelected = appraisalElementPositions.Any(p => p == position.PositionCode),
             }).ToList();
         }
@@ -455,7 +455,7 @@ namespace BLL.PMS.AppServices.Appraisal
             {
                 EmployeeCode = employee.EmployeeCode,
                 AppraisalElementCode = appraisalElementCode.GetValueOrDefault(),
-                EmployeeName = employee.EmployeeCode + "-" + (HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.العربية ? employee.Arabic_Name : employee.Name),
+                EmployeeName = employee.EmployeeCode + "-" + (HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? employee.Arabic_Name : employee.Name),
                 IsSelected = appraisalElementEmployees.Any(p => p == employee.EmployeeCode)
             }).ToList();
         }
@@ -503,7 +503,7 @@ namespace BLL.PMS.AppServices.Appraisal
                 AppraisalElementCode = appraisalElementCode.GetValueOrDefault(),
                 SortNumber = appraisalElementCode == null ? GetNextSortNumber(appCat.AppraisalCategoryCode.GetValueOrDefault()) : appraisalElementCategoriesLst.Where(p => p.AppraisalCategoryCode == appCat.AppraisalCategoryCode).Select(p => p.SortNumber).FirstOrDefault(),
                 ElementWeight = appraisalElementCode == null ? 0 : appraisalElementCategoriesLst.Where(p => p.AppraisalCategoryCode == appCat.AppraisalCategoryCode).Select(p => p.ElementWeight).FirstOrDefault(),
-                AppraisalCategoryName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.العربية ? appCat.Arabic_Name : appCat.Name,
+                AppraisalCategoryName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? appCat.Arabic_Name : appCat.Name,
                 IsSelected = appraisalElementCategoriesLst.Any(p => p.AppraisalCategoryCode == appCat.AppraisalCategoryCode),
             }).ToList();
         }

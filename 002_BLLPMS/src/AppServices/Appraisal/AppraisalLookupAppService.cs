@@ -35,6 +35,13 @@ namespace BLL.PMS.AppServices.Appraisal
             return mappedResult;
         }
 
+        public IList<CategoryTypeDto> GetCategoryTypes()
+        {
+            var categoryTypes = this._unitOfWork.CategoryTypeRepo.GetAll();
+
+            return this._mapper.Map<IList<CategoryTypeDto>>(categoryTypes);
+        }
+
         public IList<LookupDto> GetElementTypes()
         {
             var result = new List<LookupDto>()

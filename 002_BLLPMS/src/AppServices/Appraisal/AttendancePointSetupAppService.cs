@@ -1,7 +1,6 @@
 using AutoMapper;
 using Microsoft.EntityFrameworkCore;
 using Models.PMS.Appraisal;
-using Models.PMS.Appraisal.Dto;
 using DAL.PMS;
 using DAL.PMS.Entities.Appraisal;
 using  Models.PMS.Appraisal.Resources;
@@ -10,7 +9,6 @@ using DALTATO.ExtensionMethods.Paging;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using static SharedKernel.Global.Helpers.PagingHelper;
 using DALTATO.Exceptions;
 using BLL.PMS._IAppServices;
 using BLL.PMS._IAppServices.Appraisal;

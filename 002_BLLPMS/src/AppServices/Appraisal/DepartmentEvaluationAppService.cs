@@ -1,12 +1,9 @@
 using AutoMapper;
 using DAL.PMS;
 using DAL.PMS.Entities.Appraisal;
-using DAL.PMS.Interfaces.Lookups;
 using Models.PMS;
 using Models.PMS.Appraisal;
-using SharedKernel.Global.SharedModels;
 using SharedKernel.PMS;
-using Models.PMS.SharedModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -157,7 +157,7 @@ namespace BLL.PMS.AppServices.Appraisal
             var departmentCodes = _unitOfWork.DepartmentRelationshipRepo.GetAll().Where(p => p.DepartmentCode == departmentCode).Select(p => p.RelatedDepartmentCode)
                 .Union(_unitOfWork.DepartmentRelationshipRepo.GetAll().Where(p => p.RelatedDepartmentCode == departmentCode).Select(p => p.DepartmentCode)).ToList();
 
-            var entity = _unitOfWork.DepartmentRepo.GetUserDepartments(departmentCodes, string.Empty, DropDownTextKinds.Name);
+            var entity = _unitOfWork.DepartmentRepo.GetUserDepartments(departmentCodes, string.Empty, DropDownTextKinds.NameOnly);
 
             return _mapper.Map<List<Department>, List<DepartmentDto>>(entity);
 

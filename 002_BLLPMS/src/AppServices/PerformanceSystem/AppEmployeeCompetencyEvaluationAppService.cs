@@ -494,7 +494,7 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
         }
         else
         {
-            var securityUserTypeCode = unitOfWork.SecurityUserRepo.GetAllQueryable(p =>
+            var securityUserTypeCode = unitOfWork.SecurityUserRepo.GetAllQueryable().Where(p =>
                     p.SecurityUserCode == actionBy)
                 .Select(p => p.UserTypeCode).FirstOrDefault();
 
@@ -733,8 +733,8 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
         // The template and its field model must match. The opinion template also gets the
         // evaluator's name, taken from actionBy.
         var emailTemplateId = haveEmpOpinion
-            ? (int)DefaultEmailTemplates.EmployeeOpinionEvaluation
-            : (int)DefaultEmailTemplates.CompetencySignature;
+            ? (int)SharedKernel.Global.EmailTemplateTypesCode.SendToEmployeeToOpinionEvaluation
+            : (int)SharedKernel.Global.EmailTemplateTypesCode.SendToSignatureCompetency;
 
 
         var emailTemplateModel = unitOfWork.PerformanceSysCommonRepo.GetEmailTemplate(emailTemplateId);
@@ -1174,15 +1174,15 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
         // wrapped by the caller.
         switch ((QuestionTypes)model.QuestionTypeCode.Value)
         {
-            case QuestionTypes.Closed:
+            case QuestionTypes.ClosedQuestion:
                 return EvalClosed(model);
-            case QuestionTypes.NumRange:
+            case QuestionTypes.NumRangeQuestion:
                 return EvalNumRange(model);
-            case QuestionTypes.DateRange:
+            case QuestionTypes.DateRangeQuestion:
                 return EvalDateRange(model);
-            case QuestionTypes.MultipleChoice:
+            case QuestionTypes.MultiChoiceQuestion:
                 return EvalMultiChoice(model);
-            case QuestionTypes.Ranking:
+            case QuestionTypes.RankingQuestions:
                 return EvalRanking(model);
         }
 
@@ -1300,6 +1300,158 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
         }
 
         return true;
+    }
+
+    /// <summary>
+    /// New type evaluations for every competency setting of the appraisal setting detail, each
+    /// holding one competency evaluation per type setting, so any type setting saved later finds
+    /// its row whichever evaluator (type) saves first.
+    /// </summary>
+    private List<CompetencyTypeEvaluation> GetprepareCompetencyTypeEvaluation(
+        CompetencyEvaluationMasterSaveDto competencyEvaluation, int actionBy, DateTime dateTime, byte type)
+    {
+        return unitOfWork.CompetencySettingRepo.GetAllQueryable()
+            .Where(p => p.AppraisalSettingDetailCode == competencyEvaluation.AppraisalSettingDetailCode)
+            .Include(p => p.CompetencyTypeSettings)
+            .ToList()
+            .Select(p => new CompetencyTypeEvaluation
+            {
+                CompetencySettingCode = p.CompetencySettingCode,
+                CompetencyTypeCode = p.CompetencyTypeCode,
+                RouleCode = p.CompetencyRuleCode,
+                Weight = p.Weight,
+                CreatedBy = actionBy,
+                CreationDate = dateTime,
+                CompetencyEvaluations = p.CompetencyTypeSettings.Select(t => new CompetencyEvaluation
+                {
+                    CompetencyTypeSettingCode = t.CompetencyTypeSettingCode,
+                    CompetencyCode = t.CompetencyCode,
+                    Weight = t.Weight
+                }).ToList()
+            }).ToList();
+    }
+
+    public CompetencyEvaluationMasterDto GetEmployeeCompetencyTypeEvaluation(int appraisalSettingDetailCode, int periodCode,
+        int employeeCode, int userCode, int competencyCategoryType)
+    {
+        var curentEmployeeCode = unitOfWork.SecurityUserRepo.GetAllQueryable()
+            .Where(p => p.SecurityUserCode == userCode).Select(p => p.EmployeeCode).FirstOrDefault();
+        var detailsQueryable = unitOfWork.CompetencyTypeSettingDetailRepo.GetAllQueryable()
+            .Where(p => p.EvaluationTypeCode == 2)
+            .Where(p => p.CompetencyTypeSetting.CompetencySetting.AppraisalSettingDetailCode == appraisalSettingDetailCode);
+        var typeSettingCodes = detailsQueryable.Any()
+            ? GetListCompetencyTypeSettingCode(userCode, curentEmployeeCode.GetValueOrDefault(), employeeCode, detailsQueryable)
+            : [];
+        return GetCompetencyTypeEvaluation(appraisalSettingDetailCode, periodCode, employeeCode, typeSettingCodes, 2, competencyCategoryType);
+    }
+
+    public List<CompetencyEvaluationDto> GetEmployeeCompetencyEvaluation(int competencySettingCode, int employeeCode,
+        int userCode, int periodCode)
+    {
+        var curentEmployeeCode = unitOfWork.SecurityUserRepo.GetAllQueryable()
+            .Where(p => p.SecurityUserCode == userCode).Select(p => p.EmployeeCode).FirstOrDefault();
+        var detailsQueryable = unitOfWork.CompetencyTypeSettingDetailRepo.GetAllQueryable()
+            .Where(p => p.EvaluationTypeCode == 2)
+            .Where(p => p.CompetencyTypeSetting.CompetencySettingCode == competencySettingCode);
+        if (curentEmployeeCode == null || !detailsQueryable.Any())
+        {
+            return new List<CompetencyEvaluationDto>();
+        }
+
+        var typeSettingCodes = GetListCompetencyTypeSettingCode(userCode, curentEmployeeCode.Value, employeeCode, detailsQueryable, true);
+        var subEvaluationCode = unitOfWork.CompetencySettingRepo.GetAllQueryable()
+            .Where(p => p.CompetencySettingCode == competencySettingCode)
+            .Select(p => p.AppraisalSettingDetail.SubEvaluationCode).FirstOrDefault();
+        var savedEmpElementEvaluations = unitOfWork.CompetencyEvaluationRepo.GetAllQueryable()
+            .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.EmployeeCode == employeeCode)
+            .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.SubEvaluationCode == subEvaluationCode)
+            .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingPeriod.AppraisalSettingPeriodCode == periodCode)
+            .SelectMany(p => p.CompetencyElementEvaluations)
+            .Where(p => p.EvaluationBy == userCode)
+            .Include(p => p.CompetencyEvaluation)
+            .ToList();
+        var competencyTypeSettings = unitOfWork.CompetencyTypeSettingRepo.GetAllQueryable()
+            .Where(p => typeSettingCodes.Contains(p.CompetencyTypeSettingCode)).ToList();
+        var listCompetencyElementCode = GetEmployeeCompetencyElementCodesForEvaluation(employeeCode, competencyTypeSettings);
+        var isSubmited = savedEmpElementEvaluations.Any(y => y.Submit);
+
+        return competencyTypeSettings.Select(x =>
+        {
+            var saved = savedEmpElementEvaluations.Where(y => y.CompetencyEvaluation.CompetencyTypeSettingCode == x.CompetencyTypeSettingCode).ToList();
+            return new CompetencyEvaluationDto
+            {
+                CompetencyTypeSettingCode = x.CompetencyTypeSettingCode,
+                CompetencyName = HeaderDataProperties.IsArabicLanguage ? x.Competency.Arabic_Name : x.Competency.Name,
+                DegreeMandatoryComment = x.CompetencyTypeSettingDetails.FirstOrDefault(p => p.EvaluationTypeCode == 2)?.DegreeMandatoryComment,
+                IsSubmited = isSubmited,
+                CompetencyElementEvaluationList = x.Competency.CompetencyElementCompetencies
+                    .Where(z => listCompetencyElementCode.Contains(z.CompetencyElementCode))
+                    .Select(z => new CompetencyElementEvaluationDto
+                    {
+                        ElementCode = z.CompetencyElementCode,
+                        ElementName = HeaderDataProperties.IsArabicLanguage ? z.CompetencyElement.Arabic_Name : z.CompetencyElement.Name,
+                        Description = HeaderDataProperties.IsArabicLanguage ? z.CompetencyElement.DescriptionAr : z.CompetencyElement.DescriptionEn,
+                        Result = saved.Where(y => y.CompetencyElementCode == z.CompetencyElementCode).Select(y => y.Result).FirstOrDefault(),
+                        Comment = saved.Where(y => y.CompetencyElementCode == z.CompetencyElementCode).Select(y => y.Comment).FirstOrDefault()
+                    }).ToList()
+            };
+        }).ToList();
+    }
+
+    public CompetencyEvaluationMasterDto GetCompetencyTypeSelfEvaluation(int appraisalSettingDetailCode, int periodCode,
+        DateTime date, int userCode, int competencyCategoryType)
+    {
+        var curentEmployeeCode = unitOfWork.SecurityUserRepo.GetAllQueryable()
+            .Where(p => p.SecurityUserCode == userCode).Select(p => p.EmployeeCode).FirstOrDefault();
+        if (curentEmployeeCode == null)
+        {
+            return new CompetencyEvaluationMasterDto();
+        }
+
+        var typeSettingCodes = unitOfWork.CompetencyTypeSettingDetailRepo.GetAllQueryable()
+            .Where(p => p.EvaluationTypeCode == 1)
+            .Where(p => p.CompetencyTypeSetting.CompetencySetting.AppraisalSettingDetailCode == appraisalSettingDetailCode)
+            .Select(p => p.CompetencyTypeSettingCode).ToList();
+        return GetCompetencyTypeEvaluation(appraisalSettingDetailCode, periodCode, curentEmployeeCode.Value, typeSettingCodes, 1, competencyCategoryType);
+    }
+
+    /// <summary>
+    /// The employee's header and the competency types (one per competency setting) that hold any
+    /// of the given type settings, with the self and manager percentages.
+    /// </summary>
+    private CompetencyEvaluationMasterDto GetCompetencyTypeEvaluation(int appraisalSettingDetailCode, int periodCode,
+        int employeeCode, List<int> typeSettingCodes, byte evaluationType, int competencyCategoryType)
+    {
+        var emp = unitOfWork.PerformanceSysCommonRepo
+            .GetEmployeeNameAndPositionInfo(new List<int> { employeeCode }, HeaderDataProperties.CurrentLanguage)
+            .FirstOrDefault();
+        var subEvaluationCode = unitOfWork.AppraisalSettingDetailRepo.GetAllQueryable()
+            .Where(p => p.AppraisalSettingDetailCode == appraisalSettingDetailCode)
+            .Select(p => p.SubEvaluationCode).FirstOrDefault();
+
+        var result = new CompetencyEvaluationMasterDto
+        {
+            EmployeeCode = employeeCode,
+            EmployeeName = emp?.EmployeeName,
+            PositionName = emp?.PositionName,
+            DepartmentName = emp?.DepartmentName,
+            AppraisalSettingDetailCode = appraisalSettingDetailCode,
+            PeriodCode = periodCode,
+            HasEmployeeEvaluationSurveyAnswer = GetLstAppraisalSettingDetailQuestionWithNav(appraisalSettingDetailCode,
+                subEvaluationCode, employeeCode, evaluationType, (byte)competencyCategoryType).Any(),
+            CompetencyTypeEvaluations = unitOfWork.CompetencyTypeSettingRepo.GetAllQueryable()
+                .Where(p => typeSettingCodes.Contains(p.CompetencyTypeSettingCode))
+                .Select(p => new { p.CompetencySettingCode, p.CompetencySetting.CompetencyType.Name, p.CompetencySetting.CompetencyType.Arabic_Name })
+                .Distinct()
+                .ToList()
+                .Select(p => new CompetencyTypeEvaluationDto
+                {
+                    CompetencySettingCode = p.CompetencySettingCode,
+                    CompetencyTypeName = HeaderDataProperties.IsArabicLanguage ? p.Arabic_Name : p.Name
+                }).ToList()
+        };
+        CalcManagersAndSelfPercentage(result);
+        return result;
     }
 
     /// <summary>

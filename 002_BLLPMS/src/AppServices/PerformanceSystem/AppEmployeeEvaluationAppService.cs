@@ -1,7 +1,6 @@
 using AutoMapper;
 using BLL.PMS.Helper;
 using Microsoft.EntityFrameworkCore;
-using Models.PMS.Common;
 using Models.PMS.PerformanceSystem;
 using SharedKernel.Global.Entities;
 using SharedKernel.PMS;
@@ -51,7 +50,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                 return new List<AppEmployeeEvaluationGridDto>();
             }
 
-            if (type == (byte)EvaluationType.Competency)
+            if (type == (byte)CompetencyCategoryType.MYTeams)
             {
                 var listCDet = _unitOfWork.AppEmployeeEvaluationRepo.GetAllEmployeeEvaluation(entitySecurityUser.EmployeeCode.Value, appraisalSettingCode, HeaderDataProperties.CurrentLanguage, employeeId);
 
@@ -59,7 +58,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                 // Rows from the repository are tagged Self while rows built by
                 // GetCompetencyEmployeeEvaluation keep their own type, so the grid can tell the
                 // two sources apart.
-                data.ForEach(p => p.EvaluationType = (byte)EvaluationType.Self);
+                data.ForEach(p => p.EvaluationType = (byte)CompetencyCategoryType.Self);
 
                 var listCompetencyEvaluation = GetCompetencyEmployeeEvaluation(appraisalSettingCode, entitySecurityUser, date, employeeId);
 
@@ -77,7 +76,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
 
                 data.AddRange(listCompetencyEvaluation);
             }
-            else if (type == (byte)EvaluationType.Self)
+            else if (type == (byte)CompetencyCategoryType.Self)
             {
                 var listCompetencyEvaluation = GetCompetencyEmployeeSelfEvaluation(appraisalSettingCode, date, entitySecurityUser.EmployeeCode.Value, actionBy);
                 data.AddRange(listCompetencyEvaluation);
@@ -150,6 +149,50 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             entityDto.HaveCloseEvaluation = HaveCloseEvaluation;
             entityDto.PositionName = employeeInfo.PositionName;
             return entityDto;
+        }
+
+        public void SaveEmployeeEvaluationKPI(List<AppEmployeeEvaluationAddDto> empKPIResultList, int actionBy, DateTime dateTime)
+        {
+            _unitOfWork.LogData = LogData;
+            var codes = empKPIResultList.Select(p => p.AppraisalEmployeeKPICode).ToList();
+            var listEntities = _unitOfWork.AppraisalEmployeeKPIRepo.GetAllQueryable()
+                .Where(p => codes.Contains(p.AppraisalEmployeeKPICode)).ToList();
+            CheckResultValidation(empKPIResultList, listEntities);
+            foreach (var entity in listEntities)
+            {
+                entity.Result = empKPIResultList.First(p => p.AppraisalEmployeeKPICode == entity.AppraisalEmployeeKPICode).Result;
+                entity.EvaluatedBy = actionBy;
+                entity.EvaluationData = dateTime;
+                _unitOfWork.AppraisalEmployeeKPIRepo.UpdateCheckReferenceResult(entity);
+            }
+            _unitOfWork.Commit();
+        }
+
+        /// <summary>
+        /// One row per grid type: the employees the user evaluates, and the user's own self
+        /// evaluation when the setting has one on the date.
+        /// </summary>
+        public List<EvaluationCategoryListDto> GetEvaluationCategories(int appraisalSettingCode, int actionBy, DateTime date)
+        {
+            var categories = new List<EvaluationCategoryListDto>
+            {
+                new()
+                {
+                    EvaluationType = (byte)CompetencyCategoryType.MYTeams,
+                    EvaluationTypeName = Models.PMS.Resource.PMSCommonRes.CompetencyLabel,
+                    Count = GetAllEmployeeEvaluation(appraisalSettingCode, actionBy, date, (byte)CompetencyCategoryType.MYTeams, null, null).Count
+                }
+            };
+            if (CheckHaveSelfEvaluation(appraisalSettingCode, date))
+            {
+                categories.Add(new()
+                {
+                    EvaluationType = (byte)CompetencyCategoryType.Self,
+                    EvaluationTypeName = Models.PMS.Resource.PMSCommonRes.SelfLabel,
+                    Count = GetAllEmployeeEvaluation(appraisalSettingCode, actionBy, date, (byte)CompetencyCategoryType.Self, null, null).Count
+                });
+            }
+            return categories;
         }
 
         /// <summary>
@@ -229,7 +272,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             foreach (var item in appraisalSettingPeriodDetail)
             {
                 bool hasCompetencySettingEmployee = _unitOfWork.CompetencyTypeSettingDetailRepo.GetAllQueryable()
-                .Where(p => p.EvaluationTypeCode == (byte)EvaluationType.Self)
+                .Where(p => p.EvaluationTypeCode == (byte)CompetencyCategoryType.Self)
                 .Where(p => p.CompetencyTypeSetting
                 .CompetencySetting.AppraisalSettingDetailCode == item.AppraisalSettingDetailCode)
                 .Any();
@@ -241,6 +284,90 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// One row per employee and period detail active on the date whom the user evaluates as a
+        /// manager: by hierarchy (the user's employee is the employee's manager at a configured
+        /// user type) or as a specific user (all employees, or the listed ones).
+        /// </summary>
+        private List<AppEmployeeEvaluationGridDto> GetCompetencyEmployeeEvaluation(int appraisalSettingCode, SharedKernel.Global.Entities.SecurityUser securityUser, DateTime date, int? employeeId)
+        {
+            var result = new List<AppEmployeeEvaluationGridDto>();
+            var userEmployeeCode = securityUser.EmployeeCode.GetValueOrDefault();
+            foreach (var item in _unitOfWork.AppEmployeeEvaluationRepo.GetlistAppraisalSettingPeriodDetail(appraisalSettingCode, date))
+            {
+                var appraisalSettingDetail = _unitOfWork.AppraisalSettingDetailRepo.GetAllQueryable()
+                    .Include(p => p.SubEvaluation)
+                    .FirstOrDefault(p => p.AppraisalSettingDetailCode == item.AppraisalSettingDetailCode);
+                if (appraisalSettingDetail == null)
+                    continue;
+
+                var managerEvaluations = _unitOfWork.CompetencyManagerEvaluationRepo.GetAllQueryable()
+                    .Where(p => p.CompetencyTypeSettingDetail.EvaluationTypeCode == (byte)CompetencyCategoryType.MYTeams)
+                    .Where(p => p.CompetencyTypeSettingDetail.CompetencyTypeSetting.CompetencySetting.AppraisalSettingDetailCode == item.AppraisalSettingDetailCode)
+                    .Include(p => p.CompetencyManagerHierarchies)
+                    .Include(p => p.CompetencyManagerUsers).ThenInclude(p => p.CompetencyManagerUserEmployees)
+                    .ToList();
+                if (!managerEvaluations.Any())
+                    continue;
+
+                var subEvaluationEmployees = _unitOfWork.AppraisalSettingEmployeeRepo.GetAppSettingEmpByAppraisalSettingCode(appraisalSettingCode)
+                    .Where(p => p.SubEvaluationCode == appraisalSettingDetail.SubEvaluationCode)
+                    .Where(p => p.SubjectToEvaluate == (byte)SubjectToEvaluateEnum.Subject)
+                    .Where(p => employeeId == null || p.EmployeeCode == employeeId)
+                    .Select(p => p.EmployeeCode)
+                    .Distinct()
+                    .ToList();
+
+                var evaluatedEmployees = new HashSet<int>();
+                var specificUsers = managerEvaluations.SelectMany(p => p.CompetencyManagerUsers ?? []).Where(p => p.UserCode == securityUser.SecurityUserCode).ToList();
+                if (specificUsers.Any(p => p.EvaluateAllEmployee))
+                    evaluatedEmployees.UnionWith(subEvaluationEmployees);
+                else
+                    evaluatedEmployees.UnionWith(specificUsers.SelectMany(p => p.CompetencyManagerUserEmployees ?? []).Select(p => p.EmployeeCode).Where(subEvaluationEmployees.Contains));
+
+                var userTypes = managerEvaluations.SelectMany(p => p.CompetencyManagerHierarchies ?? []).Select(p => p.UserTypeCode).Distinct().ToList();
+                if (userTypes.Any() && securityUser.EmployeeCode != null)
+                {
+                    foreach (var employeeCode in subEvaluationEmployees.Where(e => e != userEmployeeCode && !evaluatedEmployees.Contains(e)))
+                    {
+                        if (userTypes.Any(userType => _unitOfWork.CompetencySettingRepo.GetEmployeesMangerCodeList([employeeCode], userType).Contains(userEmployeeCode)))
+                            evaluatedEmployees.Add(employeeCode);
+                    }
+                }
+                if (evaluatedEmployees.Count == 0)
+                    continue;
+
+                var employeesInfo = _unitOfWork.PerformanceSysCommonRepo.GetEmployeeNameAndPositionInfo(evaluatedEmployees.ToList(), HeaderDataProperties.CurrentLanguage);
+                foreach (var employeeInfo in employeesInfo)
+                {
+                    bool isEvaluationBefore = _unitOfWork.AppraisalEmployeeSubEvaluationRepo.GetAllQueryable()
+                        .Where(p => p.AppraisalEmployeeperiod.AppraisalSettingCode == appraisalSettingCode)
+                        .Where(p => p.AppraisalEmployeeperiod.AppraisalSettingPeriod.AppraisalSettingPeriodCode == item.AppraisalSettingPeriodCode)
+                        .Where(p => p.SubEvaluationCode == appraisalSettingDetail.SubEvaluationCode)
+                        .Where(p => p.EmployeeCode == employeeInfo.EmployeeCode)
+                        .Any(p => p.CompetencyTypeEvaluations.Any(typeEval => typeEval.CompetencyEvaluations
+                            .Any(compEval => compEval.CompetencyElementEvaluations.Any(elementEval => elementEval.EvaluationBy == securityUser.SecurityUserCode))));
+                    result.Add(new AppEmployeeEvaluationGridDto()
+                    {
+                        EmployeeCode = employeeInfo.EmployeeCode,
+                        EmployeeName = employeeInfo.EmployeeName,
+                        DepartmentCode = employeeInfo.DepartmentCode,
+                        DepartmentName = employeeInfo.DepartmentName,
+                        PositionName = employeeInfo.PositionName,
+                        SubEvaluationName = HeaderDataProperties.IsArabicLanguage ? appraisalSettingDetail.SubEvaluation.Arabic_Name : appraisalSettingDetail.SubEvaluation.Name,
+                        PeriodName = HeaderDataProperties.IsArabicLanguage ? item.AppraisalSettingPeriod.Arabic_Name : item.AppraisalSettingPeriod.Name,
+                        PeriodCode = item.AppraisalSettingPeriodCode,
+                        SubEvaluationCode = item.SubEvaluationCode,
+                        AppraisalSettingDetailCode = item.AppraisalSettingDetailCode,
+                        EvaluationType = (byte)CompetencyCategoryType.MYTeams,
+                        IsEvaluationBefore = isEvaluationBefore,
+                        Sex = employeeInfo.Sex
+                    });
+                }
+            }
+            return result;
         }
 
         /// <summary>
@@ -266,7 +393,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                     .FirstOrDefault()!;
 
                 bool hasCompetencySettingEmployee = _unitOfWork.CompetencyTypeSettingDetailRepo.GetAllQueryable()
-                .Where(p => p.EvaluationTypeCode == (byte)EvaluationType.Self)
+                .Where(p => p.EvaluationTypeCode == (byte)CompetencyCategoryType.Self)
                 .Where(p => p.CompetencyTypeSetting
                 .CompetencySetting.AppraisalSettingDetailCode == item.AppraisalSettingDetailCode)
                 .Any();
@@ -305,7 +432,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                     PeriodCode = item.AppraisalSettingPeriodCode,
                     SubEvaluationCode = item.SubEvaluationCode,
                     AppraisalSettingDetailCode = item.AppraisalSettingDetailCode,
-                    EvaluationType = (byte)EvaluationType.Competency,
+                    EvaluationType = (byte)CompetencyCategoryType.MYTeams,
                     IsEvaluationBefore = isEvaluationBefore,
                     Sex = employeeInfo.Sex
                 };

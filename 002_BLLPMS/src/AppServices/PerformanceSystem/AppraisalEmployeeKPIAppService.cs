@@ -5,7 +5,6 @@ using DAL.PMS;
 using DAL.PMS.Entities.PerformanceSystem;
 using Models.PMS.PerformanceSystem;
 using Models.PMS.Resource;
-using SharedKernel.PMS.Extensions;
 using DALTATO.Exceptions;
 using SharedKernel.PMS;
 using SharedKernel.Global;
@@ -16,7 +15,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
-using BLL.PMS._IAppServices.StrategicMap;
 
 namespace BLL.PMS.AppServices.PerformanceSystem
 {
@@ -37,11 +35,11 @@ namespace BLL.PMS.AppServices.PerformanceSystem
         /// created by the user. GroupBy with First collapses the several objectives of the same
         /// pair into a single row.
         /// </summary>
-        public List<AppraisalEmployeeKPIGridDto> GetGoalObjectiveByUser(PerformanceCommonSearchDto search, int actionBy)
+        public List<AppraisalEmployeeKPIGridDto> GetAllSearch(PerformanceCommonSearchDto search, int actionBy)
         {
             var result = _unitOfWork.AppraisalGoalObjectiveRepo.GetAllQueryable()
                 .Where(x => x.Audit.CreatedBy == actionBy)
-                .Where(p => p.MangerUserApproved == (int)ApprovedStatus.Approved)
+                .Where(p => p.MangerUserApproved == (int)ApproveStatus.Approved)
                   .AsQueryable();
             
 
@@ -88,7 +86,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
           {
             return _unitOfWork.AppraisalGoalObjectiveKPIRepo.GetAllQueryable()
                .Where(x => x.AppraisalGoalObjectiveDetail.AppraisalGoalObjective.Audit.CreatedBy == actionBy)
-               .Where(p => p.AppraisalGoalObjectiveDetail.AppraisalGoalObjective.MangerUserApproved == (int)ApprovedStatus.Approved)
+               .Where(p => p.AppraisalGoalObjectiveDetail.AppraisalGoalObjective.MangerUserApproved == (int)ApproveStatus.Approved)
                .Where(p => p.AppraisalGoalObjectiveDetail.AppraisalGoalObjective.DepartmentCode == departmentCode)
                .Where(p => p.AppraisalGoalObjectiveDetail.AppraisalGoalObjective.AppraisalGoalSettingDetail.AppraisalGoalSetting.AppraisalSettingCode == appraisalSettingCode)
                .Select(p => new AppraisalGoalObjectiveKPIListDto
@@ -101,7 +99,6 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                    DescriptionAr = p.KPIElement.DescriptionAr,
                    DescriptionEn = p.KPIElement.DescriptionEn,
                    MeasureToolName = (int)HeaderDataProperties.CurrentLanguage == 1 ? p.MeasureTool.Arabic_Name : p.MeasureTool.Name,
-                   MeasureToolUnitSign = p.MeasureTool.MeasureToolUnitSign,
                    ObjectiveName = (int)HeaderDataProperties.CurrentLanguage == 1 ? p.AppraisalGoalObjectiveDetail.Objective.Arabic_Name : p.AppraisalGoalObjectiveDetail.Objective.MeasureTool.Name,
                    TotalTarget = p.Target
                })
@@ -251,6 +248,17 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                 CompanyGoalName = HeaderDataProperties.CurrentLanguage == Languages.Arabic ? appraisalGoalObjective.AppraisalGoalSettingDetail.CompanyGoal.Arabic_Name : appraisalGoalObjective.AppraisalGoalSettingDetail.CompanyGoal.Name,
                 GoalTypeName = HeaderDataProperties.CurrentLanguage == Languages.Arabic ? appraisalGoalObjective.AppraisalGoalSettingDetail.GoalType.Arabic_Name : appraisalGoalObjective.AppraisalGoalSettingDetail.GoalType.Name
             };
+        }
+
+        public void SaveAppraisalEmployeeKPI(AppraisalEmployeeKPIMasterAddDto appraisalEmployeeKPI)
+        {
+            _unitOfWork.LogData = LogData;
+            CheckValidation(appraisalEmployeeKPI);
+            CheckAndRemoveAnyExistSavedData(appraisalEmployeeKPI.AppraisalSettingCode, appraisalEmployeeKPI.KPIElementCode, appraisalEmployeeKPI.AppraisalGoalObjectiveDetailCode);
+            var periods = PrepareAppraisalEmployeeperiodAddList(appraisalEmployeeKPI);
+            periods.ForEach(p => p.Audit = CreateModify.CreateFactory(appraisalEmployeeKPI.Audit.CreatedBy.GetValueOrDefault(), appraisalEmployeeKPI.Audit.CreationDate.GetValueOrDefault(), CreateModify.FillOptions.CreationProperties));
+            _unitOfWork.AppraisalEmployeeperiodRepo.AddRange(periods);
+            _unitOfWork.Commit();
         }
 
         public void CheckValidation(AppraisalEmployeeKPIMasterAddDto appraisalEmployeeKPI)
@@ -473,11 +481,11 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             var appraisalEmployeeSubEvaluationCount = _unitOfWork.AppraisalEmployeeSubEvaluationRepo.GetAllQueryable()
                 .Where(p => p.DepartmentCode == departmentCode).Where(p => p.AppraisalEmployeeperiod.AppraisalSettingCode == appraisalSettingCode);
                  
-            if (appraisalEmployeeSubEvaluationCount.Any(p => p.Status == (int)AppraisalEmployeeStatus.Completed))
+            if (appraisalEmployeeSubEvaluationCount.Any(p => p.Status == (int)AppraisalEmployeeKPIStatus.Verify))
             {
                 // No Commit is called here, so persisting the status relies on UpdateStatus or on
                 // the caller.
-                UpdateAppraisalEmployeeSubEvaluationStatus(departmentCode, appraisalSettingCode, (int)AppraisalEmployeeStatus.Submitted);
+                UpdateAppraisalEmployeeSubEvaluationStatus(departmentCode, appraisalSettingCode, (int)AppraisalEmployeeKPIStatus.Submit);
             }
             else
             {

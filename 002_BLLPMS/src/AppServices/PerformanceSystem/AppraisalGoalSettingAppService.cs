@@ -8,8 +8,6 @@ using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Entities;
 using SharedKernel.Global.Helper;
-using SharedKernel.Global.PerformanceSystem;
-using SharedKernel.Global.PerformanceSystem.Dto;
 using SharedKernel.Global.SendEmailSetting;
 using SharedKernel.PMS;
 using DALTATO.Exceptions;
@@ -69,12 +67,38 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             {
                 AppraisalGoalSettingCode = p.AppraisalGoalSettingCode,
                 AppraisalSettingCode = p.AppraisalSettingCode,
-                EvaluationName = HeaderDataProperties.CurrentLanguage == Languages.ARABIC ? p.AppraisalSetting.Evaluation.Arabic_Name : p.AppraisalSetting.Evaluation.Name,
+                EvaluationName = HeaderDataProperties.CurrentLanguage == Languages.Arabic ? p.AppraisalSetting.Evaluation.Arabic_Name : p.AppraisalSetting.Evaluation.Name,
                 AppraisalGoalSettingCount = p.AppraisalGoalSettingDetails.Count(),
                 PYear = p.AppraisalSetting.PYear,
                 IsSent = p.IsSent,
                 IsSendMail = p.IsSendMail,
                 CanSentMail = p.AppraisalGoalSettingDetails.All(d => d.AppraisalGoalSettingResponsibles != null && d.AppraisalGoalSettingResponsibles.Any())
+            })];
+        }
+
+        public List<AppraisalGoalSettingGridDto> GetAppraisalSettingByUser(PerformanceCommonSearchDto search, int actionBy)
+        {
+            var data = _unitOfWork.AppraisalSettingRepo.GetAllSearch()
+             .Where(p => p.ResponsibleKPIUserId == actionBy && !p.AppraisalGoalSettings.Any());
+
+            if (search.IsQuickSearch && !string.IsNullOrEmpty(search.SrchQuickSearch))
+            {
+                data = data.Where(p => p.Evaluation.Arabic_Name.Contains(search.SrchQuickSearch) ||
+                p.Evaluation.Name.Contains(search.SrchQuickSearch) ||
+                p.PYear.ToString() == search.SrchQuickSearch);
+            }
+            else
+            {
+                data = data
+               .WhereIf(search.SerchEvaluationCode.HasValue, p => p.EvaluationCode == search.SerchEvaluationCode)
+               .WhereIf(search.SerchPYear.HasValue, p => p.PYear == search.SerchPYear);
+            }
+
+            return [.. data.Select(p => new AppraisalGoalSettingGridDto()
+            {
+                AppraisalSettingCode = p.AppraisalSettingCode,
+                EvaluationName = HeaderDataProperties.CurrentLanguage == Languages.Arabic ? p.Evaluation.Arabic_Name : p.Evaluation.Name,
+                PYear = p.PYear
             })];
         }
 
@@ -110,7 +134,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             {
                 throw new CustomException(PerformanceSystemCommonRes.NotExistdata);
             }
-            var isArabicLanguage = HeaderDataProperties.CurrentLanguage == Languages.ARABIC;
+            var isArabicLanguage = HeaderDataProperties.CurrentLanguage == Languages.Arabic;
             return new AppraisalGoalSettingForDetailDto()
             {
                 AppraisalGoalSettingCode = record.AppraisalGoalSettingCode,

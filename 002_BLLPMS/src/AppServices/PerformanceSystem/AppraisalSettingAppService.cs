@@ -393,7 +393,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                             SectionName = p.SectionCode + "-" + p.SectionName,
                             PositionName = p.PositionCode + "-" + p.PositionName,
                             ManagerName = (p.ManagerCode == null) ? null : p.ManagerCode + "-" + p.DirectManagerName,
-                            SubjectToEvaluate = (byte)enSubjectToEvaluate.SubjectToEvaluation
+                            SubjectToEvaluate = (byte)DAL.PMS.SubjectToEvaluateEnum.Subject
                         }).ToList();
 
                         appraisalSettingEmployeeFilter.AddRange(result);
@@ -661,9 +661,9 @@ namespace BLL.PMS.AppServices.PerformanceSystem
        
         private EmailTemplateDto GetEmailTemplate(DAL.PMS.Entities.PerformanceSystem.AppraisalSetting appraisalGoalSetting)
         {
-            // The template is chosen by the AppraisalSetting_UserResponsible identifier, and its
+            // The template is chosen by the SendAppraisalSetting type code, and its
             // body is then filled with the setting's fields.
-            var emailTemplate = _unitOfWork.PerformanceSysCommonRepo.GetEmailTemplate((int)enIdentifier.AppraisalSetting_UserResponsible);
+            var emailTemplate = _unitOfWork.PerformanceSysCommonRepo.GetEmailTemplate((int)EmailTemplateTypesCode.SendAppraisalSetting);
             var emailTemplateDto = _mapper.Map<EmailTemplateDto>(emailTemplate);
 
             AppraisalSettingFields appraisalSettingFields = new AppraisalSettingFields();

@@ -10,6 +10,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
     using SharedKernel.Global.Entities;
     using SharedKernel.PMS;
     using DALTATO.Exceptions;
+    using System;
     using System.Collections.Generic;
     using System.Linq;
 
@@ -26,6 +27,58 @@ namespace BLL.PMS.AppServices.PerformanceSystem
         {
             _unitOfWork = unitOfWork;
             _mapper = mapper;
+        }
+
+        public List<CheckReferenceKPIGridDto> GetAllSearch(int? appraisalSettingCode, int actionBy)
+        {
+            var userTypeCode = _unitOfWork.SecurityUserRepo.GetById(actionBy)?.UserTypeCode;
+            var isArabic = HeaderDataProperties.IsArabicLanguage;
+            return _unitOfWork.AppraisalEmployeeKPIRepo.GetAllQueryable()
+                .Where(p => p.KPIElement.ISEnableReferenceRequest && p.KPIElement.KPIElementUserType.Any(u => u.UserTypeCode == userTypeCode))
+                .Where(p => appraisalSettingCode == null || p.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingCode == appraisalSettingCode)
+                .Select(p => new CheckReferenceKPIGridDto
+                {
+                    AppraisalEmployeeKPICode = p.AppraisalEmployeeKPICode,
+                    ObjectiveName = isArabic ? p.AppraisalGoalObjectiveDetail.Objective.Arabic_Name : p.AppraisalGoalObjectiveDetail.Objective.Name,
+                    ObjectiveWeight = p.AppraisalGoalObjectiveDetail.Weight,
+                    KPIElementName = isArabic ? p.KPIElement.Arabic_Name : p.KPIElement.Name,
+                    EmployeeCode = p.AppraisalEmployeeSubEvaluation.EmployeeCode,
+                    AppraisalSettingName = isArabic ? p.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSetting.Evaluation.Arabic_Name : p.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSetting.Evaluation.Name,
+                    PeriodName = isArabic ? p.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingPeriod.Arabic_Name : p.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingPeriod.Name,
+                    SubEvaluationName = isArabic ? p.AppraisalEmployeeSubEvaluation.SubEvaluation.Arabic_Name : p.AppraisalEmployeeSubEvaluation.SubEvaluation.Name,
+                    Target = p.Target,
+                    Maximum = p.Maximum,
+                    Minimum = p.Minimum,
+                    Weight = p.Weight,
+                    Result = p.Result
+                }).ToList()
+                .Select(p =>
+                {
+                    var emp = _unitOfWork.PerformanceSysCommonRepo.GetEmployeeNameAndPositionInfo(new List<int> { p.EmployeeCode }, HeaderDataProperties.CurrentLanguage).FirstOrDefault();
+                    return p with { EmployeeName = emp?.EmployeeName };
+                }).ToList();
+        }
+
+        public void SaveCheckReferenceKPI(List<CheckReferenceKPIAddDto> referenceKPIAddList, int actionBy, DateTime dateTime)
+        {
+            _unitOfWork.LogData = LogData;
+            var codes = referenceKPIAddList.Select(p => p.AppraisalEmployeeKPICode).ToList();
+            var listEntities = _unitOfWork.AppraisalEmployeeKPIRepo.GetAllQueryable()
+                .Where(p => codes.Contains(p.AppraisalEmployeeKPICode)).ToList();
+            if (listEntities.Count != codes.Distinct().Count())
+            {
+                throw new CustomException(PerformanceSystemCommonRes.NotExistdata);
+            }
+            CheckResultValidation(referenceKPIAddList, listEntities);
+            foreach (var item in referenceKPIAddList)
+            {
+                var entity = listEntities.First(p => p.AppraisalEmployeeKPICode == item.AppraisalEmployeeKPICode);
+                entity.Result = item.Result;
+                entity.EvaluatedBy = actionBy;
+                entity.EvaluationData = dateTime;
+                _unitOfWork.AppraisalEmployeeKPIRepo.UpdateCheckReferenceResult(entity);
+            }
+            _unitOfWork.Commit();
         }
 
         private static void CheckResultValidation(List<CheckReferenceKPIAddDto> referenceKPIAddList, List<AppraisalEmployeeKPI> listEntities)

@@ -5,6 +5,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
     using BLL.PMS._IAppServices.PerformanceSystem;
     using DAL.PMS;
     using DAL.PMS.Model;
+    using ApplicationContext = DAL.PMS.ApplicationContext;
     using Models.PMS.PerformanceSystem;
     using Models.PMS.Resource;
     using SharedKernel.PMS;
@@ -118,6 +119,24 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             {
                 return new List<CloseEvaluationModel>();
             }
+        }
+
+        private List<PreviewEmployeeCompetencyPercentageDto> GetEmpsCompetenciesPercentage(int appraisalSettingCode, int appraisalSettingPeriodCode, int subEvaluationCode)
+        {
+            var results = _unitOfWork.CompetencyEvaluationRepo.GetAllQueryable()
+                .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.SubEvaluationCode == subEvaluationCode)
+                .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingCode == appraisalSettingCode)
+                .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingPeriod.AppraisalSettingPeriodCode == appraisalSettingPeriodCode)
+                .SelectMany(p => p.CompetencyElementEvaluations
+                    .Select(x => new { p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.EmployeeCode, Result = (int)x.Result }))
+                .ToList();
+
+            return results.GroupBy(x => x.EmployeeCode)
+                .Select(g => new PreviewEmployeeCompetencyPercentageDto
+                {
+                    EmployeeCode = g.Key,
+                    Percentage = Math.Round(g.Sum(x => x.Result) * 100d / (g.Count() * 5), 2)
+                }).ToList();
         }
 
         /// <summary>

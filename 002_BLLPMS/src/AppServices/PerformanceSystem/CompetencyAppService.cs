@@ -7,7 +7,6 @@ using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
 using DALTATO.Exceptions;
 using SharedKernel.Global.Dto;
-using Status = Models.PMS.Status;
 
 namespace BLL.PMS.AppServices.PerformanceSystem;
 

@@ -14,7 +14,6 @@ using Models.PMS.PerformanceSystem;
 using Models.PMS.Resource;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Entities;
-using SharedKernel.Global.Enums;
 using SharedKernel.PMS;
 using SharedKernel.Global.Helper;
 using SharedKernel.Global.SendEmailSetting;
@@ -22,8 +21,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using ButtonTypeEnum = Models.PMS.Enums.ButtonTypeEnum;
-using CommunicationStatusEnum = SharedKernel.Global.Enums.CommunicationStatusEnum;
 
 namespace BLL.PMS.AppServices.PerformanceSystem
 {
@@ -77,11 +74,11 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                                                     select new CompetencyApprovalGridDto
                                                     {
                                                         CompetencyApprovalCode = p.CompetencyApprovalCode,
-                                                        SubEvaluationName = HeaderDataProperties.CurrentLanguage == (byte)Language.Arabic ? p.CompetencyApproval.AppraisalSettingDetail.SubEvaluation.Arabic_Name : p.CompetencyApproval.AppraisalSettingDetail.SubEvaluation.Name,
-                                                        EvaluationName = HeaderDataProperties.CurrentLanguage == (byte)Language.Arabic ? p.CompetencyApproval.AppraisalSettingDetail.AppraisalSetting.Evaluation.Arabic_Name : p.CompetencyApproval.AppraisalSettingDetail.AppraisalSetting.Evaluation.Name,
-                                                        AppraisalSettingPeriodName = HeaderDataProperties.CurrentLanguage == (byte)Language.Arabic ? p.CompetencyApproval.AppraisalSettingPeriod.Arabic_Name : p.CompetencyApproval.AppraisalSettingPeriod.Name,
+                                                        SubEvaluationName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.CompetencyApproval.AppraisalSettingDetail.SubEvaluation.Arabic_Name : p.CompetencyApproval.AppraisalSettingDetail.SubEvaluation.Name,
+                                                        EvaluationName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.CompetencyApproval.AppraisalSettingDetail.AppraisalSetting.Evaluation.Arabic_Name : p.CompetencyApproval.AppraisalSettingDetail.AppraisalSetting.Evaluation.Name,
+                                                        AppraisalSettingPeriodName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.CompetencyApproval.AppraisalSettingPeriod.Arabic_Name : p.CompetencyApproval.AppraisalSettingPeriod.Name,
                                                         Year = p.CompetencyApproval.AppraisalSettingDetail.AppraisalSetting.PYear,
-                                                        EmployeeName = HeaderDataProperties.CurrentLanguage == (byte)Language.Arabic ? p.CompetencyApproval.Employee.Arabic_Name : p.CompetencyApproval.Employee.Name,
+                                                        EmployeeName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.CompetencyApproval.Employee.Arabic_Name : p.CompetencyApproval.Employee.Name,
                                                         EmployeeCode = p.CompetencyApproval.EmployeeCode,
                                                         Status = p.CompetencyApproval.Status,
                                                         Approved = p.Approved,
@@ -96,6 +93,56 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             return list;
         }
 
+
+        public CompetencyTypeEvaluationMasterDto GetCompetencyType(int competencyApprovalSignCode)
+        {
+            var signature = _unitOfWork.CompetencyApprovalRepo.GetApprovalSignatureQueryable()
+                .Include(p => p.CompetencyApproval).ThenInclude(p => p.AppraisalSettingDetail).ThenInclude(p => p.AppraisalSetting).ThenInclude(p => p.Evaluation)
+                .Include(p => p.CompetencyApproval).ThenInclude(p => p.AppraisalSettingDetail).ThenInclude(p => p.SubEvaluation)
+                .Include(p => p.CompetencyApproval).ThenInclude(p => p.AppraisalSettingPeriod)
+                .FirstOrDefault(p => p.CompetencyApprovalSignCode == competencyApprovalSignCode);
+            if (signature is null)
+            {
+                throw new CustomException(PerformanceSystemCommonRes.NotExistdata);
+            }
+
+            var approval = signature.CompetencyApproval;
+            var isArabic = HeaderDataProperties.IsArabicLanguage;
+            var emp = _unitOfWork.PerformanceSysCommonRepo
+                .GetEmployeeNameAndPositionInfo(new List<int> { approval.EmployeeCode }, HeaderDataProperties.CurrentLanguage)
+                .FirstOrDefault();
+
+            var competencyTypes = _unitOfWork.CompetencyEvaluationRepo.GetAllQueryable()
+                .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.EmployeeCode == approval.EmployeeCode)
+                .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.SubEvaluationCode == approval.AppraisalSettingDetail.SubEvaluationCode)
+                .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingPeriod.AppraisalSettingPeriodCode == approval.AppraisalSettingPeriodCode)
+                .Select(p => new { p.CompetencyTypeEvaluation.CompetencySettingCode, p.CompetencyTypeEvaluation.CompetencyType.Name, p.CompetencyTypeEvaluation.CompetencyType.Arabic_Name })
+                .Distinct()
+                .ToList();
+
+            return new CompetencyTypeEvaluationMasterDto
+            {
+                CompetencyApprovalCode = approval.CompetencyApprovalCode,
+                EvaluationName = isArabic ? approval.AppraisalSettingDetail.AppraisalSetting.Evaluation.Arabic_Name : approval.AppraisalSettingDetail.AppraisalSetting.Evaluation.Name,
+                Year = approval.AppraisalSettingDetail.AppraisalSetting.PYear,
+                AppraisalSettingPeriodName = isArabic ? approval.AppraisalSettingPeriod.Arabic_Name : approval.AppraisalSettingPeriod.Name,
+                SubEvaluationName = isArabic ? approval.AppraisalSettingDetail.SubEvaluation.Arabic_Name : approval.AppraisalSettingDetail.SubEvaluation.Name,
+                EmployeeCode = approval.EmployeeCode,
+                EmployeeName = emp?.EmployeeName,
+                PositionName = emp?.PositionName,
+                DepartmentName = emp?.DepartmentName,
+                SignatureComment = signature.SignatureComment,
+                SignatureCommentInverse = signature.SignatureCommentInverse,
+                Approved = signature.Approved,
+                StepNumber = signature.StepNumber,
+                CompetencyApprovalSignCode = signature.CompetencyApprovalSignCode,
+                CompetencyTypeEvaluations = competencyTypes.Select(p => new CompetencyTypeEvaluationDto
+                {
+                    CompetencySettingCode = p.CompetencySettingCode,
+                    CompetencyTypeName = isArabic ? p.Arabic_Name : p.Name
+                }).ToList()
+            };
+        }
 
         public List<CompetencyEvaluationDetailDto> GetCompetenciesWithEmlement(int competencyApprovalCode,int competencySettingCode)
         {

@@ -115,6 +115,23 @@ public class CompetencyElementAppService : ICompetencyElementAppService, ILogDat
         return dto;
     }
 
+    public CompetencyElementByIdDto GetDetails(int id)
+    {
+        var dto = GetById(id);
+        var isArabic = SharedKernel.PMS.HeaderDataProperties.CurrentLanguage == Languages.Arabic;
+        var sections = _unitOfWork.SectionRepo.GetAll().ToList();
+        var levels = _unitOfWork.LevelRepository.GetAll().ToList();
+        var positions = _unitOfWork.PositionRepo.GetAll().ToList();
+        dto.CompetencyElementSections.ForEach(x => x.SectionName = sections.Where(d => d.SectionCode == x.SectionCode).Select(d => isArabic ? d.Arabic_Name : d.Name).FirstOrDefault());
+        dto.CompetencyElementLevels.ForEach(x => x.LevelName = levels.Where(d => d.LevelCode == x.LevelCode).Select(d => isArabic ? d.Arabic_Name : d.Name).FirstOrDefault());
+        dto.CompetencyElementPositions.ForEach(x =>
+        {
+            x.PositionName = positions.Where(d => d.PositionCode == x.PositionCode).Select(d => isArabic ? d.Arabic_Name : d.Name).FirstOrDefault();
+            x.IsSelected = true;
+        });
+        return dto;
+    }
+
     public int Remove(int id)
     {
         // The log data is handed to the unit of work before Commit so the change is recorded with

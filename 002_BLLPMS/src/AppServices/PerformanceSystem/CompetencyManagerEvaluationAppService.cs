@@ -74,11 +74,11 @@ public class CompetencyManagerEvaluationAppService : ICompetencyManagerEvaluatio
 
         // Any other evaluator type value skips both handlers; an existing row still gets its type
         // and audit updated below, and a new one is not created.
-        if (model.ManagerEvaluatorType == (int)EnumManagerEvaluatorTypes.Hierarchy)
+        if (model.ManagerEvaluatorType == (int)ManagerEvaluatorTypes.Hierarchy)
         {
             HandleSaveHierarchyType(model, existingCompetencyManager);
         }
-        else if (model.ManagerEvaluatorType == (int)EnumManagerEvaluatorTypes.SpecificUsers)
+        else if (model.ManagerEvaluatorType == (int)ManagerEvaluatorTypes.SpecificUser)
         {
             HandleSaveSpecificUserType(model, existingCompetencyManager);
         }
@@ -99,6 +99,20 @@ public class CompetencyManagerEvaluationAppService : ICompetencyManagerEvaluatio
         // All removals, additions and edits above are saved together in this single commit.
         _unitOfWork.Commit();
 
+    }
+
+    public void SaveAll(CompetencyManagerEvaluationAddDto model)
+    {
+        var detailCodes = _unitOfWork.CompetencyTypeSettingDetailRepo.GetAllQueryable()
+            .Where(p => p.CompetencyTypeSetting.CompetencySetting.AppraisalSettingDetailCode == model.AppraisalSettingDetailCode)
+            .Where(p => p.EvaluationTypeCode == 2)
+            .Select(p => p.CompetencyTypeSettingDetailCode)
+            .ToList();
+        foreach (var detailCode in detailCodes)
+        {
+            model.CompetencyTypeSettingDetailCode = detailCode;
+            Save(model);
+        }
     }
 
     private void HandleSaveHierarchyType(CompetencyManagerEvaluationAddDto model, CompetencyManagerEvaluation? existingCompetencyManager)

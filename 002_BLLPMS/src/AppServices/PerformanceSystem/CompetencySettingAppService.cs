@@ -3,6 +3,7 @@ using BLL.PMS._IAppServices;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using BLL.PMS.Helper;
 using DAL.PMS;
+using ApplicationContext = DAL.PMS.ApplicationContext;
 using DAL.PMS.Entities.Appraisal;
 using DAL.PMS.Entities.PerformanceSystem;
 using DAL.PMS.Model;

@@ -9,9 +9,7 @@ using DALTATO.ExtensionMethods.Paging;
 using BLL.PMS._IAppServices;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using DAL.PMS.ApplicationContext;
-using Models.PMS.Education;
 using DALTATO.Exceptions;
-using SharedKernel.PMS.Admin.Models;
 
 namespace BLL.PMS.AppServices.PerformanceSystem
 {

@@ -51,17 +51,93 @@ public class EmployeeOpinionEvaluationAppService(IUnitOfWork unitOfWork, IMapper
                 {
                     CompetencyApprovalCode = p.CompetencyApprovalCode,
                     SubEvaluationCode = p.AppraisalSettingDetail.SubEvaluationCode,
-                    SubEvaluationName = HeaderDataProperties.CurrentLanguage == 1 ? p.AppraisalSettingDetail.SubEvaluation.Arabic_Name : p.AppraisalSettingDetail.SubEvaluation.Name,
-                    EvaluationName = HeaderDataProperties.CurrentLanguage == 1 ? p.AppraisalSettingDetail.AppraisalSetting.Evaluation.Arabic_Name : p.AppraisalSettingDetail.AppraisalSetting.Evaluation.Name,
-                    AppraisalSettingPeriodName = HeaderDataProperties.CurrentLanguage == 1 ? p.AppraisalSettingPeriod.Arabic_Name : p.AppraisalSettingPeriod.Name,
+                    SubEvaluationName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.AppraisalSettingDetail.SubEvaluation.Arabic_Name : p.AppraisalSettingDetail.SubEvaluation.Name,
+                    EvaluationName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.AppraisalSettingDetail.AppraisalSetting.Evaluation.Arabic_Name : p.AppraisalSettingDetail.AppraisalSetting.Evaluation.Name,
+                    AppraisalSettingPeriodName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.AppraisalSettingPeriod.Arabic_Name : p.AppraisalSettingPeriod.Name,
                     AppraisalSettingPeriodCode = p.AppraisalSettingPeriod.AppraisalSettingPeriodCode,
                     Year = p.AppraisalSettingDetail.AppraisalSetting.PYear,
-                    EmployeeName = HeaderDataProperties.CurrentLanguage == 1 ? p.Employee.Arabic_Name : p.Employee.Name,
+                    EmployeeName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.Employee.Arabic_Name : p.Employee.Name,
                     EmployeeCode = p.EmployeeCode,
                 })
             .ToList();
         // ToList never returns null, so this returns the same empty or filled list either way.
         return !lst.Any() ? [] : lst;
+    }
+
+    public EmployeeOpinionPrepareDto GetPrepareEmployeeOpinion(int competencyApprovalCode)
+    {
+        var competencyApproval = _unitOfWork.CompetencyApprovalRepo.GetAllQueryable()
+            .Include(p => p.AppraisalSettingDetail).ThenInclude(p => p.AppraisalSetting).ThenInclude(p => p.Evaluation)
+            .Include(p => p.AppraisalSettingDetail).ThenInclude(p => p.SubEvaluation)
+            .Include(p => p.AppraisalSettingPeriod)
+            .FirstOrDefault(p => p.CompetencyApprovalCode == competencyApprovalCode);
+        if (competencyApproval == null)
+            return new EmployeeOpinionPrepareDto();
+        var isArabic = HeaderDataProperties.IsArabicLanguage;
+        var evaluatorCodes = _unitOfWork.CompetencyEvaluationRepo.GetAllQueryable()
+            .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.EmployeeCode == competencyApproval.EmployeeCode)
+            .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.SubEvaluationCode == competencyApproval.AppraisalSettingDetail.SubEvaluationCode)
+            .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingPeriod.AppraisalSettingPeriodCode == competencyApproval.AppraisalSettingPeriodCode)
+            .SelectMany(p => p.CompetencyElementEvaluations)
+            .Select(p => p.EvaluationBy)
+            .Distinct()
+            .ToList();
+        return new EmployeeOpinionPrepareDto
+        {
+            EvaluationName = isArabic ? competencyApproval.AppraisalSettingDetail.AppraisalSetting.Evaluation.Arabic_Name : competencyApproval.AppraisalSettingDetail.AppraisalSetting.Evaluation.Name,
+            SubEvaluationName = isArabic ? competencyApproval.AppraisalSettingDetail.SubEvaluation.Arabic_Name : competencyApproval.AppraisalSettingDetail.SubEvaluation.Name,
+            PeriodName = isArabic ? competencyApproval.AppraisalSettingPeriod.Arabic_Name : competencyApproval.AppraisalSettingPeriod.Name,
+            ListEvaluators = _unitOfWork.SecurityUserRepo.GetAllQueryable()
+                .Where(p => evaluatorCodes.Contains(p.SecurityUserCode))
+                .Select(p => new SecurityUserDto { SecurityUserCode = p.SecurityUserCode, Name = p.Name, Arabic_Name = p.Arabic_Name })
+                .ToList()
+        };
+    }
+
+    /// <summary>
+    /// An opinion of ApproveStatus.Return on any element sends the approval back to its evaluators
+    /// (Status Open) and mails them; otherwise the approval goes on to its signatures.
+    /// </summary>
+    public void SaveEmployeeOpinion(List<EmployeeOpinionEvaluationSaveDto> listEmployeeOpinion, DateTime date, int actionBy)
+    {
+        _unitOfWork.LogData = LogData;
+        var elementCodes = listEmployeeOpinion.Select(p => p.CompetencyElementEvaluationCode).ToList();
+        var elements = _unitOfWork.CompetencyElementEvaluationRepo.GetAllQueryable()
+            .Where(p => elementCodes.Contains(p.CompetencyElementEvaluationCode))
+            .ToList();
+        foreach (var item in listEmployeeOpinion)
+        {
+            var element = elements.FirstOrDefault(p => p.CompetencyElementEvaluationCode == item.CompetencyElementEvaluationCode);
+            if (element == null)
+                continue;
+            element.EmployeeOpinionStatus = item.Opinion;
+            element.EmployeeComment = item.Comment;
+            _unitOfWork.CompetencyElementEvaluationRepo.Edit(element.CompetencyElementEvaluationCode, element);
+        }
+
+        var refusedEvaluators = new Dictionary<int, List<int>>();
+        foreach (var approvalCode in listEmployeeOpinion.Select(p => p.CompetencyApprovalCode).Distinct())
+        {
+            var approval = _unitOfWork.CompetencyApprovalRepo.GetAllQueryable().First(p => p.CompetencyApprovalCode == approvalCode);
+            var refusedCodes = listEmployeeOpinion.Where(p => p.CompetencyApprovalCode == approvalCode && p.Opinion == (byte)ApproveStatus.Return)
+                .Select(p => p.CompetencyElementEvaluationCode).ToList();
+            approval.EmpOpinionStatus = (byte)CompetencyApprovalEmpOpinionStatus.ActionTaken;
+            approval.OpinionDate = date;
+            approval.Audit = new CreateModify { ModifiedBy = actionBy, ModificationDate = date };
+            if (refusedCodes.Any())
+            {
+                approval.Status = (byte)CompetencyApprovalStatus.Open;
+                refusedEvaluators[approvalCode] = elements.Where(p => refusedCodes.Contains(p.CompetencyElementEvaluationCode)).Select(p => p.EvaluationBy).Distinct().ToList();
+            }
+            _unitOfWork.CompetencyApprovalRepo.Edit(approval);
+        }
+        _unitOfWork.Commit();
+
+        foreach (var refused in refusedEvaluators)
+        {
+            var approval = _unitOfWork.CompetencyApprovalRepo.GetAllQueryable().First(p => p.CompetencyApprovalCode == refused.Key);
+            refused.Value.ForEach(evaluator => SendMailAndNotf(approval.AppraisalSettingPeriodCode, approval.AppraisalSettingDetailCode, approval.EmployeeCode, evaluator, actionBy, true));
+        }
     }
 
     /// <summary>

@@ -1,10 +1,8 @@
 using AutoMapper;
 using BLL.PMS._IAppServices;
-using BLL.PMS._IAppServices.Identity;
 using BLL.PMS._IAppServices.PerformanceSystem;
 using DAL.PMS;
 using DAL.PMS.Entities.PerformanceSystem;
-using DAL.PMS.Entities.Identity;
 using Models.PMS.PerformanceSystem;
 using Models.PMS.Resource;
 using SharedKernel.Global.Dto;

@@ -1,15 +1,12 @@
 using AutoMapper;
 using BLL.PMS._IAppServices;
 using BLL.PMS._IAppServices.PerformanceSystem;
-using BLL.PMS._IServices.ReadFromJson;
 using DAL.PMS;
 using DAL.PMS.Entities.PerformanceSystem;
-using Models.PMS.Dtos;
 using Models.PMS.PerformanceSystem;
 using Models.PMS.Resource;
 using SharedKernel.BLL;
 using SharedKernel.Global;
-using SharedKernel.Global.Collections;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Resource;
 using DALTATO.BLL;

@@ -42,7 +42,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                     KPIElementCode = p.KPIElementCode,
                     Name = p.Name,
                     Arabic_Name = p.Arabic_Name,
-                    Description = (int)AppConfiguration.CurrentLanguage == (int)ApplicationEnum.Language.AR ? p.DescriptionAr : p.DescriptionEn,
+                    Description = AppConfiguration.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.DescriptionAr : p.DescriptionEn,
                     MeasureToolCode = p.MeasureToolCode,
                 }).ToList();
 
@@ -64,7 +64,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                     KPIElementCode = p.KPIElementCode,
                     Name = p.Name,
                     Arabic_Name = p.Arabic_Name,
-                    Description = (int)AppConfiguration.CurrentLanguage == (int)ApplicationEnum.Language.AR ? p.DescriptionAr : p.DescriptionEn,
+                    Description = AppConfiguration.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.DescriptionAr : p.DescriptionEn,
                     MeasureToolCode = p.MeasureToolCode,
                 }).ToList();
 
@@ -98,7 +98,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                 KPIElementCode = p.KPIElementCode,
                 Name = p.Name,
                 Arabic_Name = p.Arabic_Name,
-                MeasureToolName = (int)AppConfiguration.CurrentLanguage == (int)ApplicationEnum.Language.AR ? p.MeasureTool.Arabic_Name : p.MeasureTool.Name
+                MeasureToolName = AppConfiguration.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.MeasureTool.Arabic_Name : p.MeasureTool.Name
             }).ToPagingResult(search.PagingRequest);
 
             // An empty page counts as missing data, so a page past the end throws too.

@@ -6,7 +6,8 @@ using BLL.PMS._IAppServices.PerformanceSystem;
 using DAL.PMS;
 using DAL.PMS.Entities;
 using DAL.PMS.Entities.PerformanceSystem;
-using DAL.PMS.Model.PerformanceSystem;
+using DALTATO.Exceptions;
+using Microsoft.EntityFrameworkCore;
 using Models.PMS.PerformanceSystem;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Helper;
@@ -27,6 +28,97 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             _unitOfWork = unitOfWork;
             _mapper = mapper;
         }
+        public List<MonitorAppraisalSettingGoalDto> GetAllAppraisalSettingGoals(int appraisalSettingCode)
+        {
+            var isArabic = HeaderDataProperties.IsArabicLanguage;
+            return _unitOfWork.AppraisalGoalSettingDetailRepo.GetAllQueryable()
+                .Where(p => p.AppraisalGoalSetting.AppraisalSettingCode == appraisalSettingCode)
+                .Select(p => new
+                {
+                    Detail = p,
+                    CompanyGoalName = isArabic ? p.CompanyGoal.Arabic_Name : p.CompanyGoal.Name,
+                    GoalTypeName = isArabic ? p.GoalType.Arabic_Name : p.GoalType.Name,
+                    MeasureToolName = isArabic ? p.MeasureTool.Arabic_Name : p.MeasureTool.Name,
+                    DepartmentsCount = p.AppraisalGoalSettingResponsibles.Select(r => r.DeparmentCode).Distinct().Count(),
+                    ApprovedCount = p.AppraisalGoalObjectives.Count(o => o.MangerUserApproved == (byte)ApproveStatus.Approved)
+                })
+                .ToList()
+                .Select(p => new MonitorAppraisalSettingGoalDto
+                {
+                    AppraisalGoalSettingDetailCode = p.Detail.AppraisalGoalSettingDetailCode,
+                    AppraisalGoalSettingCode = p.Detail.AppraisalGoalSettingCode,
+                    CompanyGoalName = p.CompanyGoalName,
+                    GoalTypeName = p.GoalTypeName,
+                    MeasureToolName = p.MeasureToolName,
+                    Weight = p.Detail.Weight,
+                    Target = p.Detail.Target,
+                    ApproveStatus = p.DepartmentsCount > 0 && p.ApprovedCount >= p.DepartmentsCount,
+                    Approved = p.DepartmentsCount == 0 ? 0 : (float)Math.Round(p.ApprovedCount * 100d / p.DepartmentsCount, 2)
+                }).ToList();
+        }
+
+        public List<MonitorDepartmentDto> GetGoalDepartments(int appraisalGoalSettingDetailCode)
+        {
+            var departmentCodes = _unitOfWork.AppraisalGoalSettingDetailRepo.GetAllQueryable()
+                .Where(p => p.AppraisalGoalSettingDetailCode == appraisalGoalSettingDetailCode)
+                .SelectMany(p => p.AppraisalGoalSettingResponsibles.Select(r => r.DeparmentCode))
+                .Distinct()
+                .ToList();
+            var objectives = _unitOfWork.AppraisalGoalObjectiveDetailRepo.GetAllQueryable()
+                .Where(p => p.AppraisalGoalObjective.AppraisalGoalSettingDetailCode == appraisalGoalSettingDetailCode)
+                .Select(p => new { p.AppraisalGoalObjective.DepartmentCode, p.Approved })
+                .ToList();
+            return _unitOfWork.DepartmentRepo.GetAllQueryable()
+                .Where(p => departmentCodes.Contains(p.DepartmentCode))
+                .ToList()
+                .Select(p =>
+                {
+                    var departmentObjectives = objectives.Where(o => o.DepartmentCode == p.DepartmentCode).ToList();
+                    return new MonitorDepartmentDto
+                    {
+                        DepartmentCode = p.DepartmentCode,
+                        Name = p.Name,
+                        Arabic_Name = p.Arabic_Name,
+                        AppraisalGoalSettingDetailCode = appraisalGoalSettingDetailCode,
+                        Approved = departmentObjectives.Count == 0 ? 0 : (float)Math.Round(departmentObjectives.Count(o => o.Approved == (byte)ApproveStatus.Approved) * 100d / departmentObjectives.Count, 2)
+                    };
+                }).ToList();
+        }
+
+        /// <summary>
+        /// Marks the setting as sent to its employees and mails them the start of the appraisal.
+        /// </summary>
+        public void SendMail(int appraisalGoalObjectiveCode, int actionBy)
+        {
+            var appraisalSetting = _unitOfWork.AppraisalSettingRepo.GetAllQueryable()
+                .Include(p => p.Evaluation)
+                .FirstOrDefault(p => p.AppraisalSettingCode == appraisalGoalObjectiveCode);
+            if (appraisalSetting == null)
+                throw new CustomException(Models.PMS.Resource.PerformanceSystemCommonRes.NotExistdata);
+
+            _unitOfWork.AppraisalEmployeeperiodRepo.UpdateSentToEmployees(appraisalSetting.AppraisalSettingCode, actionBy);
+
+            var employeeCodes = _unitOfWork.AppraisalEmployeeperiodRepo.GetAllQueryable()
+                .Where(p => p.AppraisalSettingCode == appraisalSetting.AppraisalSettingCode)
+                .SelectMany(p => p.AppraisalEmployeeSubEvaluations.Select(e => e.EmployeeCode))
+                .Distinct()
+                .ToList();
+            var employees = _unitOfWork.SecurityUserRepo.GetAllQueryable()
+                .Where(p => p.EmployeeCode != null && employeeCodes.Contains(p.EmployeeCode.Value))
+                .Select(p => new EmployeeDto
+                {
+                    EMail = p.Email,
+                    Name = p.Name,
+                    Arabic_Name = p.Arabic_Name,
+                    EmployeeCode = p.EmployeeCode.Value
+                })
+                .ToList();
+            if (employees.Count > 0)
+            {
+                Helper.PMSHelper.SendMail(_unitOfWork, GetEmailTemplate(appraisalSetting), actionBy, employees, SendMailData, appraisalSetting.AppraisalSettingCode, true, "/PMS/EmployeeEvaluation/Index");
+            }
+        }
+
         public List<MonitorObjectiveDto> GetDepartmentObjectives(int appraisalGoalSettingDetailCode, string departmentCode, int appraisalSettingCode)
         {
             // All three filters must match: the goal setting detail, the department, and the
@@ -109,7 +201,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                                         .Select(p => new MonitorAppraisalSettingListDto
                                         {
                                             AppraisalSettingCode = p.AppraisalSettingCode,
-                                            EvaluationName = HeaderDataProperties.CurrentLanguage == 1 ? p.Evaluation.Arabic_Name + "_"+ p.PYear : p.Evaluation.Name+"_"+p.PYear,
+                                            EvaluationName = HeaderDataProperties.CurrentLanguage == SharedKernel.Global.Languages.Arabic ? p.Evaluation.Arabic_Name + "_"+ p.PYear : p.Evaluation.Name+"_"+p.PYear,
                                             IsSentToEmployee = _unitOfWork.AppraisalEmployeeperiodRepo.GetAllQueryable().Any(x=> x.AppraisalSettingCode == p.AppraisalSettingCode && x.IsSentToEmployee)
                                         }).ToList();
 

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using GlobalResource;
 using Models.PMS.PerformanceSystem;
 using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.PMS;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global;
 using SharedKernel.Global.SendEmailSetting;
-using static SharedKernel.SharedEnumHelper;
 
 namespace BLL.PMS._IAppServices.PerformanceSystem
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using GlobalResource;
 using Models.PMS.PerformanceSystem;
 using SharedKernel.Global;
 using SharedKernel.Global.SendEmailSetting;

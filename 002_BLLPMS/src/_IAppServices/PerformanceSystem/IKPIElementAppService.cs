@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using GlobalResource;
 using Models.PMS.PerformanceSystem;
 using DALTATO.ExtensionMethods.Paging;
 using SharedKernel.Global;

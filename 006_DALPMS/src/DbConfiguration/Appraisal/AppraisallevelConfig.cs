@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using SharedKernel.Global;
 using SharedKernel.PMS;
-using static SharedKernel.Global.PropertiesDefaultValue;
 
 namespace DAL.PMS.DbConfiguration.Appraisal;
 

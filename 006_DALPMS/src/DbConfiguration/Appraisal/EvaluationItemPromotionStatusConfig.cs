@@ -1,9 +1,9 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using SharedKernel.PMS;
-using Entities = DAL.PMS.Entities.Appraisal;
 
 namespace DAL.PMS.DbConfiguration.Appraisal;
+using Entities = DAL.PMS.Entities.Appraisal;
 
 public class EvaluationItemPromotionStatusConfig : IEntityTypeConfiguration<Entities.EvaluationItemPromotionStatus>
 {

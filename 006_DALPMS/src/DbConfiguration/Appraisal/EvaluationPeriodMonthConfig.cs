@@ -1,10 +1,10 @@
-using Entities = DAL.PMS.Entities.Appraisal;
 using DAL.PMS.Entities.Appraisal;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using SharedKernel.PMS;
 
 namespace DAL.PMS.DbConfiguration.Appraisal;
+using Entities = DAL.PMS.Entities.Appraisal;
 
 public class EvaluationPeriodMonthConfig : IEntityTypeConfiguration<Entities.EvaluationPeriodMonth>
 {

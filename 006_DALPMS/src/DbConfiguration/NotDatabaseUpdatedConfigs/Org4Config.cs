@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using SharedKernel.Global;
 using SharedKernel.Global.Entities;
 using SharedKernel.PMS;
-using static SharedKernel.PMS.PMSEnumration;
 
 
 

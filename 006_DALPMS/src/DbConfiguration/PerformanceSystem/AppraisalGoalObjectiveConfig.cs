@@ -29,10 +29,10 @@ public class AppraisalGoalObjectiveConfig :IEntityTypeConfiguration<AppraisalGoa
 		// Audit fields are stored as columns of this same table under their own names, so renaming
 		// a property does not rename the column.
 		builder.OwnsOne(b => b.Audit,b => {
-			b.Property(b => b.CreatedBy).HasColumnName(nameof(Audit.CreatedBy)).IsRequired();
-			b.Property(b => b.ModifiedBy).HasColumnName(nameof(Audit.ModifiedBy)).IsRequired(false);
-			b.Property(b => b.CreationDate).HasColumnName(nameof(Audit.CreationDate)).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime).IsRequired();
-			b.Property(b => b.ModificationDate).HasColumnName(nameof(Audit.ModificationDate)).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime).IsRequired(false);
+			b.Property(b => b.CreatedBy).HasColumnName(nameof(CreateModify.CreatedBy)).IsRequired();
+			b.Property(b => b.ModifiedBy).HasColumnName(nameof(CreateModify.ModifiedBy)).IsRequired(false);
+			b.Property(b => b.CreationDate).HasColumnName(nameof(CreateModify.CreationDate)).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime).IsRequired();
+			b.Property(b => b.ModificationDate).HasColumnName(nameof(CreateModify.ModificationDate)).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime).IsRequired(false);
 		});
 
 		// A row cannot be saved without its Audit values; CreatedBy and CreationDate must be set

@@ -34,10 +34,10 @@ public class AppraisalGoalObjectiveDetailConfig :IEntityTypeConfiguration<Apprai
 		builder.OwnsOne(b => b.Audit,b => {
 			// When no creator is supplied, the database fills in 1 and the current server time
 			// from GETDATE().
-			b.Property(b => b.CreatedBy).HasColumnName(nameof(Audit.CreatedBy)).HasDefaultValue(1).IsRequired();
-			b.Property(b => b.ModifiedBy).HasColumnName(nameof(Audit.ModifiedBy)).IsRequired(false);
-			b.Property(b => b.CreationDate).HasColumnName(nameof(Audit.CreationDate)).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime).HasDefaultValueSql("GETDATE()").IsRequired();
-			b.Property(b => b.ModificationDate).HasColumnName(nameof(Audit.ModificationDate)).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime).IsRequired(false);
+			b.Property(b => b.CreatedBy).HasColumnName(nameof(CreateModify.CreatedBy)).HasDefaultValue(1).IsRequired();
+			b.Property(b => b.ModifiedBy).HasColumnName(nameof(CreateModify.ModifiedBy)).IsRequired(false);
+			b.Property(b => b.CreationDate).HasColumnName(nameof(CreateModify.CreationDate)).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime).HasDefaultValueSql("GETDATE()").IsRequired();
+			b.Property(b => b.ModificationDate).HasColumnName(nameof(CreateModify.ModificationDate)).HasColumnType(PropertiesDataTypeSQL.DataTypeDateTime).IsRequired(false);
 		});
 
 		builder.Navigation(e => e.Audit).IsRequired();

@@ -15,7 +15,7 @@ public class AppraisalGoalSettingResponsibleConfig : IEntityTypeConfiguration<Ap
 
     public void Configure(EntityTypeBuilder<AppraisalGoalSettingResponsible> builder)
     {
-        builder.ToTable("AppraisalGoalSettingResponsibles", Entities.DataBaseSchema.PMS);
+        builder.ToTable("AppraisalGoalSettingResponsibles", DataBaseSchema.PMS);
 
         builder.HasKey(e => e.AppraisalGoalSettingResponsibleCode);
 

@@ -1,5 +1,4 @@
 using SharedKernel.Global.Entities;
-using SharedKernel.PMS.Entities;
 
 namespace DAL.PMS.Entities.PerformanceSystem
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using LoggingDB.Entities;
 using SharedKernel.Global.Entities;
 
 namespace DAL.PMS.Entities.PerformanceSystem

@@ -1,4 +1,3 @@
-using LoggingDB.Entities;
 using SharedKernel.Global.Entities;
 
 namespace DAL.PMS.Entities.PerformanceSystem

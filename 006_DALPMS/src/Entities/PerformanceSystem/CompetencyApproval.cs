@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LoggingDB.Entities;
 using SharedKernel.Global.Entities;
 
 namespace DAL.PMS.Entities.PerformanceSystem

@@ -1,7 +1,6 @@
 using DAL.PMS.Entities;
 using DAL.PMS.Model;
 using SharedKernel.Global;
-using SharedKernel.Global.Entities.DbReferences;
 using SharedKernel.PMS;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using DAL.PMS.Entities.PerformanceSystem;
 using DAL.PMS.Model;
 using SharedKernel.Global;
 using SharedKernel.Global.Entities;
-using SharedKernel.Global.Entities.DbReferences;
 using System;
 using System.Collections.Generic;
 using System.Linq;

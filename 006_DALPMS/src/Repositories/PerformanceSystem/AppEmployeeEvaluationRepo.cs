@@ -411,5 +411,10 @@ namespace DAL.PMS.Repositories.PerformanceSystem
                                                      (p.QuestionTemplates.ElementTypeCode == (int)EvaluationProcessElementType.Competency && (int)competencyCategoryType == (int)CompetencyCategoryType.Core)
                                               ));
         }
+
+        public List<int> GetListEmployeeForUserType(List<int> subEmployees, int employeeId, int userType)
+        {
+            return subEmployees.Where(subEmployee => GetEmployeeMangerCode(subEmployee, userType) == employeeId).ToList();
+        }
     }
 }

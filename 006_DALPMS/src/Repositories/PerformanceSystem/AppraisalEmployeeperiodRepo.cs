@@ -66,5 +66,31 @@ namespace DAL.PMS.Repositories.PerformanceSystem
 
             }
         }
+
+        // Removes the saved KPI rows of this setting, KPI element and objective detail, then the
+        // sub-evaluations and periods left holding nothing else.
+        public void RemoveAddDataByAPPSettingCodeForKPI(int appraisalSettingCode, int kPIElementCode, int appraisalGoalObjectiveDetailCode)
+        {
+            var kpis = _context.AppraisalEmployeeKPIs
+                .Where(p => p.KPIElementCode == kPIElementCode && p.AppraisalGoalObjectiveDetailCode == appraisalGoalObjectiveDetailCode
+                            && p.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingCode == appraisalSettingCode)
+                .ToList();
+            var subEvaluationCodes = kpis.Select(p => p.AppraisalEmployeeSubEvaluationCode).Distinct().ToList();
+            var subEvaluations = _context.AppraisalEmployeeSubEvaluations
+                .Where(s => subEvaluationCodes.Contains(s.AppraisalEmployeeSubEvaluationCode)
+                            && !s.CompetencyTypeEvaluations.Any()
+                            && s.AppraisalEmployeeKPIs.All(k => k.KPIElementCode == kPIElementCode && k.AppraisalGoalObjectiveDetailCode == appraisalGoalObjectiveDetailCode))
+                .ToList();
+            var removedSubCodes = subEvaluations.Select(s => s.AppraisalEmployeeSubEvaluationCode).ToList();
+            var periodCodes = subEvaluations.Select(s => s.AppraisalEmployeeperiodCode).Distinct().ToList();
+            var periods = _context.AppraisalEmployeeperiods
+                .Where(p => periodCodes.Contains(p.AppraisalEmployeeperiodCode)
+                            && p.AppraisalEmployeeSubEvaluations.All(s => removedSubCodes.Contains(s.AppraisalEmployeeSubEvaluationCode)))
+                .ToList();
+
+            _context.AppraisalEmployeeKPIs.RemoveRange(kpis);
+            _context.AppraisalEmployeeSubEvaluations.RemoveRange(subEvaluations);
+            _context.AppraisalEmployeeperiods.RemoveRange(periods);
+        }
     }
 }

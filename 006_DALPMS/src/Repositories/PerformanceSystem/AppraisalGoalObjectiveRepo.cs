@@ -152,4 +152,16 @@ public class AppraisalGoalObjectiveRepo : IAppraisalGoalObjectiveRepo<AppraisalG
     }
 
     #endregion
+
+    public void Edit(AppraisalGoalObjective entity)
+    {
+        var item = _context.AppraisalGoalObjectives.SingleOrDefault(c => c.AppraisalGoalObjectiveCode == entity.AppraisalGoalObjectiveCode);
+        _context.Entry(item!).CurrentValues.SetValues(entity);
+    }
+
+    public void Remove(AppraisalGoalObjective entity)
+    {
+        _context.AppraisalGoalObjectiveDetails.RemoveRange(_context.AppraisalGoalObjectiveDetails.Where(p => p.AppraisalGoalObjectiveCode == entity.AppraisalGoalObjectiveCode));
+        _context.AppraisalGoalObjectives.Remove(_context.AppraisalGoalObjectives.Find(entity.AppraisalGoalObjectiveCode)!);
+    }
 }

@@ -171,5 +171,15 @@ namespace DAL.PMS.Repositories.PerformanceSystem
                 .AsNoTracking()
             .Where(p => p.AppraisalGoalSettingDetailCode == appraisalSettingGoalDetailCode)
             .Select(p => p.EvaluationCode)?.FirstOrDefault() ?? 0;
+
+        public void Remove(AppraisalGoalSetting entity)
+        {
+            var detailCodes = _context.AppraisalGoalSettingDetails
+                .Where(p => p.AppraisalGoalSettingCode == entity.AppraisalGoalSettingCode)
+                .Select(p => p.AppraisalGoalSettingDetailCode);
+            _context.AppraisalGoalSettingResponsibles.RemoveRange(_context.AppraisalGoalSettingResponsibles.Where(r => detailCodes.Contains(r.AppraisalGoalSettingDetailCode)));
+            _context.AppraisalGoalSettingDetails.RemoveRange(_context.AppraisalGoalSettingDetails.Where(p => p.AppraisalGoalSettingCode == entity.AppraisalGoalSettingCode));
+            _context.AppraisalGoalSettings.Remove(_context.AppraisalGoalSettings.Find(entity.AppraisalGoalSettingCode));
+        }
     }
 }

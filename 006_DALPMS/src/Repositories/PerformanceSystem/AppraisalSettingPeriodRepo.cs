@@ -123,5 +123,14 @@ namespace DAL.PMS.Repositories.PerformanceSystem
                 .Where(p => p.KPIFromDate.HasValue && p.KPIToDate.HasValue)
                 .Select(p => p.AppraisalSettingPeriodCode).Distinct().ToList();
         }
+
+        public List<AppraisalSettingPeriodDetail> GetKPIPeriodDetailByPeriodCods(List<int> periodCods)
+        {
+            return _context.AppraisalSettingPeriodDetails.AsNoTracking()
+                .Include(p => p.SubEvaluation)
+                .Where(p => periodCods.Contains(p.AppraisalSettingPeriodCode))
+                .Where(p => p.KPIFromDate.HasValue && p.KPIToDate.HasValue)
+                .ToList();
+        }
     }
 }

@@ -6,6 +6,7 @@ using DAL.PMS.IRepositories.PerformanceSystem;
 using DAL.PMS.Model;
 using Microsoft.EntityFrameworkCore;
 using SharedKernel.Global;
+using SharedKernel.Global.Entities;
 using SharedKernel.PMS;
 using DALTATO.Dapper;
 using DALTATO.ExtensionMethods;
@@ -322,6 +323,18 @@ namespace DAL.PMS.Repositories.PerformanceSystem
         public List<QuestionTemplate> GetAppraisalSettingQuestionsForPMS(int appraisalSettingDetailCode)
         {
             return _context.AppraisalSettingDetailQuestions.AsNoTracking().Include(q => q.QuestionTemplates).Where(q => q.AppraisalSettingDetailCode == appraisalSettingDetailCode).Select(q=>q.QuestionTemplates).ToList();
+        }
+
+        // Active PMS question templates that the detail does not hold yet.
+        public IEnumerable<QuestionTemplate> GetQuestionTemplateForAppraisalSettingDetail(int? questionTypeCode, int AppraisalSettingDetailDetailCode)
+        {
+            var usedTemplates = _context.AppraisalSettingDetailQuestions
+                .Where(q => q.AppraisalSettingDetailCode == AppraisalSettingDetailDetailCode)
+                .Select(q => q.QuestionTemplateCode);
+            return _context.Rec_QuestionTemplates.AsNoTracking().Include(q => q.QuestionTypeNavigation)
+                .Where(x => x.SystemMenuCode == 1094 && x.IsActive && !usedTemplates.Contains(x.QuestionTemplateCode))
+                .WhereIf(questionTypeCode.HasValue, x => x.QuestionTypeCode == questionTypeCode)
+                .ToList();
         }
     }
 }

@@ -115,5 +115,11 @@ namespace DAL.PMS.Repositories.PerformanceSystem
             }
             _context.AppraisalCompetencySettings.Remove(entity);
         }
+
+        public List<int?> GetEmployeesMangerCodeList(List<int> listEmployeeId, int userType)
+        {
+            var evaluationRepo = new AppEmployeeEvaluationRepo(_context);
+            return listEmployeeId.Select(employeeId => evaluationRepo.GetEmployeeMangerCode(employeeId, userType)).ToList();
+        }
     }
 }

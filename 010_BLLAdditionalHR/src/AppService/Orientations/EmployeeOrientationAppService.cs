@@ -5,11 +5,11 @@ using DAL.AdditionalHR;
 using DAL.AdditionalHR.Entities;
 using DAL.AdditionalHR.Entities.Orientations;
 using DAL.AdditionalHR.UnitOfWork;
-using DAL.Recruitment.Entities;
+using RankingAnswer = DAL.Recruitment.Entities.RankingAnswer;
 using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.EntityFrameworkCore;
+using Models.AdditionalHR;
 using Models.AdditionalHR.Orientations;
-using Models.AdditionalHR.Orientations.Resources;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Resource;
 using DALTATO.Exceptions;
@@ -192,6 +192,39 @@ namespace BLL.AdditionalHR.AppService.Orientations
             employeeOrientation.ClosedDate = closingDate;
             _unitOfWork.Repository<EmployeeOrientation>().Edit(employeeOrientation.EmployeOrientationCode, employeeOrientation);
             return _unitOfWork.Commit();
+        }
+
+        public List<OrientationsQuestionDto> GetOrientationQuestion(int orientaionCode, int employeeCode, int? orientationFileCode)
+        {
+            var isArabic = DAL.AdditionalHR.ApplicationContext.AppConfiguration.CurrentLanguage == SharedKernel.Global.Languages.Arabic;
+            var questions = _unitOfWork.Repository<OrientationsQuestion>().GetAllQueryable()
+                .Include(p => p.OrientationCodeNavigation)
+                .Include(p => p.QuestionTemplateCodeNavigation).ThenInclude(p => p.QuestionTypeNavigation)
+                .Include(p => p.QuestionTemplateCodeNavigation.MultiChoiceAnswers)
+                .Include(p => p.QuestionTemplateCodeNavigation.RatingAnswers)
+                .Include(p => p.QuestionTemplateCodeNavigation.RankingAnswers)
+                .AsNoTracking()
+                .Where(p => p.OrientationCode == orientaionCode)
+                .Where(p => orientationFileCode == null || p.FileCode == orientationFileCode)
+                .ToList();
+            var answers = _unitOfWork.Repository<OrientationQuestionAnswer>().GetAllQueryable()
+                .Where(p => p.OrientationCode == orientaionCode && p.EmployeCode == employeeCode)
+                .ToDictionary(p => p.QuestionTemplateCode, p => p.QuestionAnswer);
+            return questions.Select(p => new OrientationsQuestionDto
+            {
+                OrientationQuestionCode = p.OrientationQuestionCode,
+                QuestionTemplateCode = p.QuestionTemplateCode,
+                OrientationCode = p.OrientationCode,
+                FileCode = p.FileCode ?? 0,
+                QuestionTypeCode = p.QuestionTemplateCodeNavigation.QuestionTypeCode,
+                QuestionTypeName = isArabic ? p.QuestionTemplateCodeNavigation.QuestionTypeNavigation.Arabic_Name : p.QuestionTemplateCodeNavigation.QuestionTypeNavigation.Name,
+                QuestionKind = p.QuestionTemplateCodeNavigation.QuestionKind,
+                QuestionDescription = isArabic ? p.QuestionTemplateCodeNavigation.QuestionDescription_Arabic : p.QuestionTemplateCodeNavigation.QuestionDescription,
+                QuestionGrade = p.QuestionTemplateCodeNavigation.QuestionGrade,
+                QuestionTemplate = _mapper.Map<QuestionTemplateDtoAdditionalHR>(p.QuestionTemplateCodeNavigation),
+                QuestionAnswer = answers.GetValueOrDefault(p.QuestionTemplateCode),
+                OrientationName = isArabic ? p.OrientationCodeNavigation.Arabic_Name : p.OrientationCodeNavigation.Name
+            }).ToList();
         }
 
         /// <summary>

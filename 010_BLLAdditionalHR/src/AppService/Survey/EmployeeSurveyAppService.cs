@@ -4,6 +4,7 @@ using BLL.AdditionalHR.IAppSerivce.Survey;
 using DAL.AdditionalHR;
 using DAL.AdditionalHR.Entities.Survey;
 using DAL.AdditionalHR.UnitOfWork;
+using ApplicationContext = DAL.AdditionalHR.ApplicationContext;
 using Microsoft.EntityFrameworkCore;
 using Models.AdditionalHR.Survey;
 using SharedKernel.Global.Dto;
@@ -64,6 +65,17 @@ namespace BLL.AdditionalHR.AppService.Survey
 
         }
         #endregion
+
+        public PagingResult<SurveyDto> GetEmployeeSurveys(int? employeeCode, QuickSearchDto quickSearch)
+        {
+            var surveys = _unitOfWork.Repository<DAL.AdditionalHR.Entities.Survey.Survey>().GetAllQueryable()
+                .Where(s => s.StartDate <= DateTime.Now && s.EndDate >= DateTime.Now)
+                .Where(s => !quickSearch.IsQuickSearch || string.IsNullOrEmpty(quickSearch.SrchQuickSearch)
+                    || s.Arabic_Name.Contains(quickSearch.SrchQuickSearch) || s.Name.Contains(quickSearch.SrchQuickSearch))
+                .ToList()
+                .Where(s => CheckIfUserInSurvey(s.SurveyCode, employeeCode));
+            return _mapper.Map<List<SurveyDto>>(surveys).AsQueryable().ToPagingResult(quickSearch.PagingRequest);
+        }
 
         /// <summary>
         /// Saves one employee survey and its answers in one transaction. The survey code comes from

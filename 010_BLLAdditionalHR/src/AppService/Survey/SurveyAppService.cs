@@ -1,6 +1,5 @@
 using AutoMapper;
 using BLL.AdditionalHR.IAppSerivce;
-using BLL.AdditionalHR.IAppSerivce.Employee;
 using BLL.AdditionalHR.IAppSerivce.Survey;
 using DAL.AdditionalHR;
 using DAL.AdditionalHR.ApplicationContext;
@@ -18,7 +17,6 @@ using DALTATO.Exceptions;
 using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
 using BLL.AdditionalHR.AppService.Survey;
-using Models.AdditionalHR.Survey.SurveyManagement;
 using SharedKernel.Global.Dto;
 using ApplicationContext = DAL.AdditionalHR.ApplicationContext;
 
@@ -52,6 +50,44 @@ namespace BLL.AdditionalHR.AppService.Survey
         {
             var entity = _unitOfWork.Repository<DAL.AdditionalHR.Entities.Survey.Survey>().GetById(id);
             return _mapper.Map<SurveyDto>(entity);
+        }
+
+        public PagingResult<SurveyDto> GetAllSearch(QuickSearchDto quickSearch)
+        {
+            return _unitOfWork.Repository<DAL.AdditionalHR.Entities.Survey.Survey>().GetAllQueryable()
+                .WhereIf(quickSearch.IsQuickSearch && !string.IsNullOrEmpty(quickSearch.SrchQuickSearch),
+                    p => p.Arabic_Name.Contains(quickSearch.SrchQuickSearch) || p.Name.Contains(quickSearch.SrchQuickSearch))
+                .Select(s => new SurveyDto
+                {
+                    SurveyCode = s.SurveyCode,
+                    Name = s.Name,
+                    Arabic_Name = s.Arabic_Name,
+                    SurveyTypeCode = s.SurveyTypeCode,
+                    SurveyTypeName = (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
+                          (int)CommonUtilEnums.CurrentLanguage.ar ? s.SurveyType.Arabic_Name : s.SurveyType.Name,
+                    EmployeeRuleFilterId = s.EmployeeRuleFilterId,
+                    StartDate = s.StartDate,
+                    EndDate = s.EndDate
+                })
+                .ToPagingResult(quickSearch.PagingRequest);
+        }
+
+        public int AddSurvey(SurveyDto model)
+        {
+            _unitOfWork.LogData = LogData;
+            CheckValidation(model);
+            var entity = _mapper.Map<DAL.AdditionalHR.Entities.Survey.Survey>(model);
+            _unitOfWork.Repository<DAL.AdditionalHR.Entities.Survey.Survey>().Add(entity);
+            return _unitOfWork.Commit();
+        }
+
+        public int EditSurvey(SurveyDto model)
+        {
+            _unitOfWork.LogData = LogData;
+            CheckValidation(model);
+            var entity = _mapper.Map<DAL.AdditionalHR.Entities.Survey.Survey>(model);
+            _unitOfWork.Repository<DAL.AdditionalHR.Entities.Survey.Survey>().Edit(model.SurveyCode, entity);
+            return _unitOfWork.Commit();
         }
 
         public EmailTemplate GetEmailTemplate()
@@ -147,7 +183,7 @@ namespace BLL.AdditionalHR.AppService.Survey
                     SurveyCode = s.SurveyCode,
                     SurveyCategoryName = s.SurveyCategory == null
                         ? string.Empty
-                        : ApplicationContext.AppConfiguration.CurrentLanguage ==
+                        : (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                           (int)CommonUtilEnums.CurrentLanguage.ar
                             ? s.SurveyCategory.Arabic_Name
                             : s.SurveyCategory.Name,
@@ -156,7 +192,7 @@ namespace BLL.AdditionalHR.AppService.Survey
                     QuestionGrade = s.QuestionTemplate == null ? (int?)null : s.QuestionTemplate.QuestionGrade,
                     QuestionTypeName = s.QuestionTemplate == null
                         ? string.Empty
-                        : ApplicationContext.AppConfiguration.CurrentLanguage ==
+                        : (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                           (int)CommonUtilEnums.CurrentLanguage.ar
                             ? s.QuestionTemplate.QuestionTypeNavigation.Arabic_Name
                             : s.QuestionTemplate.QuestionTypeNavigation.Name,
@@ -249,7 +285,7 @@ namespace BLL.AdditionalHR.AppService.Survey
                 LstMultiChoiceAnswerModel = s.QuestionTemplate.MultiChoiceAnswers.Select(a => new MultiChoiceAnswerDtoAddintionalHR
                 {
                     MultiChoiceAnswerCode = a.MultiChoiceAnswerCode,
-                    AnswerDescription = ApplicationContext.AppConfiguration.CurrentLanguage ==
+                    AnswerDescription = (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                           (int)CommonUtilEnums.CurrentLanguage.ar ? a.AnswerDescription_Arabic : a.AnswerDescription,
                     QuestionTemplateCode = a.QuestionTemplateCode,
                 }).ToList(),
@@ -272,7 +308,7 @@ namespace BLL.AdditionalHR.AppService.Survey
                 SurveyCode = s.SurveyCode,
                 SurveyCategoryName = s.SurveyCategory == null
                     ? string.Empty
-                    : ApplicationContext.AppConfiguration.CurrentLanguage ==
+                    : (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                       (int)CommonUtilEnums.CurrentLanguage.ar
                         ? s.SurveyCategory.Arabic_Name
                         : s.SurveyCategory.Name,
@@ -281,7 +317,7 @@ namespace BLL.AdditionalHR.AppService.Survey
                 QuestionGrade = s.QuestionTemplate == null ? (int?)null : s.QuestionTemplate.QuestionGrade,
                 QuestionTypeName = s.QuestionTemplate == null
                     ? string.Empty
-                    : ApplicationContext.AppConfiguration.CurrentLanguage ==
+                    : (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                       (int)CommonUtilEnums.CurrentLanguage.ar
                         ? s.QuestionTemplate.QuestionTypeNavigation.Arabic_Name
                         : s.QuestionTemplate.QuestionTypeNavigation.Name,
@@ -289,7 +325,7 @@ namespace BLL.AdditionalHR.AppService.Survey
                 AnswerText = s.AnswerText,
                 StartDate = s.Survey.StartDate,
                 EndDate = s.Survey.EndDate,
-                surveyName = ApplicationContext.AppConfiguration.CurrentLanguage ==
+                surveyName = (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                       (int)CommonUtilEnums.CurrentLanguage.ar ? s.Survey.Arabic_Name : s.Survey.Name,
                 EmployeeSurveyQuestionAnswerCode = s.EmployeeSurveyQuestionAnswerCode,
                 QuestionTypeCode = s.QuestionTemplate.QuestionTypeCode,
@@ -343,7 +379,7 @@ namespace BLL.AdditionalHR.AppService.Survey
                 LstMultiChoiceAnswerModel = s.QuestionTemplate.MultiChoiceAnswers.Select(a => new MultiChoiceAnswerDtoAddintionalHR
                 {
                     MultiChoiceAnswerCode = a.MultiChoiceAnswerCode,
-                    AnswerDescription = ApplicationContext.AppConfiguration.CurrentLanguage ==
+                    AnswerDescription = (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                           (int)CommonUtilEnums.CurrentLanguage.ar ? a.AnswerDescription_Arabic : a.AnswerDescription,
                     QuestionTemplateCode = a.QuestionTemplateCode,
                 }).ToList(),
@@ -367,7 +403,7 @@ namespace BLL.AdditionalHR.AppService.Survey
                 SurveyCode = s.SurveyCode,
                 SurveyCategoryName = s.SurveyCategory == null
                     ? string.Empty
-                    : ApplicationContext.AppConfiguration.CurrentLanguage ==
+                    : (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                       (int)CommonUtilEnums.CurrentLanguage.ar
                         ? s.SurveyCategory.Arabic_Name
                         : s.SurveyCategory.Name,
@@ -376,14 +412,14 @@ namespace BLL.AdditionalHR.AppService.Survey
                 QuestionGrade = s.QuestionTemplate == null ? (int?)null : s.QuestionTemplate.QuestionGrade,
                 QuestionTypeName = s.QuestionTemplate == null
                     ? string.Empty
-                    : ApplicationContext.AppConfiguration.CurrentLanguage ==
+                    : (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                       (int)CommonUtilEnums.CurrentLanguage.ar
                         ? s.QuestionTemplate.QuestionTypeNavigation.Arabic_Name
                         : s.QuestionTemplate.QuestionTypeNavigation.Name,
                 QuestionKind = s.QuestionTemplate == null ? (int?)null : s.QuestionTemplate.QuestionKind,
                 StartDate = s.Survey.StartDate,
                 EndDate = s.Survey.EndDate,
-                surveyName = ApplicationContext.AppConfiguration.CurrentLanguage ==
+                surveyName = (int)ApplicationContext.AppConfiguration.CurrentLanguage ==
                       (int)CommonUtilEnums.CurrentLanguage.ar ? s.Survey.Arabic_Name : s.Survey.Name,
                 QuestionTypeCode = s.QuestionTemplate.QuestionTypeCode
             }).ToList();

@@ -81,7 +81,7 @@ namespace API.PMS.Controllers.PerformanceSystem
         {
             foreach (var item in valueList)
             {
-                item.Audit = item.CompetencySettingCode > 0 ? CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Modify) : CreateModifyDto.CreateFactory(ActionBy, ActionDate);
+                item.Audit = item.CompetencySettingCode > 0 ? CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties) : CreateModifyDto.CreateFactory(ActionBy, ActionDate);
             }
 
             try
@@ -145,7 +145,7 @@ namespace API.PMS.Controllers.PerformanceSystem
             }
             foreach (var item in valueList.Where(p => (p.CompetencyTypeSettingCode != null && p.CompetencyTypeSettingCode > 0)).ToList())
             {
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Modify);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             }
             try
             {
@@ -190,7 +190,7 @@ namespace API.PMS.Controllers.PerformanceSystem
             }
             foreach (var item in valueList.Where(p => (p.CompetencyTypeSettingDetailCode != null && p.CompetencyTypeSettingDetailCode > 0)).ToList())
             {
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Modify);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             }
             try
             {
@@ -260,7 +260,7 @@ namespace API.PMS.Controllers.PerformanceSystem
             }
             foreach (var item in valueList.Where(p => (p.CompetencySettingAttendanceCode != null && p.CompetencySettingAttendanceCode > 0)).ToList())
             {
-                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.Modify);
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.ModificationProperties);
             }
             try
             {

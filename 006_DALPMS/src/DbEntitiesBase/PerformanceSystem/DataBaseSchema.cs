@@ -1,0 +1,6 @@
+namespace DAL.PMS.DbEntitiesBase.PerformanceSystem;
+
+public static class DataBaseSchema
+{
+    public const string PMS = "PMS";
+}

@@ -1,0 +1,8 @@
+namespace DAL.PMS
+{
+    public enum EnumApprovalSignatureTurn
+    {
+        ReadyForAction = 0,
+        NotInTurn = 1
+    }
+}

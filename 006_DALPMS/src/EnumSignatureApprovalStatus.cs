@@ -1,0 +1,7 @@
+namespace DAL.PMS
+{
+    public enum EnumSignatureApprovalStatus
+    {
+        OnProcess = 0
+    }
+}

@@ -1,0 +1,8 @@
+namespace DataModel
+{
+    public enum EnJobStageResultStatus
+    {
+        Accepted = 1,
+        Failure = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace DAL.Recruitment.IRepositories
+{
+    public interface INotificationRepository<Notification>
+    {
+        void Add(Notification entity);
+    }
+}

@@ -1,0 +1,20 @@
+namespace DAL.Recruitment
+{
+    /// <summary>
+    /// The caller details of SharedKernel's LogData under the name the Recruitment controllers and services use.
+    /// </summary>
+    public class LogData : SharedKernel.Global.Log.LogData
+    {
+        public static new LogData CreateLogData(string ipAddress, int userCode, int menuCode, string userNameWin, bool isAuditingDataEnabled)
+        {
+            return new LogData
+            {
+                IPAddress = ipAddress,
+                UserCode = userCode,
+                MenuCode = menuCode,
+                UserNameWin = userNameWin,
+                IsAuditingDataEnabled = isAuditingDataEnabled,
+            };
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SharedKernel.PMS;
+public enum ApprovalStatus
+{
+    Approved = 1,
+    Rejected = 2
+}

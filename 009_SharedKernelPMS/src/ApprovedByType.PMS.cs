@@ -1,0 +1,5 @@
+namespace SharedKernel.PMS;
+public enum ApprovedByType
+{
+    ByRule = 1
+}

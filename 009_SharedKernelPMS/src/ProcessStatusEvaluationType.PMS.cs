@@ -1,0 +1,6 @@
+namespace SharedKernel.PMS;
+public enum ProcessStatusEvaluationType
+{
+    Done = 1,
+    NotYet = 2
+}

@@ -1,0 +1,9 @@
+namespace LoggingDB
+{
+    public enum AuditTypes
+    {
+        Create,
+        Update,
+        Delete
+    }
+}

@@ -1,0 +1,10 @@
+namespace LoggingDB.DomainModels
+{
+    public class MigrationHistory
+    {
+        public string MigrationId { get; set; }
+        public string ContextKey { get; set; }
+        public byte[] Model { get; set; }
+        public string ProductVersion { get; set; }
+    }
+}

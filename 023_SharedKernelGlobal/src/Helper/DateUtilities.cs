@@ -1,0 +1,36 @@
+using NodaTime;
+using NodaTime.TimeZones;
+using SharedKernel.Global.Dto;
+using System.Globalization;
+
+namespace SharedKernel.Global.Helper
+{
+    public static class DateUtilities
+    {
+        /// <summary>
+        /// calendarType 0 gives the Umm al-Qura calendar, any other value the tabular Hijri calendar.
+        /// </summary>
+        public static string ConvertDateToHijri(this DateTime date, byte calendarType = 0)
+        {
+            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            culture.DateTimeFormat.Calendar = calendarType == 0 ? new UmAlQuraCalendar() : new HijriCalendar();
+            return date.ToString("yyyy/MM/dd", culture);
+        }
+
+        /// <summary>
+        /// The date in the time zone of the branch's country (app setting CountryCode); the server's zone when it has none.
+        /// </summary>
+        public static DateTime GetClientDateTime(this DateTime dateTime, BranchModel branch)
+        {
+            var countryCode = branch?.BranchAppSettings?
+                .FirstOrDefault(s => s.AppSettingId == (int)ClientKeySetting.CountryCode)?.ValueSetting;
+            var location = string.IsNullOrEmpty(countryCode) ? null : TzdbDateTimeZoneSource.Default.ZoneLocations?
+                .FirstOrDefault(l => string.Equals(l.CountryCode, countryCode.Trim(), StringComparison.OrdinalIgnoreCase));
+            if (location == null)
+                return TimeZoneInfo.ConvertTime(dateTime, TimeZoneInfo.Local);
+
+            var utc = dateTime.Kind == DateTimeKind.Utc ? dateTime : dateTime.ToUniversalTime();
+            return Instant.FromDateTimeUtc(utc).InZone(DateTimeZoneProviders.Tzdb[location.ZoneId]).ToDateTimeUnspecified();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using RazorEngine;
+using RazorEngine.Templating;
+
+namespace SharedKernel.Global.Helper
+{
+    public static class ExtentionMethods
+    {
+        public static string RazorParse(this string body, object model)
+        {
+            return Engine.Razor.RunCompile(body, Guid.NewGuid().ToString(), null, model);
+        }
+    }
+}

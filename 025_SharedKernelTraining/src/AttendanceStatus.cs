@@ -1,0 +1,7 @@
+namespace SharedKernel.Training
+{
+    public enum AttendanceStatus
+    {
+        Absent
+    }
+}
