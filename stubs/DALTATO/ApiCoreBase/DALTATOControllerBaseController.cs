@@ -1,7 +1,7 @@
 // Stand-in for the maker's framework (DALTATO): the base of every API controller. The user is a plain stand-in for
 // the sign-in service: SharedKernel.Global.Middleware.JWTMiddleware puts the caller's SecurityUser code in
-// HttpContext.Items["UserCode"]; MenuCode, WinUserName and IsAuditingDataEnabled come from the request headers
-// of the same names.
+// HttpContext.Items["UserCode"]; MenuCode, WinUserName, IsAuditingDataEnabled, IsSendMail, IsGeneralPassword and
+// CountryCode come from the request headers of the same names.
 using System.Net;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
@@ -39,6 +39,12 @@ namespace DALTATO.ApiCoreBase
         protected string WinUserName => Request.Headers["WinUserName"].FirstOrDefault() ?? string.Empty;
 
         protected bool IsAuditingDataEnabled => bool.TryParse(Request.Headers["IsAuditingDataEnabled"].FirstOrDefault(), out var enabled) && enabled;
+
+        protected bool IsSendMail => bool.TryParse(Request.Headers["IsSendMail"].FirstOrDefault(), out var send) && send;
+
+        protected bool IsGeneralPassword => bool.TryParse(Request.Headers["IsGeneralPassword"].FirstOrDefault(), out var general) && general;
+
+        protected string CountryCode => Request.Headers["CountryCode"].FirstOrDefault() ?? string.Empty;
 
         protected DateTime GetClientDateTime(DateTime utcDateTime) =>
             TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(utcDateTime, DateTimeKind.Utc), TimeZoneInfo.Local);
