@@ -1,0 +1,51 @@
+using System.Net;
+using System.Text;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Configuration;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Backend.Tests;
+
+// One program started through its own Program/Startup, on the SQLite stand-in in a temp folder.
+public class Api<TStartup> : WebApplicationFactory<TStartup> where TStartup : class
+{
+    public string Folder { get; } = Path.Combine(Path.GetTempPath(), "backend-tests", Guid.NewGuid().ToString("N"));
+
+    protected override void ConfigureWebHost(IWebHostBuilder builder)
+    {
+        builder.UseEnvironment("Development");
+        builder.ConfigureAppConfiguration((_, config) => config.AddInMemoryCollection(new Dictionary<string, string>
+        {
+            ["ConnectionData:Provider"] = "Sqlite",
+            ["ConnectionData:ServerName"] = Folder,
+            ["ConnectionData:dbClientServer"] = Folder,
+            ["ConnectionData:ErpPhysicalPath"] = Path.Combine(Folder, "Files"),
+        }));
+    }
+
+    public async Task<JToken> Send(HttpMethod method, string url, object body = null, HttpStatusCode expected = HttpStatusCode.OK, int userCode = 1)
+    {
+        var client = CreateClient();
+        var request = new HttpRequestMessage(method, url);
+        if (userCode != 0) request.Headers.Add("UserCode", userCode.ToString());
+        if (body != null) request.Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
+        var response = await client.SendAsync(request);
+        var text = await response.Content.ReadAsStringAsync();
+        Assert.True(expected == response.StatusCode, $"{method} {url}: {(int)response.StatusCode} {text}");
+        return string.IsNullOrEmpty(text) ? null : JToken.Parse(text);
+    }
+
+    public Task<JToken> Get(string url, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Get, url, null, expected);
+    public Task<JToken> Post(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Post, url, body, expected);
+    public Task<JToken> Put(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Put, url, body, expected);
+    public Task<JToken> Delete(string url, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Delete, url, null, expected);
+}
+
+public class AdditionalHRApi : Api<API.AdditionalHR.Startup> { }
+
+public class PMSApi : Api<API.PMS.Startup> { }
