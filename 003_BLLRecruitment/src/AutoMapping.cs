@@ -121,8 +121,13 @@ public class AutoMapping : Profile
             .ReverseMap();
 
 
+        // Save adds the choices itself, so the choice list is read back but not mapped onto the entity.
         CreateMap<DAL.Recruitment.Entities.EvaluationParameter, Models.Recruitment.EvaluationParameterDto>()
-        .ReverseMap();
+            .ForMember(p => p.EvaluationParameterChoice, options => options.MapFrom(x => x.EvaluationParameterChoices))
+        .ReverseMap()
+            .ForMember(p => p.EvaluationParameterChoices, options => options.Ignore());
+
+        CreateMap<DAL.Recruitment.Entities.EvaluationParameterChoice, Models.Recruitment.EvaluationParameterChoiceDto>();
 
         CreateMap<PagingResult<DAL.Recruitment.Entities.EvaluationParameter>, PagingResult<Models.Recruitment.EvaluationParameterDto>>()
             .ReverseMap();

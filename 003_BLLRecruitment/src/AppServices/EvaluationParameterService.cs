@@ -90,13 +90,13 @@ namespace BLL.Recruitment.AppServices
             {
                 _unitOfWork.EvaluationParameterRepository.Add(entity);
 
-                // On insert the parent key is read before Commit, so each choice only gets the
-                // right parent if the key is already set on the entity at this point.
+                // On insert the parent key is not known before Commit, so each choice is tied to
+                // the new parameter through its navigation and gets the key when both are saved.
                 foreach (var child in model.EvaluationParameterChoice)
                 {
                     var choices = new EvaluationParameterChoice()
                     {
-                        EvaluationParameterCode = entity.EvaluationParameterCode,
+                        EvaluationParameterCodeNavigation = entity,
                         Description = child.Description,
                         IsTrue = child.IsTrue
                     };
