@@ -113,4 +113,104 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         Assert.Equal((false, "Fair"), ((bool)stored["isActive"], (string)stored["evaluationParameterChoice"].Single()["description"]));
         await _api.Delete($"api/EvaluationParameter/{id}", HttpStatusCode.Conflict);
     }
+
+    [Fact]
+    public async Task AJobCategoryListsItsJobsAndIsKeptWhileJobsUseIt()
+    {
+        var id = (int)(await _api.Post("api/JobCategory", new { Name = "Engineering", Arabic_Name = "هندسة" }))["jobCategoryCode"];
+        await Seed("AdditionalHR", $"INSERT INTO Positions (PositionCode, Name, Arabic_Name, JobCategoryCode) VALUES ('ENG1', 'Engineer', 'مهندس', {id})");
+
+        Assert.Contains(await _api.Get("api/JobCategory/GetJobCategoryList"), c => (int)c["jobCategoryCode"] == id);
+        var job = (await _api.Get("api/JobCategory/GetAllJobsList")).Single(p => (string)p["positionCode"] == "ENG1");
+        Assert.Equal((id, "هندسة"), ((int)job["jobCategoryCode"], (string)job["jobCategoryName"]));
+        var refused = await _api.Delete($"api/JobCategory/{id}", HttpStatusCode.InternalServerError);
+        Assert.Equal("This job category is related to jobs and cannot be deleted", (string)refused["title"]);
+    }
+
+    [Fact]
+    public async Task JobOfferParametersAreOrderedInTheirGroup()
+    {
+        var group = (int)(await _api.Post("api/JobOfferParameterGroup", new { Name = "Allowances", Arabic_Name = "بدلات" }))["jobOfferParameterGroupCode"];
+        object Parameter(string name, int order) => new { Name = name, Arabic_Name = name + "ع", ParameterType = 1, OrderNo = order, IsActive = true, JobOfferParameterGroupCode = group };
+        var housing = (int)(await _api.Post("api/JobOfferParameter", Parameter("Housing", 1)))["jobOfferParameterCode"];
+        var transport = (int)(await _api.Post("api/JobOfferParameter", Parameter("Transport", 2)))["jobOfferParameterCode"];
+        Assert.Equal(3, (int)await _api.Get($"api/JobOfferParameter/GetMaxOrderNo?jobOfferParameterGroupCode={group}"));
+
+        await _api.Post("api/JobOfferParameter/UpdateSorting", new[] { new { JobOfferParameterCode = housing, OrderNo = 2 }, new { JobOfferParameterCode = transport, OrderNo = 1 } });
+        var sorted = await _api.Post("api/JobOfferParameter/SortingJobGroupParameter_Read", new { JobOfferParameterGroupCode = group });
+        Assert.Equal(new[] { transport, housing }, sorted["items"].Select(p => (int)p["jobOfferParameterCode"]));
+        Assert.Contains(await _api.Get("api/JobOfferParameter/GetActiveJobOfferParameters"), p => (int)p["jobOfferParameterCode"] == housing);
+
+        var clash = await _api.Post("api/JobOfferParameter", Parameter("Food", 1), HttpStatusCode.InternalServerError);
+        Assert.Equal("Order number already exists", (string)clash["title"]);
+        await _api.Delete($"api/JobOfferParameter/{housing}");
+        await _api.Get($"api/JobOfferParameter/{housing}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task AJobOfferParameterGroupIsRenamedAndDeleted()
+    {
+        var id = (int)(await _api.Post("api/JobOfferParameterGroup", new { Name = "Benefits", Arabic_Name = "مزايا" }))["jobOfferParameterGroupCode"];
+        await _api.Put($"api/JobOfferParameterGroup/{id}", new { Name = "Other benefits", Arabic_Name = "مزايا أخرى" });
+
+        Assert.Equal("Other benefits", (string)(await _api.Get($"api/JobOfferParameterGroup/{id}"))["name"]);
+        Assert.Contains((await _api.Post("api/JobOfferParameterGroup/GetJobOfferParameterGroupSearch", AllRows))["items"], g => (int)g["jobOfferParameterGroupCode"] == id);
+        await _api.Delete($"api/JobOfferParameterGroup/{id}");
+        Assert.DoesNotContain(await _api.Get("api/JobOfferParameterGroup"), g => (int)g["jobOfferParameterGroupCode"] == id);
+    }
+
+    [Fact]
+    public async Task AJobRoleIsCreatedAndFoundByItsArabicName()
+    {
+        var id = (int)(await _api.Post("api/JobRole", new { Name = "Team lead", Arabic_Name = "قائد فريق" }))["jobRoleCode"];
+
+        var found = await _api.Post("api/JobRole/GetJobRoleSearch", new { IsQuickSearch = true, SrchQuickSearch = "قائد" });
+        Assert.Equal(id, (int)found["items"].Single()["jobRoleCode"]);
+        await _api.Delete($"api/JobRole/{id}");
+    }
+
+    [Fact]
+    public async Task AJobTypeIsUpdatedWithItsCreationKept()
+    {
+        var id = (int)(await _api.Post("api/JobType", new { Name = "Full time", Arabic_Name = "دوام كامل" }))["jobTypeCode"];
+        await _api.Put($"api/JobType/{id}", new { Name = "Part time", Arabic_Name = "دوام جزئي" });
+
+        var stored = await _api.Get($"api/JobType/{id}");
+        Assert.Equal(("Part time", 1, 1), ((string)stored["name"], (int)stored["audit"]["createdBy"], (int)stored["audit"]["modifiedBy"]));
+        await _api.Delete($"api/JobType/{id}");
+    }
+
+    [Fact]
+    public async Task AVisaStatusIsListedAndDeleted()
+    {
+        var id = (int)(await _api.Post("api/VisaStatus", new { Name = "Transferable", Arabic_Name = "قابلة للنقل" }))["visaStatusCode"];
+
+        Assert.Contains(await _api.Get("api/VisaStatus"), v => (int)v["visaStatusCode"] == id);
+        await _api.Delete($"api/VisaStatus/{id}");
+        await _api.Delete($"api/VisaStatus/{id}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task AWorkSiteIsShownWithItsCountryAndCity()
+    {
+        await Seed("AdditionalHR", "INSERT OR IGNORE INTO Country VALUES (1, 'مصر', 'Egypt'); INSERT OR IGNORE INTO City VALUES (1, 'القاهرة', 1, 'Cairo'); INSERT OR IGNORE INTO Location (LocationCode, Name) VALUES (1, 'Main');");
+        var site = new { Name = "Head office", Arabic_Name = "المقر", WorkSiteAddress = "Tahrir St.", CountryCode = 1, CityCode = 1, LocationCode = 1 };
+        var id = (int)(await _api.Post("api/WorkSite", site))["workSiteCode"];
+
+        var row = (await _api.Post("api/WorkSite/GetWorkSiteSearch", new { IsQuickSearch = true, SrchQuickSearch = "Cairo" }))["items"].Single();
+        Assert.Equal((id, "Egypt", "القاهرة"), ((int)row["workSiteCode"], (string)row["countryNavigationName"], (string)row["cityNavigationArabic_Name"]));
+        await _api.Put($"api/WorkSite/{id}", site with { WorkSiteAddress = "Nile St." });
+        Assert.Equal("Nile St.", (string)(await _api.Get("api/WorkSite/GetWorkSiteList")).Single(w => (int)w["workSiteCode"] == id)["workSiteAddress"]);
+        await _api.Delete($"api/WorkSite/{id}");
+    }
+
+    [Fact]
+    public async Task RecruitmentLookupsListTheirFixedValues()
+    {
+        Assert.Equal(new[] { 1, 2, 3 }, (await _api.Get("api/RecruitmentCommon/GetKillerQuestionStatus")).Select(s => (int)s["lookupCode"]));
+        Assert.Equal(new[] { 0, 1, 2 }, (await _api.Get("api/RecruitmentCommon/GetEvaluationStatus")).Select(s => (int)s["lookupCode"]));
+        Assert.Equal("Pending", (string)(await _api.Get("api/RecruitmentCommon/GetResultStatus")).Last()["lookupName"]);
+        Assert.Equal("Star", (string)(await _api.Get("api/RecruitmentCommon/GetSymbol"))[0]["symbolName"]);
+        Assert.Equal(Enumerable.Range(2, 9), (await _api.Get("api/RecruitmentCommon/GetRatingNumber")).Select(s => (int)s["lookupCode"]));
+    }
 }
