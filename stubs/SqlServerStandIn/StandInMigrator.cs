@@ -49,7 +49,7 @@ namespace SqlServerStandIn
                         operations.AddRange(CreateTable(table));
                     else
                         operations.AddRange(table.Columns.Where(c => !existing.Contains(c.Name))
-                            .Select(c => Column(new AddColumnOperation { IsNullable = true }, c, false)));
+                            .Select(c => ConstantDefault(Column(new AddColumnOperation { IsNullable = true }, c, false), c)));
                     foreach (var operation in operations)
                         Execute(operation, model);
                     operations.Clear();
@@ -131,6 +131,15 @@ namespace SqlServerStandIn
                 dbCommand.CommandText = command.CommandText;
                 dbCommand.ExecuteNonQuery();
             }
+        }
+
+        // SQLite adds a column with a plain constant default only: a numeric default such as ((0)) is kept without its parentheses.
+        private static AddColumnOperation ConstantDefault(AddColumnOperation operation, IColumn column)
+        {
+            var constant = column.DefaultValueSql?.Trim('(', ')', ' ');
+            if ((Nullable.GetUnderlyingType(column.ProviderClrType) ?? column.ProviderClrType) != typeof(DateTime) && decimal.TryParse(constant, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out _))
+                operation.DefaultValueSql = constant;
+            return operation;
         }
 
         private HashSet<string> Query(string sql)

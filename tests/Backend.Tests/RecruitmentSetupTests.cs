@@ -17,7 +17,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
     // The ERP's and the candidate portal's rows that no job of this program creates.
     private async Task Seed(string database, string sql)
     {
-        await _api.Get("api/RecruitmentCommon/GetSymbol");
+        await SendWithHeader(HttpMethod.Get, "api/RecruitmentCommon/GetSymbol", null, "BranchId", "1");
         using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, database + ".db")}");
         connection.Open();
         using var command = connection.CreateCommand();
@@ -212,5 +212,42 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         Assert.Equal("Pending", (string)(await _api.Get("api/RecruitmentCommon/GetResultStatus")).Last()["lookupName"]);
         Assert.Equal("Star", (string)(await _api.Get("api/RecruitmentCommon/GetSymbol"))[0]["symbolName"]);
         Assert.Equal(Enumerable.Range(2, 9), (await _api.Get("api/RecruitmentCommon/GetRatingNumber")).Select(s => (int)s["lookupCode"]));
+    }
+
+    [Fact]
+    public async Task QuestionTemplatesAreFoundByTypeAndKeepTheirAnswers()
+    {
+        await Seed("AdditionalHR", "INSERT OR IGNORE INTO Rec_QuestionType VALUES (1, 'مفتوح', 'Open'), (2, 'مغلق', 'Closed')");
+        Assert.Equal(new[] { "Open", "Closed" }, (await _api.Get("api/QuestionTemplate/GetAllQuestionTypesList")).Select(t => (string)t["name"]));
+        async Task<int> FindCode(int type) => (int)(await _api.Post("api/QuestionTemplate/GetQuestionTemplatesSearch", new { QuestionTypeCode = type }))["items"].Single()["questionTemplateCode"];
+
+        var open = new { QuestionDescription = "Why us?", QuestionDescription_Arabic = "لماذا نحن؟", QuestionTypeCode = 1, QuestionKind = 1, IsActive = true };
+        await _api.Post("api/QuestionTemplate", open);
+        var openCode = await FindCode(1);
+        Assert.Equal("لماذا نحن؟", (string)(await _api.Get($"api/QuestionTemplate/GetOpenQuestion?id={openCode}"))["questionDescription_Arabic"]);
+        Assert.Equal("Question description already exists", (string)(await _api.Post("api/QuestionTemplate", open, HttpStatusCode.InternalServerError))["title"]);
+
+        await _api.Post("api/QuestionTemplate/AddClosedQuestion", new { QuestionDescription = "Can you travel?", QuestionDescription_Arabic = "هل تسافر؟", QuestionTypeCode = 2, QuestionKind = 2, QuestionGrade = 5, AnswerValue = 1 });
+        var closedCode = await FindCode(2);
+        var closed = await _api.Get($"api/QuestionTemplate/GetClosedQuestion?id={closedCode}");
+        Assert.Equal((1, 5), ((int)closed["answerValue"], (int)closed["questionGrade"]));
+
+        Assert.Equal(1, (int)await _api.Get($"api/QuestionTemplate/CanRemoveQuestionTemplate?id={closedCode}"));
+        await _api.Delete($"api/QuestionTemplate/{closedCode}");
+        await _api.Get($"api/QuestionTemplate/{closedCode}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task ARequiredFileIsStoredWithItsContent()
+    {
+        await Seed("DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
+        var file = new { Name = "Passport", Arabic_Name = "جواز السفر", FileName = "passport.txt", Content = Encoding.UTF8.GetBytes("scan") };
+        var id = (int)(await SendWithHeader(HttpMethod.Post, "api/RecruitRequiredFile", file, "BranchId", "1"))["recruitRequiredFileCode"];
+
+        var stored = await SendWithHeader(HttpMethod.Get, $"api/RecruitRequiredFile/{id}", null, "BranchId", "1");
+        Assert.Equal(("Passport", "scan"), ((string)stored["name"], Encoding.UTF8.GetString((byte[])stored["content"])));
+        Assert.Contains((await _api.Post("api/RecruitRequiredFile/GetRecruitRequiredFilesSearch", new { IsQuickSearch = true, SrchQuickSearch = "جواز" }))["items"], f => (int)f["recruitRequiredFileCode"] == id);
+        await SendWithHeader(HttpMethod.Delete, $"api/RecruitRequiredFile/{id}", null, "BranchId", "1");
+        await _api.Get($"api/RecruitRequiredFile/{id}", HttpStatusCode.InternalServerError);
     }
 }
