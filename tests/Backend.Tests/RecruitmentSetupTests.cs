@@ -121,7 +121,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         await Seed("AdditionalHR", $"INSERT INTO Positions (PositionCode, Name, Arabic_Name, JobCategoryCode) VALUES ('ENG1', 'Engineer', 'مهندس', {id})");
 
         Assert.Contains(await _api.Get("api/JobCategory/GetJobCategoryList"), c => (int)c["jobCategoryCode"] == id);
-        var job = (await _api.Get("api/JobCategory/GetAllJobsList")).Single(p => (string)p["positionCode"] == "ENG1");
+        var job = (await SendWithHeader(HttpMethod.Get, "api/JobCategory/GetAllJobsList", null, "Culture", "ar")).Single(p => (string)p["positionCode"] == "ENG1");
         Assert.Equal((id, "هندسة"), ((int)job["jobCategoryCode"], (string)job["jobCategoryName"]));
         var refused = await _api.Delete($"api/JobCategory/{id}", HttpStatusCode.InternalServerError);
         Assert.Equal("This job category is related to jobs and cannot be deleted", (string)refused["title"]);
@@ -249,5 +249,28 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         Assert.Contains((await _api.Post("api/RecruitRequiredFile/GetRecruitRequiredFilesSearch", new { IsQuickSearch = true, SrchQuickSearch = "جواز" }))["items"], f => (int)f["recruitRequiredFileCode"] == id);
         await SendWithHeader(HttpMethod.Delete, $"api/RecruitRequiredFile/{id}", null, "BranchId", "1");
         await _api.Get($"api/RecruitRequiredFile/{id}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task CandidatesOfUndeclaredPositionsAreListedByPosition()
+    {
+        await Seed("AdditionalHR", @"INSERT OR IGNORE INTO Country VALUES (1, 'مصر', 'Egypt'); INSERT OR IGNORE INTO City VALUES (1, 'القاهرة', 1, 'Cairo');
+            INSERT INTO MaritalStatus VALUES (1, 'أعزب', 'Single'); INSERT INTO Nationality (NationalityCode, Name) VALUES (1, 'Egyptian');
+            INSERT INTO Positions (PositionCode, Name, Arabic_Name) VALUES ('ACC1', 'Accountant', 'محاسب');
+            INSERT INTO ForeignerUser (ForeignerUserCode, ApproveTermsAndConditions, Arabic_Name, Email, IsActive, IsOffline, Name, Password, UserName)
+                VALUES (1, 1, 'منى', 'mona@example.com', 1, 0, 'Mona', 'x', 'mona');
+            INSERT INTO Rec_RecruitEmployee (RecruitEmployeeCode, BirthDate, CityCode, CountryCode, ForeignerUserCode, GenderCode, IdentityNumber, MaritalCode, NationalityCode)
+                VALUES (1, '1995-01-01', 1, 1, 1, 2, '2950101', 1, 1);
+            INSERT INTO Rec_RecruitEmployeeUndeclaredPosition (IsAppliedForJob, PositionCode, RecruitEmployeeCode) VALUES (0, 'ACC1', 1);");
+
+        Assert.Equal("ACC1", (string)(await _api.Get("api/UndeclaredPosition/GetUndeclaredPosition")).Single()["positionCode"]);
+        var search = new { PositionCode = "ACC1", IsQuickSearch = true, SrchQuickSearch = "mona@" };
+        var candidate = (await SendWithHeader(HttpMethod.Post, "api/UndeclaredPosition/CandidatesUndeclaredPosition", search, "Culture", "en"))["items"].Single();
+        Assert.Equal(("Mona", "Egypt"), ((string)candidate["name"], (string)candidate["countryName"]));
+        Assert.Empty((await _api.Post("api/UndeclaredPosition/CandidatesUndeclaredPosition", new { PositionCode = "ENG9" }))["items"]);
+        Assert.False((bool)(await _api.Get("api/UndeclaredPosition/GetAllRecruitEmployeeUndeclaredPosition?recruitEmployeeCode=1")).Single()["isAppliedForJob"]);
+
+        var unknownJob = await _api.Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = 1, RecruitJobCode = 99 }, HttpStatusCode.InternalServerError);
+        Assert.Equal("No data exists", (string)unknownJob["title"]);
     }
 }
