@@ -25,6 +25,15 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         command.ExecuteNonQuery();
     }
 
+    // A candidate as the candidate portal stores one, with the ERP's rows it refers to.
+    private const string Candidate = @"INSERT OR IGNORE INTO Country VALUES (1, 'مصر', 'Egypt'); INSERT OR IGNORE INTO City VALUES (1, 'القاهرة', 1, 'Cairo');
+        INSERT OR IGNORE INTO MaritalStatus VALUES (1, 'أعزب', 'Single'); INSERT OR IGNORE INTO Nationality (NationalityCode, Name) VALUES (1, 'Egyptian');
+        INSERT OR IGNORE INTO Positions (PositionCode, Name, Arabic_Name) VALUES ('ACC1', 'Accountant', 'محاسب');
+        INSERT OR IGNORE INTO ForeignerUser (ForeignerUserCode, ApproveTermsAndConditions, Arabic_Name, Email, IsActive, IsOffline, Name, Password, UserName)
+            VALUES (1, 1, 'منى', 'mona@example.com', 1, 0, 'Mona', 'x', 'mona');
+        INSERT OR IGNORE INTO Rec_RecruitEmployee (RecruitEmployeeCode, BirthDate, CityCode, CountryCode, ForeignerUserCode, GenderCode, IdentityNumber, MaritalCode, NationalityCode)
+            VALUES (1, '1995-01-01', 1, 1, 1, 2, '2950101', 1, 1);";
+
     private async Task<JToken> SendWithHeader(HttpMethod method, string url, object body, string header, string value)
     {
         var request = new HttpRequestMessage(method, url);
@@ -193,7 +202,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
     [Fact]
     public async Task AWorkSiteIsShownWithItsCountryAndCity()
     {
-        await Seed("AdditionalHR", "INSERT OR IGNORE INTO Country VALUES (1, 'مصر', 'Egypt'); INSERT OR IGNORE INTO City VALUES (1, 'القاهرة', 1, 'Cairo'); INSERT OR IGNORE INTO Location (LocationCode, Name) VALUES (1, 'Main');");
+        await Seed("AdditionalHR", Candidate + "INSERT OR IGNORE INTO Location (LocationCode, Name) VALUES (1, 'Main');");
         var site = new { Name = "Head office", Arabic_Name = "المقر", WorkSiteAddress = "Tahrir St.", CountryCode = 1, CityCode = 1, LocationCode = 1 };
         var id = (int)(await _api.Post("api/WorkSite", site))["workSiteCode"];
 
@@ -254,14 +263,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
     [Fact]
     public async Task CandidatesOfUndeclaredPositionsAreListedByPosition()
     {
-        await Seed("AdditionalHR", @"INSERT OR IGNORE INTO Country VALUES (1, 'مصر', 'Egypt'); INSERT OR IGNORE INTO City VALUES (1, 'القاهرة', 1, 'Cairo');
-            INSERT INTO MaritalStatus VALUES (1, 'أعزب', 'Single'); INSERT INTO Nationality (NationalityCode, Name) VALUES (1, 'Egyptian');
-            INSERT INTO Positions (PositionCode, Name, Arabic_Name) VALUES ('ACC1', 'Accountant', 'محاسب');
-            INSERT INTO ForeignerUser (ForeignerUserCode, ApproveTermsAndConditions, Arabic_Name, Email, IsActive, IsOffline, Name, Password, UserName)
-                VALUES (1, 1, 'منى', 'mona@example.com', 1, 0, 'Mona', 'x', 'mona');
-            INSERT INTO Rec_RecruitEmployee (RecruitEmployeeCode, BirthDate, CityCode, CountryCode, ForeignerUserCode, GenderCode, IdentityNumber, MaritalCode, NationalityCode)
-                VALUES (1, '1995-01-01', 1, 1, 1, 2, '2950101', 1, 1);
-            INSERT INTO Rec_RecruitEmployeeUndeclaredPosition (IsAppliedForJob, PositionCode, RecruitEmployeeCode) VALUES (0, 'ACC1', 1);");
+        await Seed("AdditionalHR", Candidate + "INSERT INTO Rec_RecruitEmployeeUndeclaredPosition (IsAppliedForJob, PositionCode, RecruitEmployeeCode) VALUES (0, 'ACC1', 1);");
 
         Assert.Equal("ACC1", (string)(await _api.Get("api/UndeclaredPosition/GetUndeclaredPosition")).Single()["positionCode"]);
         var search = new { PositionCode = "ACC1", IsQuickSearch = true, SrchQuickSearch = "mona@" };
@@ -272,5 +274,32 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
 
         var unknownJob = await _api.Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = 1, RecruitJobCode = 99 }, HttpStatusCode.InternalServerError);
         Assert.Equal("No data exists", (string)unknownJob["title"]);
+    }
+
+    [Fact]
+    public async Task ACompanyDomainInAnApplicantsExperienceIsNotDeleted()
+    {
+        var id = (int)(await _api.Post("api/CompanyDomain", new { Name = "Hotels", Arabic_Name = "فنادق" }))["companyDomainCode"];
+        await Seed("AdditionalHR", Candidate + $"INSERT INTO Rec_RecruitEmployeeExperiance (CompanyDomainCode, CompanyName, FromDate, RecruitEmployeeCode, TillNow) VALUES ({id}, 'Nile Hotel', '2020-01-01', 1, 1);");
+
+        Assert.True((bool)await _api.Get($"api/CompanyDomain/IsCompanyDomainExistinJobs?id={id}"));
+        var refused = await _api.Delete($"api/CompanyDomain/{id}", HttpStatusCode.InternalServerError);
+        Assert.Equal("This company domain is related to jobs and cannot be deleted", (string)refused["title"]);
+        Assert.Equal("Hotels", (string)(await _api.Get($"api/CompanyDomain/{id}"))["name"]);
+    }
+
+    [Fact]
+    public async Task SetUpInputIsCheckedByItsValidator()
+    {
+        var noName = await _api.Post("api/CompanyDomain", new { Name = "", Arabic_Name = "بنوك" }, HttpStatusCode.BadRequest);
+        Assert.Equal("Name is required", (string)noName["errors"]["Name"].Single());
+        var longName = await _api.Post("api/JobType", new { Name = new string('x', 101), Arabic_Name = "دوام" }, HttpStatusCode.BadRequest);
+        Assert.Equal("Name exceeded the maximum length of 100 characters", (string)longName["errors"]["Name"].Single());
+        var noCountry = await _api.Post("api/WorkSite", new { Name = "Branch", Arabic_Name = "فرع", WorkSiteAddress = "a", CityCode = 1 }, HttpStatusCode.BadRequest);
+        Assert.Equal("Country is required", (string)noCountry["errors"]["CountryCode"].Single());
+
+        var closed = new { QuestionDescription = "Relocate?", QuestionDescription_Arabic = "انتقال؟", QuestionTypeCode = 2, QuestionKind = 2, AnswerValue = 0 };
+        var ungraded = await _api.Post("api/QuestionTemplate/AddClosedQuestion", closed, HttpStatusCode.BadRequest);
+        Assert.Equal(("Answer is required", "Question grade is required"), ((string)ungraded["errors"]["AnswerValue"].Single(), (string)ungraded["errors"]["QuestionGrade"].Single()));
     }
 }
