@@ -236,10 +236,14 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         Assert.Equal("لماذا نحن؟", (string)(await _api.Get($"api/QuestionTemplate/GetOpenQuestion?id={openCode}"))["questionDescription_Arabic"]);
         Assert.Equal("Question description already exists", (string)(await _api.Post("api/QuestionTemplate", open, HttpStatusCode.InternalServerError))["title"]);
 
-        await _api.Post("api/QuestionTemplate/AddClosedQuestion", new { QuestionDescription = "Can you travel?", QuestionDescription_Arabic = "هل تسافر؟", QuestionTypeCode = 2, QuestionKind = 2, QuestionGrade = 5, AnswerValue = 1 });
+        var closed = new { QuestionDescription = "Can you travel?", QuestionDescription_Arabic = "هل تسافر؟", QuestionTypeCode = 2, QuestionKind = 2, QuestionGrade = 5, AnswerValue = 1 };
+        await _api.Post("api/QuestionTemplate/AddClosedQuestion", closed);
         var closedCode = await FindCode(2);
-        var closed = await _api.Get($"api/QuestionTemplate/GetClosedQuestion?id={closedCode}");
-        Assert.Equal((1, 5), ((int)closed["answerValue"], (int)closed["questionGrade"]));
+        var answerCode = (int)(await _api.Get($"api/QuestionTemplate/GetClosedQuestion?id={closedCode}"))["closedAnswerCode"];
+        await _api.Post("api/QuestionTemplate/EditClosedQuestion", new { QuestionTemplateCode = closedCode, ClosedAnswerCode = answerCode, closed.QuestionDescription,
+            closed.QuestionDescription_Arabic, closed.QuestionTypeCode, closed.QuestionKind, QuestionGrade = 8, AnswerValue = 2 });
+        var stored = await _api.Get($"api/QuestionTemplate/GetClosedQuestion?id={closedCode}");
+        Assert.Equal((answerCode, 2, 8), ((int)stored["closedAnswerCode"], (int)stored["answerValue"], (int)stored["questionGrade"]));
 
         Assert.Equal(1, (int)await _api.Get($"api/QuestionTemplate/CanRemoveQuestionTemplate?id={closedCode}"));
         await _api.Delete($"api/QuestionTemplate/{closedCode}");
