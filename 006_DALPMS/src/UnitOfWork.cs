@@ -1,3 +1,4 @@
+using SharedKernel.DAL;
 using DAL.PMS.ApplicationContext;
 using DALTATO.ArchitectureBase;
 using DAL.PMS.IRepositories;
@@ -6,9 +7,6 @@ using DAL.PMS.IRepositories.PerformanceSystem;
 using DAL.PMS.Repositories;
 using DAL.PMS.Repositories.Appraisal;
 using DAL.PMS.Repositories.PerformanceSystem;
-using LoggingDB;
-using LoggingDB.Model;
-using Microsoft.EntityFrameworkCore.ChangeTracking;
 using DALTATO.ArchitectureBase.IRepositories;
 
 namespace DAL.PMS
@@ -47,64 +45,7 @@ namespace DAL.PMS
             _context = null;
         }
 
-        /// <summary>
-        /// Returns the row count from SaveChanges. Auditing errors are swallowed, but errors from
-        /// SaveChanges itself reach the caller.
-        /// </summary>
-        public int Commit()
-        {
-            var enableAuditing = LogData != null && LogData.IsAuditingDataEnabled;
-            var result = enableAuditing ? GetLogEntries() : new List<AuditDataModel>();
-
-            var returnValue = _context.SaveChanges();
-
-            if (enableAuditing && returnValue > 0)
-                LogSaveChangesData(result);
-
-            return returnValue;
-        }
-
-        private List<AuditDataModel> GetLogEntries()
-        {
-            try
-            {
-                List<EntityEntry> modifiedEntities = _context.ChangeTracker.Entries().Where(p => p.State == Microsoft.EntityFrameworkCore.EntityState.Added
-                                                                                        || p.State == Microsoft.EntityFrameworkCore.EntityState.Modified
-                                                                                        || p.State == Microsoft.EntityFrameworkCore.EntityState.Deleted).ToList();
-                if (modifiedEntities.Count == 0)
-                    return new List<AuditDataModel>();
-
-                var user = _context.SecurityUser.SingleOrDefault(p => p.SecurityUserCode == LogData.UserCode);
-                var menu = _context.SystemMenu.SingleOrDefault(p => p.SystemMenuCode == LogData.MenuCode);
-
-                LogData.UserDescription = user.Name;
-                LogData.UserDescriptionAr = user.Arabic_Name;
-                LogData.MenuDescription = menu.Name;
-                LogData.MenuDescriptionAr = menu.Arabic_Name;
-
-                var repoLogData = new LogDataModel();
-                var repo = new AuditingDataRepository(LoggingConnectionString);
-                repo.CopyObject(LogData, ref repoLogData);
-                return repo.GetLogEntries(modifiedEntities, repoLogData);
-            }
-            catch (Exception)
-            {
-                /*Do not let the code fail because of auditing issue.*/
-                return new List<AuditDataModel>();
-            }
-        }
-
-        private void LogSaveChangesData(List<AuditDataModel> logEntries)
-        {
-            try
-            {
-                new AuditingDataRepository(LoggingConnectionString).Log(logEntries);
-            }
-            catch (Exception)
-            {
-                /*Do not let the code fail because of auditing issue.*/
-            }
-        }
+        public int Commit() => AuditedCommit.Commit(_context, LogData, LoggingConnectionString);
         #endregion
 
         #region Repositories

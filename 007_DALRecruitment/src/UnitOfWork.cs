@@ -1,12 +1,10 @@
+using SharedKernel.DAL;
 using DAL.Recruitment.ApplicationContext;
 using DAL.Recruitment.Entities;
 using DAL.Recruitment.IRepositories;
 using DAL.Recruitment.Repositories;
 using DALTATO.ArchitectureBase;
 using DALTATO.ArchitectureBase.IRepositories;
-using LoggingDB;
-using LoggingDB.Model;
-using Microsoft.EntityFrameworkCore.ChangeTracking;
 using SharedKernel.Global.Log;
 using System;
 using System.Collections.Generic;
@@ -51,108 +49,7 @@ namespace DAL.Recruitment
             _context = null;
         }
 
-        /// <summary>
-        /// Returns the row count from SaveChanges. Auditing errors are swallowed at every step, but
-        /// errors from SaveChanges itself still reach the caller.
-        /// </summary>
-        public int Commit()
-        {
-            var enableAuditing = false;
-            var result = new List<AuditDataModel>();
-
-            try
-            {
-                #region Prepare data to log
-
-                // A null LogData means auditing is off.
-                enableAuditing = LogData != null && LogData.IsAuditingDataEnabled;
-                
-                // The log entries must be read before SaveChanges. After the save, tracked entries
-                // go back to Unchanged and the changes can no longer be found.
-                if (enableAuditing)
-                    result = GetLogEntries();
-
-                #endregion
-            }
-            catch (Exception)
-            {
-                #region Prevent insert
-
-                /*Do not let the code fail because of auditing issue.*/
-
-                #endregion
-            }
-
-            var returnValue = _context.SaveChanges();
-
-            // Nothing is logged when the save wrote zero rows.
-            if (enableAuditing && returnValue > 0)
-               LogSaveChangesData(result);
-
-            return returnValue;
-        }
-
-        private List<AuditDataModel> GetLogEntries()
-        {
-            try
-            {
-				// Only added, modified and deleted entries are audited. Unchanged and detached
-				// entries are ignored.
-				List<EntityEntry> modifiedEntities = _context.ChangeTracker.Entries().Where(p => p.State == Microsoft.EntityFrameworkCore.EntityState.Added
-																						|| p.State == Microsoft.EntityFrameworkCore.EntityState.Modified
-																						|| p.State == Microsoft.EntityFrameworkCore.EntityState.Deleted).ToList();
-
-                // Returning early here skips the user and menu lookups when there is nothing to
-                // log.
-                if (modifiedEntities.Count == 0)
-                    return new List<AuditDataModel>();
-
-                // If either code has no matching row, the dereference below throws. If a code
-                // matches more than one row, SingleOrDefault throws. In both cases the catch
-                // returns an empty list and nothing is logged.
-                var user = _context.SecurityUser.SingleOrDefault(p => p.SecurityUserCode == LogData.UserCode);
-                var menu = _context.SystemMenu.SingleOrDefault(p => p.SystemMenuCode == LogData.MenuCode);
-
-                LogData.UserDescription = user.Name;
-                LogData.UserDescriptionAr = user.Arabic_Name;
-                LogData.MenuDescription = menu.Name;
-                LogData.MenuDescriptionAr = menu.Arabic_Name;
-
-                var repoLogData = new LogDataModel();
-                // Writes to the branch log database through its own connection string, not through
-                // the recruitment context.
-                var repo = new AuditingDataRepository(LoggingConnectionString);
-                repo.CopyObject(LogData, ref repoLogData);
-				return repo.GetLogEntries(modifiedEntities, repoLogData);
-            }
-            catch (Exception)
-            {
-                #region Prevent insert
-
-                /*Do not let the code fail because of auditing issue.*/
-
-                #endregion
-
-                return new List<AuditDataModel>();
-            }
-        }
-
-        private void LogSaveChangesData(List<AuditDataModel> logEntries)
-        {
-            try
-            {
-                var repo = new AuditingDataRepository(LoggingConnectionString);
-                repo.Log(logEntries);
-            }
-            catch (Exception)
-            {
-                #region Prevent insert
-
-                /*Do not let the code fail because of auditing issue.*/
-
-                #endregion
-            }
-        }
+        public int Commit() => AuditedCommit.Commit(_context, LogData, LoggingConnectionString);
         #endregion
         #region Repositories
         public ICommonRepo CommonRepo => new CommonRepo(_context);
