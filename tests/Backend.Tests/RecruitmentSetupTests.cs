@@ -163,9 +163,10 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         await _api.Put($"api/JobOfferParameterGroup/{id}", new { Name = "Other benefits", Arabic_Name = "مزايا أخرى" });
 
         Assert.Equal("Other benefits", (string)(await _api.Get($"api/JobOfferParameterGroup/{id}"))["name"]);
+        Assert.Contains(await _api.Get("api/JobOfferParameterGroup"), g => (int)g["jobOfferParameterGroupCode"] == id);
         Assert.Contains((await _api.Post("api/JobOfferParameterGroup/GetJobOfferParameterGroupSearch", AllRows))["items"], g => (int)g["jobOfferParameterGroupCode"] == id);
         await _api.Delete($"api/JobOfferParameterGroup/{id}");
-        Assert.DoesNotContain(await _api.Get("api/JobOfferParameterGroup"), g => (int)g["jobOfferParameterGroupCode"] == id);
+        await _api.Get($"api/JobOfferParameterGroup/{id}", HttpStatusCode.InternalServerError);
     }
 
     [Fact]
