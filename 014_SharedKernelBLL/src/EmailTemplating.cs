@@ -120,7 +120,9 @@ namespace SharedKernel.BLL
                     UserName = DALTATO.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
               "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='MailUserName'", null).FirstOrDefault(),
                     Password = DALTATO.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
-              "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='MailPassword'", null).FirstOrDefault()
+              "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='MailPassword'", null).FirstOrDefault(),
+                    DisplayName = DALTATO.Dapper.DapperDataLayer.Query<string>(threadConnectionString,
+              "SELECT ConfigValue FROM ConfigParameter where ConfigKey ='MailSenderName'", null).FirstOrDefault()
                 };
 
                 // send email in thread 

@@ -32,6 +32,7 @@ public class ContextModelTests
     private static DbContext Create(string name)
     {
         const string server = "Server=.;Database=none;TrustServerCertificate=True";
+        SqlServerStandIn.DatabaseSwitch.Provider = "SqlServer"; // a program started by another test may have left the stand-in chosen
         DbContextOptionsBuilder<T> With<T>() where T : DbContext =>
             new DbContextOptionsBuilder<T>().UseSqlServer(server, x => x.MigrationsAssembly("Migrations." + name));
         return name switch
