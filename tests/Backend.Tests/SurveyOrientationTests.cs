@@ -61,8 +61,10 @@ public class SurveyOrientationTests : IClassFixture<AdditionalHRApi>
 
         await _api.Put($"api/Survey/{id}", new { SurveyCode = id, Name = "Pulse 2", Arabic_Name = "نبض", SurveyTypeCode = SurveyTypeId, EmployeeRuleFilterId = 1, StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7) });
         Assert.Contains(await _api.Get("api/Survey"), s => (string)s["name"] == "Pulse 2");
-        await _api.Delete($"api/Survey/{id}");
-        Assert.DoesNotContain(await _api.Get("api/Survey"), s => (int)s["surveyCode"] == id);
+        await _api.Post("api/Survey", new { Name = "Pulse draft", Arabic_Name = "مسودة", SurveyTypeCode = SurveyTypeId, EmployeeRuleFilterId = 1, StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7) });
+        var draft = (int)(await _api.Get("api/Survey")).Single(s => (string)s["name"] == "Pulse draft")["surveyCode"];
+        await _api.Delete($"api/Survey/{draft}");
+        Assert.DoesNotContain(await _api.Get("api/Survey"), s => (int)s["surveyCode"] == draft);
     }
 
     [Fact]
@@ -112,7 +114,7 @@ public class SurveyOrientationTests : IClassFixture<AdditionalHRApi>
         Assert.Empty(await _api.Get($"api/Orientation/GetOrientationFiles/{id}"));
 
         await _api.Delete($"api/Orientation/{id}");
-        Assert.Equal("0", Query($"SELECT count(*) FROM Orientations WHERE OrientationCode = {id}"));
+        Assert.Equal("0|0|0", Query($"SELECT (SELECT count(*) FROM Orientations WHERE OrientationCode = {id}) || '|' || (SELECT count(*) FROM EmployeOrientation WHERE OrientationCode = {id}) || '|' || (SELECT count(*) FROM OrientationsQuestion WHERE OrientationCode = {id})"));
     }
 
     [Fact]
@@ -150,6 +152,10 @@ public class SurveyOrientationTests : IClassFixture<AdditionalHRApi>
         var duplicate = await _api.Post("api/Survey", new { Name = "Exit", Arabic_Name = "آخر", SurveyTypeCode = SurveyTypeId, EmployeeRuleFilterId = 1, StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(1) }, HttpStatusCode.InternalServerError);
         Assert.Equal(SurveyRes.NameAlreadyExist, (string)duplicate["title"]);
         await _api.Post("api/SurveyType", new { Name = "No categories", Arabic_Name = "بدون" }, HttpStatusCode.BadRequest);
+        // A survey that has questions is not deleted (the stand-in's message is not SQL Server's, so it comes back as the update's conflict).
+        var exit = int.Parse(Query("SELECT SurveyCode FROM Survey WHERE Name = 'Exit'"));
+        await _api.Delete($"api/Survey/{exit}", HttpStatusCode.Conflict);
+        Assert.Equal("Exit", (string)(await _api.Get($"api/Survey/{exit}"))["name"]);
 
         Assert.Equal(CommonRes.MsgNoData, (string)(await _api.Get("api/Orientation/999", HttpStatusCode.InternalServerError))["title"]);
         await _api.Post("api/Orientation", new { Name = "Empty", Arabic_Name = "" }, HttpStatusCode.BadRequest);
@@ -198,7 +204,7 @@ public class SurveyOrientationTests : IClassFixture<AdditionalHRApi>
 
     private void Execute(string sql)
     {
-        using var connection = new SqliteConnection($"Data Source={Database}");
+        using var connection = new SqliteConnection($"Data Source={Database};Foreign Keys=False");
         connection.Open();
         using var command = connection.CreateCommand();
         command.CommandText = sql;
@@ -219,8 +225,7 @@ public class SurveyOrientationTests : IClassFixture<AdditionalHRApi>
     private async Task Seed()
     {
         await _api.Get("api/SurveyType");
-        Execute($@"PRAGMA foreign_keys = OFF;
-            INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, DepartmentCode, HiringDate, BirthDate, ResignationDate) VALUES (10, 'Sara', 'سارة', 'sara@example.com', 'D1', '{DateTime.Today.AddDays(-2):yyyy-MM-dd HH:mm:ss}', '1990-01-01', '2112-12-12');
+        Execute($@"INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, DepartmentCode, HiringDate, BirthDate, ResignationDate) VALUES (10, 'Sara', 'سارة', 'sara@example.com', 'D1', '{DateTime.Today.AddDays(-2):yyyy-MM-dd HH:mm:ss}', '1990-01-01', '2112-12-12');
             INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (5, 'sara', 'سارة', 'sara@example.com', 10, 1, 0, 0, 1, 0, 1, 1);
             INSERT OR IGNORE INTO EmployeeRuleFilter (EmployeeRuleFilterId, Name, Arabic_Name, EmployeeFilter, IsActive, DepartmentCodes, DivisionCodes, LevelCodes, LocationCodes, PositionCodes, SectionCodes, SecurityGroupCodes, FromDepartmentCode, ToDepartmentCode, FromDivisionCode, ToDivisionCode, FromPositionCode, ToPositionCode, FromSectionCode, ToSectionCode) VALUES (1, 'D1', 'D1', ' and emp.DepartmentCode = ''D1'' ', 1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '');
             INSERT OR IGNORE INTO Rec_QuestionType (QuestionTypeCode, Name, Arabic_Name) VALUES (2, 'Closed', 'مغلق'), (5, 'Multi choice', 'اختيار');

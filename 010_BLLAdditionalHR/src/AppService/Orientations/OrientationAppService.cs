@@ -172,7 +172,10 @@ namespace BLL.AdditionalHR.AppService.Orientations
 
             var files = model.OrientationFiles ?? [];
             var storedFiles = _unitOfWork.Repository<OrientationFile>().GetAllQueryable().Where(p => p.OrientationCode == code).ToList();
-            _unitOfWork.Repository<OrientationFile>().RemoveRange(storedFiles.Where(p => !files.Any(f => f.OrientationFileCode == p.OrientationFileCode)));
+            var removedFiles = storedFiles.Where(p => !files.Any(f => f.OrientationFileCode == p.OrientationFileCode)).Select(p => p.OrientationFileCode).ToList();
+            _unitOfWork.Repository<OrientationsFilesSubtitle>().RemoveRange(_unitOfWork.Repository<OrientationsFilesSubtitle>().GetAllQueryable()
+                .Where(p => removedFiles.Contains(p.OrientationFileCode)).ToList());
+            _unitOfWork.Repository<OrientationFile>().RemoveRange(storedFiles.Where(p => removedFiles.Contains(p.OrientationFileCode)));
             foreach (var file in files.Where(f => f.OrientationFileCode == 0))
             {
                 file.OrientationCode = code;
@@ -185,6 +188,13 @@ namespace BLL.AdditionalHR.AppService.Orientations
         {
             _unitOfWork.LogData = LogData;
             var entity = _unitOfWork.Repository<Orientation>().GetById(id) ?? throw new CustomException(CommonRes.MsgNoData);
+            // What Add and the question, subtitle and answer saves stored with the orientation goes with it.
+            _unitOfWork.Repository<OrientationQuestionAnswer>().RemoveRange(_unitOfWork.Repository<OrientationQuestionAnswer>().GetAllQueryable().Where(p => p.OrientationCode == id).ToList());
+            _unitOfWork.Repository<OrientationsQuestion>().RemoveRange(_unitOfWork.Repository<OrientationsQuestion>().GetAllQueryable().Where(p => p.OrientationCode == id).ToList());
+            _unitOfWork.Repository<OrientationsFilesSubtitle>().RemoveRange(_unitOfWork.Repository<OrientationsFilesSubtitle>().GetAllQueryable()
+                .Where(p => p.OrientationFileCodeNavigation.OrientationCode == id).ToList());
+            _unitOfWork.Repository<OrientationFile>().RemoveRange(_unitOfWork.Repository<OrientationFile>().GetAllQueryable().Where(p => p.OrientationCode == id).ToList());
+            _unitOfWork.Repository<EmployeeOrientation>().RemoveRange(_unitOfWork.Repository<EmployeeOrientation>().GetAllQueryable().Where(p => p.OrientationCode == id).ToList());
             _unitOfWork.Repository<Orientation>().Remove(entity);
             return _unitOfWork.Commit();
         }
