@@ -7,11 +7,21 @@ using Xunit;
 
 namespace Backend.Tests;
 
-public class SurveyOrientationTests : IClassFixture<AdditionalHRApi>
+// The front end names the branch, whose folder holds the orientations' media.
+public class BranchApi : AdditionalHRApi
 {
-    private readonly AdditionalHRApi _api;
+    protected override void ConfigureClient(HttpClient client)
+    {
+        base.ConfigureClient(client);
+        client.DefaultRequestHeaders.Add("BranchId", "1");
+    }
+}
 
-    public SurveyOrientationTests(AdditionalHRApi api) => _api = api;
+public class SurveyOrientationTests : IClassFixture<BranchApi>
+{
+    private readonly BranchApi _api;
+
+    public SurveyOrientationTests(BranchApi api) => _api = api;
 
     [Fact]
     public async Task ASurveyCategoryIsCreatedReadUpdatedAndDeleted()
@@ -135,6 +145,10 @@ public class SurveyOrientationTests : IClassFixture<AdditionalHRApi>
         var answers = await _api.Get($"api/Orientation/GetListOrientationQuestionAnswerGrouping?employeeCode=10&orientationCode={id}");
         Assert.Equal(new[] { (true, 5, "intro.mp4"), (false, 0, "intro.mp4") }, answers.Select(a => ((bool)a["isTrue"], (int)a["answerGrade"], (string)a["fileName"])));
         Assert.True((bool)(await _api.Get($"api/Orientation/GetByIdByEmployeeCode?orientationCode={id}&employeeCode=10"))["orientationFiles"].Single()["isFileAnswered"]);
+        var folder = Directory.CreateDirectory(Path.Combine(_api.Folder, "Files_DC", "Main", "OrientationFils", id.ToString()));
+        File.WriteAllBytes(Path.Combine(folder.FullName, "intro.mp4"), new byte[] { 1, 2, 3 });
+        var media = await _api.Get($"api/EmployeeOrientation/GetStreamMedia?fileName=intro.mp4&orientationCode={id}");
+        Assert.Equal(("video/mp4", "AQID"), ((string)media["contentType"], (string)media["base64"]));
 
         Assert.False((bool)await _api.Get($"api/EmployeeOrientation/IsEmployeOrientationClosed?orientationCode={id}&employeeCode=10"));
         await _api.Post("api/EmployeeOrientation/SetEmployeeOrientationRead", new { orientationCode = id, employeeCode = 10, closingDate = DateTime.Today });
@@ -160,6 +174,7 @@ public class SurveyOrientationTests : IClassFixture<AdditionalHRApi>
         Assert.Equal(CommonRes.MsgNoData, (string)(await _api.Get("api/Orientation/999", HttpStatusCode.InternalServerError))["title"]);
         await _api.Post("api/Orientation", new { Name = "Empty", Arabic_Name = "" }, HttpStatusCode.BadRequest);
         await _api.Get("api/EmployeeOrientation/IsEmployeOrientationClosed?orientationCode=999&employeeCode=10", HttpStatusCode.InternalServerError);
+        Assert.Equal(CommonRes.MsgNoData, (string)(await _api.Get("api/EmployeeOrientation/GetStreamMedia?fileName=../../../Main.db&orientationCode=1", HttpStatusCode.InternalServerError))["title"]);
 
         // A closed question answered with text aborts the whole batch: nothing is stored.
         var orientation = await CreateOrientation("Safety");
@@ -220,11 +235,18 @@ public class SurveyOrientationTests : IClassFixture<AdditionalHRApi>
         return command.ExecuteScalar()?.ToString();
     }
 
-    // The ERP's rows that no job creates: an employee with a user, a rule filter that selects him, the question
+    // The ERP's rows that no job creates: the branch, an employee with a user, a rule filter that selects him, the question
     // types, templates and answers, and the share-survey e-mail template.
     private async Task Seed()
     {
         await _api.Get("api/SurveyType");
+        using (var erp = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "DALTATO.ERP_Client.db")}"))
+        {
+            erp.Open();
+            using var insert = erp.CreateCommand();
+            insert.CommandText = "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')";
+            insert.ExecuteNonQuery();
+        }
         Execute($@"INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, DepartmentCode, HiringDate, BirthDate, ResignationDate) VALUES (10, 'Sara', 'سارة', 'sara@example.com', 'D1', '{DateTime.Today.AddDays(-2):yyyy-MM-dd HH:mm:ss}', '1990-01-01', '2112-12-12');
             INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (5, 'sara', 'سارة', 'sara@example.com', 10, 1, 0, 0, 1, 0, 1, 1);
             INSERT OR IGNORE INTO EmployeeRuleFilter (EmployeeRuleFilterId, Name, Arabic_Name, EmployeeFilter, IsActive, DepartmentCodes, DivisionCodes, LevelCodes, LocationCodes, PositionCodes, SectionCodes, SecurityGroupCodes, FromDepartmentCode, ToDepartmentCode, FromDivisionCode, ToDivisionCode, FromPositionCode, ToPositionCode, FromSectionCode, ToSectionCode) VALUES (1, 'D1', 'D1', ' and emp.DepartmentCode = ''D1'' ', 1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '');
