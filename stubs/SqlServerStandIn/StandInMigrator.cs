@@ -114,13 +114,23 @@ namespace SqlServerStandIn
             operation.ColumnType = column.StoreType;
             operation.IsNullable |= column.IsNullable;
             operation.DefaultValue = column.DefaultValue;
-            operation.DefaultValueSql = create ? column.DefaultValueSql : null;
+            operation.DefaultValueSql = create ? DefaultValueSql(column) : null;
             operation.ComputedColumnSql = create ? column.ComputedColumnSql : null;
             operation.IsStored = column.IsStored;
             operation.AddAnnotations(_annotations.For(column, true));
             if (operation["Sqlite:Autoincrement"] is true)
                 operation.ColumnType = "INTEGER";
             return operation;
+        }
+
+        // SQL Server turns a number given for a date column into that many days after 1900-01-01: the same is written out here.
+        private static string DefaultValueSql(IColumn column)
+        {
+            var sql = column.DefaultValueSql;
+            var type = Nullable.GetUnderlyingType(column.ProviderClrType) ?? column.ProviderClrType;
+            if (sql != null && type == typeof(DateTime) && !sql.Any(char.IsLetter))
+                return $"datetime('1900-01-01', {sql} || ' days')";
+            return sql;
         }
 
         private void Execute(MigrationOperation operation, IModel model)

@@ -1,0 +1,147 @@
+using System.Net;
+using Microsoft.Data.Sqlite;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Backend.Tests;
+
+public class PMSSetupTests : IClassFixture<AdditionalHRApi>
+{
+    private readonly AdditionalHRApi _api;
+
+    public PMSSetupTests(AdditionalHRApi api) => _api = api;
+
+    [Fact]
+    public async Task AHowToMeasureIsCreatedReadUpdatedAndDeleted()
+    {
+        var id = (int)(await _api.Post("api/HowToMeasure", new { Name = "Figure", Arabic_Name = "رقم" }))["howToMeasureCode"];
+
+        await _api.Put($"api/HowToMeasure/{id}", new { Name = "Saving", Arabic_Name = "توفير" });
+        Assert.Equal("Saving", (string)(await _api.Get($"api/HowToMeasure/{id}"))["name"]);
+        Assert.Contains(await _api.Get("api/HowToMeasure"), m => (int)m["howToMeasureCode"] == id);
+
+        await _api.Delete($"api/HowToMeasure/{id}");
+        await _api.Get($"api/HowToMeasure/{id}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task ATargetValueTypeIsCreatedReadUpdatedAndDeleted()
+    {
+        var id = (int)(await _api.Post("api/TargetValueType", new { Name = "Date", Arabic_Name = "تاريخ" }))["targetValueTypeCode"];
+
+        await _api.Put($"api/TargetValueType/{id}", new { Name = "Numeric", Arabic_Name = "رقمي" });
+        Assert.Equal("Numeric", (string)(await _api.Get($"api/TargetValueType/{id}"))["name"]);
+        Assert.Contains(await _api.Get("api/TargetValueType"), t => (int)t["targetValueTypeCode"] == id);
+
+        await _api.Delete($"api/TargetValueType/{id}");
+        await _api.Get($"api/TargetValueType/{id}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task AMeasureTypeIsCreatedReadUpdatedAndDeleted()
+    {
+        var (howToMeasure, targetValueType) = await Lookups();
+        var created = await _api.Post("api/MeasureType", new { Name = "Sales", Arabic_Name = "مبيعات", HowToMeasureCode = howToMeasure, TargetValueTypeCode = targetValueType });
+        var id = (int)created["measureTypeCode"];
+
+        Assert.Equal("Sales", (string)(await _api.Get($"api/MeasureType/{id}"))["name"]);
+        await _api.Put($"api/MeasureType/{id}", new { MeasureTypeCode = id, Name = "Revenue", Arabic_Name = "إيرادات", HowToMeasureCode = howToMeasure, TargetValueTypeCode = targetValueType });
+        Assert.Contains(await _api.Get("api/MeasureType/GetList"), t => (string)t["name"] == "Revenue");
+        var page = await _api.Post("api/MeasureType/GetMeasureTypesSearch", new { PagingRequest = new { PageNumber = 1, PageSize = 10 } });
+        Assert.Contains(page["items"], t => (int)t["measureTypeCode"] == id);
+
+        await _api.Delete($"api/MeasureType/{id}");
+        await _api.Get($"api/MeasureType/{id}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task AMeasureCategoryIsCreatedReadUpdatedAndDeleted()
+    {
+        var category = new { Name = "Quarter", Arabic_Name = "ربع", EntryStartDate = new DateTime(2026, 1, 1), EntryEndDate = new DateTime(2026, 3, 31) };
+        var id = (int)(await _api.Post("api/MeasureCategory", category))["measureCategoryCode"];
+
+        await _api.Put($"api/MeasureCategory/{id}", category with { Name = "Half" });
+        Assert.Equal("Half", (string)(await _api.Get($"api/MeasureCategory/{id}"))["name"]);
+        var page = await _api.Post("api/MeasureCategory/GetMeasureCategorysSearch", new { PagingRequest = new { PageNumber = 1, PageSize = 10 } });
+        Assert.Contains(page["items"], c => (int)c["measureCategoryCode"] == id);
+
+        await _api.Delete($"api/MeasureCategory/{id}");
+        await _api.Get($"api/MeasureCategory/{id}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task AMeasureSettingIsCreatedReadUpdatedAndDeleted()
+    {
+        var (howToMeasure, targetValueType) = await Lookups();
+        var type = (int)(await _api.Post("api/MeasureType", new { Name = "Visits", Arabic_Name = "زيارات", HowToMeasureCode = howToMeasure, TargetValueTypeCode = targetValueType }))["measureTypeCode"];
+        var category = (int)(await _api.Post("api/MeasureCategory", new { Name = "Year", Arabic_Name = "سنة", EntryStartDate = new DateTime(2026, 1, 1), EntryEndDate = new DateTime(2026, 12, 31) }))["measureCategoryCode"];
+        var setting = new { Name = "Client visits", Arabic_Name = "زيارات العملاء", DescriptionEn = "Visits", DescriptionAr = "زيارات", MeasureTypeCode = type, MeasureCategoryCode = category, DefaultTargetValue = "10" };
+        var id = (int)(await _api.Post("api/MeasureSetting", setting))["measureSettingCode"];
+
+        await _api.Put($"api/MeasureSetting/{id}", setting with { DefaultTargetValue = "12" });
+        Assert.Equal("12", (string)(await _api.Get($"api/MeasureSetting/{id}"))["defaultTargetValue"]);
+        Assert.Contains(await _api.Get($"api/MeasureSetting?measureTypeCode={type}"), s => (int)s["measureSettingCode"] == id);
+        var page = await _api.Post("api/MeasureSetting/GetMeasureSettingsSearch", new { PagingRequest = new { PageNumber = 1, PageSize = 10 } });
+        Assert.Contains(page["items"], s => (int)s["measureSettingCode"] == id);
+
+        await _api.Delete($"api/MeasureSetting/{id}");
+        await _api.Get($"api/MeasureSetting/{id}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task PMSCommonListsTheStoredLookups()
+    {
+        await Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'المبيعات')",
+            "INSERT INTO Positions (PositionCode, Name, Arabic_Name) VALUES ('P1', 'Clerk', 'كاتب')",
+            "INSERT INTO SecurityUser (SecurityUserCode, UserName, Name, Arabic_Name, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel, EmployeeCode) VALUES (5, 'ali', 'Ali', 'علي', 1, 0, 1, 0, 0, 1, 1, 7)",
+            "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, PositionCode, LocationCode, Active) VALUES (7, 'Ali', 'علي', 'D1', 'P1', NULL, 1)");
+
+        Assert.Contains(await _api.Get("api/PMSCommon/GetDepartmentsList"), d => (string)d["departmentCode"] == "D1");
+        Assert.Contains(await _api.Get("api/PMSCommon/GetPositionsList"), p => (string)p["positionCode"] == "P1");
+        Assert.Contains(await _api.Get("api/PMSCommon/GetSecurityUserList"), u => (string)u["userName"] == "Ali");
+        Assert.Equal("ali - Ali", (string)(await _api.Get("api/PMSCommon/GetFilterSecurityUsers?filter=ALI")).Single()["userName"]);
+        Assert.Equal("7 _ Ali", (string)(await _api.Get("api/PMSCommon/GetSecurityUserByDepartmentCode?departmentCode=D1")).Single()["userName"]);
+        Assert.Equal(3, (await _api.Get("api/PMSCommon/GetAppraisalSettingEvaluationYear")).Count());
+    }
+
+    [Fact]
+    public async Task WeatherForecastAnswersFiveDays()
+    {
+        Assert.Equal(5, (await _api.Get("WeatherForecast")).Count());
+    }
+
+    [Fact]
+    public async Task EmptyNamesUnknownIdsAndUsedLookupsAreRefused()
+    {
+        var invalid = await _api.Post("api/MeasureType", new { Name = "", Arabic_Name = "مبيعات", HowToMeasureCode = 1, TargetValueTypeCode = 1 }, HttpStatusCode.BadRequest);
+        Assert.NotNull(invalid["errors"]["Name"]);
+        await _api.Post("api/MeasureCategory", new { Name = "Q", Arabic_Name = "" }, HttpStatusCode.BadRequest);
+
+        await _api.Delete("api/MeasureType/999", HttpStatusCode.InternalServerError);
+        await _api.Put("api/MeasureType/999", new { Name = "X", Arabic_Name = "س", HowToMeasureCode = 1, TargetValueTypeCode = 1 }, HttpStatusCode.InternalServerError);
+
+        var (howToMeasure, targetValueType) = await Lookups();
+        await _api.Post("api/MeasureType", new { Name = "Used", Arabic_Name = "مستخدم", HowToMeasureCode = howToMeasure, TargetValueTypeCode = targetValueType });
+        await _api.Delete($"api/HowToMeasure/{howToMeasure}", HttpStatusCode.Conflict);
+    }
+
+    private async Task<(int HowToMeasure, int TargetValueType)> Lookups()
+    {
+        var howToMeasure = await _api.Post("api/HowToMeasure", new { Name = "Figure", Arabic_Name = "رقم" });
+        var targetValueType = await _api.Post("api/TargetValueType", new { Name = "Numeric", Arabic_Name = "رقمي" });
+        return ((int)howToMeasure["howToMeasureCode"], (int)targetValueType["targetValueTypeCode"]);
+    }
+
+    private async Task Seed(params string[] statements)
+    {
+        await _api.Get("WeatherForecast"); // the first request creates the tables
+        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "AdditionalHR.db")}");
+        connection.Open();
+        foreach (var statement in statements)
+        {
+            using var command = connection.CreateCommand();
+            command.CommandText = statement;
+            command.ExecuteNonQuery();
+        }
+    }
+}
