@@ -89,6 +89,30 @@ public class PMSSetupTests : IClassFixture<AdditionalHRApi>
     }
 
     [Fact]
+    public async Task AMeasureSettingIsAssignedToItsEmployeesAndGivesTheirTargets()
+    {
+        await Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D8', 'Audit', 'التدقيق')",
+            "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (8, 'Omar', 'عمر', 'D8', NULL)");
+        var (howToMeasure, targetValueType) = await Lookups();
+        var type = (int)(await _api.Post("api/MeasureType", new { Name = "Calls", Arabic_Name = "مكالمات", HowToMeasureCode = howToMeasure, TargetValueTypeCode = targetValueType }))["measureTypeCode"];
+        var category = (int)(await _api.Post("api/MeasureCategory", new { Name = "June", Arabic_Name = "يونيو", EntryStartDate = new DateTime(2026, 6, 1), EntryEndDate = new DateTime(2026, 6, 30) }))["measureCategoryCode"];
+        var id = (int)(await _api.Post("api/MeasureSetting", new { Name = "Calls made", Arabic_Name = "المكالمات", DescriptionEn = "Calls", DescriptionAr = "مكالمات", MeasureTypeCode = type, MeasureCategoryCode = category,
+            IsSpecificEmployees = true, DefaultContributionRate = 40, MeasureSettingEmployees = new[] { new { EmployeeCode = 8 } } }))["measureSettingCode"];
+        Assert.Equal(8, (int)(await _api.Get($"api/MeasureSetting/GetMeasureSettingEmployees?id={id}")).Single()["employeeCode"]);
+
+        var assignations = (await _api.Get($"api/MeasureSetting/GetMeasureSettingAssignation?measureSettingCode={id}&locationCode=1"))["measureSettingAssignations"];
+        Assert.Equal(("Omar", "التدقيق", 40.0), ((string)assignations.Single()["employeeNameEn"], (string)assignations.Single()["departmentNameAr"], (double)assignations.Single()["contributionRate"]));
+        await _api.Post("api/MeasureSetting/SaveMeasureSettingAssignation", assignations);
+        var code = (int)(await _api.Get($"api/MeasureSetting/GetMeasureSettingAssignationCodes?measureSettingCode={id}")).Single();
+        Assert.Contains(await _api.Get("api/MeasureCategory/GetMeasureCategoryByEmployee?requestDate=2026-06-15&employeeCode=8"), c => (int)c["measureCategoryCode"] == category);
+        Assert.Equal(code, (int)(await _api.Get($"api/MeasureCategory/GetEmployeeTarget?employeeCode=8&measureCategoryCode={category}&measureSettingAssignationCodes={code}")).Single()["measureSettingAssignationCode"]);
+
+        await _api.Delete($"api/MeasureSetting/{id}", HttpStatusCode.Conflict);
+        await _api.Delete($"api/MeasureSetting/DeleteMeasureSettingAssignation?id={code}");
+        await _api.Delete($"api/MeasureSetting/{id}");
+    }
+
+    [Fact]
     public async Task PMSCommonListsTheStoredLookups()
     {
         await Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'المبيعات')",

@@ -75,6 +75,13 @@ namespace DAL.PMS.Repositories
 
         public void Remove(MeasureSetting entity)
         {
+            // The targets go with their setting: their foreign keys restrict.
+            _context.MeasureSettingDivisions.RemoveRange(entity.MeasureSettingDivisions ?? []);
+            _context.MeasureSettingDepartments.RemoveRange(entity.MeasureSettingDepartments ?? []);
+            _context.MeasureSettingSections.RemoveRange(entity.MeasureSettingSections ?? []);
+            _context.MeasureSettingPositions.RemoveRange(entity.MeasureSettingPositions ?? []);
+            _context.MeasureSettingLevels.RemoveRange(entity.MeasureSettingLevels ?? []);
+            _context.MeasureSettingEmployees.RemoveRange(entity.MeasureSettingEmployees ?? []);
             _context.MeasureSettings.Remove(entity);
         }
 
