@@ -115,7 +115,10 @@ public class PMSSetupTests : IClassFixture<AdditionalHRApi>
     [Fact]
     public async Task PMSCommonListsTheStoredLookups()
     {
-        await Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'المبيعات')",
+        await Seed("INSERT INTO Divisions (DivisionCode, Name, Arabic_Name) VALUES ('V1', 'Commerce', 'التجارة')",
+            "INSERT INTO Departments (DepartmentCode, Name, Arabic_Name, DivisionCode, ManagerCode) VALUES ('D1', 'Sales', 'المبيعات', 'V1', 7)",
+            "INSERT INTO UserType (UserTypeCode, Name, Arabic_Name) VALUES (10, 'Manager', 'مدير')",
+            "INSERT INTO Reports (ReportCode, Name) VALUES (4, 'Targets')", "INSERT INTO ReportsAppModules (ReportCode, AppModuleCode) VALUES (4, 8)",
             "INSERT INTO Positions (PositionCode, Name, Arabic_Name) VALUES ('P1', 'Clerk', 'كاتب')",
             "INSERT INTO SecurityUser (SecurityUserCode, UserName, Name, Arabic_Name, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel, EmployeeCode) VALUES (5, 'ali', 'Ali', 'علي', 1, 0, 1, 0, 0, 1, 1, 7)",
             "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, PositionCode, LocationCode, Active) VALUES (7, 'Ali', 'علي', 'D1', 'P1', NULL, 1)");
@@ -125,6 +128,9 @@ public class PMSSetupTests : IClassFixture<AdditionalHRApi>
         Assert.Contains(await _api.Get("api/PMSCommon/GetSecurityUserList"), u => (string)u["userName"] == "Ali");
         Assert.Equal("ali - Ali", (string)(await _api.Get("api/PMSCommon/GetFilterSecurityUsers?filter=ALI")).Single()["userName"]);
         Assert.Equal("7 _ Ali", (string)(await _api.Get("api/PMSCommon/GetSecurityUserByDepartmentCode?departmentCode=D1")).Single()["userName"]);
+        Assert.Equal("Clerk", (string)(await _api.Get("api/PMSCommon/GetMangersByDepartmentCode?departmentCode=D1")).Single()["positionName"]);
+        Assert.Equal("Manager", (string)(await _api.Get("api/PMSCommon/GetUserType")).Single()["lookupName"]);
+        Assert.Equal("Targets", (string)(await _api.Get("api/PMSCommon/GetReportsList")).Single()["name"]);
         Assert.Equal(3, (await _api.Get("api/PMSCommon/GetAppraisalSettingEvaluationYear")).Count());
     }
 
