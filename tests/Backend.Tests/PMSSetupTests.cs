@@ -1,6 +1,6 @@
 using System.Net;
 using Microsoft.Data.Sqlite;
-using Newtonsoft.Json.Linq;
+using Models.PMS.Resource;
 using Xunit;
 
 namespace Backend.Tests;
@@ -137,14 +137,15 @@ public class PMSSetupTests : IClassFixture<AdditionalHRApi>
     [Fact]
     public async Task WeatherForecastAnswersFiveDays()
     {
-        Assert.Equal(5, (await _api.Get("WeatherForecast")).Count());
+        var forecasts = await _api.Get("WeatherForecast");
+        Assert.Equal(Enumerable.Range(1, 5).Select(day => DateTime.Today.AddDays(day)), forecasts.Select(f => ((DateTime)f["date"]).ToLocalTime().Date));
     }
 
     [Fact]
     public async Task EmptyNamesUnknownIdsAndUsedLookupsAreRefused()
     {
         var invalid = await _api.Post("api/MeasureType", new { Name = "", Arabic_Name = "مبيعات", HowToMeasureCode = 1, TargetValueTypeCode = 1 }, HttpStatusCode.BadRequest);
-        Assert.NotNull(invalid["errors"]["Name"]);
+        Assert.Equal(PMSCommonRes.NameRequired, (string)invalid["errors"]["Name"].Single());
         await _api.Post("api/MeasureCategory", new { Name = "Q", Arabic_Name = "" }, HttpStatusCode.BadRequest);
 
         await _api.Delete("api/MeasureType/999", HttpStatusCode.InternalServerError);
@@ -153,6 +154,11 @@ public class PMSSetupTests : IClassFixture<AdditionalHRApi>
         var (howToMeasure, targetValueType) = await Lookups();
         await _api.Post("api/MeasureType", new { Name = "Used", Arabic_Name = "مستخدم", HowToMeasureCode = howToMeasure, TargetValueTypeCode = targetValueType });
         await _api.Delete($"api/HowToMeasure/{howToMeasure}", HttpStatusCode.Conflict);
+
+        await Seed($"INSERT INTO Trgt_MeasureTypes (MeasureTypeCode, Name, Arabic_Name, HowToMeasureCode, TargetValueTypeCode, IsPredeFined, Audit_CreatedBy, Audit_CreationDate) VALUES (50, 'Date', 'Date', {howToMeasure}, {targetValueType}, 1, 1, '2026-01-01')");
+        var predefined = new { Name = "Day", Arabic_Name = "يوم", HowToMeasureCode = howToMeasure, TargetValueTypeCode = targetValueType };
+        Assert.Equal(PMSCommonRes.MsgThisItemCanNotModified, (string)(await _api.Put("api/MeasureType/50", predefined, HttpStatusCode.InternalServerError))["title"]);
+        Assert.Equal(PMSCommonRes.MsgThisItemCanNotDeleted, (string)(await _api.Delete("api/MeasureType/50", HttpStatusCode.InternalServerError))["title"]);
     }
 
     private async Task<(int HowToMeasure, int TargetValueType)> Lookups()
