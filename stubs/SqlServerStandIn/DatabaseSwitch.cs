@@ -10,6 +10,7 @@ using Microsoft.Data.SqlClient;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Sqlite.Infrastructure.Internal;
 using Microsoft.EntityFrameworkCore.Sqlite.Storage.Internal;
 
 namespace SqlServerStandIn
@@ -23,7 +24,9 @@ namespace SqlServerStandIn
         public static DbContextOptionsBuilder UseDatabase(this DbContextOptionsBuilder builder, string connectionString,
             Action<SqlServerDbContextOptionsBuilder> sqlServerOptionsAction = null)
         {
-            if (!IsSqlite)
+            // Options that already name a provider (a context's OnConfiguring after AddDbContext) keep it.
+            var configured = builder.Options.Extensions.OfType<RelationalOptionsExtension>().FirstOrDefault();
+            if (configured == null ? !IsSqlite : configured is not SqliteOptionsExtension)
                 return builder.UseSqlServer(connectionString, sqlServerOptionsAction);
             return builder.UseSqlite(connectionString)
                 .ReplaceService<ISqliteRelationalConnection, StandInRelationalConnection>()
