@@ -49,7 +49,7 @@ namespace BLL.PMS
             CreateMap<EmployeeEvaluationCategory, EmployeeEvaluationCategoryModel>().ReverseMap();
             CreateMap<EvaluationTypeCategory, EvaluationTypeCategoryDto>().ReverseMap();
             CreateMap<PromotionStatus, PromotionStatusDto>().ReverseMap();
-            CreateMap<Curvedlevel, CurvedlevelDto>().ReverseMap();
+            CreateMap<Curvedlevel, CurvedlevelDto>().ForMember(p => p.Curve, o => o.Ignore()).ForMember(p => p.Appraisallevel, o => o.Ignore()).ReverseMap();
             CreateMap<AttendancePointVacation, AttendancePointVacationDto>().ReverseMap();
             CreateMap<AttendancePointPenalty, AttendancePointPenaltyDto>().ReverseMap();
             CreateMap<AttendancePointTimePermission, AttendancePointTimePermissionDto>().ReverseMap();

@@ -558,6 +558,7 @@ namespace API.AdditionalHR
             DAL.PMS.ApplicationContext.ConnectionManager.dbClientServer = !string.IsNullOrWhiteSpace(dbClientServer) ? dbClientServer : dbServer;
 
             DAL.PMS.ApplicationContext.ConnectionManager.SetAppConnectionString();
+            SharedKernel.PMS.HeaderDataProperties.TimeZoneInfo = TimeZoneInfo.Local;
         }
 
         private static void AddRecruitmentValidator(IServiceCollection services)

@@ -77,7 +77,10 @@ namespace DAL.PMS.Repositories.Appraisal
         #region GetById
         public AttendancePointSetup GetById(int code)
         {
-            return _context.AttendancePointSetups.AsNoTracking().FirstOrDefault(x => x.AttendancePointSetupCode == code);
+            return _context.AttendancePointSetups.AsNoTracking()
+                .Include(x => x.AttendancePointVacations).Include(x => x.AttendancePointTimePermissions).Include(x => x.AttendancePointPenalties)
+                .Include(x => x.AttendancePointMissingFingerprints).Include(x => x.AttendancePointShortAndLate)
+                .FirstOrDefault(x => x.AttendancePointSetupCode == code);
         }
         #endregion
         #region Edit
