@@ -262,4 +262,72 @@ public class PMSAppraisalTests : IClassFixture<AdditionalHRApi>
         await _api.Delete($"api/PromotionStatus/{id}");
         await _api.Get($"api/PromotionStatus/{id}", HttpStatusCode.NoContent);
     }
+
+    private async Task Refused(HttpMethod method, string url, object body, string message) =>
+        Assert.Contains(message, (string)(await _api.Send(method, url, body, HttpStatusCode.InternalServerError))["title"]);
+
+    [Fact]
+    public async Task AnAppraisalElementBreakingItsCategorysLimitsIsRefusedAndAUsedCategoryIsKept()
+    {
+        var limited = await Category("Limited", new { MaxElementsCount = 1, MinTargetValueElement = 5.0 });
+        var first = (int)(await _api.Post("api/AppraisalElement", Element("First", limited, 1, new { IsElementForManager = true })))["appraisalElementCode"];
+
+        await Refused(HttpMethod.Post, "api/AppraisalElement", Element("Same sort", limited, 1), "The sort number already exists in appraisal category 'Limited'");
+        await Refused(HttpMethod.Post, "api/AppraisalElement", Element("Second", limited, 2, new { IsElementForManager = true }), "The maximum of the minimum element count");
+        var other = await Category("Targeted", new { MinTargetValueElement = 5.0 });
+        await Refused(HttpMethod.Post, "api/AppraisalElement", Element("Low", other, 1, new { IsElementForManager = true, TargetValue = 3 }), "cannot be less than the appraisal category's element target value (5)");
+
+        await Seed("INSERT OR REPLACE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES ('APPrCalcEvaluationByWeightElements', 'True', 1, 1, 1, 1)");
+        try
+        {
+            await _api.Post("api/AppraisalElement", Element("Weighted", other, 1));
+            await _api.Post("api/AppraisalElement", Element("Also weighted", other, 2));
+            await Refused(HttpMethod.Post, "api/AppraisalElement", Element("Heavy", other, 3), "The total element weight must be 100% in appraisal category 'Targeted'");
+        }
+        finally { await Seed("DELETE FROM ConfigParameter WHERE ConfigKey = 'APPrCalcEvaluationByWeightElements'"); }
+
+        await _api.Delete($"api/AppraisalCategory/{limited}");
+        Assert.Equal("Limited", (string)(await _api.Get($"api/AppraisalCategory/{limited}"))["name"]);
+        Assert.Equal(first, (int)(await _api.Get($"api/AppraisalElement/{first}"))["appraisalElementCode"]);
+    }
+
+    [Fact]
+    public async Task ACurveMustCoverOneToHundredOnceForAllEmployeesAndKeepsItsLevels()
+    {
+        var curve = (int[] levels) => new { Name = "Curve", Arabic_Name = "منحنى", Curvedlevels = levels.Select(l => new { AppraisallevelCode = l }) };
+        var half = await Level("Half", 0, 50, 40);
+
+        await Refused(HttpMethod.Post, "api/Curve", curve(new[] { half, await Level("Overlap", 40, 100, 60) }), "Percentages must not overlap!");
+        await Refused(HttpMethod.Post, "api/Curve", curve(new[] { half, await Level("Gap", 60, 100, 60) }), "All category upper and lower range percentages must be from 1 to 100!");
+        await Refused(HttpMethod.Post, "api/Curve", curve(new[] { half, await Level("Few", 50, 100, 40) }), "Make sure the maximum employee percentage is 100!");
+
+        await _api.Post("api/Curve", curve(new[] { half, await Level("Rest", 50, 100, 60) }));
+        await Refused(HttpMethod.Delete, $"api/CurveLevel/{half}", null, "Levels related to a curve cannot be deleted.");
+        Assert.Equal("Half", (string)(await _api.Get($"api/CurveLevel/{half}"))["name"]);
+    }
+
+    [Fact]
+    public async Task AnAttendancePointSetupWithOverlapsOrRepeatsIsRefusedAndOneInUseIsKept()
+    {
+        var late = new[] { new { MinuteFrom = 1, MinuteTo = 10, Points = 1 }, new { MinuteFrom = 5, MinuteTo = 20, Points = 2 } };
+        await Refused(HttpMethod.Post, "api/AttendancePointSetup", new { Name = "Late", Arabic_Name = "تأخير", AttendancePointLateList = late }, "Overlapping minutes are not allowed in the late field.");
+        var vacations = new[] { new { VacationTypeId = 4, Points = 1 }, new { VacationTypeId = 4, Points = 2 } };
+        await Refused(HttpMethod.Post, "api/AttendancePointSetup", new { Name = "Leave", Arabic_Name = "إجازة", AttendancePointVacations = vacations }, "Select the vacation type when a value is given.");
+
+        var id = (int)(await _api.Post("api/AttendancePointSetup", new { Name = "Used", Arabic_Name = "مستخدم", IsActive = true }))["attendancePointSetupCode"];
+        var type = await EvaluationType(await Category("Attendance category"));
+        await Seed($"UPDATE EvaluationTypeCategory SET AttendancePointSetupCode = {id} WHERE EvaluationTypeCode = {type}");
+        await Refused(HttpMethod.Delete, $"api/AttendancePointSetup/{id}", null, "The points system cannot be deleted while it is used in an evaluation.");
+        Assert.Equal("Used", (string)(await _api.Get($"api/AttendancePointSetup/{id}"))["name"]);
+    }
+
+    [Fact]
+    public async Task DepartmentAppraisalElementsBelowTheCategorysKpiMinimumAreRefused()
+    {
+        var category = await Category("Minimum", new { MinPerformanceIndicatorElements = 50.0 });
+        var body = new { DepartmentCode = "D1", SectionCode = "S1", PositionCode = "P1", AppraisalCategoryCode = category, EvaluationTypeCode = 1, EvaluationPeriodCode = 1, KpiElementsCount = 4,
+            DepartmentAppraisalElementDetails = new[] { new { AppraisalElementCode = 1, ElementTypeCode = 1 } } };
+
+        await Refused(HttpMethod.Post, "api/DepartmentAppraisalElement", body, "The number of KPI elements entered is less than the minimum for the appraisal category.");
+    }
 }
