@@ -191,7 +191,10 @@ public class PMSAppraisalTests : IClassFixture<AdditionalHRApi>
 
         Assert.False((bool)(await _api.Post("api/DepartmentAppraisalElement/GetDepartmentAppraisalElements", key)).Single()["isSelected"]);
         var body = JObject.FromObject(key);
-        body["DepartmentAppraisalElementDetails"] = JArray.FromObject(new[] { new { AppraisalElementCode = element, TargetValue = 25, ElementTypeCode = 1 } });
+        body["DepartmentAppraisalElementDetails"] = JArray.FromObject(new[] { new { AppraisalElementCode = element, TargetValue = 15, ElementTypeCode = 1 } });
+        await _api.Post("api/DepartmentAppraisalElement", body);
+        var saved = (await _api.Post("api/DepartmentAppraisalElement/GetDepartmentAppraisalElements", key)).Single();
+        body["DepartmentAppraisalElementDetails"] = JArray.FromObject(new[] { new { AppraisalElementCode = element, TargetValue = 25, ElementTypeCode = 1, DepartmentAppraisalElementCode = (int)saved["departmentAppraisalElementCode"] } });
         await _api.Post("api/DepartmentAppraisalElement", body);
 
         var listed = (await _api.Post("api/DepartmentAppraisalElement/GetDepartmentAppraisalElements", key)).Single();
@@ -206,6 +209,9 @@ public class PMSAppraisalTests : IClassFixture<AdditionalHRApi>
         var category = await Category("Evaluation category");
         var type = await EvaluationType(category);
         var body = new { DepartmentCode = "D9", EvaluationTypeCode = type, EvaluationPeriodCode = 1, SectionCode = "S9", DepartmentEvaluationCategories = new[] { new { AppraisalCategoryCode = category, Percentage = 100.0 } } };
+        var evaluation = Convert.ToInt32(await Seed($@"INSERT INTO EmployeeEvaluation (EmployeeCode, EvaluationTypeCode, EvaluationPeriodCode, DepartmentCode, SectionCode, DivisionCode, BlockEvaluate, NotEvaluated,
+            CreatedBy, CreationDate, CreationDateHijri) VALUES (101, {type}, 1, 'D9', 'S9', 'V9', 0, 0, 1, '2026-01-01', '1447/07/12'); SELECT last_insert_rowid();"));
+        await Seed($"INSERT INTO EmployeeEvaluationCategory (EmployeeEvaluationCode, AppraisalCategoryCode, TargetPercentage) VALUES ({evaluation}, {category}, 100)");
         var id = (int)(await _api.Post("api/DepartmentEvaluation", body))["departmentEvaluationCode"];
 
         Assert.Equal(100, (double)(await _api.Get($"api/DepartmentEvaluation/{id}"))["departmentEvaluationCategories"].Single()["percentage"]);
@@ -214,6 +220,7 @@ public class PMSAppraisalTests : IClassFixture<AdditionalHRApi>
 
         var found = await _api.Post("api/DepartmentEvaluation/GetDepartmentEvaluationType", new { SrchDepartmentCode = "D9", SrchEvaluationTypeCode = type });
         Assert.Equal((id, 80.0), ((int)found["departmentEvaluationCode"], (double)found["departmentEvaluationCategories"].Single()["percentage"]));
+        Assert.Equal(80.0, Convert.ToDouble(await Seed($"SELECT TargetPercentage FROM EmployeeEvaluationCategory WHERE EmployeeEvaluationCode = {evaluation}")));
     }
 
     [Fact]
