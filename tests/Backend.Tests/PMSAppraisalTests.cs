@@ -232,6 +232,10 @@ public class PMSAppraisalTests : IClassFixture<AdditionalHRApi>
         var sections = await _api.Get("api/DepartmentRelationship/GetByDepartment?locationCode=1&sectionCode=S1&departmentCode=D1&relatedDepartmentCode=D2");
         Assert.Equal(("S2", true), ((string)sections.Single()["relatedSectionCode"], (bool)sections.Single()["isSelected"]));
         Assert.Equal("Support", (string)(await _api.Get("api/DepartmentRelationship/GetRelatedDepartmentLst?departmentCode=D1")).Single()["name"]);
+
+        await _api.Post("api/DepartmentRelationship", new { DepartmentCode = "D2", RelatedDepartmentCode = "D1" });
+        Assert.False((bool)(await _api.Get("api/DepartmentRelationship/GetByDepartment?locationCode=1&sectionCode=S1&departmentCode=D1&relatedDepartmentCode=D2")).Single()["isSelected"]);
+        Assert.Equal("Support", (string)(await _api.Get("api/DepartmentRelationship/GetRelatedDepartmentLst?departmentCode=D1")).Single()["name"]);
     }
 
     [Fact]
