@@ -32,7 +32,7 @@ namespace SharedKernel.BLL
 
         private DirectoryInfo GetFolder(string modulePath, string directoryName)
         {
-            return new DirectoryInfo(modulePath + "\\" + _userCodeStringFormatted + "\\" + PathSegment(directoryName));
+            return new DirectoryInfo(modulePath + "/" + _userCodeStringFormatted + "/" + PathSegment(directoryName));
         }
 
         private DirectoryInfo GetFolder(string destinationPath)
@@ -99,7 +99,7 @@ namespace SharedKernel.BLL
 
         public void CreateFile(string modulePath, string directoryName, string fileName, Stream stream)
         {
-            using (FileStream fs = new FileStream(modulePath + "\\" + _userCodeStringFormatted + "\\" + PathSegment(directoryName) + "\\" + PathSegment(fileName), FileMode.Create))
+            using (FileStream fs = new FileStream(modulePath + "/" + _userCodeStringFormatted + "/" + PathSegment(directoryName) + "/" + PathSegment(fileName), FileMode.Create))
             {
                 fs.Write(stream.ToArray(), 0, stream.ToArray().Length);
             }
@@ -107,7 +107,7 @@ namespace SharedKernel.BLL
 
         public void CreateFile(string destinationPath, string fileName, Stream stream)
         {
-            using (FileStream fs = new FileStream(destinationPath + "\\" + PathSegment(fileName), FileMode.Create))
+            using (FileStream fs = new FileStream(destinationPath + "/" + PathSegment(fileName), FileMode.Create))
             {
                 fs.Write(stream.ToArray(), 0, stream.ToArray().Length);
             }
@@ -162,7 +162,7 @@ namespace SharedKernel.BLL
         {
 
             FileInfo fileInfo = GetFile(modulePath, sourceFolderName, fileName);
-            FileInfo destinationFile = new FileInfo(modulePath + "\\" + _userCodeStringFormatted + "\\" + PathSegment(destFolderName) + "\\" + PathSegment(fileName));
+            FileInfo destinationFile = new FileInfo(modulePath + "/" + _userCodeStringFormatted + "/" + PathSegment(destFolderName) + "/" + PathSegment(fileName));
             fileInfo.MoveTo(destinationFile.FullName);
 
         }

@@ -42,9 +42,9 @@ namespace BLL.Training.Helper
                     ErpPublishURL = ErpPublishURL + "/";
                 }
 
-                // The backslashes mean TrainingFolder is read as a Windows path, e.g. "D:\T",
-                // course 42 and "a.jpg" give "D:\T\0000042\a.jpg".
-                string physicalPath = System.IO.Path.Combine(ApplicationContext.AppConfiguration.TrainingFolder + @"\" + courseCode.ToString(courseCodeFormat) + @"\", fileName);
+                // The file is looked up where LocalStorageManagement writes it, e.g. "D:/T",
+                // course 42 and "a.jpg" give "D:/T/0000042/a.jpg".
+                string physicalPath = System.IO.Path.Combine(ApplicationContext.AppConfiguration.TrainingFolder + "/" + courseCode.ToString(courseCodeFormat) + "/", fileName);
                 // The URL is built from TrainingFolderURL with forward slashes, e.g.
                 // "<TrainingFolderURL>/0000042/a.jpg".
                 string urlPath = $"{ApplicationContext.AppConfiguration.TrainingFolderURL}/{courseCode.ToString(courseCodeFormat)}/{fileName}";
@@ -79,7 +79,7 @@ namespace BLL.Training.Helper
                     ErpPublishURL = ErpPublishURL + "/";
                 }
 
-                string physicalPath = System.IO.Path.Combine(ApplicationContext.AppConfiguration.TrainingFolder + @"\" + courseCode.ToString(courseCodeFormat) + @"\", fileName);
+                string physicalPath = System.IO.Path.Combine(ApplicationContext.AppConfiguration.TrainingFolder + "/" + courseCode.ToString(courseCodeFormat) + "/", fileName);
                 string urlPath = $"{ApplicationContext.AppConfiguration.TrainingFolderURL}/{courseCode.ToString(courseCodeFormat)}/{fileName}";
                 if (System.IO.File.Exists(physicalPath))
                 {
