@@ -12,6 +12,13 @@ public class TrainingApi : AdditionalHRApi
         base.ConfigureClient(client);
         client.DefaultRequestHeaders.Add("BranchId", "1");
     }
+
+    // The Startup sets the stand-in's switch for the whole process; the tests that build contexts on SQL Server need it unset.
+    protected override void Dispose(bool disposing)
+    {
+        base.Dispose(disposing);
+        SqlServerStandIn.DatabaseSwitch.Provider = null;
+    }
 }
 
 public class TrainingTests : IClassFixture<TrainingApi>
@@ -57,6 +64,7 @@ public class TrainingTests : IClassFixture<TrainingApi>
 
         // A plan of the course, published, with a session and its own media.
         Assert.Equal("English", (string)(await _api.Get("api/CommonList/GetLanguages")).Single()["name"]);
+        Assert.Equal(4, (int)await _api.Get("api/CommonList/GetMaximumCourseLevel"));
         var plan = Plan(courseCode, trainerCode, capacity: 1, waitingList: 2);
         plan["CoursePlanNumber"] = (int)await _api.Get("api/CoursePlan/GetNextCoursePlanNumber");
         var planCode = (int)(await _api.Post("api/CoursePlan", plan))["coursePlanCode"];
@@ -100,11 +108,147 @@ public class TrainingTests : IClassFixture<TrainingApi>
         await _api.Post("api/CoursePlanEmployeeDegree", new[] { degree });
         Assert.Equal(85, (double)(await _api.Get($"api/CoursePlanEmployeeDegree/{degree["coursePlanEmployeeDegreeCode"]}"))["degree"]);
 
-        // The course its position requires shows for both employees until a plan for them is made.
-        Seed("AdditionalHR", $"INSERT INTO Rec_PositionCourses (PositionCode, CourseCode) VALUES ('P1', {courseCode})");
+        // The course is required by both employees' position and was requested by Mona in an approved training request.
+        Seed("AdditionalHR", $@"INSERT INTO Rec_PositionCourses (PositionCode, CourseCode) VALUES ('P1', {courseCode});
+            INSERT INTO WF_MasterRequests (MasterRequestCode, EmployeeCode, RequestTypeCode, MainType, DepartmentApproval) VALUES (1, 2, 70, 0, 1);
+            INSERT INTO WF_TrainingCourseRequest (MasterRequestCode, CourseCode) VALUES (1, {courseCode});");
         var required = await _api.Post("api/RequiredPositionCourses/GetRequiredPositionCourses", new { CourseCode = courseCode });
-        Assert.Equal(new[] { "1-Ali", "2-Mona" }, required.Select(r => (string)r["employeeName"]));
-        Assert.Equal(new[] { 1, 2 }, (await _api.Get($"api/RequiredPositionCourses/GetEmployeeDataByCourseCode?courseCode={courseCode}"))["employeeCodes"].Select(c => (int)c));
+        Assert.Equal(new[] { ("1-Ali", 1), ("2-Mona", 1), ("2-Mona", 2) }, required.Select(r => ((string)r["employeeName"], (int)r["sourceTypeCode"])));
+        Assert.Equal(new[] { 1, 2, 2 }, (await _api.Get($"api/RequiredPositionCourses/GetEmployeeDataByCourseCode?courseCode={courseCode}"))["employeeCodes"].Select(c => (int)c));
+    }
+
+
+    [Fact]
+    public async Task APlanAndItsCourseAreChangedThenRemoved()
+    {
+        await SeedErp();
+        var categoryCode = (int)(await _api.Post("api/CourseCategory", new { Name = "Languages", Arabic_Name = "لغات" }))["courseCategoryCode"];
+        await _api.Put($"api/CourseCategory/{categoryCode}", new { Name = "Foreign languages", Arabic_Name = "لغات" });
+        Assert.Contains((await _api.Post("api/CourseCategory/GetCourseCategorysSearch", new { PagingRequest = Paging }))["items"], c => (string)c["name"] == "Foreign languages");
+        var trainerCode = (int)(await _api.Post("api/Trainer", new { Name = "Tom", Arabic_Name = "توم" }))["trainerCode"];
+        await _api.Put($"api/Trainer/{trainerCode}", new { Name = "Tim", Arabic_Name = "تيم" });
+        Assert.Equal("Tim", (string)(await _api.Get($"api/Trainer/{trainerCode}"))["name"]);
+
+        // An edited course keeps its new cover photo in its own folder; a replaced media file leaves no old file behind.
+        var courseCode = (int)(await _api.Post("api/Course", new { Name = "French", Arabic_Name = "فرنسي", CourseCategoryCode = categoryCode, CourseLevel = 2 }))["courseCode"];
+        var course = (JObject)await _api.Get($"api/Course/GetById?id={courseCode}");
+        course["name"] = "French A1";
+        course["coverPhotoFileName"] = "cover.png";
+        course["coverPhotoContent"] = Convert.ToBase64String(new byte[] { 7 });
+        await _api.Put($"api/Course/{courseCode}", course);
+        course = (JObject)await _api.Get($"api/Course/GetById?id={courseCode}");
+        Assert.Equal(("French A1", "0.png"), ((string)course["name"], (string)course["coverPhotoFileName"]));
+        Assert.EndsWith($"/{courseCode:0000000}/0.png", (string)course["coverPhotoFileURL"]);
+        var mediaCode = (int)(await _api.Post("api/CourseMedia", new { CourseCode = courseCode, Title = "Words", FileName = "words.txt", Content = new byte[] { 1 } }))["courseMediaCode"];
+        var replaced = await _api.Put($"api/CourseMedia/{mediaCode}", new { CourseCode = courseCode, Title = "Verbs", FileName = "verbs.txt", Content = new byte[] { 2 } });
+        var courseFolder = Path.Combine(_api.Folder, "Files", "_DC", "Main", "Training", courseCode.ToString("0000000"));
+        Assert.Equal(new[] { "0.png", (string)replaced["fileName"] }, Directory.GetFiles(courseFolder).Select(Path.GetFileName).Order());
+        Assert.Equal("Verbs", (string)(await _api.Get("api/CourseMedia")).Single(m => (int)m["courseMediaCode"] == mediaCode)["title"]);
+
+        // A plan that takes the course's media, then is edited with its session, media and an employee's degree.
+        var plan = Plan(courseCode, trainerCode, capacity: 2, waitingList: 1);
+        plan["CoursePlanMedias"] = JArray.FromObject(new[] { new { CourseMediaCode = mediaCode, Title = "Verbs" } });
+        var planCode = (int)(await _api.Post("api/CoursePlan", plan))["coursePlanCode"];
+        plan["Location"] = "Hall B";
+        await _api.Put($"api/CoursePlan/{planCode}", plan);
+        Assert.Equal("Hall B", (string)(await _api.Post("api/CoursePlan/GetAllCoursePlansSearch", new { CourseCode = courseCode })).Single()["location"]);
+        Assert.Equal(replaced["fileName"], (await _api.Get("api/CoursePlanMedia/GetList")).Single(m => (int)m["coursePlanCode"] == planCode)["fileName"]);
+        var session = new { CoursePlanCode = planCode, SessionDate = DateTime.Today.AddDays(31), FromTime = "09:00:00", ToTime = "10:00:00" };
+        var sessionCode = (int)(await _api.Post("api/CoursePlanSession", session))["coursePlanSessionCode"];
+        await _api.Put($"api/CoursePlanSession/{sessionCode}", new { CoursePlanSessionCode = sessionCode, session.CoursePlanCode, session.SessionDate, FromTime = "08:00:00", session.ToTime });
+        Assert.Equal("08:00:00", (string)(await _api.Get("api/CoursePlanSession/GetList")).Single(s => (int)s["coursePlanSessionCode"] == sessionCode)["fromTime"]);
+        var planMediaCode = (int)(await _api.Post("api/CoursePlanMedia", new { CoursePlanCode = planCode, Title = "Map", Link = "http://maps" }))["coursePlanMediaCode"];
+        await _api.Put($"api/CoursePlanMedia/{planMediaCode}", new { CoursePlanCode = planCode, Title = "Road map", Link = "http://maps" });
+        Assert.Equal("Road map", (string)(await _api.Get($"api/CoursePlanMedia/GetById?id={planMediaCode}"))["title"]);
+        var registrationCode = (int)(await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = planCode, EmployeeCode = 2 }))["coursePlanRegistrationCode"];
+        var degree = (JObject)(await _api.Post("api/CoursePlanEmployeeDegree/GetCoursePlanEmployeeDegreesSearch", new { CoursePlanCode = planCode })).Single();
+        degree["degree"] = 60;
+        await _api.Put($"api/CoursePlanEmployeeDegree/{degree["coursePlanEmployeeDegreeCode"]}", degree);
+        Assert.Equal(60, (double)(await _api.Get("api/CoursePlanEmployeeDegree/GetList")).Single(d => (int)d["coursePlanCode"] == planCode)["degree"]);
+
+        // Everything is removed again, children first.
+        var attendanceCode = (await _api.Get("api/CoursePlanSessionAttendance/GetList")).Single(a => (int)a["coursePlanSessionCode"] == sessionCode)["coursePlanSessionAttendanceCode"];
+        await _api.Delete($"api/CoursePlanSessionAttendance/{attendanceCode}");
+        await _api.Delete($"api/CoursePlanEmployeeDegree/{degree["coursePlanEmployeeDegreeCode"]}");
+        await _api.Delete($"api/CoursePlanRegistration/{registrationCode}");
+        await _api.Delete($"api/CoursePlanMedia/{planMediaCode}");
+        await _api.Delete($"api/CoursePlanSession/{sessionCode}");
+        await _api.Delete($"api/CoursePlan/{planCode}");
+        await _api.Delete($"api/CourseMedia/{mediaCode}");
+        await _api.Delete($"api/Course/{courseCode}");
+        await _api.Delete($"api/Trainer/{trainerCode}");
+        await _api.Delete($"api/CourseCategory/{categoryCode}");
+        foreach (var url in new[] { $"CoursePlanRegistration/{registrationCode}", $"CoursePlanSession/{sessionCode}", $"CoursePlan/GetById?id={planCode}",
+                     $"CourseMedia/GetById?id={mediaCode}", $"Course/GetById?id={courseCode}", $"Trainer/{trainerCode}", $"CourseCategory/{categoryCode}" })
+            Assert.Equal("No data exists", (string)(await _api.Get($"api/{url}", HttpStatusCode.InternalServerError))["title"]);
+    }
+
+    [Fact]
+    public async Task RegistrationKeepsToCapacityWaitingListAndDeadlines()
+    {
+        await SeedErp();
+        var categoryCode = (int)(await _api.Post("api/CourseCategory", new { Name = "Safety", Arabic_Name = "سلامة" }))["courseCategoryCode"];
+        var courseCode = (int)(await _api.Post("api/Course", new { Name = "First aid", Arabic_Name = "إسعافات", CourseCategoryCode = categoryCode, CourseLevel = 1 }))["courseCode"];
+        var trainerCode = (int)(await _api.Post("api/Trainer", new { Name = "Omar", Arabic_Name = "عمر" }))["trainerCode"];
+        var plan = Plan(courseCode, trainerCode, capacity: 1, waitingList: 1);
+        var planCode = (int)(await _api.Post("api/CoursePlan", plan))["coursePlanCode"];
+        async Task<JToken> Register(int employeeCode, HttpStatusCode expected = HttpStatusCode.OK) =>
+            await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = planCode, EmployeeCode = employeeCode }, expected);
+
+        // One place and one on the waiting list: the third registration is refused and not kept.
+        var first = await Register(1);
+        var second = await Register(2);
+        Assert.Equal("The course plan is full", (string)(await Register(3, HttpStatusCode.InternalServerError))["title"]);
+        Assert.Equal(new[] { 1, 2 }, (await _api.Get($"api/CoursePlanRegistration/GetByCoursePlan?coursePlanCode={planCode}")).Select(r => (int)r["employeeCode"]));
+        Assert.Equal(-1, (int)(await _api.Get($"api/CoursePlanRegistration/GetCoursePlanRegistrationByEmployeeCode?coursePlanCode={planCode}&employeeCode=3"))["registrationStatus"]);
+
+        // The waiting one moves up only when a place is free, and only its maker may withdraw a registration.
+        var promote = new { CoursePlanRegistrationCode = (int)second["coursePlanRegistrationCode"], CoursePlanCode = planCode, EmployeeCode = 2 };
+        Assert.Equal("The course plan capacity is exceeded", (string)(await _api.Post("api/CoursePlanRegistration/ChangeCoursePlanRegistrationStatus", promote, HttpStatusCode.InternalServerError))["title"]);
+        plan["CoursePlanCode"] = planCode;
+        Assert.Equal("Employees are already registered in this course plan", (string)(await _api.Post("api/CoursePlan/ChangeCoursePlanStatus", plan, HttpStatusCode.InternalServerError))["title"]);
+        var removal = await _api.Send(HttpMethod.Delete, $"api/CoursePlanRegistration/{first["coursePlanRegistrationCode"]}", null, HttpStatusCode.InternalServerError, userCode: 2);
+        Assert.Equal("The registration can only be removed by the user who made it", (string)removal["title"]);
+        await _api.Delete($"api/CoursePlanRegistration/{first["coursePlanRegistrationCode"]}");
+        await _api.Post("api/CoursePlanRegistration/ChangeCoursePlanRegistrationStatus", promote);
+        Assert.Equal(1, (int)(await _api.Get($"api/CoursePlanRegistration/{promote.CoursePlanRegistrationCode}"))["registrationStatus"]);
+        Assert.Equal(2, (int)(await _api.Post("api/CoursePlanEmployeeDegree/GetCoursePlanEmployeeDegreesSearch", new { CoursePlanCode = planCode })).Single()["employeeCode"]);
+
+        // A plan starting in three days is past both its five-day publishing and registration limits.
+        var late = Plan(courseCode, trainerCode, capacity: 5, waitingList: 0, startsInDays: 3);
+        late["CoursePlanCode"] = (int)(await _api.Post("api/CoursePlan", late))["coursePlanCode"];
+        late["Status"] = 1;
+        var limit = DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd");
+        Assert.Equal("The course plan must be published no later than " + limit, (string)(await _api.Post("api/CoursePlan/ChangeCoursePlanStatus", late, HttpStatusCode.InternalServerError))["title"]);
+        Assert.Equal(0, (int)(await _api.Get($"api/CoursePlan/GetById?id={late["CoursePlanCode"]}"))["status"]);
+        var refused = await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = (int)late["CoursePlanCode"], EmployeeCode = 1 }, HttpStatusCode.InternalServerError);
+        Assert.Equal("Registration in the course plan is allowed no later than " + limit, (string)refused["title"]);
+    }
+
+    [Fact]
+    public async Task IncompleteInputAndUnknownRecordsAreRefused()
+    {
+        await SeedErp();
+        var invalid = await _api.Post("api/AcademicYear", new { Name = "", Arabic_Name = "٢٠٣٠" }, HttpStatusCode.BadRequest);
+        Assert.Contains("Name is required", invalid["errors"]["Name"].Values<string>());
+        invalid = await _api.Post("api/Trainer", new { Name = "Nour" }, HttpStatusCode.BadRequest);
+        Assert.Contains("Arabic name is required", invalid["errors"]["Arabic_Name"].Values<string>());
+        invalid = await _api.Post("api/Course", new { Name = "Excel", Arabic_Name = "اكسل", CourseLevel = 1 }, HttpStatusCode.BadRequest);
+        Assert.Contains("Course category is required", invalid["errors"]["CourseCategoryCode"].Values<string>());
+        invalid = await _api.Post("api/CourseMedia", new { CourseCode = 1, Title = "Empty" }, HttpStatusCode.BadRequest);
+        Assert.Contains("A link or a file is required", invalid["errors"]["Link"].Values<string>());
+
+        var categoryCode = (int)(await _api.Post("api/CourseCategory", new { Name = "Finance", Arabic_Name = "مالية" }))["courseCategoryCode"];
+        var courseCode = (int)(await _api.Post("api/Course", new { Name = "Excel", Arabic_Name = "اكسل", CourseCategoryCode = categoryCode, CourseLevel = 1 }))["courseCode"];
+        var trainerCode = (int)(await _api.Post("api/Trainer", new { Name = "Nour", Arabic_Name = "نور" }))["trainerCode"];
+        var planCode = (int)(await _api.Post("api/CoursePlan", Plan(courseCode, trainerCode, capacity: 1, waitingList: 0)))["coursePlanCode"];
+        var session = new { CoursePlanCode = planCode, SessionDate = DateTime.Today.AddDays(30), FromTime = "09:00:00", ToTime = "10:00:00" };
+        await _api.Post("api/CoursePlanSession", session);
+        Assert.Equal("A session already exists on this date", (string)(await _api.Post("api/CoursePlanSession", session, HttpStatusCode.InternalServerError))["title"]);
+
+        foreach (var url in new[] { "AcademicYear/999", "CoursePlanSessionAttendance/999", "CoursePlanEmployeeDegree/999", "CourseMedia/GetById?id=999" })
+            Assert.Equal("No data exists", (string)(await _api.Get($"api/{url}", HttpStatusCode.InternalServerError))["title"]);
+        Assert.Equal("No data exists", (string)(await _api.Delete("api/CoursePlan/999", HttpStatusCode.InternalServerError))["title"]);
     }
 
     private static JObject Plan(int courseCode, int trainerCode, int capacity, int waitingList, int startsInDays = 30) => JObject.FromObject(new
@@ -116,8 +260,8 @@ public class TrainingTests : IClassFixture<TrainingApi>
         PublishBeforeStartDaysCount = 5, RegisterBeforeStartDaysCount = 5, IsForAllCompany = true,
     });
 
-    // The ERP's data that no training job creates: the branch, a language, two active employees in one position, the user of
-    // employee 1 who manages both, and the mail templates of the plan and registration mails.
+    // The ERP's data that no training job creates: the branch, a language, three active employees (two in one position), the user
+    // of employee 1 who manages those two, the highest course level, and the mail templates of the plan and registration mails.
     private async Task SeedErp()
     {
         await _api.Get("api/CommonList/GetCoursePlanStatus");
@@ -126,9 +270,11 @@ public class TrainingTests : IClassFixture<TrainingApi>
             INSERT OR IGNORE INTO HRStatus (HRStatusCode, Name, HRActive, IsTerminated) VALUES (1, 'Active', 1, 0);
             INSERT OR IGNORE INTO Positions (PositionCode, Name, Arabic_Name, Closed) VALUES ('P1', 'Developer', 'مطور', 0);
             INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, Active, HRStatusCode, PositionCode, LocationCode, IsInternalTrainer, BirthDate, ResignationDate)
-                VALUES (1, 'Ali', 'علي', 'ali@example.com', 1, 1, 'P1', NULL, 0, '1990-01-01', NULL), (2, 'Mona', 'منى', 'mona@example.com', 1, 1, 'P1', NULL, 0, '1991-01-01', NULL);
+                VALUES (1, 'Ali', 'علي', 'ali@example.com', 1, 1, 'P1', NULL, 0, '1990-01-01', NULL), (2, 'Mona', 'منى', 'mona@example.com', 1, 1, 'P1', NULL, 0, '1991-01-01', NULL),
+                (3, 'Hany', 'هاني', 'hany@example.com', 1, 1, NULL, NULL, 0, '1992-01-01', NULL);
             INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel)
                 VALUES (1, 'ali', 'علي', 1, 1, 1, 1, 1, 0, 1, 1), (2, 'mona', 'منى', 2, 1, 0, 1, 1, 0, 1, 1);
+            INSERT OR IGNORE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES ('TRNGMaximumCourseLevel', '4', 1, 1, 1, 1);
             INSERT OR IGNORE INTO SecurityUserEmployee (SecurityUserCode, EmployeeCode) VALUES (1, 1), (1, 2);
             INSERT OR IGNORE INTO EmailTemplate (EmailTemplateCode, Name, Arabic_Name, Subject, Body, MessageTemplate, EmailTemplateTypeCode, IsDefault)
                 VALUES (1, 'Published', 'نشر', 'Plan published', 'Plan @Model.CoursePlanNumber', '', 372, 1), (2, 'Registered', 'تسجيل', 'Registered', '@Model.RegistrationStatus', '', 373, 1),

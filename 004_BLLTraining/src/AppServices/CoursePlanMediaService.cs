@@ -93,8 +93,8 @@ public class CoursePlanMediaService : _IAppServices.ICoursePlanMediaService, ILo
 
         var result = _mapper.Map<CoursePlanMediaDto>(entity);
         // The file content is read before the link is set, so a read failure throws and no DTO is
-        // returned.
-        result.Content = await ReadFile(clientCode, branchId, result);
+        // returned. A media that is only a link has no file to read.
+        result.Content = !string.IsNullOrEmpty(result.FileName) ? await ReadFile(clientCode, branchId, result) : result.Content;
 
         result.Link = !string.IsNullOrEmpty(result.FileName) ? HelperMethods.GetMediaFileURL(entity.CoursePlan.CourseCode, entity.FileName) : result.Link;
 

@@ -188,7 +188,7 @@ namespace DAL.Training.Repositories
         /// <returns>Course plan registration entity if found, null otherwise</returns>
         public CoursePlanRegistration GetById(int id)
         {
-            return _context.CoursePlanRegistrations.AsNoTracking().FirstOrDefault(x => x.CoursePlanRegistrationCode == id);
+            return _context.CoursePlanRegistrations.FirstOrDefault(x => x.CoursePlanRegistrationCode == id);
         }
 
         /// <summary>
