@@ -91,6 +91,7 @@ public class TrainingTests : IClassFixture<TrainingApi>
         var first = await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = planCode, EmployeeCode = 1 });
         var second = await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = planCode, EmployeeCode = 2 });
         Assert.Equal((1, 0), ((int)first["registrationStatus"], (int)second["registrationStatus"]));
+        Assert.Equal("Registered|1", RunSql("AdditionalHR", $"SELECT Body || '|' || UserCode FROM Notification JOIN NotificationUser USING (NotificationCode) WHERE EntityCode = {planCode} ORDER BY NotificationCode LIMIT 1"));
         Assert.Equal(0, (int)(await _api.Get($"api/CoursePlanRegistration/{second["coursePlanRegistrationCode"]}"))["registrationStatus"]);
         Assert.Equal(1, (int)(await _api.Get($"api/CoursePlanRegistration/GetCoursePlanRegistrationByEmployeeCode?coursePlanCode={planCode}&employeeCode=1"))["registrationStatus"]);
         Assert.Equal(new[] { 1, 2 }, (await _api.Get($"api/CoursePlanRegistration/GetByCoursePlan?coursePlanCode={planCode}")).Select(r => (int)r["employeeCode"]));
@@ -109,7 +110,7 @@ public class TrainingTests : IClassFixture<TrainingApi>
         Assert.Equal(85, (double)(await _api.Get($"api/CoursePlanEmployeeDegree/{degree["coursePlanEmployeeDegreeCode"]}"))["degree"]);
 
         // The course is required by both employees' position and was requested by Mona in an approved training request.
-        Seed("AdditionalHR", $@"INSERT INTO Rec_PositionCourses (PositionCode, CourseCode) VALUES ('P1', {courseCode});
+        RunSql("AdditionalHR", $@"INSERT INTO Rec_PositionCourses (PositionCode, CourseCode) VALUES ('P1', {courseCode});
             INSERT INTO WF_MasterRequests (MasterRequestCode, EmployeeCode, RequestTypeCode, MainType, DepartmentApproval) VALUES (1, 2, 70, 0, 1);
             INSERT INTO WF_TrainingCourseRequest (MasterRequestCode, CourseCode) VALUES (1, {courseCode});");
         var required = await _api.Post("api/RequiredPositionCourses/GetRequiredPositionCourses", new { CourseCode = courseCode });
@@ -265,8 +266,8 @@ public class TrainingTests : IClassFixture<TrainingApi>
     private async Task SeedErp()
     {
         await _api.Get("api/CommonList/GetCoursePlanStatus");
-        Seed("DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
-        Seed("AdditionalHR", @"INSERT OR IGNORE INTO Languages (LanguageCode, Name, Arabic_Name) VALUES (1, 'English', 'انجليزي');
+        RunSql("DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
+        RunSql("AdditionalHR", @"INSERT OR IGNORE INTO Languages (LanguageCode, Name, Arabic_Name) VALUES (1, 'English', 'انجليزي');
             INSERT OR IGNORE INTO HRStatus (HRStatusCode, Name, HRActive, IsTerminated) VALUES (1, 'Active', 1, 0);
             INSERT OR IGNORE INTO Positions (PositionCode, Name, Arabic_Name, Closed) VALUES ('P1', 'Developer', 'مطور', 0);
             INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, Active, HRStatusCode, PositionCode, LocationCode, IsInternalTrainer, BirthDate, ResignationDate)
@@ -281,12 +282,12 @@ public class TrainingTests : IClassFixture<TrainingApi>
                        (3, 'Cancelled', 'إلغاء', 'Cancelled', '@Model.RegistrationStatus', '', 374, 1), (4, 'Status', 'حالة', 'Status', '@Model.RegistrationStatus', '', 379, 1);");
     }
 
-    private void Seed(string database, string sql)
+    private object RunSql(string database, string sql)
     {
         using var connection = new Microsoft.Data.Sqlite.SqliteConnection($"Data Source={Path.Combine(_api.Folder, database + ".db")};Foreign Keys=False");
         connection.Open();
         using var command = connection.CreateCommand();
         command.CommandText = sql;
-        command.ExecuteNonQuery();
+        return command.ExecuteScalar();
     }
 }
