@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Data;
 using System.Data.Common;
 using System.Reflection;
 using Microsoft.Data.Sqlite;
@@ -38,6 +39,19 @@ namespace SqlServerStandIn
         {
             get => base.CommandText;
             set => base.CommandText = SqlDialect.Translate(value);
+        }
+
+        // A delete that a foreign key refuses fails with SQL Server's wording, which the services look for.
+        public override SqliteDataReader ExecuteReader(CommandBehavior behavior)
+        {
+            try
+            {
+                return base.ExecuteReader(behavior);
+            }
+            catch (SqliteException e) when (e.Message.Contains("FOREIGN KEY constraint failed") && CommandText.Contains("DELETE", StringComparison.OrdinalIgnoreCase))
+            {
+                throw new SqliteException("The DELETE statement conflicted with the REFERENCE constraint. " + e.Message, e.SqliteErrorCode, e.SqliteExtendedErrorCode);
+            }
         }
     }
 

@@ -166,9 +166,9 @@ public class SurveyOrientationTests : IClassFixture<BranchApi>
         var duplicate = await _api.Post("api/Survey", new { Name = "Exit", Arabic_Name = "آخر", SurveyTypeCode = SurveyTypeId, EmployeeRuleFilterId = 1, StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(1) }, HttpStatusCode.InternalServerError);
         Assert.Equal(SurveyRes.NameAlreadyExist, (string)duplicate["title"]);
         await _api.Post("api/SurveyType", new { Name = "No categories", Arabic_Name = "بدون" }, HttpStatusCode.BadRequest);
-        // A survey that has questions is not deleted (the stand-in's message is not SQL Server's, so it comes back as the update's conflict).
+        // A survey that has questions is not deleted.
         var exit = int.Parse(Query("SELECT SurveyCode FROM Survey WHERE Name = 'Exit'"));
-        await _api.Delete($"api/Survey/{exit}", HttpStatusCode.Conflict);
+        Assert.Equal(SurveyRes.MsgCantDeleteThisRow, (string)(await _api.Delete($"api/Survey/{exit}", HttpStatusCode.InternalServerError))["title"]);
         Assert.Equal("Exit", (string)(await _api.Get($"api/Survey/{exit}"))["name"]);
 
         Assert.Equal(CommonRes.MsgNoData, (string)(await _api.Get("api/Orientation/999", HttpStatusCode.InternalServerError))["title"]);
