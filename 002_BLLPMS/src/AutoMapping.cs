@@ -59,6 +59,8 @@ namespace BLL.PMS
             CreateMap<Competency, CompetencyDto>().ReverseMap();
             CreateMap<CompetencyElement, CompetencyElementDto>().ReverseMap();
             CreateMap<CompetencyElementLevel, CompetencyElementLevelDto>().ReverseMap();
+            CreateMap<CompetencyElementSection, CompetencyElementSectionDto>().ReverseMap();
+            CreateMap<CompetencyElementPosition, CompetencyElementPositionDto>().ReverseMap();
             CreateMap<Evaluation, EvaluationDto>().ReverseMap();
             CreateMap<SubEvaluation, SubEvaluationDto>().ReverseMap();
             CreateMap<EvaluationTrack, EvaluationTrackDto>().ReverseMap();
