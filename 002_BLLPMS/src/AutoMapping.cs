@@ -81,6 +81,7 @@ namespace BLL.PMS
             CreateMap<CompetencySettingAttendance, CompetencySettingAttendanceDto>().ReverseMap();
             CreateMap<CompetencyManagerEvaluation, CompetencyManagerEvaluationAddDto>().ReverseMap();
             CreateMap<CompetencyManagerUser, CompetencyManagerUserDto>().ReverseMap();
+            CreateMap<CompetencyManagerUserEmployee, CompetencyManagerUserEmployeeDto>().ReverseMap();
             CreateMap<CompetencyManagerHierarchy, CompetencyManagerHierarchyDto>().ReverseMap();
             CreateMap<EmployeeEvaluationSurveyAnswer, EmployeeEvaluationSurveyAnswerDto>().ReverseMap();
             CreateMap<CloseEvaluation, CloseEvaluationModel>().ReverseMap();

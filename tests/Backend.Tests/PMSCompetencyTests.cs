@@ -101,4 +101,82 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         await _api.Delete($"api/SubEvaluation/{sub}");
         await _api.Get($"api/SubEvaluation/{sub}", HttpStatusCode.InternalServerError);
     }
+
+    // An appraisal setting (3xx codes) with one sub-evaluation, one period and two employees under it,
+    // competency types of both rules (indicators 311 with competencies 321 and 322; attendance 312),
+    // and the evaluation types and attendance rule the settings choose from.
+    private Task SeedAppraisal() => Seed(
+        "INSERT OR IGNORE INTO CompetencyRules (CompetencyRuleCode, Name, Arabic_Name) VALUES (1, 'Indicators', 'مؤشرات'), (2, 'Attendance', 'حضور')",
+        "INSERT INTO Evaluations (EvaluationCode, Name, Arabic_Name, CreatedBy, CreationDate) VALUES (301, 'Annual', 'سنوي', 1, '2026-01-01')",
+        "INSERT INTO SubEvaluations (SubEvaluationCode, Name, Arabic_Name, ReportCode, CreatedBy, CreationDate) VALUES (301, 'Staff', 'موظفين', 1, 1, '2026-01-01')",
+        "INSERT INTO AppraisalSettings (AppraisalSettingCode, EvaluationCode, PYear, ResponsibleCompetencyUserId, CreatedBy, CreationDate) VALUES (301, 301, 2026, 1, 1, '2026-01-01')",
+        "INSERT INTO AppraisalSettingDetails (AppraisalSettingDetailCode, AppraisalSettingCode, SubEvaluationCode, CompetencyPercentage, KPIPercentage, ReportCode) VALUES (301, 301, 301, 40, 60, 1)",
+        "INSERT INTO AppraisalSettingPeriods (AppraisalSettingPeriodCode, AppraisalSettingCode, Name, Arabic_Name, Priority, CreatedBy, CreationDate) VALUES (301, 301, 'H1', 'ن1', 1, 1, '2026-01-01')",
+        "INSERT INTO AppraisalSettingPeriodDetails (AppraisalSettingPeriodDetailCode, AppraisalSettingDetailCode, AppraisalSettingPeriodCode, SubEvaluationCode, CompetencyFromDate, CompetencyToDate) VALUES (301, 301, 301, 301, '2026-01-01', '2026-06-30')",
+        "INSERT OR IGNORE INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Finance', 'مالية')",
+        "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (311, 'Sara', 'سارة', 'D1', NULL), (312, 'Omar', 'عمر', 'D1', NULL)",
+        "INSERT INTO AppraisalSettingEmployees (AppraisalSettingCode, EmployeeCode, SubEvaluationCode, SubjectToEvaluate, IsOutFilter) VALUES (301, 311, 301, 1, 0), (301, 312, 301, 1, 0)",
+        "INSERT INTO CompetencyTypes (CompetencyTypeCode, Name, Arabic_Name, CompetencyRuleCode, CreatedBy, CreationDate) VALUES (311, 'Skills', 'مهارات', 1, 1, '2026-01-01'), (312, 'Presence', 'حضور', 2, 1, '2026-01-01')",
+        "INSERT INTO Competencies (CompetencyCode, Name, Arabic_Name, CreatedBy, CreationDate) VALUES (321, 'Planning', 'تخطيط', 1, '2026-01-01'), (322, 'Speaking', 'تحدث', 1, '2026-01-01')",
+        "INSERT INTO CompetencyCompetencyTypes (CompetencyCode, CompetencyTypeCode) VALUES (321, 311), (322, 311)",
+        "INSERT OR IGNORE INTO EvaluationTypes (EvaluationTypeCode, Name, Arabic_Name, IsActive) VALUES (1, 'Self', 'ذاتي', 1), (2, 'Manager', 'مدير', 1)",
+        "INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (301, 'omar', 'عمر', 312, 1, 0, 1, 1, 0, 1, 1)",
+        "INSERT OR IGNORE INTO EmailTemplateType (EmailTemplateTypeCode, Name, Arabic_Name, AppModuleCode, HaveUserAccount, IsEditable) VALUES (503, 'Evaluators', 'المقيمون', 1, 1, 1)",
+        "INSERT OR IGNORE INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) VALUES (503, 'Evaluate', 'قيم', 'Evaluate now', 'Evaluate @Model.SubEvaluationName', '', 1)",
+        "INSERT INTO AttendancePointSetup (AttendancePointSetupCode, Name, Arabic_Name, IsActive, CreatedBy, CreationDate, CreationDateHijri, PointLatePercentage, PointMissingFingerprintPercentage, PointPenaltyPercentage, PointShortPercentage, PointTimePermissionPercentage, PointVacationPercentage) VALUES (301, 'Late', 'تأخير', 1, 1, '2026-01-01', '', 1, 1, 1, 1, 1, 1)");
+
+    [Fact]
+    public async Task TheCompetencySettingOfASubEvaluationIsSetStepByStepAndSubmitted()
+    {
+        await SeedAppraisal();
+        const string url = "api/CompetencySetting/";
+        Assert.False((bool)(await _api.Get(url + "GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
+        await _api.Post(url + "SaveCompetencySetting", new[] { new { AppraisalSettingDetailCode = 301, CompetencyTypeCode = 311, CompetencyRuleCode = 1, Weight = 60 }, new { AppraisalSettingDetailCode = 301, CompetencyTypeCode = 312, CompetencyRuleCode = 2, Weight = 40 } });
+        var settings = (await _api.Get(url + "GetCompetencySetting?appraisalSettingDetailCode=301"))["competencySettings"];
+        int indicators = (int)settings.First(c => (int)c["competencyTypeCode"] == 311)["competencySettingCode"], attendance = (int)settings.First(c => (int)c["competencyTypeCode"] == 312)["competencySettingCode"];
+
+        var types = (await _api.Get(url + $"GetCompetencyTypeSetting?competencySettingCode={indicators}"))["competencyTypeSettings"];
+        Assert.Equal(new[] { 50f, 50f }, types.Select(t => (float)t["weight"]));
+        await _api.Post(url + "SaveCompetencyTypeSetting", types.Select(t => new { CompetencyTypeSettingCode = (int)t["competencyTypeSettingCode"], CompetencySettingCode = indicators, CompetencyCode = (int)t["competencyCode"], Weight = (int)t["competencyCode"] == 321 ? 70 : 30 }));
+        types = (await _api.Get(url + $"GetCompetencyTypeSetting?competencySettingCode={indicators}"))["competencyTypeSettings"];
+        Assert.Equal(70f, (float)types.First(t => (int)t["competencyCode"] == 321)["weight"]);
+
+        var planning = (int)types.First(t => (int)t["competencyCode"] == 321)["competencyTypeSettingCode"];
+        Assert.Equal(2, (await _api.Get(url + $"GetCompetencyTypeSettingDetail?competencyTypeSettingCode={planning}"))["competencyTypeSettingDetails"].Count());
+        await _api.Post(url + "SaveCompetencyManagerEvaluationSettingDetail", new[] { new { AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
+        await _api.Post(url + "SaveCompetencyTypeSettingDetail", new[] { new { CompetencyTypeSettingCode = planning, EvaluationTypeCode = 1, EffectInEvaluation = true }, new { CompetencyTypeSettingCode = planning, EvaluationTypeCode = 2, EffectInEvaluation = true } });
+        var details = (await _api.Get(url + $"GetCompetencyTypeSettingDetail?competencyTypeSettingCode={planning}"))["competencyTypeSettingDetails"];
+        Assert.All(details, d => Assert.True((bool)d["isSelected"]));
+
+        var periods = (await _api.Get(url + $"GetCompetencySettingAttendance?competencySettingCode={attendance}"))["competencySettingAttendances"];
+        Assert.Equal("H1", (string)periods[0]["periodName"]);
+        Assert.Equal(301, (int)(await _api.Get(url + "GetAttendanceRulesTypes")).First(r => (int)r["lookupCode"] == 301)["lookupCode"]);
+        await _api.Post(url + "SaveCompetencySettingAttendance", new[] { new { CompetencySettingCode = attendance, PeriodCode = 301, AttendanceRuleTypeCode = 301, AttendancePoint = 5, ClaculateFromDate = "2026-01-01", CalculateToDate = "2026-06-30" } });
+        Assert.Equal(5f, (float)(await _api.Get(url + $"GetCompetencySettingAttendance?competencySettingCode={attendance}"))["competencySettingAttendances"][0]["attendancePoint"]);
+        Assert.False((bool)(await _api.Get(url + "GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
+
+        // The manager evaluations: a named user for Planning's manager evaluation, the hierarchy for every other one.
+        const string manager = "api/CompetencyManagerEvaluation/";
+        var managerDetail = (int)details.First(d => (int)d["evaluationTypeCode"] == 2)["competencyTypeSettingDetailCode"];
+        await _api.Post(manager + "SaveAllCompetencyManagerEvaluation", new { AppraisalSettingDetailCode = 301, ManagerEvaluatorType = 1, CompetencyManagerHierarchies = new[] { new { UserTypeCode = 1 } } });
+        await _api.Post(manager + "SaveCompetencyManagerEvaluation", new { CompetencyTypeSettingDetailCode = managerDetail, ManagerEvaluatorType = 2, CompetencyManagerUser = new { UserCode = 301, CompetencyManagerUserEmployees = new[] { new { EmployeeCode = 311 } } } });
+        Assert.Equal(2, (int)(await _api.Get(manager + $"GetCompetencyManagerEvaluation?competencyTypeSettingDetailCode={managerDetail}"))["managerEvaluatorType"]);
+        var user = (int)(await _api.Get(manager + $"GetListCompetencyManagerUsers?competencyTypeSettingDetailCode={managerDetail}")).Single()["competencyManagerUserCode"];
+        var employees = await _api.Get(manager + $"GetCompetencyManagerUserEmployees?competencyTypeSettingDetailCode={managerDetail}&competencyManagerUserCode={user}");
+        Assert.Equal(new[] { true, false }, employees.OrderBy(e => (int)e["employeeCode"]).Select(e => (bool)e["isSelected"]));
+        Assert.Equal(2, (await _api.Get(manager + $"GetAppraisalSettingManagerUserEmployees?appraisalSettingDetailCode=301&competencyManagerUserCode={user}")).Count());
+        Assert.True((bool)(await _api.Get(url + "GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
+        var missing = await _api.Post(url + "SubmitSubCompetencySetting?appraisalSettingDetailCode=301", null, HttpStatusCode.InternalServerError);
+        Assert.Contains("312", (string)missing["title"]);
+
+        await _api.Post(manager + "SaveCompetencyManagerEvaluation", new { CompetencyTypeSettingDetailCode = managerDetail, ManagerEvaluatorType = 2, CompetencyManagerUser = new { CompetencyManagerUserCode = user, UserCode = 301, EvaluateAllEmployee = true } });
+        await _api.Post(url + "SubmitSubCompetencySetting?appraisalSettingDetailCode=301", null);
+        Assert.False((bool)(await _api.Get(url + "GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canEdit"]);
+
+        const string show = "api/CompetencySettingShowEmployee/";
+        Assert.Equal(new[] { "Sara", "Omar" }, (await _api.Get(show + "GetAllCompetencySettingShowEmployeeSearch?appraisalSettingDetailCode=301")).Select(e => (string)e["employeeName"]));
+        var shown = await _api.Get(show + "GetCompetencySettingEmployee?appraisalSettingDetailCode=301&employeeCode=311");
+        Assert.Equal("Finance", (string)shown["departmentName"]);
+        Assert.Equal(2, shown["competencySettingEvaluationTypes"][0]["showEmployeeCompetenceTypeList"].Count());
+    }
 }
