@@ -10,10 +10,12 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
 
     public PMSCompetencyTests(AdditionalHRApi api) => _api = api;
 
-    private async Task Seed(params string[] sql)
+    private Task Seed(params string[] sql) => Seed(_api, "AdditionalHR", sql);
+
+    internal static async Task Seed<T>(Api<T> api, string database, params string[] sql) where T : class
     {
-        await _api.CreateClient().GetAsync("api/Evaluation/GetEvaluationList");
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "AdditionalHR.db")}");
+        await api.CreateClient().GetAsync("api/CompetencySetting/GetCompetencySettingUserType");
+        using var connection = new SqliteConnection($"Data Source={Path.Combine(api.Folder, database + ".db")}");
         connection.Open();
         foreach (var statement in sql)
         {
@@ -105,7 +107,9 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
     // An appraisal setting (3xx codes) with one sub-evaluation, one period and two employees under it,
     // competency types of both rules (indicators 311 with competencies 321 and 322; attendance 312),
     // and the evaluation types and attendance rule the settings choose from.
-    private Task SeedAppraisal() => Seed(
+    private Task SeedAppraisal() => SeedAppraisal(_api, "AdditionalHR");
+
+    internal static Task SeedAppraisal<T>(Api<T> api, string database) where T : class => Seed(api, database,
         "INSERT OR IGNORE INTO CompetencyRules (CompetencyRuleCode, Name, Arabic_Name) VALUES (1, 'Indicators', 'مؤشرات'), (2, 'Attendance', 'حضور')",
         "INSERT INTO Evaluations (EvaluationCode, Name, Arabic_Name, CreatedBy, CreationDate) VALUES (301, 'Annual', 'سنوي', 1, '2026-01-01')",
         "INSERT INTO SubEvaluations (SubEvaluationCode, Name, Arabic_Name, ReportCode, CreatedBy, CreationDate) VALUES (301, 'Staff', 'موظفين', 1, 1, '2026-01-01')",
@@ -121,14 +125,15 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         "INSERT INTO CompetencyCompetencyTypes (CompetencyCode, CompetencyTypeCode) VALUES (321, 311), (322, 311)",
         "INSERT OR IGNORE INTO EvaluationTypes (EvaluationTypeCode, Name, Arabic_Name, IsActive) VALUES (1, 'Self', 'ذاتي', 1), (2, 'Manager', 'مدير', 1)",
         "INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (301, 'omar', 'عمر', 312, 1, 0, 1, 1, 0, 1, 1)",
-        "INSERT OR IGNORE INTO EmailTemplateType (EmailTemplateTypeCode, Name, Arabic_Name, AppModuleCode, HaveUserAccount, IsEditable) VALUES (503, 'Evaluators', 'المقيمون', 1, 1, 1)",
-        "INSERT OR IGNORE INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) VALUES (503, 'Evaluate', 'قيم', 'Evaluate now', 'Evaluate @Model.SubEvaluationName', '', 1)",
         "INSERT INTO AttendancePointSetup (AttendancePointSetupCode, Name, Arabic_Name, IsActive, CreatedBy, CreationDate, CreationDateHijri, PointLatePercentage, PointMissingFingerprintPercentage, PointPenaltyPercentage, PointShortPercentage, PointTimePermissionPercentage, PointVacationPercentage) VALUES (301, 'Late', 'تأخير', 1, 1, '2026-01-01', '', 1, 1, 1, 1, 1, 1)");
 
     [Fact]
     public async Task TheCompetencySettingOfASubEvaluationIsSetStepByStepAndSubmitted()
     {
         await SeedAppraisal();
+        await Seed(
+            "INSERT OR IGNORE INTO EmailTemplateType (EmailTemplateTypeCode, Name, Arabic_Name, AppModuleCode, HaveUserAccount, IsEditable) VALUES (503, 'Evaluators', 'المقيمون', 1, 1, 1)",
+            "INSERT OR IGNORE INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) VALUES (503, 'Evaluate', 'قيم', 'Evaluate now', 'Evaluate @Model.SubEvaluationName', '', 1)");
         const string url = "api/CompetencySetting/";
         Assert.False((bool)(await _api.Get(url + "GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
         await _api.Post(url + "SaveCompetencySetting", new[] { new { AppraisalSettingDetailCode = 301, CompetencyTypeCode = 311, CompetencyRuleCode = 1, Weight = 60 }, new { AppraisalSettingDetailCode = 301, CompetencyTypeCode = 312, CompetencyRuleCode = 2, Weight = 40 } });
@@ -178,5 +183,29 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         var shown = await _api.Get(show + "GetCompetencySettingEmployee?appraisalSettingDetailCode=301&employeeCode=311");
         Assert.Equal("Finance", (string)shown["departmentName"]);
         Assert.Equal(2, shown["competencySettingEvaluationTypes"][0]["showEmployeeCompetenceTypeList"].Count());
+    }
+}
+
+// API.PMS hosts its own CompetencySetting and CompetencyManagerEvaluation controllers over the PMS database.
+public class PMSApiCompetencyTests : IClassFixture<PMSApi>
+{
+    private readonly PMSApi _api;
+
+    public PMSApiCompetencyTests(PMSApi api) => _api = api;
+
+    [Fact]
+    public async Task APMSCompetencySettingGetsItsManagerEvaluation()
+    {
+        await PMSCompetencyTests.SeedAppraisal(_api, "PMS");
+        await _api.Post("api/CompetencySetting/SaveCompetencySetting", new[] { new { AppraisalSettingDetailCode = 301, CompetencyTypeCode = 311, CompetencyRuleCode = 1, Weight = 100 } });
+        var setting = (int)(await _api.Get("api/CompetencySetting/GetCompetencySetting?appraisalSettingDetailCode=301"))["competencySettings"][0]["competencySettingCode"];
+        var types = (await _api.Get($"api/CompetencySetting/GetCompetencyTypeSetting?competencySettingCode={setting}"))["competencyTypeSettings"];
+        Assert.Equal(new[] { 321, 322 }, types.Select(t => (int)t["competencyCode"]));
+        await _api.Post("api/CompetencySetting/SaveCompetencyManagerEvaluationSettingDetail", new[] { new { AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
+        var detail = (int)(await _api.Get($"api/CompetencySetting/GetCompetencyTypeSettingDetail?competencyTypeSettingCode={(int)types[0]["competencyTypeSettingCode"]}"))["competencyTypeSettingDetails"].First(d => (bool)d["isSelected"])["competencyTypeSettingDetailCode"];
+        await _api.Post("api/CompetencyManagerEvaluation/SaveAllCompetencyManagerEvaluation", new { AppraisalSettingDetailCode = 301, ManagerEvaluatorType = 1, CompetencyManagerHierarchies = new[] { new { UserTypeCode = 2 } } });
+        var read = await _api.Get($"api/CompetencyManagerEvaluation/GetCompetencyManagerEvaluation?competencyTypeSettingDetailCode={detail}");
+        Assert.Equal(2, (int)read["competencyManagerHierarchies"][0]["userTypeCode"]);
+        Assert.True((bool)(await _api.Get("api/CompetencySetting/GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
     }
 }
