@@ -118,13 +118,15 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         "INSERT INTO AppraisalSettingPeriods (AppraisalSettingPeriodCode, AppraisalSettingCode, Name, Arabic_Name, Priority, CreatedBy, CreationDate) VALUES (301, 301, 'H1', 'ن1', 1, 1, '2026-01-01')",
         "INSERT INTO AppraisalSettingPeriodDetails (AppraisalSettingPeriodDetailCode, AppraisalSettingDetailCode, AppraisalSettingPeriodCode, SubEvaluationCode, CompetencyFromDate, CompetencyToDate) VALUES (301, 301, 301, 301, '2026-01-01', '2026-06-30')",
         "INSERT OR IGNORE INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Finance', 'مالية')",
-        "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (311, 'Sara', 'سارة', 'D1', NULL), (312, 'Omar', 'عمر', 'D1', NULL)",
+        "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode, BirthDate, ResignationDate) VALUES (311, 'Sara', 'سارة', 'D1', NULL, NULL, NULL), (312, 'Omar', 'عمر', 'D1', NULL, NULL, NULL)",
         "INSERT INTO AppraisalSettingEmployees (AppraisalSettingCode, EmployeeCode, SubEvaluationCode, SubjectToEvaluate, IsOutFilter) VALUES (301, 311, 301, 1, 0), (301, 312, 301, 1, 0)",
         "INSERT INTO CompetencyTypes (CompetencyTypeCode, Name, Arabic_Name, CompetencyRuleCode, CreatedBy, CreationDate) VALUES (311, 'Skills', 'مهارات', 1, 1, '2026-01-01'), (312, 'Presence', 'حضور', 2, 1, '2026-01-01')",
         "INSERT INTO Competencies (CompetencyCode, Name, Arabic_Name, CreatedBy, CreationDate) VALUES (321, 'Planning', 'تخطيط', 1, '2026-01-01'), (322, 'Speaking', 'تحدث', 1, '2026-01-01')",
         "INSERT INTO CompetencyCompetencyTypes (CompetencyCode, CompetencyTypeCode) VALUES (321, 311), (322, 311)",
+        "INSERT INTO CompetencyElements (CompetencyElementCode, Name, Arabic_Name, ForAllCompany, CreatedBy, CreationDate) VALUES (331, 'Sets goals', 'يضع أهدافا', 1, 1, '2026-01-01')",
+        "INSERT INTO CompetencyElementCompetencies (CompetencyElementCode, CompetencyCode) VALUES (331, 321)",
         "INSERT OR IGNORE INTO EvaluationTypes (EvaluationTypeCode, Name, Arabic_Name, IsActive) VALUES (1, 'Self', 'ذاتي', 1), (2, 'Manager', 'مدير', 1)",
-        "INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (301, 'omar', 'عمر', 312, 1, 0, 1, 1, 0, 1, 1)",
+        "INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1, 'sara', 'سارة', 311, 1, 0, 1, 1, 0, 1, 1), (301, 'omar', 'عمر', 312, 1, 0, 1, 1, 0, 1, 1)",
         "INSERT INTO AttendancePointSetup (AttendancePointSetupCode, Name, Arabic_Name, IsActive, CreatedBy, CreationDate, CreationDateHijri, PointLatePercentage, PointMissingFingerprintPercentage, PointPenaltyPercentage, PointShortPercentage, PointTimePermissionPercentage, PointVacationPercentage) VALUES (301, 'Late', 'تأخير', 1, 1, '2026-01-01', '', 1, 1, 1, 1, 1, 1)");
 
     [Fact]
@@ -183,6 +185,21 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         var shown = await _api.Get(show + "GetCompetencySettingEmployee?appraisalSettingDetailCode=301&employeeCode=311");
         Assert.Equal("Finance", (string)shown["departmentName"]);
         Assert.Equal(2, shown["competencySettingEvaluationTypes"][0]["showEmployeeCompetenceTypeList"].Count());
+
+        // Sara (user 1) evaluates herself, then Omar (user 301) evaluates her.
+        const string evaluate = "api/EmployeeEvaluation/";
+        var self = await _api.Get(evaluate + "GetCompetencyTypeSelfEvaluation?appraisalSettingDetailCode=301&periodCode=301&competencyCategoryType=1");
+        Assert.Equal(("Sara", indicators), ((string)self["employeeName"], (int)self["competencyTypeEvaluations"].Single()["competencySettingCode"]));
+        var selfElements = await _api.Get(evaluate + $"GetCompetencySelfEvaluation?competencySettingCode={indicators}&periodCode=301");
+        Assert.Equal("Sets goals", (string)selfElements.Single()["competencyElementEvaluationList"].Single()["elementName"]);
+        var evaluation = new { AppraisalSettingDetailCode = 301, EmployeeCode = 311, CompetencyTypeSettingCode = planning, PeriodCode = 301, CompetencySettingCode = indicators, Type = 1, Submit = true,
+            CompetencyElementEvaluationSaveList = new[] { new { CompetencyElementCode = 331, Result = 4, Submit = true } } };
+        await _api.Post(evaluate + "SaveEmployeeCompetencyEvaluation", evaluation);
+        Assert.Equal(4, (int)(await _api.Get(evaluate + $"GetCompetencySelfEvaluation?competencySettingCode={indicators}&periodCode=301")).Single()["competencyElementEvaluationList"].Single()["result"]);
+        var asManager = await _api.Send(HttpMethod.Get, evaluate + "GetCompetencyTypeEvaluation?appraisalSettingDetailCode=301&periodCode=301&employeeCode=311&competencyCategoryType=2", userCode: 301);
+        Assert.Equal(80f, (float)asManager["selfPercentage"]);
+        var managerElements = await _api.Send(HttpMethod.Get, evaluate + $"GetEmployeeCompetencyEvaluation?competencySettingCode={indicators}&employeeCode=311&periodCode=301", userCode: 301);
+        Assert.Equal(planning, (int)managerElements.Single()["competencyTypeSettingCode"]);
     }
 }
 
