@@ -114,11 +114,14 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         "INSERT INTO Evaluations (EvaluationCode, Name, Arabic_Name, CreatedBy, CreationDate) VALUES (301, 'Annual', 'سنوي', 1, '2026-01-01')",
         "INSERT INTO SubEvaluations (SubEvaluationCode, Name, Arabic_Name, ReportCode, CreatedBy, CreationDate) VALUES (301, 'Staff', 'موظفين', 1, 1, '2026-01-01')",
         "INSERT INTO AppraisalSettings (AppraisalSettingCode, EvaluationCode, PYear, ResponsibleCompetencyUserId, CreatedBy, CreationDate) VALUES (301, 301, 2026, 1, 1, '2026-01-01')",
-        "INSERT INTO AppraisalSettingDetails (AppraisalSettingDetailCode, AppraisalSettingCode, SubEvaluationCode, CompetencyPercentage, KPIPercentage, ReportCode) VALUES (301, 301, 301, 40, 60, 1)",
+        "INSERT INTO EvaluationTrack (EvaluationTrackCode, Name, Arabic_Name, IndicatorTypeCode, MaximumDays, CreatedBy, CreationDate) VALUES (301, 'Section manager signs', 'يوقع مدير القسم', 2, 5, 1, '2026-01-01')",
+        "INSERT INTO EvaluationTrackDetail (EvaluationTrackCode, StepNumber, UserTypeCode) VALUES (301, 1, 1)",
+        "INSERT INTO AppraisalSettingDetails (AppraisalSettingDetailCode, AppraisalSettingCode, SubEvaluationCode, CompetencyPercentage, KPIPercentage, ReportCode, CompetencyTrackCode) VALUES (301, 301, 301, 40, 60, 1, 301)",
         "INSERT INTO AppraisalSettingPeriods (AppraisalSettingPeriodCode, AppraisalSettingCode, Name, Arabic_Name, Priority, CreatedBy, CreationDate) VALUES (301, 301, 'H1', 'ن1', 1, 1, '2026-01-01')",
         "INSERT INTO AppraisalSettingPeriodDetails (AppraisalSettingPeriodDetailCode, AppraisalSettingDetailCode, AppraisalSettingPeriodCode, SubEvaluationCode, CompetencyFromDate, CompetencyToDate) VALUES (301, 301, 301, 301, '2026-01-01', '2026-06-30')",
         "INSERT OR IGNORE INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Finance', 'مالية')",
-        "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode, BirthDate, ResignationDate) VALUES (311, 'Sara', 'سارة', 'D1', NULL, NULL, NULL), (312, 'Omar', 'عمر', 'D1', NULL, NULL, NULL)",
+        "INSERT INTO Sections (SectionCode, Name, Arabic_Name, ManagerCode) VALUES ('S301', 'Audit', 'تدقيق', 312)",
+        "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, SectionCode, LocationCode, BirthDate, ResignationDate) VALUES (311, 'Sara', 'سارة', 'D1', 'S301', NULL, NULL, NULL), (312, 'Omar', 'عمر', 'D1', 'S301', NULL, NULL, NULL)",
         "INSERT INTO AppraisalSettingEmployees (AppraisalSettingCode, EmployeeCode, SubEvaluationCode, SubjectToEvaluate, IsOutFilter) VALUES (301, 311, 301, 1, 0), (301, 312, 301, 1, 0)",
         "INSERT INTO CompetencyTypes (CompetencyTypeCode, Name, Arabic_Name, CompetencyRuleCode, CreatedBy, CreationDate) VALUES (311, 'Skills', 'مهارات', 1, 1, '2026-01-01'), (312, 'Presence', 'حضور', 2, 1, '2026-01-01')",
         "INSERT INTO Competencies (CompetencyCode, Name, Arabic_Name, CreatedBy, CreationDate) VALUES (321, 'Planning', 'تخطيط', 1, '2026-01-01'), (322, 'Speaking', 'تحدث', 1, '2026-01-01')",
@@ -134,8 +137,9 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
     {
         await SeedAppraisal();
         await Seed(
-            "INSERT OR IGNORE INTO EmailTemplateType (EmailTemplateTypeCode, Name, Arabic_Name, AppModuleCode, HaveUserAccount, IsEditable) VALUES (503, 'Evaluators', 'المقيمون', 1, 1, 1)",
-            "INSERT OR IGNORE INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) VALUES (503, 'Evaluate', 'قيم', 'Evaluate now', 'Evaluate @Model.SubEvaluationName', '', 1)");
+            "INSERT OR IGNORE INTO EmailTemplateType (EmailTemplateTypeCode, Name, Arabic_Name, AppModuleCode, HaveUserAccount, IsEditable) VALUES (502, 'Sign', 'وقع', 1, 1, 1), (503, 'Evaluators', 'المقيمون', 1, 1, 1), (506, 'Opinion', 'رأي', 1, 1, 1)",
+            "INSERT OR IGNORE INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) VALUES (502, 'Sign', 'وقع', 'Sign', 'Sign @Model.EmployeeName', '', 1), (503, 'Evaluate', 'قيم', 'Evaluate now', 'Evaluate @Model.SubEvaluationName', '', 1), (506, 'Opinion', 'رأي', 'Your opinion', 'Opinion on @Model.SubEvaluationName', '', 1)",
+            "INSERT OR IGNORE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES ('EvaluatorNumStartCompetencySignature', '1', 1, 1, 1, 1), ('MustEmployeeOpinionOnEvaluationElement', 'true', 1, 1, 1, 2)");
         const string url = "api/CompetencySetting/";
         Assert.False((bool)(await _api.Get(url + "GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
         await _api.Post(url + "SaveCompetencySetting", new[] { new { AppraisalSettingDetailCode = 301, CompetencyTypeCode = 311, CompetencyRuleCode = 1, Weight = 60 }, new { AppraisalSettingDetailCode = 301, CompetencyTypeCode = 312, CompetencyRuleCode = 2, Weight = 40 } });
@@ -199,7 +203,22 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         var asManager = await _api.Send(HttpMethod.Get, evaluate + "GetCompetencyTypeEvaluation?appraisalSettingDetailCode=301&periodCode=301&employeeCode=311&competencyCategoryType=2", userCode: 301);
         Assert.Equal(80f, (float)asManager["selfPercentage"]);
         var managerElements = await _api.Send(HttpMethod.Get, evaluate + $"GetEmployeeCompetencyEvaluation?competencySettingCode={indicators}&employeeCode=311&periodCode=301", userCode: 301);
-        Assert.Equal(planning, (int)managerElements.Single()["competencyTypeSettingCode"]);
+        Assert.Equal(types.Select(t => (int)t["competencyTypeSettingCode"]).OrderBy(t => t), managerElements.Select(t => (int)t["competencyTypeSettingCode"]).OrderBy(t => t));
+
+        // Omar submits his evaluation: Sara gives her opinion on it, then Omar, her section manager, signs it.
+        await _api.Send(HttpMethod.Post, evaluate + "SaveEmployeeCompetencyEvaluation", evaluation with { Type = 2, CompetencyElementEvaluationSaveList = new[] { new { CompetencyElementCode = 331, Result = 3, Submit = true } } }, userCode: 301);
+        var approval = (int)(await _api.Post("api/EmployeeOpinionEvaluation/GetAllEmployeeOpinionSearch", new { })).Single()["competencyApprovalCode"];
+        Assert.Equal(new[] { 1, 301 }, (await _api.Get($"api/EmployeeOpinionEvaluation/GetPrepareEmployeeOpinion?competencyApprovalCode={approval}"))["listEvaluators"].Select(u => (int)u["securityUserCode"]).OrderBy(u => u));
+        var omarsElement = (await _api.Get($"api/EmployeeOpinionEvaluation/GetCompetenciesEmlements?competencyApprovalCode={approval}&evaluator=301")).Single();
+        Assert.Equal(3, (int)omarsElement["result"]);
+        await _api.Post("api/EmployeeOpinionEvaluation", new[] { new { CompetencyApprovalCode = approval, CompetencyElementEvaluationCode = (int)omarsElement["competencyElementEvaluationCode"], Opinion = 1, Comment = "Fair" } });
+
+        const string sign = "api/CompetencyApprovalSignature/";
+        var pending = (await _api.Send(HttpMethod.Post, sign + "GetCompetencyApprovalSearch", new { MySignPending = true }, userCode: 301)).Single();
+        var signCode = (int)pending["competencyApprovalSignCode"];
+        Assert.Equal(indicators, (int)(await _api.Get(sign + $"GetCompetencyEvaluationType?competencyApprovalSignCode={signCode}"))["competencyTypeEvaluations"].Single()["competencySettingCode"]);
+        await _api.Send(HttpMethod.Post, sign, new { CompetencyApprovalSignCode = signCode, Approved = 1, SignatureComment = "Agreed" }, userCode: 301);
+        Assert.Equal(1, (int)(await _api.Send(HttpMethod.Post, sign + "GetCompetencyApprovalSearch", new { MySignApproved = true }, userCode: 301)).Single()["approved"]);
     }
 }
 
