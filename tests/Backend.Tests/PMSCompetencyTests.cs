@@ -118,7 +118,7 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         "INSERT INTO EvaluationTrackDetail (EvaluationTrackCode, StepNumber, UserTypeCode) VALUES (301, 1, 1)",
         "INSERT INTO AppraisalSettingDetails (AppraisalSettingDetailCode, AppraisalSettingCode, SubEvaluationCode, CompetencyPercentage, KPIPercentage, ReportCode, CompetencyTrackCode) VALUES (301, 301, 301, 40, 60, 1, 301)",
         "INSERT INTO AppraisalSettingPeriods (AppraisalSettingPeriodCode, AppraisalSettingCode, Name, Arabic_Name, Priority, CreatedBy, CreationDate) VALUES (301, 301, 'H1', 'ن1', 1, 1, '2026-01-01')",
-        "INSERT INTO AppraisalSettingPeriodDetails (AppraisalSettingPeriodDetailCode, AppraisalSettingDetailCode, AppraisalSettingPeriodCode, SubEvaluationCode, CompetencyFromDate, CompetencyToDate) VALUES (301, 301, 301, 301, '2026-01-01', '2026-06-30')",
+        "INSERT INTO AppraisalSettingPeriodDetails (AppraisalSettingPeriodDetailCode, AppraisalSettingDetailCode, AppraisalSettingPeriodCode, SubEvaluationCode, CompetencyFromDate, CompetencyToDate) VALUES (301, 301, 301, 301, '2026-01-01', '2099-12-31')",
         "INSERT OR IGNORE INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Finance', 'مالية')",
         "INSERT INTO Sections (SectionCode, Name, Arabic_Name, ManagerCode) VALUES ('S301', 'Audit', 'تدقيق', 312)",
         "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, SectionCode, LocationCode, BirthDate, ResignationDate) VALUES (311, 'Sara', 'سارة', 'D1', 'S301', NULL, NULL, NULL), (312, 'Omar', 'عمر', 'D1', 'S301', NULL, NULL, NULL)",
@@ -219,6 +219,13 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         Assert.Equal(indicators, (int)(await _api.Get(sign + $"GetCompetencyEvaluationType?competencyApprovalSignCode={signCode}"))["competencyTypeEvaluations"].Single()["competencySettingCode"]);
         await _api.Send(HttpMethod.Post, sign, new { CompetencyApprovalSignCode = signCode, Approved = 1, SignatureComment = "Agreed" }, userCode: 301);
         Assert.Equal(1, (int)(await _api.Send(HttpMethod.Post, sign + "GetCompetencyApprovalSearch", new { MySignApproved = true }, userCode: 301)).Single()["approved"]);
+
+        var categories = await _api.Send(HttpMethod.Get, evaluate + "GetEvaluationCategories?appraisalSettingCode=301", userCode: 301);
+        Assert.Equal(2, (int)categories.Single(c => (int)c["evaluationType"] == 2)["count"]);
+        var team = (await _api.Send(HttpMethod.Get, evaluate + "GetAllEmployeeEvaluation?appraisalSettingCode=301&type=2&evaluationStatus=1", userCode: 301)).Single();
+        Assert.Equal(311, (int)team["employeeCode"]);
+        Assert.Equal(311, (int)(await _api.Get(evaluate + "GetAllEmployeeEvaluation?appraisalSettingCode=301&type=1")).Single()["employeeCode"]);
+
     }
 }
 
