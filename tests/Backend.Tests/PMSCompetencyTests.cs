@@ -1,5 +1,6 @@
 using System.Net;
 using Microsoft.Data.Sqlite;
+using Models.PMS.Resource;
 using Xunit;
 
 namespace Backend.Tests;
@@ -102,6 +103,30 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         Assert.Contains(await _api.Get("api/SubEvaluation/GetSubEvaluationList"), e => (string)e["name"] == "Midyear");
         await _api.Delete($"api/SubEvaluation/{sub}");
         await _api.Get($"api/SubEvaluation/{sub}", HttpStatusCode.InternalServerError);
+    }
+
+    [Fact]
+    public async Task TheCompetencyRulesRefuseWhatTheyCheck()
+    {
+        var nameRequired = await _api.Post("api/Competency", new { Name = "", Arabic_Name = "فارغ" }, HttpStatusCode.BadRequest);
+        Assert.Contains(PerformanceSystemCommonRes.NameRequired, nameRequired.ToString());
+        await _api.Post("api/CompetencyType", new { Name = "Empty rule", Arabic_Name = "بلا قاعدة", CompetencyRuleCode = 0 }, HttpStatusCode.BadRequest);
+        var noPlace = await _api.Post("api/CompetencyElement", new { Name = "Nowhere", Arabic_Name = "لا مكان", ListCompetencies = new[] { 1 } }, HttpStatusCode.InternalServerError);
+        Assert.Equal(PerformanceSystemCommonRes.MsgMustEnterData, (string)noPlace["title"]);
+        Assert.Equal(PMSCommonRes.NotExistdata, (string)(await _api.Put("api/Evaluation", new { EvaluationCode = 9999, Name = "Gone", Arabic_Name = "غائب" }, HttpStatusCode.InternalServerError))["title"]);
+        await _api.Delete("api/SubEvaluation/9999", HttpStatusCode.InternalServerError);
+
+        var notHundred = await _api.Post("api/CompetencySetting/SaveCompetencySetting", new[] { new { AppraisalSettingDetailCode = 1, CompetencyTypeCode = 1, CompetencyRuleCode = 1, Weight = 90 } }, HttpStatusCode.InternalServerError);
+        Assert.Equal(PerformanceSystemCommonRes.MsgWeightPercentMustBe100, (string)notHundred["title"]);
+        var twice = await _api.Post("api/CompetencySetting/SaveCompetencySetting", new[] { new { AppraisalSettingDetailCode = 1, CompetencyTypeCode = 1, CompetencyRuleCode = 1, Weight = 50 }, new { AppraisalSettingDetailCode = 1, CompetencyTypeCode = 1, CompetencyRuleCode = 1, Weight = 50 } }, HttpStatusCode.InternalServerError);
+        Assert.Equal(PerformanceSystemCommonRes.MsgDuplicateCompetencyType, (string)twice["title"]);
+        var twiceCompetency = await _api.Post("api/CompetencySetting/SaveCompetencyTypeSetting", new[] { new { CompetencySettingCode = 1, CompetencyCode = 1, Weight = 50 }, new { CompetencySettingCode = 1, CompetencyCode = 1, Weight = 50 } }, HttpStatusCode.InternalServerError);
+        Assert.Equal(PerformanceSystemCommonRes.MsgDuplicateCompetency, (string)twiceCompetency["title"]);
+        await _api.Post("api/CompetencySetting/SaveCompetencyTypeSettingDetail", Array.Empty<object>(), HttpStatusCode.InternalServerError);
+
+        var noResult = await _api.Post("api/EmployeeEvaluation/SaveEmployeeCompetencyEvaluation", new { AppraisalSettingDetailCode = 1, EmployeeCode = 1, Type = 1, CompetencyElementEvaluationSaveList = new[] { new { CompetencyElementCode = 1, Result = 0 } } }, HttpStatusCode.BadRequest);
+        Assert.NotNull(noResult["errors"]["CompetencyElementEvaluationSaveList[0].Result"]);
+        await _api.Delete("api/CompetencyManagerEvaluation/RemoveCompetencyManagerUser?id=9999", HttpStatusCode.InternalServerError);
     }
 
     // An appraisal setting (3xx codes) with one sub-evaluation, one period and two employees under it,
