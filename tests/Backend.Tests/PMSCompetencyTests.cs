@@ -11,19 +11,22 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
 
     public PMSCompetencyTests(AdditionalHRApi api) => _api = api;
 
-    private Task Seed(params string[] sql) => Seed(_api, "AdditionalHR", sql);
+    private Task<object> Seed(params string[] sql) => Seed(_api, "AdditionalHR", sql);
 
-    internal static async Task Seed<T>(Api<T> api, string database, params string[] sql) where T : class
+    // Runs the statements on the program's database file and gives back the last one's first value.
+    internal static async Task<object> Seed<T>(Api<T> api, string database, params string[] sql) where T : class
     {
         await api.CreateClient().GetAsync("api/CompetencySetting/GetCompetencySettingUserType");
         using var connection = new SqliteConnection($"Data Source={Path.Combine(api.Folder, database + ".db")}");
         connection.Open();
+        object last = null;
         foreach (var statement in sql)
         {
             using var command = connection.CreateCommand();
             command.CommandText = statement;
-            command.ExecuteNonQuery();
+            last = command.ExecuteScalar();
         }
+        return last;
     }
 
     [Fact]
@@ -132,9 +135,9 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
     // An appraisal setting (3xx codes) with one sub-evaluation, one period and two employees under it,
     // competency types of both rules (indicators 311 with competencies 321 and 322; attendance 312),
     // and the evaluation types and attendance rule the settings choose from.
-    private Task SeedAppraisal() => SeedAppraisal(_api, "AdditionalHR");
+    private Task<object> SeedAppraisal() => SeedAppraisal(_api, "AdditionalHR");
 
-    internal static Task SeedAppraisal<T>(Api<T> api, string database) where T : class => Seed(api, database,
+    internal static Task<object> SeedAppraisal<T>(Api<T> api, string database) where T : class => Seed(api, database,
         "INSERT OR IGNORE INTO CompetencyRules (CompetencyRuleCode, Name, Arabic_Name) VALUES (1, 'Indicators', 'مؤشرات'), (2, 'Attendance', 'حضور')",
         "INSERT INTO Evaluations (EvaluationCode, Name, Arabic_Name, CreatedBy, CreationDate) VALUES (301, 'Annual', 'سنوي', 1, '2026-01-01')",
         "INSERT INTO SubEvaluations (SubEvaluationCode, Name, Arabic_Name, ReportCode, CreatedBy, CreationDate) VALUES (301, 'Staff', 'موظفين', 1, 1, '2026-01-01')",
@@ -250,6 +253,21 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         var team = (await _api.Send(HttpMethod.Get, evaluate + "GetAllEmployeeEvaluation?appraisalSettingCode=301&type=2&evaluationStatus=1", userCode: 301)).Single();
         Assert.Equal(311, (int)team["employeeCode"]);
         Assert.Equal(311, (int)(await _api.Get(evaluate + "GetAllEmployeeEvaluation?appraisalSettingCode=301&type=1")).Single()["employeeCode"]);
+
+        // Omar evaluates one of Sara's KPIs (its goal-setting parents, made by another job, are left out).
+        var subEvaluation = (long)await Seed("PRAGMA foreign_keys = OFF",
+            "INSERT INTO MeasureTools (MeasureToolCode, Name, Arabic_Name, MeasureTypeCode, CreatedBy, CreationDate) VALUES (301, 'Count', 'عدد', 1, 1, '2026-01-01')",
+            "INSERT INTO Objectives (ObjectiveCode, Name, Arabic_Name, MeasureToolCode, CreatedBy, CreationDate) VALUES (301, 'Grow sales', 'زيادة المبيعات', 301, 1, '2026-01-01')",
+            "INSERT INTO KPIElements (KPIElementCode, Name, Arabic_Name, MeasureToolCode, CalculationMethodCode, CreatedBy, CreationDate) VALUES (301, 'New clients', 'عملاء جدد', 301, 1, 1, '2026-01-01')",
+            "INSERT INTO AppraisalGoalObjectiveDetails (AppraisalGoalObjectiveDetailCode, AppraisalGoalObjectiveCode, EvaluationCode, MeasureToolCode, ObjectiveCode, Target, Weight, CreationDate) VALUES (301, 301, 301, 301, 301, 10, 100, '2026-01-01')",
+            "INSERT INTO AppraisalEmployeeKPIs (AppraisalEmployeeKPICode, AppraisalEmployeeSubEvaluationCode, AppraisalGoalObjectiveDetailCode, KPIElementCode, Minimum, Target, Maximum) SELECT 301, AppraisalEmployeeSubEvaluationCode, 301, 301, 0, 10, 12 FROM AppraisalEmployeeSubEvaluations WHERE EmployeeCode = 311",
+            "SELECT AppraisalEmployeeSubEvaluationCode FROM AppraisalEmployeeSubEvaluations WHERE EmployeeCode = 311");
+        var kpi = (await _api.Get(evaluate + $"GetEmployeeToEvaluate?appraisalEmployeeSubEvaluationCode={subEvaluation}"))["employeeEvaluationKPIList"].Single();
+        Assert.Equal(("Grow sales", "New clients", "Count"), ((string)kpi["objectiveName"], (string)kpi["kpiElementName"], (string)kpi["measureToolName"]));
+        var tooHigh = await _api.Send(HttpMethod.Post, evaluate, new[] { new { AppraisalEmployeeKPICode = 301, Result = 13 } }, HttpStatusCode.InternalServerError, 301);
+        Assert.Equal(PerformanceSystemCommonRes.MsgResultNotGraterThanMaxOrNotLessThanMin, (string)tooHigh["title"]);
+        await _api.Send(HttpMethod.Post, evaluate, new[] { new { AppraisalEmployeeKPICode = 301, Result = 9 } }, userCode: 301);
+        Assert.Equal(9f, (float)(await _api.Get(evaluate + $"GetEmployeeToEvaluate?appraisalEmployeeSubEvaluationCode={subEvaluation}"))["employeeEvaluationKPIList"][0]["result"]);
 
     }
 }
