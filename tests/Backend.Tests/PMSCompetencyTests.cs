@@ -269,6 +269,16 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         await _api.Send(HttpMethod.Post, evaluate, new[] { new { AppraisalEmployeeKPICode = 301, Result = 9 } }, userCode: 301);
         Assert.Equal(9f, (float)(await _api.Get(evaluate + $"GetEmployeeToEvaluate?appraisalEmployeeSubEvaluationCode={subEvaluation}"))["employeeEvaluationKPIList"][0]["result"]);
 
+        // Sara answers the sub-evaluation's closed competency question in her self evaluation.
+        await Seed("INSERT INTO Rec_QuestionType (QuestionTypeCode, Name, Arabic_Name) VALUES (2, 'Closed', 'مغلق')",
+            "INSERT INTO Rec_QuestionTemplate (QuestionTemplateCode, QuestionTypeCode, QuestionKind, ElementTypeCode, QuestionDescription, QuestionDescription_Arabic, IsDefaultForNewJob, IsDefaultForPMS, Audit_CreationDate) VALUES (301, 2, 1, 2, 'Do you plan weekly?', 'هل تخطط أسبوعيا؟', 0, 1, '2026-01-01')",
+            "INSERT INTO Rec_ClosedAnswer (QuestionTemplateCode, AnswerValue) VALUES (301, 1)",
+            "INSERT INTO AppraisalSettingDetailQuestions (AppraisalSettingDetailQuestionCode, AppraisalSettingDetailCode, QuestionTemplateCode, QuestionKind, QuestionGrade) VALUES (301, 301, 301, 1, 10)");
+        const string survey = "GetSurveyQuestionAnswer?employeeCode=311&appraisalSettingDetailCode=301&subEvaluationCode=301&evaluationType=1&competencyCategoryType=4";
+        Assert.Equal("Do you plan weekly?", (string)(await _api.Get(evaluate + survey))["listAppraisalSettingDetailQuestion"].Single()["questionDescription"]);
+        await _api.Post(evaluate + "SaveEmployeeEvaluationSurveyAnswer", new[] { new { AppraisalSettingDetailQuestionCode = 301, SubEvaluationCode = 301, EmployeeCode = 311, QuestionTemplateCode = 301, QuestionTypeCode = 2, QuestionAnswer = "1", AnswerGrade = 10, EvaluationBy = 1, EvaluationTypeCode = 1, ElementTypeCode = 1 } });
+        Assert.Equal("1", (string)(await _api.Get(evaluate + survey))["listAppraisalSettingDetailQuestion"].Single()["questionAnswer"]);
+
     }
 }
 
