@@ -40,6 +40,7 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         await _api.Put("api/CompetencyType", new { CompetencyTypeCode = id, Name = "Leading", Arabic_Name = "قيادية", CompetencyRuleCode = 1 });
         Assert.Equal("Leading", (string)(await _api.Get($"api/CompetencyType/{id}"))["name"]);
         Assert.Contains(await _api.Get("api/CompetencyType/GetCompetencyTypeWithRuleList"), t => (string)t["competencyRuleName"] == "Indicators");
+        Assert.Contains(await _api.Get("api/CompetencyType/GetCompetencyTypeList"), t => (string)t["name"] == "Leading");
         Assert.Contains(await _api.Get("api/CompetencyType/GetCompetencyTypeWithRuleIndicatorsList"), t => (int)t["competencyTypeCode"] == id);
         Assert.Contains(await _api.Get("api/CompetencyType/GetCompetencyRuleList"), r => (string)r["name"] == "Indicators");
         await _api.Delete($"api/CompetencyType/{id}");
@@ -189,7 +190,9 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
 
         var periods = (await _api.Get(url + $"GetCompetencySettingAttendance?competencySettingCode={attendance}"))["competencySettingAttendances"];
         Assert.Equal("H1", (string)periods[0]["periodName"]);
-        Assert.Equal(301, (int)(await _api.Get(url + "GetAttendanceRulesTypes")).First(r => (int)r["lookupCode"] == 301)["lookupCode"]);
+        Assert.Equal("Late", (string)(await _api.Get(url + "GetAttendanceRulesTypes")).Single(r => (int)r["lookupCode"] == 301)["lookupName"]);
+        await Seed("INSERT OR IGNORE INTO UserType (UserTypeCode, Name, Arabic_Name) VALUES (1, 'Section manager', 'مدير القسم'), (3, 'Other', 'آخر')");
+        Assert.Equal("Section manager", (string)(await _api.Get(url + "GetCompetencySettingUserType")).Single()["lookupName"]);
         await _api.Post(url + "SaveCompetencySettingAttendance", new[] { new { CompetencySettingCode = attendance, PeriodCode = 301, AttendanceRuleTypeCode = 301, AttendancePoint = 5, ClaculateFromDate = "2026-01-01", CalculateToDate = "2026-06-30" } });
         Assert.Equal(5f, (float)(await _api.Get(url + $"GetCompetencySettingAttendance?competencySettingCode={attendance}"))["competencySettingAttendances"][0]["attendancePoint"]);
         Assert.False((bool)(await _api.Get(url + "GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
@@ -200,6 +203,11 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         await _api.Post(manager + "SaveAllCompetencyManagerEvaluation", new { AppraisalSettingDetailCode = 301, ManagerEvaluatorType = 1, CompetencyManagerHierarchies = new[] { new { UserTypeCode = 1 } } });
         await _api.Post(manager + "SaveCompetencyManagerEvaluation", new { CompetencyTypeSettingDetailCode = managerDetail, ManagerEvaluatorType = 2, CompetencyManagerUser = new { UserCode = 301, CompetencyManagerUserEmployees = new[] { new { EmployeeCode = 311 } } } });
         Assert.Equal(2, (int)(await _api.Get(manager + $"GetCompetencyManagerEvaluation?competencyTypeSettingDetailCode={managerDetail}"))["managerEvaluatorType"]);
+        await _api.Post(manager + "SaveCompetencyManagerEvaluation", new { CompetencyTypeSettingDetailCode = managerDetail, ManagerEvaluatorType = 2, CompetencyManagerUser = new { UserCode = 1 } });
+        var removed = (int)(await _api.Get(manager + $"GetListCompetencyManagerUsers?competencyTypeSettingDetailCode={managerDetail}")).Single(u => (int)u["userCode"] == 1)["competencyManagerUserCode"];
+        await _api.Delete(manager + $"RemoveCompetencyManagerUser?id={removed}");
+        var twiceUser = await _api.Post(manager + "SaveCompetencyManagerEvaluation", new { CompetencyTypeSettingDetailCode = managerDetail, ManagerEvaluatorType = 2, CompetencyManagerUser = new { UserCode = 301 } }, HttpStatusCode.InternalServerError);
+        Assert.Equal(PerformanceSystemCommonRes.MsgCantdublicateUserCode, (string)twiceUser["title"]);
         var user = (int)(await _api.Get(manager + $"GetListCompetencyManagerUsers?competencyTypeSettingDetailCode={managerDetail}")).Single()["competencyManagerUserCode"];
         var employees = await _api.Get(manager + $"GetCompetencyManagerUserEmployees?competencyTypeSettingDetailCode={managerDetail}&competencyManagerUserCode={user}");
         Assert.Equal(new[] { true, false }, employees.OrderBy(e => (int)e["employeeCode"]).Select(e => (bool)e["isSelected"]));
@@ -210,6 +218,7 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
 
         await _api.Post(manager + "SaveCompetencyManagerEvaluation", new { CompetencyTypeSettingDetailCode = managerDetail, ManagerEvaluatorType = 2, CompetencyManagerUser = new { CompetencyManagerUserCode = user, UserCode = 301, EvaluateAllEmployee = true } });
         await _api.Post(url + "SubmitSubCompetencySetting?appraisalSettingDetailCode=301", null);
+        Assert.Equal("Evaluate Staff", (string)await Seed("SELECT n.Body FROM Notification n JOIN NotificationUser u ON u.NotificationCode = n.NotificationCode WHERE n.NotificationTypeCode = 503 AND u.UserCode = 301"));
         Assert.False((bool)(await _api.Get(url + "GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canEdit"]);
 
         const string show = "api/CompetencySettingShowEmployee/";
