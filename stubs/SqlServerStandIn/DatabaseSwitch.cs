@@ -23,7 +23,8 @@ namespace SqlServerStandIn
         public static DbContextOptionsBuilder UseDatabase(this DbContextOptionsBuilder builder, string connectionString,
             Action<SqlServerDbContextOptionsBuilder> sqlServerOptionsAction = null)
         {
-            if (!IsSqlite)
+            // Options already given SQL Server (a context built by hand) stay on it: one provider a context.
+            if (!IsSqlite || builder.Options.FindExtension<Microsoft.EntityFrameworkCore.SqlServer.Infrastructure.Internal.SqlServerOptionsExtension>() != null)
                 return builder.UseSqlServer(connectionString, sqlServerOptionsAction);
             return builder.UseSqlite(connectionString)
                 .ReplaceService<ISqliteRelationalConnection, StandInRelationalConnection>()
