@@ -10,3 +10,4 @@ CREATE TABLE IF NOT EXISTS LabelsName (LabelKey TEXT PRIMARY KEY, Name TEXT, Ara
 CREATE TABLE IF NOT EXISTS SecurityUserEmployee (SecurityUserCode INTEGER NOT NULL, EmployeeCode INTEGER NOT NULL, PRIMARY KEY (SecurityUserCode, EmployeeCode));
 CREATE TABLE IF NOT EXISTS WF_MasterRequests (MasterRequestCode INTEGER PRIMARY KEY, EmployeeCode INTEGER, RequestTypeCode INTEGER, MainType INTEGER, DepartmentApproval INTEGER);
 CREATE TABLE IF NOT EXISTS WF_TrainingCourseRequest (MasterRequestCode INTEGER NOT NULL, CourseCode INTEGER NOT NULL, PRIMARY KEY (MasterRequestCode, CourseCode));
+CREATE TABLE IF NOT EXISTS EmailTemplate (EmailTemplateCode INTEGER PRIMARY KEY AUTOINCREMENT, EmailTemplateTypeCode INTEGER NOT NULL, Name TEXT NOT NULL, Arabic_Name TEXT NOT NULL, Subject TEXT NOT NULL, Body TEXT NOT NULL, MessageTemplate TEXT NOT NULL, IsDefault INTEGER NOT NULL, SubjectAppendCode INTEGER, GeneralTypeCode INTEGER, JobTypeCode INTEGER);

@@ -312,5 +312,8 @@ public class PMSApiCompetencyTests : IClassFixture<PMSApi>
         var read = await _api.Get($"api/CompetencyManagerEvaluation/GetCompetencyManagerEvaluation?competencyTypeSettingDetailCode={detail}");
         Assert.Equal(2, (int)read["competencyManagerHierarchies"][0]["userTypeCode"]);
         Assert.True((bool)(await _api.Get("api/CompetencySetting/GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
+        await PMSCompetencyTests.Seed(_api, "PMS", "INSERT INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) VALUES (503, 'Evaluate', 'قيم', 'Evaluate now', 'Evaluate @Model.SubEvaluationName', '', 1)");
+        await _api.Post("api/CompetencySetting/SubmitSubCompetencySetting?appraisalSettingDetailCode=301", null);
+        Assert.False((bool)(await _api.Get("api/CompetencySetting/GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canEdit"]);
     }
 }
