@@ -71,7 +71,7 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
             "INSERT OR IGNORE INTO Sections (SectionCode, Name, Arabic_Name) VALUES ('S1', 'Sales', 'مبيعات')",
             "INSERT OR IGNORE INTO Levels (LevelCode, Name, Arabic_Name) VALUES (1, 'Staff', 'موظف'), (2, 'Head', 'رئيس')",
             "INSERT OR IGNORE INTO Positions (PositionCode, Name, Arabic_Name) VALUES ('P1', 'Clerk', 'كاتب')",
-            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, SectionCode, PositionCode, LocationCode) VALUES (1, 'Ali', 'علي', 'S1', 'P1', NULL)");
+            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, SectionCode, PositionCode, LocationCode, BirthDate, ResignationDate) VALUES (1, 'Ali', 'علي', 'S1', 'P1', NULL, NULL, NULL)");
         var element = new { Name = "Listens", Arabic_Name = "يستمع", ListCompetencies = new[] { 201 },
             CompetencyElementSections = new[] { new { SectionCode = "S1" } }, CompetencyElementLevels = new[] { new { LevelCode = 2 } },
             CompetencyElementPositions = new[] { new { PositionCode = "P1" } } };
