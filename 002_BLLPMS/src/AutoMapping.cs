@@ -72,6 +72,8 @@ namespace BLL.PMS
             CreateMap<Competency, CompetencyDto>().ReverseMap();
             CreateMap<CompetencyElement, CompetencyElementDto>().ReverseMap();
             CreateMap<CompetencyElementLevel, CompetencyElementLevelDto>().ReverseMap();
+            CreateMap<CompetencyElementSection, CompetencyElementSectionDto>().ReverseMap();
+            CreateMap<CompetencyElementPosition, CompetencyElementPositionDto>().ReverseMap();
             CreateMap<Evaluation, EvaluationDto>().ReverseMap();
             CreateMap<SubEvaluation, SubEvaluationDto>().ReverseMap();
             CreateMap<EvaluationTrack, EvaluationTrackDto>().ReverseMap();
@@ -92,6 +94,7 @@ namespace BLL.PMS
             CreateMap<CompetencySettingAttendance, CompetencySettingAttendanceDto>().ReverseMap();
             CreateMap<CompetencyManagerEvaluation, CompetencyManagerEvaluationAddDto>().ReverseMap();
             CreateMap<CompetencyManagerUser, CompetencyManagerUserDto>().ReverseMap();
+            CreateMap<CompetencyManagerUserEmployee, CompetencyManagerUserEmployeeDto>().ReverseMap();
             CreateMap<CompetencyManagerHierarchy, CompetencyManagerHierarchyDto>().ReverseMap();
             CreateMap<EmployeeEvaluationSurveyAnswer, EmployeeEvaluationSurveyAnswerDto>().ReverseMap();
             CreateMap<CloseEvaluation, CloseEvaluationModel>().ReverseMap();
