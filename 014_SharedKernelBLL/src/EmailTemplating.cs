@@ -288,8 +288,8 @@ namespace SharedKernel.BLL
         //old version
         public static bool SendMailWithEmbeddedImages(this string connectionString, List<MailAddress> to, List<MailAddress> bcc, List<MailAddress> cc, List<Attachment> attachments, string subject, string mailBody, string imagePhysicalPath, List<Global.Dto.ConfigParameterDto> configs = null)
         {
-            // Every Single below throws if its key is missing or appears twice. These lookups sit
-            // outside the try, so such errors reach the caller instead of returning false.
+            // A key missing from the settings leaves its value null; the send below then fails inside
+            // the try and the method returns false. A key that appears twice still throws.
             List<Global.Dto.ConfigParameterDto> configValueList = new List<Global.Dto.ConfigParameterDto>();
             if (configs == null)
             {
@@ -303,15 +303,15 @@ namespace SharedKernel.BLL
                 configValueList = configs.ToList();
             }
 
-            string Host = configValueList.Single(p => p.ConfigKey == "MailHost").ConfigValue;
+            string Host = configValueList.SingleOrDefault(p => p.ConfigKey == "MailHost")?.ConfigValue;
 
-            string UserName = configValueList.Single(p => p.ConfigKey == "MailUserName").ConfigValue;
+            string UserName = configValueList.SingleOrDefault(p => p.ConfigKey == "MailUserName")?.ConfigValue;
 
-            string Password = configValueList.Single(p => p.ConfigKey == "MailPassword").ConfigValue;
+            string Password = configValueList.SingleOrDefault(p => p.ConfigKey == "MailPassword")?.ConfigValue;
 
-            string Port = configValueList.Single(p => p.ConfigKey == "MailPort").ConfigValue;
+            string Port = configValueList.SingleOrDefault(p => p.ConfigKey == "MailPort")?.ConfigValue;
 
-            string SenderName = configValueList.Single(p => p.ConfigKey == "MailSenderName").ConfigValue;
+            string SenderName = configValueList.SingleOrDefault(p => p.ConfigKey == "MailSenderName")?.ConfigValue;
 
 
             try

@@ -26,6 +26,7 @@ namespace SqlServerStandIn
             if (!IsSqlite)
                 return builder.UseSqlServer(connectionString, sqlServerOptionsAction);
             return builder.UseSqlite(connectionString)
+                .ConfigureWarnings(w => w.Ignore(Microsoft.EntityFrameworkCore.Diagnostics.RelationalEventId.AmbientTransactionWarning))
                 .ReplaceService<ISqliteRelationalConnection, StandInRelationalConnection>()
                 .ReplaceService<IMigrator, StandInMigrator>();
         }

@@ -226,9 +226,10 @@ namespace BLL.Recruitment.AppServices
 				}
 			}
 
-			SaveCvFile(model, actionBy);
-
 			_unitOfWork.Commit();
+			model.RecruitEmployeeCode = RecruitEmployee.RecruitEmployeeCode;
+
+			SaveCvFile(model, actionBy);
 
 			return RecruitEmployee.RecruitEmployeeCode;
 		}

@@ -28,11 +28,9 @@ public class ApplyForJobConfig : IEntityTypeConfiguration<ApplyForJob>
             .OnDelete(DeleteBehavior.ClientSetNull)
             .HasConstraintName("FK_Rec_ApplyForJob_ForeignerUser");
 
-        // This relationship reuses ForeignerUserCode as its key, so both navigations read the same
-        // column.
         builder.HasOne(d => d.PersonalInterviewStagesNavigation)
             .WithMany(p => p.ApplyForJobs)
-            .HasForeignKey(d => d.ForeignerUserCode)
+            .HasForeignKey(d => d.PersonalInterviewStageCode)
             .OnDelete(DeleteBehavior.ClientSetNull)
             .HasConstraintName("FK_Rec_ApplyForJob_Rec_PersonalInterviewStages");
 

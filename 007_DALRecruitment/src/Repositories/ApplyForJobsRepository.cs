@@ -87,7 +87,7 @@ namespace DAL.Recruitment.Repositories
         public IList<ApplyForJob> GetAll()
         {
             // The query runs at once, and the untracked results are returned as a list.
-            return _context.ApplyForJobs.AsNoTracking().AsSplitQuery().
+            return _context.ApplyForJobs.AsNoTrackingWithIdentityResolution().AsSplitQuery().
                 Include(p => p.ForeignerUserNavigation).ThenInclude(p => p.RecruitEmployees).
                 Include(p => p.RecruitJobNavigation.PositionNavigation).ThenInclude(p => p.RecruitJobs)
                 .Include(p => p.RecruitJobNavigation.RecruitJobCountries)
@@ -105,7 +105,7 @@ namespace DAL.Recruitment.Repositories
 
         public IQueryable<ApplyForJob> GetCandidatesSearch()
         {
-            return _context.ApplyForJobs.AsNoTracking().AsSplitQuery().
+            return _context.ApplyForJobs.AsNoTrackingWithIdentityResolution().AsSplitQuery().
               Include(p => p.ForeignerUserNavigation).ThenInclude(p => p.RecruitEmployees).AsQueryable();
         }
         /// <summary>

@@ -12,9 +12,8 @@ namespace SharedKernel.Global.Helper
         /// </summary>
         public static string ConvertDateToHijri(this DateTime date, byte calendarType = 0)
         {
-            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
-            culture.DateTimeFormat.Calendar = calendarType == 0 ? new UmAlQuraCalendar() : new HijriCalendar();
-            return date.ToString("yyyy/MM/dd", culture);
+            Calendar calendar = calendarType == 0 ? new UmAlQuraCalendar() : new HijriCalendar();
+            return $"{calendar.GetYear(date):0000}/{calendar.GetMonth(date):00}/{calendar.GetDayOfMonth(date):00}";
         }
 
         /// <summary>

@@ -13,9 +13,8 @@ namespace DALTATO.DateUtilities
     {
         public static string ConvertDateToHijri(this DateTime date, byte calendarType = 0)
         {
-            var culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
-            culture.DateTimeFormat.Calendar = calendarType == (byte)Calendar.UmAlQura ? new UmAlQuraCalendar() : new HijriCalendar();
-            return date.ToString("yyyy/MM/dd", culture);
+            System.Globalization.Calendar calendar = calendarType == (byte)Calendar.UmAlQura ? new UmAlQuraCalendar() : new HijriCalendar();
+            return $"{calendar.GetYear(date):0000}/{calendar.GetMonth(date):00}/{calendar.GetDayOfMonth(date):00}";
         }
     }
 }
