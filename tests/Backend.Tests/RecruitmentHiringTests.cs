@@ -63,17 +63,36 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
             INSERT INTO SecurityUser(SecurityUserCode, Name, Arabic_Name, UserName, Email, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1,'Admin','مدير','admin','admin@example.com',1,1,1,0,0,1,1);");
     }
 
+    // A job category, a work site and an interview stage, as the recruitment set-up jobs make them.
+    private async Task<(int Category, int Site, int Stage)> SetUp(string name, string site, bool needInvitation)
+    {
+        var category = (int)(await Post("api/JobCategory", new { Name = name, Arabic_Name = name }))["jobCategoryCode"];
+        var workSite = (int)(await Post("api/WorkSite", new { Name = site, Arabic_Name = site, CountryCode = 1, CityCode = 1, LocationCode = 1, WorkSiteAddress = "Main st", PostalCode = "11" }))["workSiteCode"];
+        var stage = (int)(await Post("api/JobApplySteps", new { Name = name + " interview", Arabic_Name = name, Subject = "Invitation", Body = "Dear @Model.CandidateName", NeedInvatition = needInvitation }))["personalInterviewStageCode"];
+        return (category, workSite, stage);
+    }
+
+    private static object NewJob(int category, int site, int stage) => new { JobCategoryCode = category, PositionCode = "P1", ContractCode = 1, WorkSiteCode = site, GenderCode = 1, JobDescription = "Books",
+        LastApplayDate = "2027-01-01", RecruitJobStages = new[] { new { PersonalInterviewStageCode = stage, StepNumber = 1, UserCodeResponsibleInterview = "1" } } };
+
+    private async Task<(int Cv, int Candidate)> NewCv(string name, string email)
+    {
+        var cv = (int)await Post("api/CVBank", new { Name = name, Arabic_Name = name, Email = email, PhoneNumber = "0500", IdentityNumber = "123", GenderCode = 2,
+            ForeignerUserPassword = "x", BirthDate = "1995-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 });
+        return (cv, (int)(await Get($"api/CVBank/{cv}"))["foreignerUserCode"]);
+    }
+
     [Fact]
     public async Task AJobRunsFromOpeningToHiringAndTheDashboardCountsIt()
     {
         await SeedErp();
         // RecruitJob: the job is opened on its stage (set-up jobs give category, work site and stage).
-        await Post("api/JobCategory", new { Name = "Finance", Arabic_Name = "مالية" });
-        await Post("api/WorkSite", new { Name = "HQ", Arabic_Name = "مقر", CountryCode = 1, CityCode = 1, LocationCode = 1, WorkSiteAddress = "Main st", PostalCode = "11" });
-        var stage = (int)(await Post("api/JobApplySteps", new { Name = "HR interview", Arabic_Name = "مقابلة", Subject = "Invitation", Body = "Dear @Model.CandidateName", NeedInvatition = true }))["personalInterviewStageCode"];
-        var job = (int)(await Post("api/RecruitJob", new { JobCategoryCode = 1, PositionCode = "P1", ContractCode = 1, WorkSiteCode = 1, GenderCode = 1, JobDescription = "Books", LastApplayDate = "2027-01-01",
-            RecruitJobStages = new[] { new { PersonalInterviewStageCode = stage, StepNumber = 1, UserCodeResponsibleInterview = "1" } } }))["recruitJobCode"];
-        Assert.Equal("P1", (string)(await Get($"api/RecruitJob/{job}"))["positionCode"]);
+        var (category, site, stage) = await SetUp("Finance", "HQ", true);
+        var job = (int)(await Post("api/RecruitJob", NewJob(category, site, stage)))["recruitJobCode"];
+        var opened = await Get($"api/RecruitJob/{job}");
+        opened["jobDescription"] = "Books and taxes";
+        await Call(HttpMethod.Put, $"api/RecruitJob/{job}", opened);
+        Assert.Equal("Books and taxes", (string)(await Get($"api/RecruitJob/{job}"))["jobDescription"]);
         Assert.Contains((await Post("api/RecruitJob/GetRecruitJobSearch", new { PagingRequest = Page }))["items"], j => (int)j["recruitJobCode"] == job);
         Assert.True((bool)(await Get($"api/RecruitJob/GetPersonalInterviewStagesRecJob?recruitJobCode={job}"))[0]["isSelected"]);
         await Get($"api/RecruitJob/PublishOnline?recruitJobCode={job}");
@@ -86,16 +105,14 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
         Assert.Equal(1, (int)await Get($"api/RecruitJobQuestion/GetRecruitJobQuestionsCount?recruitJobCode={job}"));
 
         // CVBank: the candidate's CV; the candidate applies (UndeclaredPosition's apply job).
-        var cv = (int)await Post("api/CVBank", new { Name = "Sara Ali", Arabic_Name = "سارة", Email = "sara@example.com", PhoneNumber = "0500", IdentityNumber = "123", GenderCode = 2,
-            ForeignerUserPassword = "x", BirthDate = "1995-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 });
-        var candidate = (int)(await Get($"api/CVBank/{cv}"))["foreignerUserCode"];
+        var (cv, candidate) = await NewCv("Sara Ali", "sara@example.com");
         Assert.Contains((await Post("api/CVBank/GetCVBankSearch", new { PagingRequest = Page }))["items"], c => (string)c["email"] == "sara@example.com");
         await Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
         var applied = (await Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single();
         var apply = (int)applied["applyForJobCode"];
 
         // RecruitJobCandidates: the candidate passes the evaluation (its mail fails without settings).
-        Assert.Equal("سارة", (string)(await Post("RecruitJobCandidates/Candidates_Read", new { SrchRecruitJobCode = job, StrUserCode = "1", PagingRequest = Page }))["items"][0]["candidateNmae"]);
+        Assert.Equal("Sara Ali", (string)(await Post("RecruitJobCandidates/Candidates_Read", new { SrchRecruitJobCode = job, StrUserCode = "1", PagingRequest = Page }))["items"][0]["candidateNmae"]);
         await Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 1, SendEmailEvalStatus = true } });
         Assert.Equal(1L, Scalar("AdditionalHR", $"SELECT EvaluationStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
 
@@ -155,7 +172,47 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
         Assert.Equal(cv, (int)(await Get($"api/RecruitEmployeeData/GetRecruitEmployeeByForeignerUser/{candidate}"))["recruitEmployeeCode"]);
         Assert.Equal("Accountant", (string)(await Get("api/Job/P1"))["name"]);
         Assert.Equal(1, (int)(await Get($"api/RecruitmentDashboard/GetHiredStatistics/{job}")).First(s => (int)s["fieldCode"] == 1)["count"]);
-        Assert.Equal("سارة", (string)(await Get($"api/RecruitmentDashboard/GetCandidatesHired?srchFieldCode=1&srchRecruitJobCode={job}")).Single()["candidateNmae"]);
+        Assert.Equal("Sara Ali", (string)(await Get($"api/RecruitmentDashboard/GetCandidatesHired?srchFieldCode=1&srchRecruitJobCode={job}")).Single()["candidateNmae"]);
         Assert.Equal(1, (int)(await Get($"api/RecruitmentDashboard/GetAcceptedAndRejectedStatistics/{job}")).First(s => (int)s["fieldCode"] == 1)["count"]);
+    }
+
+    [Fact]
+    public async Task TheHiringRulesRefuseWhatTheyCheckAndCountAFailure()
+    {
+        await SeedErp();
+        var (category, site, stage) = await SetUp("Audit", "Annex", false);
+
+        // A job nobody applied for is deleted; an open job's position cannot be opened twice on its site.
+        var draft = (int)(await Post("api/RecruitJob", NewJob(category, site, stage)))["recruitJobCode"];
+        await Call(HttpMethod.Delete, $"api/RecruitJob/{draft}");
+        Assert.Equal("No data exists", (string)(await Get($"api/RecruitJob/{draft}", HttpStatusCode.InternalServerError))["title"]);
+        var job = (int)(await Post("api/RecruitJob", NewJob(category, site, stage)))["recruitJobCode"];
+        await Get($"api/RecruitJob/PublishOnline?recruitJobCode={job}");
+        Assert.Equal("This position is still active", (string)(await Post("api/RecruitJob", NewJob(category, site, stage), HttpStatusCode.InternalServerError))["title"]);
+
+        // A CV's e-mail is kept once, and its validator wants the required fields.
+        var (cv, candidate) = await NewCv("Omar", "omar@example.com");
+        Assert.Equal("Email already exists", (string)(await Post("api/CVBank", new { Name = "Omar", Arabic_Name = "عمر", Email = "omar@example.com", PhoneNumber = "0511", IdentityNumber = "456", GenderCode = 1, BirthDate = "1990-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 }, HttpStatusCode.InternalServerError))["title"]);
+        Assert.NotNull((await Post("api/CVBank", new { Name = "Nada", Email = "nada@example.com" }, HttpStatusCode.BadRequest))["errors"]["BirthDate"]);
+
+        // A job with an application cannot be deleted; a failed evaluation is counted and listed by the dashboard.
+        await Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
+        Assert.Equal("This job cannot be deleted", (string)(await Call(HttpMethod.Delete, $"api/RecruitJob/{job}", null, HttpStatusCode.InternalServerError))["title"]);
+        var apply = (int)(await Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single()["applyForJobCode"];
+        await Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 2 } });
+        Assert.Equal(1, (int)(await Get($"api/RecruitmentDashboard/GetAcceptedAndRejectedStatistics/{job}")).First(s => (int)s["fieldCode"] == 2)["count"]);
+        Assert.Equal(apply, (int)(await Get($"api/RecruitmentDashboard/GetCandidateAcceptedAndRejectedInJobs?srchFieldCode=2&srchRecruitJobCode={job}")).Single()["applyForJobCode"]);
+
+        // A stage that needs no invitation is entered with its detail row at once.
+        await Post("api/RecruitJobStages/UpdateForeignerJobStages", new[] { new { RecruitJobCode = job, ForeignerUserCode = candidate, PersonalInterviewStageCode = stage, StepNumber = 1, IsSelected = true } });
+        var applying = (int)(await Post("api/InterviewResult/GetCandidatesForInterviewResult", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"].Single()["jobApplyingStageCode"];
+        Assert.Equal(1L, Scalar("AdditionalHR", $"SELECT COUNT(*) FROM Rec_JobApplyingStageDetail WHERE JobApplyingStageCode = {applying}"));
+
+        // Unknown codes and a deleted reason come back as the services' "No data exists".
+        var reason = (int)(await Post("api/RejectHiring", new { Name = "Salary", Arabic_Name = "الراتب" }))["rejectHiringCode"];
+        await Call(HttpMethod.Delete, $"api/RejectHiring/{reason}");
+        Assert.Equal("No data exists", (string)(await Get($"api/RejectHiring/{reason}", HttpStatusCode.InternalServerError))["title"]);
+        Assert.Equal("No data exists", (string)(await Get($"api/CandidateInvitation/GetSendInvitation?jobApplyingStageCode=999&personalInterviewStageCode={stage}&userCode={candidate}", HttpStatusCode.InternalServerError))["title"]);
+        Assert.Equal("No data exists", (string)(await Post("api/InterviewResult/GetJobApplyingStageById?jobApplyingStageCode=999", new { }, HttpStatusCode.InternalServerError))["title"]);
     }
 }
