@@ -107,6 +107,9 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
         // CVBank: the candidate's CV; the candidate applies (UndeclaredPosition's apply job).
         var (cv, candidate) = await NewCv("Sara Ali", "sara@example.com");
         Assert.Contains((await Post("api/CVBank/GetCVBankSearch", new { PagingRequest = Page }))["items"], c => (string)c["email"] == "sara@example.com");
+        await Call(HttpMethod.Put, "api/CVBank", new { RecruitEmployeeCode = cv, Name = "Sara Ali", Arabic_Name = "Sara Ali", Email = "sara@example.com", PhoneNumber = "0599", IdentityNumber = "123", GenderCode = 2,
+            BirthDate = "1995-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 });
+        Assert.Equal("0599", Scalar("AdditionalHR", $"SELECT PhoneNumber FROM ForeignerUser WHERE ForeignerUserCode = {candidate}"));
         await Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
         var applied = (await Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single();
         var apply = (int)applied["applyForJobCode"];
@@ -170,7 +173,8 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
 
         // RecruitEmployeeData: the candidate's data; Job: the position; RecruitmentDashboard: the hire is counted.
         Assert.Equal(cv, (int)(await Get($"api/RecruitEmployeeData/GetRecruitEmployeeByForeignerUser/{candidate}"))["recruitEmployeeCode"]);
-        Assert.Equal("Accountant", (string)(await Get("api/Job/P1"))["name"]);
+        await Call(HttpMethod.Put, "api/Job", new { PositionCode = "P1", Name = "Accountant", Arabic_Name = "محاسب", JobRequirementsEn = "CPA", PositionCourses = new object[0] });
+        Assert.Equal("CPA", (string)(await Get("api/Job/P1"))["jobRequirementsEn"]);
         Assert.Equal(1, (int)(await Get($"api/RecruitmentDashboard/GetHiredStatistics/{job}")).First(s => (int)s["fieldCode"] == 1)["count"]);
         Assert.Equal("Sara Ali", (string)(await Get($"api/RecruitmentDashboard/GetCandidatesHired?srchFieldCode=1&srchRecruitJobCode={job}")).Single()["candidateNmae"]);
         Assert.Equal(1, (int)(await Get($"api/RecruitmentDashboard/GetAcceptedAndRejectedStatistics/{job}")).First(s => (int)s["fieldCode"] == 1)["count"]);
@@ -208,7 +212,9 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
         var applying = (int)(await Post("api/InterviewResult/GetCandidatesForInterviewResult", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"].Single()["jobApplyingStageCode"];
         Assert.Equal(1L, Scalar("AdditionalHR", $"SELECT COUNT(*) FROM Rec_JobApplyingStageDetail WHERE JobApplyingStageCode = {applying}"));
 
-        // Unknown codes and a deleted reason come back as the services' "No data exists".
+        // Unknown codes, a deleted CV and a deleted reason come back as the services' "No data exists".
+        await Call(HttpMethod.Delete, $"api/CVBank/{cv}");
+        Assert.Equal("No data exists", (string)(await Get($"api/CVBank/{cv}", HttpStatusCode.InternalServerError))["title"]);
         var reason = (int)(await Post("api/RejectHiring", new { Name = "Salary", Arabic_Name = "الراتب" }))["rejectHiringCode"];
         await Call(HttpMethod.Delete, $"api/RejectHiring/{reason}");
         Assert.Equal("No data exists", (string)(await Get($"api/RejectHiring/{reason}", HttpStatusCode.InternalServerError))["title"]);

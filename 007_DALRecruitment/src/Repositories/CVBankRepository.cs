@@ -130,7 +130,7 @@ namespace DAL.Recruitment.Repositories
         }
         public void Remove(RecruitEmployee entity)
         {
-            throw new NotImplementedException();
+            _context.RecruitEmployees.Remove(entity);
         }
 
         public void Edit(RecruitEmployee entity)
