@@ -105,7 +105,7 @@ namespace DAL.Recruitment.Repositories
 
         public IQueryable<ApplyForJob> GetCandidatesSearch()
         {
-            return _context.ApplyForJobs.AsNoTrackingWithIdentityResolution().AsSplitQuery().
+            return _context.ApplyForJobs.AsNoTracking().AsSplitQuery().
               Include(p => p.ForeignerUserNavigation).ThenInclude(p => p.RecruitEmployees).AsQueryable();
         }
         /// <summary>
