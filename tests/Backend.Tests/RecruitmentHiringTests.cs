@@ -116,6 +116,7 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
 
         // RecruitJobCandidates: the candidate passes the evaluation (its mail fails without settings).
         Assert.Equal("Sara Ali", (string)(await Post("RecruitJobCandidates/Candidates_Read", new { SrchRecruitJobCode = job, StrUserCode = "1", PagingRequest = Page }))["items"][0]["candidateNmae"]);
+        Assert.Contains(await Get("RecruitJobCandidates"), c => (int)c["applyForJobCode"] == apply);
         await Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 1, SendEmailEvalStatus = true } });
         Assert.Equal(1L, Scalar("AdditionalHR", $"SELECT EvaluationStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
 
