@@ -29,6 +29,7 @@ namespace SqlServerStandIn
             if (configured == null ? !IsSqlite : configured is not SqliteOptionsExtension)
                 return builder.UseSqlServer(connectionString, sqlServerOptionsAction);
             return builder.UseSqlite(connectionString)
+                .ConfigureWarnings(w => w.Ignore(Microsoft.EntityFrameworkCore.Diagnostics.RelationalEventId.AmbientTransactionWarning))
                 .ReplaceService<ISqliteRelationalConnection, StandInRelationalConnection>()
                 .ReplaceService<IMigrator, StandInMigrator>();
         }
