@@ -62,6 +62,7 @@ namespace BLL.PMS
             CreateMap<Evaluation, EvaluationDto>().ReverseMap();
             CreateMap<SubEvaluation, SubEvaluationDto>().ReverseMap();
             CreateMap<EvaluationTrack, EvaluationTrackDto>().ReverseMap();
+            CreateMap<EvaluationTrackDetail, EvaluationTrackDetailDto>().ReverseMap();
             CreateMap<AppEvaluationType, AppEvaluationTypeDto>().ReverseMap();
             CreateMap<AppraisalSetting, AppraisalSettingAddDto>().ReverseMap();
             CreateMap<AppraisalSetting, AppraisalSettingEditDto>().ReverseMap();
