@@ -67,6 +67,10 @@ namespace BLL.PMS
             CreateMap<AppraisalSetting, AppraisalSettingAddDto>().ReverseMap();
             CreateMap<AppraisalSetting, AppraisalSettingEditDto>().ReverseMap();
             CreateMap<AppraisalSettingDetail, AppraisalSettingDetailAddDto>().ReverseMap();
+            CreateMap<AppraisalSettingDetail, AppraisalSettingDetailAddEditDto>().ReverseMap();
+            CreateMap<AppraisalSettingPeriodDetail, AppraisalSettingPeriodDetailDto>().ReverseMap();
+            CreateMap<AppraisalGoalSettingDetail, AppraisalGoalSettingDetailAddDto>().ReverseMap();
+            CreateMap<AppraisalGoalSettingDetail, AppraisalGoalSettingDetailEditDto>().ReverseMap();
             CreateMap<AppraisalSettingDetailQuestion, AppraisalSettingDetailQuestionAddEditDto>().ReverseMap();
             CreateMap<AppraisalSettingEmployee, AppraisalSettingEmployeeDto>().ReverseMap();
             CreateMap<AppraisalSettingPeriod, AppraisalSettingPeriodAddDto>().ReverseMap();

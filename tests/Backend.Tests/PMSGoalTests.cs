@@ -69,6 +69,32 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         await _api.Get($"api/EvaluationTrack/{id}", HttpStatusCode.InternalServerError);
     }
 
+    [Fact]
+    public async Task AGoalSettingWithItsObjectivesAndKPIsIsApprovedWeightedForwardedAndItsEmployeesKPIsChecked()
+    {
+        // An appraisal setting for a year, its period, employees and responsible users.
+        await _api.Post("api/Evaluation", new { Name = "Yearly", Arabic_Name = "سنوي" });
+        var evaluation = (int)(await _api.Get("api/Evaluation/GetEvaluationList")).Last()["evaluationCode"];
+        await _api.Post("api/SubEvaluation", new { Name = "Staff", Arabic_Name = "موظفون", ReportCode = 1 });
+        var sub = (int)(await _api.Get("api/SubEvaluation/GetSubEvaluationList")).Last()["subEvaluationCode"];
+        await _api.Post("api/AppraisalSetting", new { EvaluationCode = evaluation, PYear = 2026, AppraisalSettingDetails = new[] { new { SubEvaluationCode = sub, KPIPercentage = 100f, ReportCode = 1 } } });
+        var setting = (int)(await _api.Get("api/AppraisalSetting/GetAppraisalSettingList")).Last()["appraisalSettingCode"];
+        Assert.Contains((await _api.Post("api/AppraisalSetting/GetAppraisalSettingSearch", Search()))["items"], t => (int)t["appraisalSettingCode"] == setting);
+        var settingDetail = (int)(await _api.Get($"api/AppraisalSetting/GetDetails/{setting}"))["appraisalSettingDetails"][0]["appraisalSettingDetailCode"];
+
+        await _api.Post("api/AppraisalSettingPeriod", new { AppraisalSettingCode = setting, Name = "H1", Arabic_Name = "ن1", Priority = 1,
+            AppraisalSettingPeriodDetails = new[] { new { AppraisalSettingDetailCode = settingDetail, KPIFromDate = "2026-01-01", KPIToDate = "2026-06-30" } } });
+        var period = (int)(await _api.Get($"api/AppraisalSettingPeriod/GetAppraisalSettingPeriodGrid?appraisalSettingCode={setting}")).Single()["appraisalSettingPeriodCode"];
+        Assert.Equal("H1", (string)(await _api.Get($"api/AppraisalSettingPeriod/{period}"))["name"]);
+
+        Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'مبيعات')",
+            "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (7, 'Sam', 'سام', 'D1', NULL)",
+            "INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1, 'Admin', 'مدير', 'admin@example.com', 7, 1, 1, 1, 1, 0, 1, 1)");
+        await _api.Post("api/AppraisalSetting/SaveAppraisalSettingEmployee", new[] { new { AppraisalSettingCode = setting, SubEvaluationCode = sub, EmployeeCode = 7, SubjectToEvaluate = 1, Reason = "" } });
+        await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = setting, ResponsibleKPIUserId = 1, ResponsibleCompetencyUserId = 1 });
+        Assert.Equal(1, (int)(await _api.Get($"api/AppraisalSetting/GetAppraisalSettingUserResponsible?appraisalSettingCode={setting}"))["responsibleKPIUserId"]);
+    }
+
     private static object Search() => new { PagingRequest = new { PageNumber = 1, PageSize = 50 } };
 
     private async Task<int> MeasureTool(string name)

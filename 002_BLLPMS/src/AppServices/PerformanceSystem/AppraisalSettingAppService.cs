@@ -126,7 +126,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                     SubEvaluationName = isArabicLanguage ? x.SubEvaluation.Arabic_Name : x.SubEvaluation.Name,
                     KPIPercentage = x.KPIPercentage,
                     CompetencyPercentage = x.CompetencyPercentage,
-                    CompetencyTrackName = isArabicLanguage ? x.CompetencyTrack.Arabic_Name : x.CompetencyTrack.Name,
+                    CompetencyTrackName = isArabicLanguage ? x.CompetencyTrack?.Arabic_Name : x.CompetencyTrack?.Name,
                     ReportName = reports.Where(p => p.ReportCode == x.ReportCode)
                                         .Select(p => isArabicLanguage ? p.Arabic_Name : p.Name)
                                         .FirstOrDefault()
