@@ -89,13 +89,57 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
 
         Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'مبيعات')",
             "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (7, 'Sam', 'سام', 'D1', NULL)",
+            "INSERT INTO EmailTemplateType (EmailTemplateTypeCode, AppModuleCode, Name, Arabic_Name, HaveUserAccount, IsEditable) SELECT value, 1, 'T', 'T', 1, 1 FROM json_each('[484,485,486,487,488,491]')",
+            "INSERT INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) SELECT value, 'T', 'T', 'Goals', 'Goal @Model.Name', '', 1 FROM json_each('[484,485,486,487,488,491]')",
             "INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1, 'Admin', 'مدير', 'admin@example.com', 7, 1, 1, 1, 1, 0, 1, 1)");
         await _api.Post("api/AppraisalSetting/SaveAppraisalSettingEmployee", new[] { new { AppraisalSettingCode = setting, SubEvaluationCode = sub, EmployeeCode = 7, SubjectToEvaluate = 1, Reason = "" } });
         await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = setting, ResponsibleKPIUserId = 1, ResponsibleCompetencyUserId = 1 });
         Assert.Equal(1, (int)(await _api.Get($"api/AppraisalSetting/GetAppraisalSettingUserResponsible?appraisalSettingCode={setting}"))["responsibleKPIUserId"]);
+
+        // The KPI-responsible user sets the year's company goals and sends each to its department managers.
+        var tool = await MeasureTool("Count");
+        var goalType = await Create("GoalType", "GetGoalTypeList", "goalTypeCode", new { Name = "Financial", Arabic_Name = "مالي" }, "Financial");
+        var companyGoal = await Create("CompanyGoal", "GetCompanyGoalList", "companyGoalCode", new { MeasureToolCode = tool, Name = "Revenue", Arabic_Name = "إيراد" }, "Revenue");
+        var objective = await Create("Objective", "GetObjectiveList", "objectiveCode", new { MeasureToolCode = tool, Name = "New clients", Arabic_Name = "عملاء", ListDepartments = new[] { "D1" } }, "New clients");
+        Seed("INSERT INTO KPICalculationMethods (CalculationMethodCode, Name, Arabic_Name) VALUES (1, 'Sum', 'مجموع')");
+        await _api.Post("api/KPIElement", new { MeasureToolCode = tool, Name = "Calls", Arabic_Name = "مكالمات", CalculationMethodCode = 1 });
+        var kpi = (int)(await _api.Get("api/KPIElement/GetKPIElementList")).Last()["kpiElementCode"];
+
+        Assert.Contains(await _api.Post("api/AppraisalGoalSetting/GetAppraisalGoalSettingSearch", Search()), t => (int)t["appraisalSettingCode"] == setting);
+        await _api.Post("api/AppraisalGoalSetting", new { AppraisalSettingCode = setting, AppraisalGoalSettingDetails = new[] { new { CompanyGoalCode = companyGoal, GoalTypeCode = goalType, MeasureToolCode = tool, Weight = 100f, Target = 50f } } });
+        var goalSetting = (int)(await _api.Post("api/AppraisalGoalSetting/GetAppraisalGoalSettingSearch", Search())).Single(t => (int)t["appraisalSettingCode"] == setting)["appraisalGoalSettingCode"];
+        var goalDetail = (int)(await _api.Get($"api/AppraisalGoalSetting/{goalSetting}"))["appraisalGoalSettingDetails"][0]["appraisalGoalSettingDetailCode"];
+        Assert.Equal("Revenue", (string)(await _api.Get($"api/AppraisalGoalSetting/GetDetails/{goalSetting}"))["appraisalGoalSettingDetails"][0]["companyGoalName"]);
+        await _api.Post("api/AppraisalGoalSetting/SaveAppraisalGoalSettingDetailResponsible", new { AppraisalGoalSettingDetailCode = goalDetail, DeparmentCode = "D1", MangerUserCode = 1 });
+        Assert.Equal("D1", (string)(await _api.Get($"api/AppraisalGoalSetting/GetAppraisalGoalSettingDetailResponsible?appraisalGoalSettingDetailCode={goalDetail}"))[0]["deparmentCode"]);
+        Assert.Equal("Sales", (string)(await _api.Get($"api/AppraisalGoalSetting/GetDepartmentsByGoalSettingDetailCode?appraisalGoalSettingDetailCode={goalDetail}"))[0]["name"]);
+        await _api.Post($"api/AppraisalGoalSetting/SendGoalToDepartmentManagersAndSendMail?appraisalGoalSettingCode={goalSetting}", null);
+        Assert.True((bool)(await _api.Post("api/AppraisalGoalSetting/GetAppraisalGoalSettingSearch", Search(isSent: true))).Single(t => (int)t["appraisalGoalSettingCode"] == goalSetting)["isSent"]);
+
+        // The department manager breaks the goal into objectives with KPIs, forwards it, takes it back and sends it to approve.
+        Assert.Equal("Sales", (string)(await _api.Get($"api/AppraisalGoalObjective/GetDataForAdd?appraisalGoalDetailCode={goalDetail}&departmentCode=D1"))["departmentName"]);
+        var row = (await _api.Post("api/AppraisalGoalObjective/GetAppraisalGoalObjectiveSearch", Search())).Single(t => (int)t["appraisalGoalSettingDetailCode"] == goalDetail);
+        Assert.True((bool)row["canEdit"]);
+        await _api.Post("api/AppraisalGoalObjective", new { AppraisalGoalSettingDetailCode = goalDetail, DepartmentCode = "D1",
+            AppraisalGoalObjectiveDetails = new[] { new { ObjectiveCode = objective, MeasureToolCode = tool, Weight = 100f, Target = 20f } } });
+        var goalObjective = (int)(await _api.Post("api/AppraisalGoalObjective/GetAppraisalGoalObjectiveSearch", Search())).Single(t => (int)t["appraisalGoalSettingDetailCode"] == goalDetail)["appraisalGoalObjectiveCode"];
+        var objectiveDetail = (int)(await _api.Get($"api/AppraisalGoalObjective/{goalObjective}"))["appraisalGoalObjectiveDetails"][0]["appraisalGoalObjectiveDetailCode"];
+        await _api.Put("api/AppraisalGoalObjective", new { AppraisalGoalObjectiveCode = goalObjective, AppraisalGoalSettingDetailCode = goalDetail, DepartmentCode = "D1",
+            AppraisalGoalObjectiveDetails = new[] { new { AppraisalGoalObjectiveDetailCode = objectiveDetail, ObjectiveCode = objective, MeasureToolCode = tool, Weight = 100f, Target = 25f } } });
+        Assert.Equal(25f, (float)(await _api.Get($"api/AppraisalGoalObjective/GetDetails/{goalObjective}"))["appraisalGoalObjectiveDetails"][0]["target"]);
+        await _api.Post("api/AppraisalGoalObjective/SaveAppraisalGoalObjectiveKPI", new[] { new { AppraisalGoalObjectiveDetailCode = objectiveDetail, KPIElementCode = kpi, MeasureToolCode = tool, Weight = 100f, Target = 30f } });
+        Assert.Equal(kpi, (int)(await _api.Get($"api/AppraisalGoalObjective/GetAppraisalGoalObjectiveKPI?appraisalGoalObjectiveDetailCode={objectiveDetail}"))[0]["kpiElementCode"]);
+
+        await _api.Post("api/AppraisalGoalObjective/SaveForwardGoalObjective", new { AppraisalGoalSettingDetailCode = goalDetail, DepartmentCode = "D1", ForwardToUserId = 2 });
+        Assert.Equal(2, (int)await _api.Get($"api/AppraisalGoalObjective/GetForwardUserId?appraisalGoalObjectiveCode={goalObjective}"));
+        await _api.Post($"api/AppraisalGoalObjective/UpdateForwardUser?appraisalGoalObjectiveCode={goalObjective}&forwardToUserId=3", null);
+        Assert.True((bool)(await _api.Send(HttpMethod.Post, "api/AppraisalGoalObjective/GetAppraisalGoalObjectiveSearch", Search(), userCode: 3)).Single()["isDelegator"]);
+        await _api.Post($"api/AppraisalGoalObjective/SaveForwardStatus?appraisalGoalObjectiveCode={goalObjective}", null);
+        await _api.Post($"api/AppraisalGoalObjective/SendGoalObjectiveMail?appraisalGoalObjectiveCode={goalObjective}", null);
+        Assert.True((bool)(await _api.Post("api/AppraisalGoalObjective/GetAppraisalGoalObjectiveSearch", Search(isSent: true))).Single(t => (int)t["appraisalGoalObjectiveCode"] == goalObjective)["isSent"]);
     }
 
-    private static object Search() => new { PagingRequest = new { PageNumber = 1, PageSize = 50 } };
+    private static object Search(bool isSent = false) => new { IsSent = isSent, PagingRequest = new { PageNumber = 1, PageSize = 50 } };
 
     private async Task<int> MeasureTool(string name)
     {
