@@ -137,6 +137,28 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         await _api.Post($"api/AppraisalGoalObjective/SaveForwardStatus?appraisalGoalObjectiveCode={goalObjective}", null);
         await _api.Post($"api/AppraisalGoalObjective/SendGoalObjectiveMail?appraisalGoalObjectiveCode={goalObjective}", null);
         Assert.True((bool)(await _api.Post("api/AppraisalGoalObjective/GetAppraisalGoalObjectiveSearch", Search(isSent: true))).Single(t => (int)t["appraisalGoalObjectiveCode"] == goalObjective)["isSent"]);
+
+        // The KPI-responsible user weights and approves the department's objectives.
+        Assert.True((bool)(await _api.Post("api/ApproveAppraisalObjective/GetApproveAppraisalObjectiveSearch", Search())).Single(t => (int)t["appraisalGoalObjectiveCode"] == goalObjective)["canApprove"]);
+        await _api.Post("api/ApproveAppraisalObjective/SaveWeightForGoal", new[] { new { AppraisalGoalObjectiveDetailCode = objectiveDetail, WeightForGoal = 100f } });
+        await _api.Post("api/ApproveAppraisalObjective/ApproveAppraisalObjectiveDetail", new { AppraisalGoalObjectiveDetailCode = objectiveDetail, Approved = 1 });
+        var approved = (await _api.Get($"api/ApproveAppraisalObjective/GetByAppraisalGoalObjectiveCode?appraisalGoalObjectiveCode={goalObjective}")).Single();
+        Assert.Equal((100f, 1), ((float)approved["weightForGoal"], (int)approved["approved"]));
+        Assert.False((bool)(await _api.Post("api/ApproveAppraisalObjective/GetApproveAppraisalObjectiveSearch", Search())).Single(t => (int)t["appraisalGoalObjectiveCode"] == goalObjective)["canApprove"]);
+
+        // The manager shares each KPI's target among the department's employees by period, verifies their weights and submits them.
+        Assert.Equal(goalObjective, (int)(await _api.Post("api/AppraisalEmployeeKPI/GetAppraisalEmployeeKPISearch", Search())).Single()["appraisalGoalObjectiveCode"]);
+        Assert.Equal("Revenue", (string)(await _api.Post($"api/AppraisalEmployeeKPI/GetAppraisalEmployeeKPIViewData?appraisalGoalObjectiveCode={goalObjective}", null))["companyGoalName"]);
+        var objectiveKpi = (await _api.Get($"api/AppraisalEmployeeKPI/GetAppraisalObjectiveKPI?departmentCode=D1&appraisalSettingCode={setting}")).Single();
+        Assert.Equal(sub, (int)(await _api.Get($"api/AppraisalEmployeeKPI/GetAllSubEvaluationKpiByAppSettingCode?appraisalSettingCode={setting}")).Single()["subEvaluationCode"]);
+        var employeeKpi = (await _api.Get($"api/AppraisalEmployeeKPI/GetSubEvaluationEmployeeKpi?appraisalSettingCode={setting}&subEvaluationCode={sub}&kpiElementCode={kpi}&objectiveDetailCode={objectiveDetail}")).Single();
+        Assert.Equal(period, (int)employeeKpi["period1Code"]);
+        await _api.Post("api/AppraisalEmployeeKPI", new { AppraisalSettingCode = setting, DepartmentCode = "D1", KPIElementCode = kpi, AppraisalGoalObjectiveDetailCode = objectiveDetail,
+            AppraisalGoalObjectiveKPICode = (int)objectiveKpi["appraisalGoalObjectiveKPICode"], AppraisalEmployeeKPIList = new[] { new { EmployeeCode = 7, SubEvaluationCode = sub, Weight = 100f, Period1Code = period, Period1Target = 30f, Period1Maximum = 40f, Period1Minimum = 10f } } });
+        var verify = (await _api.Get($"api/AppraisalEmployeeKPI/GetEmployeeVerifyKPIWeight?appraisalSettingCode={setting}")).Single();
+        await _api.Post("api/AppraisalEmployeeKPI/SaveVerifyKPIWeight", new { AppraisalSettingCode = setting, Status = 1, DepartmentCode = "D1",
+            VerifyKPIWeight = new[] { new { AppraisalEmployeeKPICode = (int)verify["appraisalEmployeeKPICode"], EmployeeCode = 7, Weight = 100f } } });
+        await _api.Post($"api/AppraisalEmployeeKPI/SubmitEmployeeKPI?departmentCode=D1&appraisalSettingCode={setting}", null);
     }
 
     private static object Search(bool isSent = false) => new { IsSent = isSent, PagingRequest = new { PageNumber = 1, PageSize = 50 } };
