@@ -55,6 +55,7 @@ namespace BLL.PMS
             CreateMap<GoalType, GoalTypeDto>().ReverseMap();
             CreateMap<Objective, ObjectiveDto>().ReverseMap();
             CreateMap<KPIElement, KPIElementDto>().ReverseMap();
+            CreateMap<KPIElementUserType, KPIElementUserTypeDto>().ReverseMap();
             CreateMap<CompetencyType, CompetencyTypeDto>().ReverseMap();
             CreateMap<Competency, CompetencyDto>().ReverseMap();
             CreateMap<CompetencyElement, CompetencyElementDto>().ReverseMap();

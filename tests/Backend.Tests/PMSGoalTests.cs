@@ -89,9 +89,9 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
 
         Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'مبيعات')",
             "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (7, 'Sam', 'سام', 'D1', NULL)",
-            "INSERT INTO EmailTemplateType (EmailTemplateTypeCode, AppModuleCode, Name, Arabic_Name, HaveUserAccount, IsEditable) SELECT value, 1, 'T', 'T', 1, 1 FROM json_each('[484,485,486,487,488,491]')",
-            "INSERT INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) SELECT value, 'T', 'T', 'Goals', 'Goal @Model.Name', '', 1 FROM json_each('[484,485,486,487,488,491]')",
-            "INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1, 'Admin', 'مدير', 'admin@example.com', 7, 1, 1, 1, 1, 0, 1, 1)");
+            "INSERT INTO EmailTemplateType (EmailTemplateTypeCode, AppModuleCode, Name, Arabic_Name, HaveUserAccount, IsEditable) SELECT value, 1, 'T', 'T', 1, 1 FROM json_each('[484,485,486,487,488,489,491]')",
+            "INSERT INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) SELECT value, 'T', 'T', 'Goals', 'Goal @Model.Name', '', 1 FROM json_each('[484,485,486,487,488,489,491]')",
+            "INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel, UserTypeCode) VALUES (1, 'Admin', 'مدير', 'admin@example.com', 7, 1, 1, 1, 1, 0, 1, 1, 1)");
         await _api.Post("api/AppraisalSetting/SaveAppraisalSettingEmployee", new[] { new { AppraisalSettingCode = setting, SubEvaluationCode = sub, EmployeeCode = 7, SubjectToEvaluate = 1, Reason = "" } });
         await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = setting, ResponsibleKPIUserId = 1, ResponsibleCompetencyUserId = 1 });
         Assert.Equal(1, (int)(await _api.Get($"api/AppraisalSetting/GetAppraisalSettingUserResponsible?appraisalSettingCode={setting}"))["responsibleKPIUserId"]);
@@ -102,7 +102,7 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         var companyGoal = await Create("CompanyGoal", "GetCompanyGoalList", "companyGoalCode", new { MeasureToolCode = tool, Name = "Revenue", Arabic_Name = "إيراد" }, "Revenue");
         var objective = await Create("Objective", "GetObjectiveList", "objectiveCode", new { MeasureToolCode = tool, Name = "New clients", Arabic_Name = "عملاء", ListDepartments = new[] { "D1" } }, "New clients");
         Seed("INSERT INTO KPICalculationMethods (CalculationMethodCode, Name, Arabic_Name) VALUES (1, 'Sum', 'مجموع')");
-        await _api.Post("api/KPIElement", new { MeasureToolCode = tool, Name = "Calls", Arabic_Name = "مكالمات", CalculationMethodCode = 1 });
+        await _api.Post("api/KPIElement", new { MeasureToolCode = tool, Name = "Calls", Arabic_Name = "مكالمات", CalculationMethodCode = 1, ISEnableReferenceRequest = true, KPIElementUserType = new[] { new { UserTypeCode = 1 } } });
         var kpi = (int)(await _api.Get("api/KPIElement/GetKPIElementList")).Last()["kpiElementCode"];
 
         Assert.Contains(await _api.Post("api/AppraisalGoalSetting/GetAppraisalGoalSettingSearch", Search()), t => (int)t["appraisalSettingCode"] == setting);
@@ -159,6 +159,20 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         await _api.Post("api/AppraisalEmployeeKPI/SaveVerifyKPIWeight", new { AppraisalSettingCode = setting, Status = 1, DepartmentCode = "D1",
             VerifyKPIWeight = new[] { new { AppraisalEmployeeKPICode = (int)verify["appraisalEmployeeKPICode"], EmployeeCode = 7, Weight = 100f } } });
         await _api.Post($"api/AppraisalEmployeeKPI/SubmitEmployeeKPI?departmentCode=D1&appraisalSettingCode={setting}", null);
+
+        // The goals are monitored down to each employee's KPI, the KPIs are sent to the employees and a reference user checks a result.
+        var monitored = (await _api.Get($"api/MonitorObjectiveKPI/GetAllAppraisalSettingGoals?appraisalSettingCode={setting}")).Single();
+        Assert.Equal((goalDetail, true), ((int)monitored["appraisalGoalSettingDetailCode"], (bool)monitored["approveStatus"]));
+        Assert.Equal(100f, (float)(await _api.Get($"api/MonitorObjectiveKPI/GetGoalDepartments?appraisalGoalSettingDetailCode={goalDetail}")).Single()["approved"]);
+        Assert.Equal(objectiveDetail, (int)(await _api.Get($"api/MonitorObjectiveKPI/GetDepartmentObjectives?appraisalGoalSettingDetailCode={goalDetail}&departmentCode=D1&appraisalSettingCode={setting}")).Single()["appraisalGoalObjectiveDetailCode"]);
+        Assert.Equal(kpi, (int)(await _api.Get($"api/MonitorObjectiveKPI/GetObjectiveKPIs?appraisalGoalObjectiveDetailCode={objectiveDetail}")).Single()["kpiElementCode"]);
+        Assert.Equal(30f, (float)(await _api.Get($"api/MonitorObjectiveKPI/GetKPIEmployees?appraisalGoalObjectiveDetailCode={objectiveDetail}&kPIElementCode={kpi}")).Single()["target"]);
+        await _api.Post($"api/MonitorObjectiveKPI/SendEmployeesMail?appraisalSettingCode={setting}", null);
+        Assert.True((bool)(await _api.Get("api/MonitorObjectiveKPI/GetMonitorAppraisalSettingList")).Single(t => (int)t["appraisalSettingCode"] == setting)["isSentToEmployee"]);
+
+        var reference = (await _api.Get($"api/CheckReferenceKPI/GetAllSearch?appraisalSettingCode={setting}")).Single();
+        await _api.Post("api/CheckReferenceKPI", new[] { new { AppraisalEmployeeKPICode = (int)reference["appraisalEmployeeKPICode"], Result = 35f } });
+        Assert.Equal(35f, (float)(await _api.Get($"api/CheckReferenceKPI/GetAllSearch?appraisalSettingCode={setting}")).Single()["result"]);
     }
 
     private static object Search(bool isSent = false) => new { IsSent = isSent, PagingRequest = new { PageNumber = 1, PageSize = 50 } };
