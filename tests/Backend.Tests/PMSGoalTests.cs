@@ -73,22 +73,16 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
     public async Task AGoalSettingWithItsObjectivesAndKPIsIsApprovedWeightedForwardedAndItsEmployeesKPIsChecked()
     {
         // An appraisal setting for a year, its period, employees and responsible users.
-        await _api.Post("api/Evaluation", new { Name = "Yearly", Arabic_Name = "سنوي" });
-        var evaluation = (int)(await _api.Get("api/Evaluation/GetEvaluationList")).Last()["evaluationCode"];
-        await _api.Post("api/SubEvaluation", new { Name = "Staff", Arabic_Name = "موظفون", ReportCode = 1 });
-        var sub = (int)(await _api.Get("api/SubEvaluation/GetSubEvaluationList")).Last()["subEvaluationCode"];
-        await _api.Post("api/AppraisalSetting", new { EvaluationCode = evaluation, PYear = 2026, AppraisalSettingDetails = new[] { new { SubEvaluationCode = sub, KPIPercentage = 100f, ReportCode = 1 } } });
-        var setting = (int)(await _api.Get("api/AppraisalSetting/GetAppraisalSettingList")).Last()["appraisalSettingCode"];
+        var (setting, sub, settingDetail) = await AppraisalSetting();
         Assert.Contains((await _api.Post("api/AppraisalSetting/GetAppraisalSettingSearch", Search()))["items"], t => (int)t["appraisalSettingCode"] == setting);
-        var settingDetail = (int)(await _api.Get($"api/AppraisalSetting/GetDetails/{setting}"))["appraisalSettingDetails"][0]["appraisalSettingDetailCode"];
 
         await _api.Post("api/AppraisalSettingPeriod", new { AppraisalSettingCode = setting, Name = "H1", Arabic_Name = "ن1", Priority = 1,
             AppraisalSettingPeriodDetails = new[] { new { AppraisalSettingDetailCode = settingDetail, KPIFromDate = "2026-01-01", KPIToDate = "2026-06-30" } } });
         var period = (int)(await _api.Get($"api/AppraisalSettingPeriod/GetAppraisalSettingPeriodGrid?appraisalSettingCode={setting}")).Single()["appraisalSettingPeriodCode"];
         Assert.Equal("H1", (string)(await _api.Get($"api/AppraisalSettingPeriod/{period}"))["name"]);
 
-        Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'مبيعات')",
-            "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (7, 'Sam', 'سام', 'D1', NULL)",
+        Seed("INSERT OR IGNORE INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'مبيعات')",
+            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (7, 'Sam', 'سام', 'D1', NULL)",
             "INSERT INTO EmailTemplateType (EmailTemplateTypeCode, AppModuleCode, Name, Arabic_Name, HaveUserAccount, IsEditable) SELECT value, 1, 'T', 'T', 1, 1 FROM json_each('[484,485,486,487,488,489,491]')",
             "INSERT INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) SELECT value, 'T', 'T', 'Goals', 'Goal @Model.Name', '', 1 FROM json_each('[484,485,486,487,488,489,491]')",
             "INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel, UserTypeCode) VALUES (1, 'Admin', 'مدير', 'admin@example.com', 7, 1, 1, 1, 1, 0, 1, 1, 1)");
@@ -173,6 +167,58 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         var reference = (await _api.Get($"api/CheckReferenceKPI/GetAllSearch?appraisalSettingCode={setting}")).Single();
         await _api.Post("api/CheckReferenceKPI", new[] { new { AppraisalEmployeeKPICode = (int)reference["appraisalEmployeeKPICode"], Result = 35f } });
         Assert.Equal(35f, (float)(await _api.Get($"api/CheckReferenceKPI/GetAllSearch?appraisalSettingCode={setting}")).Single()["result"]);
+    }
+
+    [Fact]
+    public async Task AnAppraisalSettingIsEditedWithItsViewEmployeeFilterQuestionsAndPeriodsThenDeleted()
+    {
+        var (setting, sub, detail) = await AppraisalSetting();
+        Seed("INSERT OR IGNORE INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'مبيعات')",
+            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (7, 'Sam', 'سام', 'D1', NULL)",
+            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, LocationCode) VALUES (8, 'Ann', 'آن', NULL)",
+            "INSERT OR IGNORE INTO Rec_QuestionType (QuestionTypeCode, Name, Arabic_Name) VALUES (1, 'Text', 'نص')",
+            "INSERT INTO Rec_QuestionTemplate (QuestionDescription, QuestionDescription_Arabic, QuestionKind, QuestionTypeCode, IsDefaultForNewJob, IsDefaultForPMS, SystemMenuCode, Audit_CreationDate) VALUES ('Why?', 'لماذا؟', 1, 1, 0, 0, 1094, '2026-01-01')");
+        var track = await Create("EvaluationTrack", "GetEvaluationTrackList", "evaluationTrackCode", new { IndicatorTypeCode = 1, Name = "Managers", Arabic_Name = "مدراء", MaximumDays = 3, EvaluationTrackDetail = new[] { new { UserTypeCode = 1, StepNumber = 1 } } }, "Managers");
+        await _api.Put("api/AppraisalSetting", new { AppraisalSettingCode = setting, EvaluationCode = (int)(await _api.Get($"api/AppraisalSetting/{setting}"))["evaluationCode"], PYear = 2027,
+            AppraisalSettingDetails = new[] { new { AppraisalSettingDetailCode = detail, AppraisalSettingCode = setting, SubEvaluationCode = sub, KPIPercentage = 50f, CompetencyPercentage = 50f, CompetencyTrackCode = track, ReportCode = 1 } } });
+        Assert.Equal(2027, (int)(await _api.Get($"api/AppraisalSetting/GetDetails/{setting}"))["pYear"]);
+        await _api.Post("api/AppraisalSetting/UpdateSettingDetailView", new { AppraisalSettingCode = setting,
+            AppraisalSettingDetails = new[] { new { AppraisalSettingDetailCode = detail, SubEvaluationCode = sub, KPIPercentage = 80f, CompetencyPercentage = 20f, CompetencyTrackCode = track, ReportCode = 1 } } });
+        Assert.Equal(80f, (float)(await _api.Get($"api/AppraisalSetting/GetDetails/{setting}"))["appraisalSettingDetails"][0]["kpiPercentage"]);
+        Assert.Equal(sub, (int)(await _api.Get($"api/AppraisalSetting/GetAppraisalSettingSubEvaluationList?appraisalSettingCode={setting}")).Single()["subEvaluationCode"]);
+
+        await _api.Post($"api/AppraisalSetting/UpdateSettingDetailEmployeeFilter?appraisalSettingDetailCode={detail}&employeeFilter={Uri.EscapeDataString("and DepartmentCode = 'D1'")}", null);
+        Assert.Equal(7, (int)(await _api.Get($"api/AppraisalSetting/GetAppraisalSettingEmployeeFilter?appraisalSettingCode={setting}")).Single()["employeeCode"]);
+        Assert.Equal(8, (int)(await _api.Get($"api/AppraisalSetting/GetAppSettingEmployeeOutFilter?appraisalSettingCode={setting}")).Single()["employeeCode"]);
+
+        var template = (await _api.Get($"api/AppraisalSetting/GetQuestionTemplateForAppraisalSettingDetail?appraisalSettingDetailCode={detail}")).Single();
+        await _api.Post("api/AppraisalSetting/SaveAppraisalSettingQuestions", new[] { new { AppraisalSettingDetailCode = detail, QuestionTemplateCode = (int)template["questionTemplateCode"], QuestionKind = 1, IsMandatoryQuestion = true } });
+        var question = (await _api.Post("api/AppraisalSetting/GetAllAppraisalSettingDetailQuestionsSearch", new { AppraisalSettingDetailCode = detail, PagingRequest = new { PageNumber = 1, PageSize = 50 } }))["items"].Single();
+        await _api.Delete($"api/AppraisalSetting/RemoveAppraisalSettingQuestion?appraisalSettingDetailQuestionCode={(int)question["appraisalSettingDetailQuestionCode"]}");
+
+        Assert.Equal(detail, (int)(await _api.Get($"api/AppraisalSettingPeriod/GetAppraisalSettingDetailsForSavePeriod?appraisalSettingCode={setting}")).Single()["appraisalSettingDetailCode"]);
+        await _api.Post("api/AppraisalSettingPeriod", new { AppraisalSettingCode = setting, Name = "Q1", Arabic_Name = "ر1", Priority = 1,
+            AppraisalSettingPeriodDetails = new[] { new { AppraisalSettingDetailCode = detail, KPIFromDate = "2027-01-01", KPIToDate = "2027-03-31" } } });
+        var period = (int)(await _api.Get($"api/AppraisalSettingPeriod/GetAppraisalSettingPeriodGrid?appraisalSettingCode={setting}")).Single()["appraisalSettingPeriodCode"];
+        await _api.Put("api/AppraisalSettingPeriod", new { AppraisalSettingPeriodCode = period, AppraisalSettingCode = setting, Name = "Q2", Arabic_Name = "ر2", Priority = 2,
+            AppraisalSettingPeriodDetails = new[] { new { AppraisalSettingPeriodCode = period, AppraisalSettingDetailCode = detail, KPIFromDate = "2027-04-01", KPIToDate = "2027-06-30" } } });
+        Assert.Equal("Q2", (string)(await _api.Get($"api/AppraisalSettingPeriod/GetDetails/{period}"))["name"]);
+        await _api.Delete($"api/AppraisalSettingPeriod/{period}");
+        await _api.Get($"api/AppraisalSettingPeriod/{period}", HttpStatusCode.InternalServerError);
+
+        await _api.Delete($"api/AppraisalSetting/{setting}");
+        await _api.Get($"api/AppraisalSetting/GetDetails/{setting}", HttpStatusCode.InternalServerError);
+    }
+
+    private async Task<(int Setting, int SubEvaluation, int Detail)> AppraisalSetting()
+    {
+        await _api.Post("api/Evaluation", new { Name = "Yearly", Arabic_Name = "سنوي" });
+        var evaluation = (int)(await _api.Get("api/Evaluation/GetEvaluationList")).Last()["evaluationCode"];
+        await _api.Post("api/SubEvaluation", new { Name = "Staff", Arabic_Name = "موظفون", ReportCode = 1 });
+        var sub = (int)(await _api.Get("api/SubEvaluation/GetSubEvaluationList")).Last()["subEvaluationCode"];
+        await _api.Post("api/AppraisalSetting", new { EvaluationCode = evaluation, PYear = 2026, AppraisalSettingDetails = new[] { new { SubEvaluationCode = sub, KPIPercentage = 100f, ReportCode = 1 } } });
+        var setting = (int)(await _api.Get("api/AppraisalSetting/GetAppraisalSettingList")).Last()["appraisalSettingCode"];
+        return (setting, sub, (int)(await _api.Get($"api/AppraisalSetting/GetDetails/{setting}"))["appraisalSettingDetails"][0]["appraisalSettingDetailCode"]);
     }
 
     private static object Search(bool isSent = false) => new { IsSent = isSent, PagingRequest = new { PageNumber = 1, PageSize = 50 } };
