@@ -81,11 +81,7 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         var period = (int)(await _api.Get($"api/AppraisalSettingPeriod/GetAppraisalSettingPeriodGrid?appraisalSettingCode={setting}")).Single()["appraisalSettingPeriodCode"];
         Assert.Equal("H1", (string)(await _api.Get($"api/AppraisalSettingPeriod/{period}"))["name"]);
 
-        Seed("INSERT OR IGNORE INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'مبيعات')",
-            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (7, 'Sam', 'سام', 'D1', NULL)",
-            "INSERT INTO EmailTemplateType (EmailTemplateTypeCode, AppModuleCode, Name, Arabic_Name, HaveUserAccount, IsEditable) SELECT value, 1, 'T', 'T', 1, 1 FROM json_each('[484,485,486,487,488,489,491]')",
-            "INSERT INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) SELECT value, 'T', 'T', 'Goals', 'Goal @Model.Name', '', 1 FROM json_each('[484,485,486,487,488,489,491]')",
-            "INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel, UserTypeCode) VALUES (1, 'Admin', 'مدير', 'admin@example.com', 7, 1, 1, 1, 1, 0, 1, 1, 1)");
+        SeedErpRows();
         await _api.Post("api/AppraisalSetting/SaveAppraisalSettingEmployee", new[] { new { AppraisalSettingCode = setting, SubEvaluationCode = sub, EmployeeCode = 7, SubjectToEvaluate = 1, Reason = "" } });
         await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = setting, ResponsibleKPIUserId = 1, ResponsibleCompetencyUserId = 1 });
         Assert.Equal(1, (int)(await _api.Get($"api/AppraisalSetting/GetAppraisalSettingUserResponsible?appraisalSettingCode={setting}"))["responsibleKPIUserId"]);
@@ -134,6 +130,12 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
 
         // The KPI-responsible user weights and approves the department's objectives.
         Assert.True((bool)(await _api.Post("api/ApproveAppraisalObjective/GetApproveAppraisalObjectiveSearch", Search())).Single(t => (int)t["appraisalGoalObjectiveCode"] == goalObjective)["canApprove"]);
+        await _api.Post("api/ApproveAppraisalObjective/ApproveAppraisalObjectiveDetailList", new[] { new { AppraisalGoalObjectiveDetailCode = objectiveDetail, Approved = 2, Comment = "Too low" } });
+        Assert.True((bool)(await _api.Post("api/AppraisalGoalObjective/GetAppraisalGoalObjectiveSearch", Search())).Single(t => (int)t["appraisalGoalObjectiveCode"] == goalObjective)["haveAnyDetailApprovedBacked"]);
+        await _api.Put("api/AppraisalGoalObjective", new { AppraisalGoalObjectiveCode = goalObjective, AppraisalGoalSettingDetailCode = goalDetail, DepartmentCode = "D1",
+            AppraisalGoalObjectiveDetails = new[] { new { AppraisalGoalObjectiveDetailCode = objectiveDetail, ObjectiveCode = objective, MeasureToolCode = tool, Weight = 100f, Target = 40f } } });
+        Assert.Null((await _api.Get($"api/AppraisalGoalObjective/{goalObjective}"))["appraisalGoalObjectiveDetails"][0]["approved"].ToObject<int?>());
+        await _api.Post($"api/AppraisalGoalObjective/SendGoalObjectiveMail?appraisalGoalObjectiveCode={goalObjective}", null);
         await _api.Post("api/ApproveAppraisalObjective/SaveWeightForGoal", new[] { new { AppraisalGoalObjectiveDetailCode = objectiveDetail, WeightForGoal = 100f } });
         await _api.Post("api/ApproveAppraisalObjective/ApproveAppraisalObjectiveDetail", new { AppraisalGoalObjectiveDetailCode = objectiveDetail, Approved = 1 });
         var approved = (await _api.Get($"api/ApproveAppraisalObjective/GetByAppraisalGoalObjectiveCode?appraisalGoalObjectiveCode={goalObjective}")).Single();
@@ -173,10 +175,8 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
     public async Task AnAppraisalSettingIsEditedWithItsViewEmployeeFilterQuestionsAndPeriodsThenDeleted()
     {
         var (setting, sub, detail) = await AppraisalSetting();
-        Seed("INSERT OR IGNORE INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'مبيعات')",
-            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (7, 'Sam', 'سام', 'D1', NULL)",
-            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, LocationCode) VALUES (8, 'Ann', 'آن', NULL)",
-            "INSERT OR IGNORE INTO Rec_QuestionType (QuestionTypeCode, Name, Arabic_Name) VALUES (1, 'Text', 'نص')",
+        SeedErpRows();
+        Seed("INSERT OR IGNORE INTO Rec_QuestionType (QuestionTypeCode, Name, Arabic_Name) VALUES (1, 'Text', 'نص')",
             "INSERT INTO Rec_QuestionTemplate (QuestionDescription, QuestionDescription_Arabic, QuestionKind, QuestionTypeCode, IsDefaultForNewJob, IsDefaultForPMS, SystemMenuCode, Audit_CreationDate) VALUES ('Why?', 'لماذا؟', 1, 1, 0, 0, 1094, '2026-01-01')");
         var track = await Create("EvaluationTrack", "GetEvaluationTrackList", "evaluationTrackCode", new { IndicatorTypeCode = 1, Name = "Managers", Arabic_Name = "مدراء", MaximumDays = 3, EvaluationTrackDetail = new[] { new { UserTypeCode = 1, StepNumber = 1 } } }, "Managers");
         await _api.Put("api/AppraisalSetting", new { AppraisalSettingCode = setting, EvaluationCode = (int)(await _api.Get($"api/AppraisalSetting/{setting}"))["evaluationCode"], PYear = 2027,
@@ -228,6 +228,17 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         await _api.CreateClient().GetAsync("api/GoalType/GetGoalTypeList");
         Seed("INSERT OR IGNORE INTO MeasureToolTypes (MeasureTypeCode, Name, Arabic_Name) VALUES (1, 'Quantitative', 'كمي')");
         return await Create("MeasureTool", "GetMeasureToolList", "measureToolCode", new { Name = name, Arabic_Name = "أداة", MeasureTypeCode = 1 }, name);
+    }
+
+    // The ERP's department, employees, mail templates and user.
+    private void SeedErpRows()
+    {
+        Seed("INSERT OR IGNORE INTO Departments (DepartmentCode, Name, Arabic_Name) VALUES ('D1', 'Sales', 'مبيعات')",
+            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LocationCode) VALUES (7, 'Sam', 'سام', 'D1', NULL)",
+            "INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, LocationCode) VALUES (8, 'Ann', 'آن', NULL)",
+            "INSERT OR IGNORE INTO EmailTemplateType (EmailTemplateTypeCode, AppModuleCode, Name, Arabic_Name, HaveUserAccount, IsEditable) SELECT value, 1, 'T', 'T', 1, 1 FROM json_each('[484,485,486,487,488,489,491]')",
+            "INSERT INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) SELECT value, 'T', 'T', 'Goals', 'Goal @Model.Name', '', 1 FROM json_each('[484,485,486,487,488,489,491]') WHERE NOT EXISTS (SELECT 1 FROM EmailTemplate)",
+            "INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel, UserTypeCode) VALUES (1, 'Admin', 'مدير', 'admin@example.com', 7, 1, 1, 1, 1, 0, 1, 1, 1)");
     }
 
     // Rows the ERP or other screens own, straight into the stand-in's file.
