@@ -210,6 +210,51 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         await _api.Get($"api/AppraisalSetting/GetDetails/{setting}", HttpStatusCode.InternalServerError);
     }
 
+    [Fact]
+    public async Task AGoalSettingIsEditedAndDeletedAndTheGoalRulesRefuseWhatTheyCheck()
+    {
+        SeedErpRows();
+        await _api.Post("api/GoalType", new { Name = "", Arabic_Name = "فارغ" }, HttpStatusCode.BadRequest);
+        var (setting, sub, _) = await AppraisalSetting();
+        await _api.Post("api/AppraisalSetting", new { EvaluationCode = 1, PYear = 2026, AppraisalSettingDetails = new[] { new { SubEvaluationCode = sub, KPIPercentage = 100f, ReportCode = 1 }, new { SubEvaluationCode = sub, KPIPercentage = 100f, ReportCode = 1 } } }, HttpStatusCode.InternalServerError);
+        await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = setting, ResponsibleKPIUserId = 1, ResponsibleCompetencyUserId = 1 }, HttpStatusCode.InternalServerError);
+        await _api.Post("api/AppraisalSetting/SaveAppraisalSettingEmployee", new[] { new { AppraisalSettingCode = setting, SubEvaluationCode = sub, EmployeeCode = 8, SubjectToEvaluate = 1, Reason = "" } });
+        await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = setting, ResponsibleKPIUserId = 1, ResponsibleCompetencyUserId = 1 });
+
+        var tool = await MeasureTool("Rate");
+        var goalType = await Create("GoalType", "GetGoalTypeList", "goalTypeCode", new { Name = "Customer", Arabic_Name = "عملاء" }, "Customer");
+        var companyGoal = await Create("CompanyGoal", "GetCompanyGoalList", "companyGoalCode", new { MeasureToolCode = tool, Name = "Loyalty", Arabic_Name = "ولاء" }, "Loyalty");
+        await _api.Post("api/AppraisalGoalSetting", new { AppraisalSettingCode = setting, AppraisalGoalSettingDetails = new[] { new { CompanyGoalCode = companyGoal, GoalTypeCode = goalType, MeasureToolCode = tool, Weight = 100f, Target = 10f } } });
+        var goalSetting = (int)(await _api.Post("api/AppraisalGoalSetting/GetAppraisalGoalSettingSearch", Search())).Single(t => (int)t["appraisalSettingCode"] == setting)["appraisalGoalSettingCode"];
+        var goalDetail = (int)(await _api.Get($"api/AppraisalGoalSetting/{goalSetting}"))["appraisalGoalSettingDetails"][0]["appraisalGoalSettingDetailCode"];
+        await _api.Put("api/AppraisalGoalSetting", new { AppraisalGoalSettingCode = goalSetting, AppraisalSettingCode = setting,
+            AppraisalGoalSettingDetails = new[] { new { AppraisalGoalSettingDetailCode = goalDetail, AppraisalGoalSettingCode = goalSetting, CompanyGoalCode = companyGoal, GoalTypeCode = goalType, MeasureToolCode = tool, Weight = 100f, Target = 12f } } });
+        Assert.Equal(12f, (float)(await _api.Get($"api/AppraisalGoalSetting/GetDetails/{goalSetting}"))["appraisalGoalSettingDetails"][0]["target"]);
+        // Once goals are set for it, a setting's responsible users and evaluation stay.
+        await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = setting, ResponsibleKPIUserId = 1, ResponsibleCompetencyUserId = 1 }, HttpStatusCode.InternalServerError);
+        await _api.Delete($"api/AppraisalSetting/{setting}", HttpStatusCode.InternalServerError);
+
+        await _api.Post("api/AppraisalGoalSetting/SaveAppraisalGoalSettingDetailResponsible", new { AppraisalGoalSettingDetailCode = goalDetail, DeparmentCode = "D1", MangerUserCode = 1 });
+        await _api.Post("api/AppraisalGoalSetting/SaveAppraisalGoalSettingDetailResponsible", new { AppraisalGoalSettingDetailCode = goalDetail, DeparmentCode = "D1", MangerUserCode = 2 }, HttpStatusCode.InternalServerError);
+        var responsible = (int)(await _api.Get($"api/AppraisalGoalSetting/GetAppraisalGoalSettingDetailResponsible?appraisalGoalSettingDetailCode={goalDetail}")).Single()["appraisalGoalSettingResponsibleCode"];
+        await _api.Delete($"api/AppraisalGoalSetting/DeleteAppraisalGoalSettingDetailResponsible?responsibleCode={responsible}");
+        Assert.Empty(await _api.Get($"api/AppraisalGoalSetting/GetAppraisalGoalSettingDetailResponsible?appraisalGoalSettingDetailCode={goalDetail}"));
+        await _api.Send(HttpMethod.Post, $"api/AppraisalGoalSetting/SendGoalMail?appraisalGoalSettingCode={goalSetting}", null, HttpStatusCode.InternalServerError, userCode: 2);
+        await _api.Post($"api/AppraisalGoalSetting/SendGoalMail?appraisalGoalSettingCode={goalSetting}", null);
+        Assert.True((bool)(await _api.Post("api/AppraisalGoalSetting/GetAppraisalGoalSettingSearch", Search(isSent: true))).Single(t => (int)t["appraisalGoalSettingCode"] == goalSetting)["isSendMail"]);
+        await _api.Delete($"api/AppraisalGoalSetting/{goalSetting}");
+        await _api.Get($"api/AppraisalGoalSetting/{goalSetting}", HttpStatusCode.InternalServerError);
+
+        // Unknown lines, targets and weights that do not add up, and nothing verified to submit.
+        await _api.Get("api/AppraisalGoalObjective/999", HttpStatusCode.InternalServerError);
+        await _api.Delete("api/AppraisalGoalObjective/999", HttpStatusCode.InternalServerError);
+        await _api.Post("api/ApproveAppraisalObjective/ApproveAppraisalObjectiveDetail", new { AppraisalGoalObjectiveDetailCode = 999, Approved = 1 }, HttpStatusCode.InternalServerError);
+        await _api.Post("api/CheckReferenceKPI", new[] { new { AppraisalEmployeeKPICode = 999, Result = 1f } }, HttpStatusCode.InternalServerError);
+        await _api.Post("api/AppraisalEmployeeKPI/SaveVerifyKPIWeight", new { AppraisalSettingCode = setting, Status = 1, DepartmentCode = "D1",
+            VerifyKPIWeight = new[] { new { AppraisalEmployeeKPICode = 999, EmployeeCode = 8, Weight = 90f } } }, HttpStatusCode.InternalServerError);
+        await _api.Post($"api/AppraisalEmployeeKPI/SubmitEmployeeKPI?departmentCode=D1&appraisalSettingCode={setting}", null, HttpStatusCode.InternalServerError);
+    }
+
     private async Task<(int Setting, int SubEvaluation, int Detail)> AppraisalSetting()
     {
         await _api.Post("api/Evaluation", new { Name = "Yearly", Arabic_Name = "سنوي" });
