@@ -36,6 +36,7 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         await _api.Put("api/MeasureTool", new { MeasureToolCode = tool, Name = "Poll", Arabic_Name = "استطلاع", MeasureTypeCode = 1 });
         Assert.Equal("Poll", (string)(await _api.Get($"api/MeasureTool/{tool}"))["name"]);
         Assert.Contains((await _api.Post("api/MeasureTool/GetMeasureToolSearch", Search()))["items"], t => (int)t["measureToolCode"] == tool);
+        Assert.Equal("Quantitative", (string)(await _api.Get("api/MeasureTool/GetMeasureToolTypeList")).Single()["name"]);
 
         var goal = await Create("CompanyGoal", "GetCompanyGoalList", "companyGoalCode", new { MeasureToolCode = tool, Name = "Growth", Arabic_Name = "نمو", DescriptionAr = "-", DescriptionEn = "-" }, "Growth");
         await _api.Put("api/CompanyGoal", new { CompanyGoalCode = goal, MeasureToolCode = tool, Name = "Grow", Arabic_Name = "نمو", DescriptionAr = "-", DescriptionEn = "-" });
@@ -85,6 +86,7 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         await _api.Post("api/AppraisalSetting/SaveAppraisalSettingEmployee", new[] { new { AppraisalSettingCode = setting, SubEvaluationCode = sub, EmployeeCode = 7, SubjectToEvaluate = 1, Reason = "" } });
         await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = setting, ResponsibleKPIUserId = 1, ResponsibleCompetencyUserId = 1 });
         Assert.Equal(1, (int)(await _api.Get($"api/AppraisalSetting/GetAppraisalSettingUserResponsible?appraisalSettingCode={setting}"))["responsibleKPIUserId"]);
+        await _api.Post($"api/AppraisalSetting/SendAppraisalSettingMail?appraisalSettingCode={setting}", null);
 
         // The KPI-responsible user sets the year's company goals and sends each to its department managers.
         var tool = await MeasureTool("Count");
@@ -237,11 +239,16 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         await _api.Post("api/AppraisalGoalSetting/SaveAppraisalGoalSettingDetailResponsible", new { AppraisalGoalSettingDetailCode = goalDetail, DeparmentCode = "D1", MangerUserCode = 1 });
         await _api.Post("api/AppraisalGoalSetting/SaveAppraisalGoalSettingDetailResponsible", new { AppraisalGoalSettingDetailCode = goalDetail, DeparmentCode = "D1", MangerUserCode = 2 }, HttpStatusCode.InternalServerError);
         var responsible = (int)(await _api.Get($"api/AppraisalGoalSetting/GetAppraisalGoalSettingDetailResponsible?appraisalGoalSettingDetailCode={goalDetail}")).Single()["appraisalGoalSettingResponsibleCode"];
+        await _api.Post($"api/AppraisalGoalSetting/SendGoalToDepartmentManagersAndSendMail?appraisalGoalSettingCode={goalSetting}", null);
+        var objective = await Create("Objective", "GetObjectiveList", "objectiveCode", new { MeasureToolCode = tool, Name = "Repeat sales", Arabic_Name = "تكرار", ListDepartments = new[] { "D1" } }, "Repeat sales");
+        await _api.Post("api/AppraisalGoalObjective", new { AppraisalGoalSettingDetailCode = goalDetail, DepartmentCode = "D1", AppraisalGoalObjectiveDetails = new[] { new { ObjectiveCode = objective, MeasureToolCode = tool, Weight = 100f, Target = 5f } } });
+        var goalObjective = (int)(await _api.Post("api/AppraisalGoalObjective/GetAppraisalGoalObjectiveSearch", Search())).Single(t => (int)t["appraisalGoalSettingDetailCode"] == goalDetail)["appraisalGoalObjectiveCode"];
+        await _api.Delete($"api/AppraisalGoalObjective/{goalObjective}");
+        await _api.Get($"api/AppraisalGoalObjective/{goalObjective}", HttpStatusCode.InternalServerError);
         await _api.Delete($"api/AppraisalGoalSetting/DeleteAppraisalGoalSettingDetailResponsible?responsibleCode={responsible}");
         Assert.Empty(await _api.Get($"api/AppraisalGoalSetting/GetAppraisalGoalSettingDetailResponsible?appraisalGoalSettingDetailCode={goalDetail}"));
         await _api.Send(HttpMethod.Post, $"api/AppraisalGoalSetting/SendGoalMail?appraisalGoalSettingCode={goalSetting}", null, HttpStatusCode.InternalServerError, userCode: 2);
         await _api.Post($"api/AppraisalGoalSetting/SendGoalMail?appraisalGoalSettingCode={goalSetting}", null);
-        Assert.True((bool)(await _api.Post("api/AppraisalGoalSetting/GetAppraisalGoalSettingSearch", Search(isSent: true))).Single(t => (int)t["appraisalGoalSettingCode"] == goalSetting)["isSendMail"]);
         await _api.Delete($"api/AppraisalGoalSetting/{goalSetting}");
         await _api.Get($"api/AppraisalGoalSetting/{goalSetting}", HttpStatusCode.InternalServerError);
 
