@@ -157,6 +157,7 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         await _api.Post("api/AppraisalEmployeeKPI/SaveVerifyKPIWeight", new { AppraisalSettingCode = setting, Status = 1, DepartmentCode = "D1",
             VerifyKPIWeight = new[] { new { AppraisalEmployeeKPICode = (int)verify["appraisalEmployeeKPICode"], EmployeeCode = 7, Weight = 100f } } });
         await _api.Post($"api/AppraisalEmployeeKPI/SubmitEmployeeKPI?departmentCode=D1&appraisalSettingCode={setting}", null);
+        Assert.Equal(2L, Seed("SELECT Status FROM AppraisalEmployeeSubEvaluations"));
 
         // The goals are monitored down to each employee's KPI, the KPIs are sent to the employees and a reference user checks a result.
         var monitored = (await _api.Get($"api/MonitorObjectiveKPI/GetAllAppraisalSettingGoals?appraisalSettingCode={setting}")).Single();
@@ -293,16 +294,18 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
             "INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel, UserTypeCode) VALUES (1, 'Admin', 'مدير', 'admin@example.com', 7, 1, 1, 1, 1, 0, 1, 1, 1)");
     }
 
-    // Rows the ERP or other screens own, straight into the stand-in's file.
-    private void Seed(params string[] sql)
+    // Rows the ERP or other screens own, straight into the stand-in's file; returns the last statement's first value.
+    private object Seed(params string[] sql)
     {
         using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "AdditionalHR.db")}");
         connection.Open();
+        object result = null;
         foreach (var statement in sql)
         {
             using var command = connection.CreateCommand();
             command.CommandText = statement;
-            command.ExecuteNonQuery();
+            result = command.ExecuteScalar();
         }
+        return result;
     }
 }
