@@ -148,6 +148,7 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         Assert.Equal(goalObjective, (int)(await _api.Post("api/AppraisalEmployeeKPI/GetAppraisalEmployeeKPISearch", Search())).Single()["appraisalGoalObjectiveCode"]);
         Assert.Equal("Revenue", (string)(await _api.Post($"api/AppraisalEmployeeKPI/GetAppraisalEmployeeKPIViewData?appraisalGoalObjectiveCode={goalObjective}", null))["companyGoalName"]);
         var objectiveKpi = (await _api.Get($"api/AppraisalEmployeeKPI/GetAppraisalObjectiveKPI?departmentCode=D1&appraisalSettingCode={setting}")).Single();
+        Assert.Equal(("New clients", "Calls"), ((string)objectiveKpi["objectiveName"], (string)objectiveKpi["name"]));
         Assert.Equal(sub, (int)(await _api.Get($"api/AppraisalEmployeeKPI/GetAllSubEvaluationKpiByAppSettingCode?appraisalSettingCode={setting}")).Single()["subEvaluationCode"]);
         var employeeKpi = (await _api.Get($"api/AppraisalEmployeeKPI/GetSubEvaluationEmployeeKpi?appraisalSettingCode={setting}&subEvaluationCode={sub}&kpiElementCode={kpi}&objectiveDetailCode={objectiveDetail}")).Single();
         Assert.Equal(period, (int)employeeKpi["period1Code"]);

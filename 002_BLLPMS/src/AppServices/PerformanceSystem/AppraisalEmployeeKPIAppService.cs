@@ -99,7 +99,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                    DescriptionAr = p.KPIElement.DescriptionAr,
                    DescriptionEn = p.KPIElement.DescriptionEn,
                    MeasureToolName = (int)HeaderDataProperties.CurrentLanguage == 1 ? p.MeasureTool.Arabic_Name : p.MeasureTool.Name,
-                   ObjectiveName = (int)HeaderDataProperties.CurrentLanguage == 1 ? p.AppraisalGoalObjectiveDetail.Objective.Arabic_Name : p.AppraisalGoalObjectiveDetail.Objective.MeasureTool.Name,
+                   ObjectiveName = (int)HeaderDataProperties.CurrentLanguage == 1 ? p.AppraisalGoalObjectiveDetail.Objective.Arabic_Name : p.AppraisalGoalObjectiveDetail.Objective.Name,
                    TotalTarget = p.Target
                })
             .ToList();
