@@ -243,8 +243,11 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
         var responsible = (int)(await _api.Get($"api/AppraisalGoalSetting/GetAppraisalGoalSettingDetailResponsible?appraisalGoalSettingDetailCode={goalDetail}")).Single()["appraisalGoalSettingResponsibleCode"];
         await _api.Post($"api/AppraisalGoalSetting/SendGoalToDepartmentManagersAndSendMail?appraisalGoalSettingCode={goalSetting}", null);
         var objective = await Create("Objective", "GetObjectiveList", "objectiveCode", new { MeasureToolCode = tool, Name = "Repeat sales", Arabic_Name = "تكرار", ListDepartments = new[] { "D1" } }, "Repeat sales");
-        await _api.Post("api/AppraisalGoalObjective", new { AppraisalGoalSettingDetailCode = goalDetail, DepartmentCode = "D1", AppraisalGoalObjectiveDetails = new[] { new { ObjectiveCode = objective, MeasureToolCode = tool, Weight = 100f, Target = 5f } } });
-        var goalObjective = (int)(await _api.Post("api/AppraisalGoalObjective/GetAppraisalGoalObjectiveSearch", Search())).Single(t => (int)t["appraisalGoalSettingDetailCode"] == goalDetail)["appraisalGoalObjectiveCode"];
+        // Forwarded before any objective is written, the department's row is made and the delegate fills it.
+        await _api.Post("api/AppraisalGoalObjective/SaveForwardGoalObjective", new { AppraisalGoalSettingDetailCode = goalDetail, DepartmentCode = "D1", ForwardToUserId = 4 });
+        var goalObjective = (int)(await _api.Send(HttpMethod.Post, "api/AppraisalGoalObjective/GetAppraisalGoalObjectiveSearch", Search(), userCode: 4)).Single()["appraisalGoalObjectiveCode"];
+        await _api.Send(HttpMethod.Post, "api/AppraisalGoalObjective", new { AppraisalGoalSettingDetailCode = goalDetail, DepartmentCode = "D1", AppraisalGoalObjectiveDetails = new[] { new { ObjectiveCode = objective, MeasureToolCode = tool, Weight = 100f, Target = 5f } } }, userCode: 4);
+        Assert.Equal(5f, (float)(await _api.Get($"api/AppraisalGoalObjective/{goalObjective}"))["appraisalGoalObjectiveDetails"].Single()["target"]);
         await _api.Delete($"api/AppraisalGoalObjective/{goalObjective}");
         await _api.Get($"api/AppraisalGoalObjective/{goalObjective}", HttpStatusCode.InternalServerError);
         await _api.Delete($"api/AppraisalGoalSetting/DeleteAppraisalGoalSettingDetailResponsible?responsibleCode={responsible}");
