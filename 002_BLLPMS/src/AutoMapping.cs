@@ -68,6 +68,7 @@ namespace BLL.PMS
             CreateMap<GoalType, GoalTypeDto>().ReverseMap();
             CreateMap<Objective, ObjectiveDto>().ReverseMap();
             CreateMap<KPIElement, KPIElementDto>().ReverseMap();
+            CreateMap<KPIElementUserType, KPIElementUserTypeDto>().ReverseMap();
             CreateMap<CompetencyType, CompetencyTypeDto>().ReverseMap();
             CreateMap<Competency, CompetencyDto>().ReverseMap();
             CreateMap<CompetencyElement, CompetencyElementDto>().ReverseMap();
@@ -77,10 +78,15 @@ namespace BLL.PMS
             CreateMap<Evaluation, EvaluationDto>().ReverseMap();
             CreateMap<SubEvaluation, SubEvaluationDto>().ReverseMap();
             CreateMap<EvaluationTrack, EvaluationTrackDto>().ReverseMap();
+            CreateMap<EvaluationTrackDetail, EvaluationTrackDetailDto>().ReverseMap();
             CreateMap<AppEvaluationType, AppEvaluationTypeDto>().ReverseMap();
             CreateMap<AppraisalSetting, AppraisalSettingAddDto>().ReverseMap();
             CreateMap<AppraisalSetting, AppraisalSettingEditDto>().ReverseMap();
             CreateMap<AppraisalSettingDetail, AppraisalSettingDetailAddDto>().ReverseMap();
+            CreateMap<AppraisalSettingDetail, AppraisalSettingDetailAddEditDto>().ReverseMap();
+            CreateMap<AppraisalSettingPeriodDetail, AppraisalSettingPeriodDetailDto>().ReverseMap();
+            CreateMap<AppraisalGoalSettingDetail, AppraisalGoalSettingDetailAddDto>().ReverseMap();
+            CreateMap<AppraisalGoalSettingDetail, AppraisalGoalSettingDetailEditDto>().ReverseMap();
             CreateMap<AppraisalSettingDetailQuestion, AppraisalSettingDetailQuestionAddEditDto>().ReverseMap();
             CreateMap<AppraisalSettingEmployee, AppraisalSettingEmployeeDto>().ReverseMap();
             CreateMap<AppraisalSettingPeriod, AppraisalSettingPeriodAddDto>().ReverseMap();
