@@ -288,6 +288,13 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         await _api.Post(evaluate + "SaveEmployeeEvaluationSurveyAnswer", new[] { new { AppraisalSettingDetailQuestionCode = 301, SubEvaluationCode = 301, EmployeeCode = 311, QuestionTemplateCode = 301, QuestionTypeCode = 2, QuestionAnswer = "1", AnswerGrade = 10, EvaluationBy = 1, EvaluationTypeCode = 1, ElementTypeCode = 1 } });
         Assert.Equal("1", (string)(await _api.Get(evaluate + survey))["listAppraisalSettingDetailQuestion"].Single()["questionAnswer"]);
 
+        // The evaluation is closed: Sara's competency percentage is her element results over 5 each.
+        const string close = "api/CloseEvaluation/GetCloseEvaluationSearch?appraisalSettingCode=301&appraisalSettingPeriodCode=301&subEvaluationCode=301";
+        Assert.Equal(70.0, (double)(await _api.Get(close)).Single()["competencyPercentage"]);
+        const string save = "api/CloseEvaluation/SaveClosedEvaluation?appraisalSettingCode=301&appraisalSettingPeriodCode=301&subEvaluationCode=301";
+        await _api.Post(save, null);
+        Assert.Equal(PerformanceSystemCommonRes.MsgCantSaveHaveClosedEvaluation, (string)(await _api.Post(save, null, HttpStatusCode.InternalServerError))["title"]);
+
     }
 }
 

@@ -127,9 +127,9 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                 .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.SubEvaluationCode == subEvaluationCode)
                 .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingCode == appraisalSettingCode)
                 .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod.AppraisalSettingPeriod.AppraisalSettingPeriodCode == appraisalSettingPeriodCode)
-                .SelectMany(p => p.CompetencyElementEvaluations
-                    .Select(x => new { p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.EmployeeCode, Result = (int)x.Result }))
-                .ToList();
+                .Select(p => new { p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.EmployeeCode, Results = p.CompetencyElementEvaluations.Select(x => (int)x.Result).ToList() })
+                .ToList()
+                .SelectMany(p => p.Results.Select(result => new { p.EmployeeCode, Result = result }));
 
             return results.GroupBy(x => x.EmployeeCode)
                 .Select(g => new PreviewEmployeeCompetencyPercentageDto
