@@ -10,7 +10,6 @@ using SharedKernel.Global;
 using SharedKernel.Global.Filters;
 using SharedKernel.Global.Dto;
 using DALTATO.ApiCoreBase;
-using DALTATO.ExtensionMethods.SearchCriteria;
 using DALTATO.Integration;
 
 namespace API.AdditionalHR.Controllers.Recruitment

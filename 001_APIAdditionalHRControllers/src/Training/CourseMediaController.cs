@@ -7,7 +7,6 @@ using SharedKernel.Global.Dto;
 using SharedKernel.Global.Filters;
 using SharedKernel.Global.Log;
 using DALTATO.ApiCoreBase;
-using DALTATO.ExtensionMethods.File;
 using DALTATO.ExtensionMethods.Paging;
 using System.Net;
 

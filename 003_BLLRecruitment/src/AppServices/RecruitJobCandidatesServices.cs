@@ -17,7 +17,6 @@ using DALTATO.Exceptions;
 using System.Transactions;
 using DALTATO.DateUtilities;
 using DALTATO.Dapper;
-using DALTATO.Dapper.TransactionManagmentPattern;
 
 namespace BLL.Recruitment.AppServices;
 

@@ -1,20 +1,13 @@
 using NodaTime;
 using NodaTime.TimeZones;
 using SharedKernel.Global.Dto;
-using System.Globalization;
 
 namespace SharedKernel.Global.Helper
 {
     public static class DateUtilities
     {
-        /// <summary>
-        /// calendarType 0 gives the Umm al-Qura calendar, any other value the tabular Hijri calendar.
-        /// </summary>
         public static string ConvertDateToHijri(this DateTime date, byte calendarType = 0)
-        {
-            Calendar calendar = calendarType == 0 ? new UmAlQuraCalendar() : new HijriCalendar();
-            return $"{calendar.GetYear(date):0000}/{calendar.GetMonth(date):00}/{calendar.GetDayOfMonth(date):00}";
-        }
+            => DALTATO.DateUtilities.DateTimeUtilities.ConvertDateToHijri(date, calendarType);
 
         /// <summary>
         /// The date in the time zone of the branch's country (app setting CountryCode); the server's zone when it has none.

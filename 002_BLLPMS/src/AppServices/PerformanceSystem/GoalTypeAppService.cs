@@ -9,12 +9,9 @@ using SharedKernel.BLL;
 using SharedKernel.Global;
 using SharedKernel.Global.Dto;
 using SharedKernel.Global.Resource;
-using DALTATO.BLL;
-using DALTATO.DAL;
 using DALTATO.Exceptions;
 using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
-using DALTATO.Helpers;
 using System.Data;
 using System.Linq.Expressions;
 

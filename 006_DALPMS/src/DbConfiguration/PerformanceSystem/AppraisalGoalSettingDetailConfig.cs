@@ -3,7 +3,6 @@ using DAL.PMS.Entities;
 using DAL.PMS.Entities.PerformanceSystem;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
-using DALTATO.ArchitectureBase.Entities;
 
 namespace DAL.PMS.DbConfiguration.PerformanceSystem;
 

@@ -5,7 +5,6 @@ using Microsoft.EntityFrameworkCore;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DALTATO.ArchitectureBase.IDataContext;
 
 namespace DAL.PMS.Repositories.Appraisal
 {

@@ -9,7 +9,6 @@ using Microsoft.EntityFrameworkCore;
 using Models.AdditionalHR.Survey;
 using SharedKernel.Global.Dto;
 using DALTATO.Dapper;
-using DALTATO.ExtensionMethods.LinqExtensions;
 using DALTATO.ExtensionMethods.Paging;
 using System;
 using System.Collections.Generic;
