@@ -27,7 +27,10 @@ namespace SqlServerStandIn
             // Options that already name a provider (a context's OnConfiguring after AddDbContext) keep it.
             var configured = builder.Options.Extensions.OfType<RelationalOptionsExtension>().FirstOrDefault();
             if (configured == null ? !IsSqlite : configured is not SqliteOptionsExtension)
-                return builder.UseSqlServer(connectionString, sqlServerOptionsAction);
+                // The snapshots the migrations were written with are not all in the first commit; Migrate applies the
+                // migrations as it did before EF Core 9 turned a model that differs from the snapshot into an error.
+                return builder.UseSqlServer(connectionString, sqlServerOptionsAction)
+                    .ConfigureWarnings(w => w.Ignore(Microsoft.EntityFrameworkCore.Diagnostics.RelationalEventId.PendingModelChangesWarning));
             return builder.UseSqlite(connectionString)
                 .ConfigureWarnings(w => w.Ignore(Microsoft.EntityFrameworkCore.Diagnostics.RelationalEventId.AmbientTransactionWarning))
                 .ReplaceService<ISqliteRelationalConnection, StandInRelationalConnection>()
