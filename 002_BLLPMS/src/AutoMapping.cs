@@ -29,6 +29,11 @@ namespace BLL.PMS
             CreateMap<MeasureSetting, MeasureSettingDto>().ReverseMap();
             CreateMap<MeasureSetting, MeasureSettingGridDto>().ReverseMap();
             CreateMap<MeasureSetting, MeasureSettingListDto>().ReverseMap();
+            CreateMap<MeasureSettingDivision, MeasureSettingDivisionDto>().ReverseMap();
+            CreateMap<MeasureSettingDepartment, MeasureSettingDepartmentDto>().ReverseMap();
+            CreateMap<MeasureSettingSection, MeasureSettingSectionDto>().ReverseMap();
+            CreateMap<MeasureSettingPosition, MeasureSettingPositionDto>().ReverseMap();
+            CreateMap<MeasureSettingLevel, MeasureSettingLevelDto>().ReverseMap();
             CreateMap<MeasureSettingEmployee, MeasureSettingEmployeeDto>().ReverseMap();
             CreateMap<MeasureSettingAssignation, MeasureSettingAssignationDto>().ReverseMap();
             CreateMap<CalculationMethod, CalculationMethodDto>().ReverseMap();

@@ -113,6 +113,47 @@ public class PMSSetupTests : IClassFixture<AdditionalHRApi>
     }
 
     [Fact]
+    public async Task AMeasureSettingScopedByDepartmentAndLevelPicksTheirEmployeesWithManagerAndSequence()
+    {
+        await Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name, ManagerCode) VALUES ('D5', 'Finance', 'المالية', 50), ('D6', 'Legal', 'القانونية', NULL)",
+            "INSERT INTO Location (LocationCode, Name) VALUES (1, 'Main')",
+            "INSERT INTO Employees (EmployeeCode, Name, Arabic_Name, DepartmentCode, LevelCode, LocationCode) VALUES (50, 'Mona', 'منى', 'D5', 2, 1), (51, 'Hadi', 'هادي', 'D5', 1, 1), (52, 'Rami', 'رامي', 'D6', 1, 1)");
+        var (howToMeasure, targetValueType) = await Lookups();
+        var type = (int)(await _api.Post("api/MeasureType", new { Name = "Invoices", Arabic_Name = "فواتير", HowToMeasureCode = howToMeasure, TargetValueTypeCode = targetValueType }))["measureTypeCode"];
+        var category = (int)(await _api.Post("api/MeasureCategory", new { Name = "July", Arabic_Name = "يوليو", EntryStartDate = new DateTime(2026, 7, 1), EntryEndDate = new DateTime(2026, 7, 31) }))["measureCategoryCode"];
+        var id = (int)(await _api.Post("api/MeasureSetting", new { Name = "Invoices closed", Arabic_Name = "الفواتير", DescriptionEn = "Invoices", DescriptionAr = "فواتير", MeasureTypeCode = type, MeasureCategoryCode = category,
+            MeasureSettingDepartments = new[] { new { DepartmentCode = "D5" } }, MeasureSettingLevels = new[] { new { LevelCode = 1 } } }))["measureSettingCode"];
+        var setting = await _api.Get($"api/MeasureSetting/{id}");
+        Assert.Equal(("D5", 1), ((string)setting["measureSettingDepartments"].Single()["departmentCode"], (int)setting["measureSettingLevels"].Single()["levelCode"]));
+
+        var url = $"api/MeasureSetting/GetMeasureSettingAssignation?measureSettingCode={id}&locationCode=1";
+        var row = (await _api.Get(url))["measureSettingAssignations"].Single();
+        Assert.Equal((51, "Finance", 50, "Mona", "منى"), ((int)row["employeeCode"], (string)row["departmentNameEn"], (int?)row["managerCode"], (string)row["managerNameEn"], (string)row["managerNameAr"]));
+        row["sequence"] = 2;
+        await _api.Post("api/MeasureSetting/SaveMeasureSettingAssignation", new[] { row });
+        Assert.Equal(2, (int)(await _api.Get(url))["measureSettingAssignations"].Single()["sequence"]);
+    }
+
+    [Fact]
+    public async Task ADepartmentWithNoRelationshipHasNoRelatedDepartments()
+    {
+        await Seed("INSERT INTO Departments (DepartmentCode, Name, Arabic_Name, Closed) VALUES ('D7', 'Stores', 'المخازن', 0)");
+        Assert.Empty(await _api.Get("api/DepartmentRelationship/GetRelatedDepartmentLst?departmentCode=D7"));
+    }
+
+    [Fact]
+    public async Task ACurvesLevelsCarryTheirLinkToThatCurvesRoundingFlag()
+    {
+        var level = async (string name, int min, int max, int employees) => (int)(await _api.Post("api/CurveLevel",
+            new { Name = name, Arabic_Name = name, Symbol = name, MinValuePercentage = min, MaxValuePercentage = max, MaxEmployeePercentage = employees }))["appraisallevelCode"];
+        var levels = new[] { await level("Low", 0, 50, 40), await level("High", 50, 100, 60) };
+        var curve = (bool round) => new { Name = "Curve", Arabic_Name = "منحنى", Curvedlevels = levels.Select(l => new { AppraisallevelCode = l, HandleDifferenceRound = round }) };
+        await _api.Post("api/Curve", curve(false));
+        var flagged = (int)(await _api.Post("api/Curve", curve(true)))["curveCode"];
+        Assert.All(await _api.Get($"api/Curve/GetCurvedlevels?curveCode={flagged}"), l => Assert.True((bool)l["handleDifferenceRound"]));
+    }
+
+    [Fact]
     public async Task PMSCommonListsTheStoredLookups()
     {
         await Seed("INSERT INTO Divisions (DivisionCode, Name, Arabic_Name) VALUES ('V1', 'Commerce', 'التجارة')",

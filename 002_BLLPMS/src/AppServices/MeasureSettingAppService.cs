@@ -150,6 +150,7 @@ namespace BLL.PMS.AppServices
             List<MeasureSettingAssignation> oldAssignation
             , List<Department> departmentData, List<Employee> managersData, List<Employee> employeeData)
         {
+            var manager = managersData.FirstOrDefault(p => p.EmployeeCode == departmentData.FirstOrDefault(d => d.DepartmentCode == employee.DepartmentCode).ManagerCode);
             // With no earlier assignation the code is 0, which marks the row as new. Contribution
             // rate falls back to the default and then to 0, so 0 may mean unset.
             var dto = new MeasureSettingAssignationDto
@@ -159,8 +160,12 @@ namespace BLL.PMS.AppServices
                 EmployeeCode = employee.EmployeeCode,
                 EmployeeNameEn = employee.Name,
                 EmployeeNameAr = employee.Arabic_Name,
-                DepartmentNameEn = departmentData.FirstOrDefault(p => p.DepartmentCode == employee.DepartmentCode).Arabic_Name,
+                DepartmentNameEn = departmentData.FirstOrDefault(p => p.DepartmentCode == employee.DepartmentCode).Name,
                 DepartmentNameAr = departmentData.FirstOrDefault(p => p.DepartmentCode == employee.DepartmentCode).Arabic_Name,
+                ManagerCode = departmentData.FirstOrDefault(p => p.DepartmentCode == employee.DepartmentCode).ManagerCode,
+                ManagerNameEn = manager?.Name,
+                ManagerNameAr = manager?.Arabic_Name,
+                Sequence = oldAssignation?.FirstOrDefault(p => p.EmployeeCode == employee.EmployeeCode)?.Sequence ?? 0,
                 ContributionRate = oldAssignation?.FirstOrDefault(p => p.EmployeeCode == employee.EmployeeCode)?.ContributionRate ?? measureSetting.DefaultContributionRate ?? 0,
                 
                 NumericTargetValue = oldAssignation?.FirstOrDefault(p => p.EmployeeCode == employee.EmployeeCode)?.NumericTargetValue ??

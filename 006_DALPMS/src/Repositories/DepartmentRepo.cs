@@ -40,7 +40,7 @@ namespace DAL.PMS.Repositories
             var withCode = textKind == DropDownTextKinds.CodeAndName;
             return _context.Departments.AsNoTracking()
                 .Where(p => p.Closed != true)
-                .Where(p => userDepartments == null || userDepartments.Count == 0 || userDepartments.Contains(p.DepartmentCode))
+                .Where(p => userDepartments == null || userDepartments.Contains(p.DepartmentCode))
                 .Where(p => string.IsNullOrEmpty(divisionCode) || p.DivisionCode == divisionCode)
                 .Select(s => new Department()
                 {

@@ -153,14 +153,12 @@ namespace BLL.PMS.AppServices.Appraisal
             // Only the level codes come from the curve's link rows; the level details are then
             // loaded by those codes.
             var curveAppraisalLevels = _unitOfWork.CurvedlevelRepo.GetAll().Where(p => p.CurveCode == curveCode).Select(x => x.AppraisallevelCode).ToList();
-            return GetAllByCodes(curveAppraisalLevels);
+            return GetAllByCodes(curveAppraisalLevels, curveCode);
 
         }
-        private List<AppraisallevelDto> GetAllByCodes(List<int> appraisallevelCodes)
+        private List<AppraisallevelDto> GetAllByCodes(List<int> appraisallevelCodes, int curveCode)
         {
-            // HandleDifferenceRound is taken from the first curve link of each level, whichever
-            // curve that link belongs to, and it is null-safe only if the query provider tolerates
-            // a missing link.
+            // HandleDifferenceRound is taken from each level's link to the asked curve.
             var query = _unitOfWork.AppraisallevelRepo.GetAll().Where(x => appraisallevelCodes.Contains(x.AppraisallevelCode))
                 .Select(p => new AppraisallevelDto
                 {
@@ -175,7 +173,7 @@ namespace BLL.PMS.AppServices.Appraisal
                     MinValuePercentage = p.MinValuePercentage,
                     MaxEmployeePercentage = p.MaxEmployeePercentage,
                     IncentivePercentageForSalary = p.IncentivePercentageForSalary,
-                    HandleDifferenceRound = p.Curvedlevels.FirstOrDefault(x => x.AppraisallevelCode == p.AppraisallevelCode).HandleDifferenceRound,
+                    HandleDifferenceRound = p.Curvedlevels.FirstOrDefault(x => x.CurveCode == curveCode).HandleDifferenceRound,
 
                 }).OrderBy(x => x.MaxValuePercentage).ToList();
             return query;
