@@ -52,6 +52,10 @@ public class SurveyOrientationTests : IClassFixture<BranchApi>
 
         await _api.Delete($"api/SurveyType/{id}");
         Assert.DoesNotContain(await _api.Get("api/SurveyType"), t => (int)t["surveyTypeCode"] == id);
+
+        // A type made without categories is stored with none, whatever list comes with it.
+        await _api.Post("api/SurveyType", new { Name = "Open", Arabic_Name = "مفتوح", WithoutCategories = true, SurveyTypeCategories = new[] { new { SurveyCategoryCode = categoryId } } });
+        Assert.Equal("0", Query($"SELECT count(*) FROM SurveyTypeCategory WHERE SurveyCategoryCode = {categoryId}"));
     }
 
     [Fact]

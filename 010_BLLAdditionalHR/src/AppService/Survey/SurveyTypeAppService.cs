@@ -51,10 +51,8 @@ namespace BLL.AdditionalHR.AppService.Survey
         {
             _unitOfWork.LogData = LogData;
             CheckValidation(model);
-            var data = _mapper.Map<SurveyType>(model);
-            // Runs after the mapping, so it clears only the model's list. That list is what drives
-            // re-linking on edit, so no links are re-added there.
             if (model.WithoutCategories) { model.SurveyTypeCategories = null; }
+            var data = _mapper.Map<SurveyType>(model);
             if (id == 0)
             {
                 _unitOfWork.Repository<SurveyType>().Add(data);
