@@ -4,6 +4,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.ChangeTracking;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Storage;
+using SqlServerStandIn;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +15,8 @@ namespace LoggingDB
 {
     /// <summary>
     /// Turns EF Core change-tracker entries into audit rows and saves them through a LogContext it
-    /// creates and owns. Dispose releases that context.
+    /// creates and owns. Dispose releases that context. On the SQLite stand-in, the context's missing
+    /// tables are created as the programs' contexts' are.
     /// </summary>
     public class AuditingDataRepository
     {
@@ -23,6 +25,7 @@ namespace LoggingDB
         public AuditingDataRepository(string connectionString)
         {
             _context = new LogContext(connectionString);
+            if (DatabaseSwitch.IsSqlite) _context.Database.Migrate();
         }
 
         #region Dispose
@@ -51,9 +54,9 @@ namespace LoggingDB
 
         #region CopyObject
         /// <summary>
-        /// Copies only fields declared directly on the source's runtime type, skipping inherited
-        /// ones, into public fields of the same name on the destination. Properties are not
-        /// matched. Does nothing if either object is null.
+        /// Copies the public fields of the source, inherited ones included, into public fields of
+        /// the same name on the destination. Properties are not matched. Does nothing if either
+        /// object is null.
         /// </summary>
         public void CopyObject<T>(object sourceObject, ref T destObject)
         {
@@ -63,7 +66,7 @@ namespace LoggingDB
             var sourceType = sourceObject.GetType();
             var destType = destObject.GetType();
 
-            foreach (var pSourceProperty in sourceType.GetTypeInfo().DeclaredFields)
+            foreach (var pSourceProperty in sourceType.GetFields())
             {
                 var pTargetProperty = destType.GetField(pSourceProperty.Name);
                 if (pTargetProperty is null)

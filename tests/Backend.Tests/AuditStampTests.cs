@@ -1,3 +1,4 @@
+using Microsoft.Data.Sqlite;
 using SharedKernel.Global.Entities;
 using Xunit;
 
@@ -15,5 +16,54 @@ public class AuditStampTests
 
         Assert.Equal((7, new DateTime(2026, 1, 2)), (stamp.CreatedBy, stamp.CreationDate));
         Assert.Equal((9, now), (stamp.ModifiedBy.Value, stamp.ModificationDate.Value));
+    }
+}
+
+// The front end turns auditing on and names the menu and the Windows user; a proxy names the caller's address (the
+// test server gives none).
+public class AuditedApi : AdditionalHRApi
+{
+    protected override void ConfigureClient(HttpClient client)
+    {
+        base.ConfigureClient(client);
+        client.DefaultRequestHeaders.Add("IsAuditingDataEnabled", "true");
+        client.DefaultRequestHeaders.Add("MenuCode", "77");
+        client.DefaultRequestHeaders.Add("WinUserName", @"HR\sara");
+        client.DefaultRequestHeaders.Add("X-Forwarded-For", "10.1.2.3");
+    }
+}
+
+public class AuditDataTests : IClassFixture<AuditedApi>
+{
+    private readonly AuditedApi _api;
+
+    public AuditDataTests(AuditedApi api) => _api = api;
+
+    [Fact]
+    public async Task AnAuditedSaveLeavesRowsWithTheCallersUserMenuAndAddress()
+    {
+        await _api.Get("api/SurveyCategory");
+        Execute("AdditionalHR", "INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1, 'admin', 'مدير', 1, 1, 0, 0, 0, 1, 1); " +
+            "INSERT INTO SystemMenu (SystemMenuCode, Name, Arabic_Name, IsVisible, ShowInPrivilegePage) VALUES (77, 'Survey categories', 'فئات', 1, 1)");
+
+        await _api.Post("api/SurveyCategory", new { Name = "Audited", Arabic_Name = "مدقق" });
+        var id = (int)(await _api.Get("api/SurveyCategory")).Single(c => (string)c["name"] == "Audited")["surveyCategoryCode"];
+        await _api.Put($"api/SurveyCategory/{id}", new { SurveyCategoryCode = id, Name = "Audited 2", Arabic_Name = "مدقق" });
+
+        var rows = Execute("AdditionalHR_Log", "SELECT AuditType || '|' || UserCode || '|' || MenuCode || '|' || IPAddress || '|' || UserNameWin || '|' || UserDescription || '|' || MenuDescription FROM AuditData WHERE TableName = 'dbo.SurveyCategory' ORDER BY TimeAccessed");
+        Assert.Equal(new[] { @"C|1|77|10.1.2.3|HR\sara|admin|Survey categories", @"U|1|77|10.1.2.3|HR\sara|admin|Survey categories" }, rows);
+    }
+
+    private List<string> Execute(string database, string sql)
+    {
+        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, database + ".db")}");
+        connection.Open();
+        using var command = connection.CreateCommand();
+        command.CommandText = sql;
+        using var reader = command.ExecuteReader();
+        var rows = new List<string>();
+        while (reader.Read())
+            rows.Add(reader.IsDBNull(0) ? null : reader.GetString(0));
+        return rows;
     }
 }
