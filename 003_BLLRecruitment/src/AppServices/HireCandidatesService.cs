@@ -70,8 +70,9 @@ namespace BLL.Recruitment.AppServices
         /// <param name="configs"> mail Configs</param>
         private void CheckAndSendEmailsForSaveHiringDetails(HiringDetailsDto model, List<ConfigParameterDto> configs)
         {
-            // Each required file is read from this folder under its code, formatted with the
-            // configured code format, and files missing from disk are skipped without an error.
+            // Each required file is read where RecruitRequiredFilesService stores it (the
+            // RecruitRequiredFiles folder under this one, then its formatted code and file name),
+            // and files missing from disk are skipped without an error.
             var localFileHelper = new LocalStorageManagement(ApplicationContext.AppConfiguration.RecruitmentFolderRecruitRequiredFiles);
             var savedFiles = new List<Attachment>();
 
@@ -81,11 +82,11 @@ namespace BLL.Recruitment.AppServices
                 foreach (var file in model.HirinigRequiredFiles.Select(w => w.RecruitRequiredFileCode).ToList())
                 {
                     var hireFile = _unitOfWork.RecruitRequiredFilesRepository.GetById(file);
-                    var filePath = ApplicationContext.AppConfiguration.RecruitmentFolderRecruitRequiredFiles + file.ToString(ApplicationContext.AppConfiguration.StringRecruitFileFormatCode);
+                    var filePath = Path.Combine(ApplicationContext.AppConfiguration.RecruitmentFolderRecruitRequiredFiles, "RecruitRequiredFiles", file.ToString(ApplicationContext.AppConfiguration.StringRecruitFileFormatCode), hireFile?.FileName ?? "");
 
                     if (File.Exists(filePath))
                     {
-                        var fileData = localFileHelper.ReadFile(filePath, hireFile.FileName);
+                        var fileData = localFileHelper.ReadFile(filePath);
                         var ms = new MemoryStream(fileData);
                         Attachment at = new Attachment(ms, hireFile.FileName);
                         savedFiles.Add(at);
@@ -104,7 +105,8 @@ namespace BLL.Recruitment.AppServices
             var emailCode = EmailTemplateCodes.SendEmailForHiredCndidate;
             var emailTemplate = _unitOfWork.EmailTemplateLevelRepository.GetEmailTemplate((int)emailCode);
 
-            var endorser_MailingList = GetToUserMailingList(new List<int> { model.ForeignerUserCode });
+            var endorser_MailingList = _unitOfWork.ForeignerUsersRepository.GetEmailForeignerUser(new List<int> { model.ForeignerUserCode })
+                .Select(user => new MailAddress(user.Email, user.Name)).ToList();
             if (endorser_MailingList != null && endorser_MailingList.Any())
             {
                 ExtensionMethods.SendMailWithEmbeddedImages(ApplicationContext.ConnectionManager.BranchConnectionString, endorser_MailingList, null, null, savedFiles,
