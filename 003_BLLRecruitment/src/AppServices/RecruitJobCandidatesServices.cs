@@ -302,9 +302,8 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
             var recruitJob = _mapper.Map<RecruitJobDto>(recruitModel);
             EmailTemplateCodes emailTemplate2Code = EmailTemplateCodes.ApprovalInterviewStageForApplicants;
 
-            // The return value is discarded. The interviewers then receive the candidate template
-            // subject and body (emailTemplate, emialBody1), not the interview invitation.
-            GetEmailTemplateForInterviewStage(recruitModel, lstRecruitJobCandidates.ForeignerUserCode, emailTemplate2Code, personalInterviewStag, lstRecruitJobStages.Count());
+            // The interviewers' mail and notification carry the interview-stage template.
+            var interviewTemplate = GetEmailTemplateForInterviewStage(recruitModel, lstRecruitJobCandidates.ForeignerUserCode, emailTemplate2Code, personalInterviewStag, lstRecruitJobStages.Count());
 
             // int.Parse throws on blank or non-numeric entries, so the list must have no spaces
             // issues, trailing commas or empty items.
@@ -314,12 +313,12 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
 
             if (lstToList2 != null && lstToList2.Any())
             {
-                SharedKernel.BLL.ExtensionMethods.SendMailWithEmbeddedImages(connectionString, lstToList2, null, null, null, emailTemplate.Subject, emialBody1, InterviewAttachmentPath, configs);
+                SharedKernel.BLL.ExtensionMethods.SendMailWithEmbeddedImages(connectionString, lstToList2, null, null, null, interviewTemplate.Subject, interviewTemplate.Body, InterviewAttachmentPath, configs);
 
                 // Both query values are encrypted before being placed in the notification link.
                 string notificationURLParameter = lstRecruitJobCandidates.NotificationUrl + "?SrchApplyForJobCode=" + EncryptUrl(lstRecruitJobCandidates.ApplyForJobCode.GetValueOrDefault().ToString()) + "&SrchInterviewStageCode=" + EncryptUrl(personalInterviewStag.PersonalInterviewStageCode.ToString());
                 // Notifications go out only if at least one interviewer has a mail address.
-                SendNotificationToUsers(notificationURLParameter, LogData.UserCode, lstRecruitJobCandidates.ApplyForJobCode.GetValueOrDefault(), personalInterviewStag.PersonalInterviewStageCode, emailTemplate, lstUserCode);
+                SendNotificationToUsers(notificationURLParameter, LogData.UserCode, lstRecruitJobCandidates.ApplyForJobCode.GetValueOrDefault(), personalInterviewStag.PersonalInterviewStageCode, interviewTemplate, lstUserCode);
             }
         }
 
@@ -489,6 +488,7 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
         string connectionString = ConnectionManager.BranchConnectionString;
 
         _unitOfWork.ApplyForJobsRepository.UpdateCandidateSendEmailEvalStatus(applyForJobCode, true);
+        _unitOfWork.Commit();
 
         EmailTemplateCodes emailTemplateCodes = evaluationStatus == 1 ? EmailTemplateCodes.EvaluationStatusSuccess : EmailTemplateCodes.EvaluationStatusFailed;
 
