@@ -142,14 +142,9 @@ namespace BLL.Recruitment.AppServices
         {
             var jobOfferParameterPaging = _unitOfWork.JobOfferParameterRepository.GetAllQueryable()
                 .Where(p => p.JobOfferParameterGroupCode == searchSortingJobOfferParameterGroup.jobOfferParameterGroupCode)
-                .AsQueryable().ToPagingResult(searchSortingJobOfferParameterGroup.PagingRequest);
+                .OrderBy(e => e.OrderNo).ToPagingResult(searchSortingJobOfferParameterGroup.PagingRequest);
 
-            var jobOfferParameterDto = _mapper.Map<PagingResult<JobOfferParameterDto>>(jobOfferParameterPaging);
-            // Sorting happens after paging, so only the rows already on this page are put in
-            // OrderNo order; the page itself is cut from the query's unsorted order.
-            jobOfferParameterDto.Items = jobOfferParameterDto.Items.OrderBy(e => e.OrderNo).ToList();
-
-            return jobOfferParameterDto;
+            return _mapper.Map<PagingResult<JobOfferParameterDto>>(jobOfferParameterPaging);
         }
 
         public List<JobOfferParameterDto> GetActiveJobOfferParameters()

@@ -236,16 +236,14 @@ namespace BLL.Recruitment.AppServices
         }
 
         /// <summary>
-        /// Contacts and references are loaded only when an experience was found, because the
-        /// employee code is taken from it. Without one, both come back as empty lists rather than
-        /// null.
+        /// Contacts and references are loaded by the candidate's own employee code.
         /// </summary>
         public CandidateDetailDto CandidateDetails(int id, int recruitJobCode)
         {
             var details = CandidateDetailsWithGeneralQuestion(id, recruitJobCode);
             if (details == null)
                 return null;
-            var recruitEmployeeCode = details.EmployeeExperiance?.RecruitEmployeeCode;
+            var recruitEmployeeCode = details.RecruitEmployee?.RecruitEmployeeCode;
 
             var result = new CandidateDetailDto();
             result.EmployeeExperiance = details.EmployeeExperiance;
@@ -330,10 +328,9 @@ namespace BLL.Recruitment.AppServices
             JobOfferDto lastOffer = null;
             if (mappedPreviousOffers?.Count > 0)
             {
-                // LastOfferId and JobOfferCode both point at the previous offer with the highest
-                // code. An all-null code set gives 0.
+                // LastOfferId points at the previous offer with the highest code; the new offer has
+                // no JobOfferCode until it is saved. An all-null code set gives 0.
                 result.LastOfferId = mappedPreviousOffers.Max(p => p.JobOfferCode) ?? 0;
-                result.JobOfferCode = mappedPreviousOffers.Max(p => p.JobOfferCode) ?? 0;
                 // Throws when the highest-coded offer cannot be loaded by its id.
                 lastOffer = GetOfferDetailsById(result.LastOfferId);
             }

@@ -29,7 +29,7 @@ namespace BLL.Recruitment.Helper
 
                 // The disk path and the URL must use the same padded id and file name, since a URL
                 // is returned only after this exact path is found to exist.
-                var path = System.IO.Path.Combine(ApplicationContext.AppConfiguration.RecruitmentFolderInterviewResult + "\\" + id.ToString(Format) + "\\", fileName);
+                var path = System.IO.Path.Combine(ApplicationContext.AppConfiguration.RecruitmentFolderInterviewResult, id.ToString(Format), fileName);
                 var url = ApplicationContext.AppConfiguration.InterviewResultURL + id.ToString(Format) + "/" + fileName;
                 if (System.IO.File.Exists(path))
                     return url;
@@ -50,7 +50,7 @@ namespace BLL.Recruitment.Helper
                 if (String.IsNullOrEmpty(ApplicationContext.AppConfiguration.ErpPublishURL))
                     return String.Empty;
 
-                var path = System.IO.Path.Combine(ApplicationContext.AppConfiguration.RecruitmentFolderPersonalData + "\\" + id.ToString(Format) + "\\", fileName);
+                var path = System.IO.Path.Combine(ApplicationContext.AppConfiguration.RecruitmentFolderPersonalData, id.ToString(Format), fileName);
                 var url = ApplicationContext.AppConfiguration.PersonalDataURL + id.ToString(Format) + "/" + fileName;
                 if (System.IO.File.Exists(path))
                     return url;
