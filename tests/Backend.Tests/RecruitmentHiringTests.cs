@@ -9,13 +9,13 @@ namespace Backend.Tests;
 
 // The recruitment hiring jobs of API.AdditionalHR, run as a user would: a job is opened with its questions and
 // stages, a candidate's CV is stored and applies, is evaluated, invited, interviewed, offered the job and hired,
-// and the dashboard counts it. No mail settings are stored, so each mail the jobs send fails quietly.
-public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
+// and the dashboard counts it. The mail settings point at the SMTP sink beside the program, where the mails land.
+public class RecruitmentHiringTests : IClassFixture<MailApi>
 {
-    private readonly AdditionalHRApi _api;
+    private readonly MailApi _api;
     private static readonly object Page = new { PageNumber = 1, PageSize = 10 };
 
-    public RecruitmentHiringTests(AdditionalHRApi api) => _api = api;
+    public RecruitmentHiringTests(MailApi api) => _api = api;
 
     // The recruitment folders hang on the request's branch, so each call names branch 1 of the ERP client file.
     private async Task<JToken> Call(HttpMethod method, string url, object body = null, HttpStatusCode expected = HttpStatusCode.OK)
@@ -42,7 +42,18 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
         return command.ExecuteScalar();
     }
 
-    // What the ERP owns and no job here creates: the branch, a position, lookups, e-mail templates and a user.
+    // The message the sink stored for a recipient under a subject (quoted-printable soft line breaks joined).
+    private async Task<string> Mail(string recipient, string subject)
+    {
+        for (var i = 0; i < 50; i++, await Task.Delay(100))
+        {
+            var mail = Directory.EnumerateFiles(_api.MailFolder).Select(File.ReadAllText).FirstOrDefault(m => m.Contains($"X-Envelope-To: {recipient}") && m.Contains($"Subject: {subject}"));
+            if (mail != null) return mail.Replace("=\r\n", "");
+        }
+        throw new Xunit.Sdk.XunitException($"No mail '{subject}' to {recipient}");
+    }
+
+    // What the ERP owns and no job here creates: the branch, a position, lookups, mail settings, e-mail templates and a user.
     private async Task SeedErp()
     {
         if (File.Exists(Path.Combine(_api.Folder, "AdditionalHR.db")) && Scalar("AdditionalHR", "SELECT COUNT(*) FROM Positions").Equals(1L)) return;
@@ -58,8 +69,12 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
             INSERT INTO Rec_QuestionType(QuestionTypeCode, Name, Arabic_Name) VALUES (1,'General','عام');
             INSERT INTO Rec_ParameterType(ParameterTypeCode, Name, Arabic_Name, IsActive) VALUES (1,'Degree','درجة',1);
             INSERT INTO Rec_QuestionTemplate(QuestionTemplateCode, QuestionTypeCode, QuestionKind, QuestionDescription, QuestionDescription_Arabic, QuestionGrade, IsDefaultForNewJob, IsActive, IsDefaultForPMS, Audit_CreatedBy, Audit_CreationDate) VALUES (1,1,1,'Why us?','لماذا نحن',5,0,1,0,1,'2026-01-01');
-            INSERT INTO EmailTemplateType(EmailTemplateTypeCode, AppModuleCode, Name, Arabic_Name, HaveUserAccount, IsEditable) VALUES (174,1,'Passed','نجح',0,0), (59,1,'Hired','تعيين',0,0), (46,1,'Offer','عرض',0,0);
-            INSERT INTO EmailTemplate(EmailTemplateCode, Name, Arabic_Name, EmailTemplateTypeCode, Subject, Body, IsDefault, MessageTemplate) VALUES (1,'Passed','نجح',174,'Passed','Dear candidate',1,''), (2,'Hired','تعيين',59,'Hired','Welcome',1,''), (3,'Offer','عرض',46,'Offer','Our offer',1,'');
+            INSERT INTO Rec_ContactType(ContactTypeCode, Name, Arabic_Name) VALUES (1,'Mobile','جوال');
+            INSERT INTO ConfigParameter(ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES ('MailHost','127.0.0.1',1,1,1,1), ('MailPort','" + _api.Sink.Port + @"',1,1,1,2),
+                ('MailUserName','hr@example.com',1,1,1,3), ('MailPassword','secret',1,1,1,4), ('MailSenderName','HR',1,1,1,5);
+            INSERT INTO EmailTemplateType(EmailTemplateTypeCode, AppModuleCode, Name, Arabic_Name, HaveUserAccount, IsEditable) VALUES (174,1,'Passed','نجح',0,0), (175,1,'Failed','رسب',0,0), (325,1,'Stage','مرحلة',0,0), (59,1,'Hired','تعيين',0,0), (46,1,'Offer','عرض',0,0);
+            INSERT INTO EmailTemplate(EmailTemplateCode, Name, Arabic_Name, EmailTemplateTypeCode, Subject, Body, IsDefault, MessageTemplate) VALUES (1,'Passed','نجح',174,'Passed','Dear candidate',1,''), (2,'Hired','تعيين',59,'Hired','Welcome',1,''), (3,'Offer','عرض',46,'Offer','Our offer',1,''),
+                (4,'Failed','رسب',175,'Not passed','Sorry',1,''), (5,'Stage','مرحلة',325,'Interview stage','@Model.CandidateName is to be interviewed at the @Model.StageName stage, @Model.StageNumber of @Model.StageCount',1,'');
             INSERT INTO SecurityUser(SecurityUserCode, Name, Arabic_Name, UserName, Email, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1,'Admin','مدير','admin','admin@example.com',1,1,1,0,0,1,1);");
     }
 
@@ -75,10 +90,10 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
     private static object NewJob(int category, int site, int stage) => new { JobCategoryCode = category, PositionCode = "P1", ContractCode = 1, WorkSiteCode = site, GenderCode = 1, JobDescription = "Books",
         LastApplayDate = "2027-01-01", RecruitJobStages = new[] { new { PersonalInterviewStageCode = stage, StepNumber = 1, UserCodeResponsibleInterview = "1" } } };
 
-    private async Task<(int Cv, int Candidate)> NewCv(string name, string email)
+    private async Task<(int Cv, int Candidate)> NewCv(string name, string email, string cvFile = null)
     {
         var cv = (int)await Post("api/CVBank", new { Name = name, Arabic_Name = name, Email = email, PhoneNumber = "0500", IdentityNumber = "123", GenderCode = 2,
-            ForeignerUserPassword = "x", BirthDate = "1995-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 });
+            ForeignerUserPassword = "x", BirthDate = "1995-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1, CVFilePath = cvFile });
         return (cv, (int)(await Get($"api/CVBank/{cv}"))["foreignerUserCode"]);
     }
 
@@ -146,11 +161,13 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
         await Call(HttpMethod.Put, "api/ResponsibleForEvaluationStages", new { userCode = 1, isChecked = true });
         Assert.Equal(1L, Scalar("AdditionalHR", "SELECT RecruitResponsibleInterview FROM SecurityUser WHERE SecurityUserCode = 1"));
 
-        // InterviewResult: the candidate attended and passed.
+        // InterviewResult: the candidate attended and passed; the interviewer's notes file is linked where it was stored.
         var detail = await Post($"api/InterviewResult/GetJobApplyingStageById?jobApplyingStageCode={applyingStage}", new { });
         await Post("api/InterviewResult/SaveInterviewResult", new { JobApplyingStageDetailCode = (int)detail["jobApplyingStageDetailCode"], JobApplyingStageCode = applyingStage, PersonalInterviewStageCode = stage,
-            ForeignerUserCode = candidate, RecruitJobCode = job, AttendInterview = 1, ResultStatus = 1, TestResult = 1, ResultNotes = "good" });
-        Assert.Equal("good", (string)(await Get($"api/InterviewResult/GetInvitationResult?jobApplyingStageCode={applyingStage}&userCode={candidate}&personalInterviewStageCode={stage}&recruitJobCode={job}"))["jobApplyingStageDetailDto"]["resultNotes"]);
+            ForeignerUserCode = candidate, RecruitJobCode = job, AttendInterview = 1, ResultStatus = 1, TestResult = 1, ResultNotes = "good", Rec_JobApplyingStageFiles = new[] { new { FileName = "notes.txt", FileBase64 = "bm90ZXM=" } } });
+        var result = await Get($"api/InterviewResult/GetInvitationResult?jobApplyingStageCode={applyingStage}&userCode={candidate}&personalInterviewStageCode={stage}&recruitJobCode={job}");
+        Assert.Equal("good", (string)result["jobApplyingStageDetailDto"]["resultNotes"]);
+        Assert.Equal($"http://127.0.0.1:5080/_DC/DC1/Recruitment/InterviewResult/{applyingStage:0000000}/notes.txt", (string)result["jobApplyingStageFilesList"].Single()["pathUrl"]);
 
         // JobOffer: the offer is prepared from its template, saved and sent.
         var offer = await Get($"api/JobOffer/GetJobOfferNew?recruitJobCode={job}&foreignerUserCode={candidate}");
@@ -206,6 +223,10 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
         var apply = (int)(await Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single()["applyForJobCode"];
         await Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 2 } });
         Assert.Equal(1, (int)(await Get($"api/RecruitmentDashboard/GetAcceptedAndRejectedStatistics/{job}")).First(s => (int)s["fieldCode"] == 2)["count"]);
+        // Its mail, sent later, is marked on the application as the candidates' grid reads it.
+        await Post($"RecruitJobCandidates/SentEmailRecruitEvaluation?foreignerUserCode={candidate}&applyForJobCode={apply}&evaluationStatus=2", new { });
+        Assert.Contains("Sorry", await Mail("omar@example.com", "Not passed"));
+        Assert.Equal(1L, Scalar("AdditionalHR", $"SELECT SendEmailEvalStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
         Assert.Equal(apply, (int)(await Get($"api/RecruitmentDashboard/GetCandidateAcceptedAndRejectedInJobs?srchFieldCode=2&srchRecruitJobCode={job}")).Single()["applyForJobCode"]);
 
         // A stage that needs no invitation is entered with its detail row at once.
@@ -221,5 +242,65 @@ public class RecruitmentHiringTests : IClassFixture<AdditionalHRApi>
         Assert.Equal("No data exists", (string)(await Get($"api/RejectHiring/{reason}", HttpStatusCode.InternalServerError))["title"]);
         Assert.Equal("No data exists", (string)(await Get($"api/CandidateInvitation/GetSendInvitation?jobApplyingStageCode=999&personalInterviewStageCode={stage}&userCode={candidate}", HttpStatusCode.InternalServerError))["title"]);
         Assert.Equal("No data exists", (string)(await Post("api/InterviewResult/GetJobApplyingStageById?jobApplyingStageCode=999", new { }, HttpStatusCode.InternalServerError))["title"]);
+    }
+
+    // A candidate applies for a new job on a stage of its own; the application's code comes back.
+    private async Task<(int Job, int Candidate, int Apply, int Cv)> Applied(string name, string site, bool needInvitation, string candidateName, string cvFile = null)
+    {
+        var (category, workSite, stage) = await SetUp(name, site, needInvitation);
+        var job = (int)(await Post("api/RecruitJob", NewJob(category, workSite, stage)))["recruitJobCode"];
+        var (cv, candidate) = await NewCv(candidateName, candidateName.ToLower() + "@example.com", cvFile);
+        await Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
+        return (job, candidate, (int)(await Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single()["applyForJobCode"], cv);
+    }
+
+    [Fact]
+    public async Task AHiredCandidateIsMailedTheHireWithItsRequiredFiles()
+    {
+        await SeedErp();
+        var (_, candidate, apply, _) = await Applied("Legal", "Tower", true, "Nour");
+        var file = (int)(await Post("api/RecruitRequiredFile", new { Name = "Contract", Arabic_Name = "عقد", FileName = "contract.txt", Content = Encoding.UTF8.GetBytes("signed"), IsForHirinig = true }))["recruitRequiredFileCode"];
+
+        await Post("api/HireCandidates/SaveHiringDetails", new { ApplyForJobCode = apply, HireResult = true, HirinigDate = "2027-03-01", ForeignerUserCode = candidate, HirinigRequiredFiles = new[] { new { RecruitRequiredFileCode = file } } });
+
+        var mail = await Mail("nour@example.com", "Hired");
+        Assert.Contains("name=contract.txt", mail);
+        Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("signed")), mail);
+    }
+
+    [Fact]
+    public async Task APassedCandidatesFirstInterviewersAreMailedAndNotifiedOfTheirStage()
+    {
+        await SeedErp();
+        var (job, candidate, apply, _) = await Applied("Sales", "Mall", false, "Hala");
+
+        await Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 1, SendEmailEvalStatus = true } });
+
+        Assert.Contains("Dear candidate", await Mail("hala@example.com", "Passed"));
+        Assert.Contains("Hala is to be interviewed at the Sales interview stage, 1 of 1", await Mail("admin@example.com", "Interview stage"));
+        Assert.Equal("Interview stage", Scalar("AdditionalHR", $"SELECT Subject FROM Notification WHERE EntityCode = {apply}"));
+    }
+
+    [Fact]
+    public async Task ASecondJobOfferIsANewOfferAndTheCandidatesDetailsHoldHisContactsAndCv()
+    {
+        await SeedErp();
+        // The front end uploads the CV into the user's temporary folder before the CV is saved; the candidate portal keeps his contacts.
+        var temp = Path.Combine(_api.Folder, "Files_DC", "DC1", "TempArchive", "0000001");
+        Directory.CreateDirectory(temp);
+        File.WriteAllText(Path.Combine(temp, "cv.pdf"), "cv");
+        var (job, candidate, _, cv) = await Applied("Support", "Hub", true, "Lina", "cv.pdf");
+        Scalar("AdditionalHR", $"INSERT INTO Rec_RecruitEmployeeContact(RecruitEmployeeCode, ContactTypeCode, ContactValue, IsDefault) VALUES ({cv}, 1, '0555', 1)");
+
+        var offerUrl = $"api/JobOffer/GetJobOfferNew?recruitJobCode={job}&foreignerUserCode={candidate}";
+        await Post("api/JobOffer/SaveJobOffer", await Get(offerUrl));
+        var second = await Get(offerUrl);
+        Assert.Null((int?)second["jobOfferCode"]);
+        await Post("api/JobOffer/SaveJobOffer", second);
+        Assert.Equal(2, (await Get($"api/JobOffer/GetJobOffer?recruitJobCode={job}&foreignerUserCode={candidate}")).Select(o => (int)o["jobOfferCode"]).Distinct().Count());
+
+        var details = await Get($"api/JobOffer/CandidateDetails?foreignerUserCode={candidate}&recruitJobCode={job}");
+        Assert.Equal("0555", (string)details["recruitEmployeeContacts"].Single()["contactValue"]);
+        Assert.Equal($"http://127.0.0.1:5080/_DC/DC1/Recruitment/PersonalData/{cv:0000000}/cv.pdf", (string)details["recruitEmployee"]["cvFilePathUrl"]);
     }
 }

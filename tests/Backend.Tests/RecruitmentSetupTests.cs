@@ -143,11 +143,13 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         object Parameter(string name, int order) => new { Name = name, Arabic_Name = name + "ع", ParameterType = 1, OrderNo = order, IsActive = true, JobOfferParameterGroupCode = group };
         var housing = (int)(await _api.Post("api/JobOfferParameter", Parameter("Housing", 1)))["jobOfferParameterCode"];
         var transport = (int)(await _api.Post("api/JobOfferParameter", Parameter("Transport", 2)))["jobOfferParameterCode"];
-        Assert.Equal(3, (int)await _api.Get($"api/JobOfferParameter/GetMaxOrderNo?jobOfferParameterGroupCode={group}"));
+        var phone = (int)(await _api.Post("api/JobOfferParameter", Parameter("Phone", 3)))["jobOfferParameterCode"];
+        Assert.Equal(4, (int)await _api.Get($"api/JobOfferParameter/GetMaxOrderNo?jobOfferParameterGroupCode={group}"));
 
-        await _api.Post("api/JobOfferParameter/UpdateSorting", new[] { new { JobOfferParameterCode = housing, OrderNo = 2 }, new { JobOfferParameterCode = transport, OrderNo = 1 } });
-        var sorted = await _api.Post("api/JobOfferParameter/SortingJobGroupParameter_Read", new { JobOfferParameterGroupCode = group });
-        Assert.Equal(new[] { transport, housing }, sorted["items"].Select(p => (int)p["jobOfferParameterCode"]));
+        // Stored in the order 3, 2, 1: the first page of two is cut from the sorted rows.
+        await _api.Post("api/JobOfferParameter/UpdateSorting", new[] { new { JobOfferParameterCode = housing, OrderNo = 3 }, new { JobOfferParameterCode = phone, OrderNo = 1 } });
+        var sorted = await _api.Post("api/JobOfferParameter/SortingJobGroupParameter_Read", new { JobOfferParameterGroupCode = group, PagingRequest = new { PageNumber = 1, PageSize = 2 } });
+        Assert.Equal(new[] { phone, transport }, sorted["items"].Select(p => (int)p["jobOfferParameterCode"]));
         Assert.Contains(await _api.Get("api/JobOfferParameter/GetActiveJobOfferParameters"), p => (int)p["jobOfferParameterCode"] == housing);
 
         var clash = await _api.Post("api/JobOfferParameter", Parameter("Food", 1), HttpStatusCode.InternalServerError);
