@@ -2,7 +2,9 @@
 // 127.0.0.1 that writes each message it takes into a folder as an .eml file, the envelope sender and
 // recipients in X-Envelope-From/X-Envelope-To (the code sends its To recipients as Bcc). The code's
 // SmtpClient always sets EnableSsl, so STARTTLS is offered with a self-signed certificate for
-// localhost/127.0.0.1 (the client must trust it), and AUTH LOGIN/PLAIN accept any credentials.
+// localhost/127.0.0.1, and AUTH LOGIN/PLAIN accept any credentials. The certificate stands where .NET on Linux
+// takes trusted roots from, the current user's Root store (~/.dotnet/corefx/cryptography/x509stores/root):
+// made on the first start, taken from there at the next ones, so the programs run by the same user trust it.
 // Start: dotnet run --project stubs/SmtpSink -- <port> <folder>; in-process: new SmtpSink(port, folder).Start().
 using System.Net;
 using System.Net.Security;
@@ -17,7 +19,7 @@ namespace SmtpSink
     {
         private readonly TcpListener _listener;
         private readonly string _folder;
-        private readonly X509Certificate2 _certificate = CreateCertificate();
+        private readonly X509Certificate2 _certificate = TrustedCertificate();
 
         public SmtpSink(int port, string folder)
         {
@@ -154,15 +156,32 @@ namespace SmtpSink
             return start >= 0 && end > start ? argument[(start + 1)..end] : argument[(argument.IndexOf(':') + 1)..].Trim();
         }
 
+        // The sink's certificate in the Root store; a new one only when there is none or it expires within a day.
+        private static X509Certificate2 TrustedCertificate()
+        {
+            using var root = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+            root.Open(OpenFlags.ReadWrite);
+            var kept = root.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, Subject, false);
+            var certificate = kept.FirstOrDefault(c => c.HasPrivateKey && c.NotAfter > DateTime.Now.AddDays(1));
+            if (certificate != null)
+                return certificate;
+            root.RemoveRange(kept);
+            certificate = CreateCertificate();
+            root.Add(certificate);
+            return certificate;
+        }
+
+        private const string Subject = "CN=SmtpSink";
+
         private static X509Certificate2 CreateCertificate()
         {
             using var key = RSA.Create(2048);
-            var request = new CertificateRequest("CN=localhost", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            var request = new CertificateRequest(Subject, key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
             var names = new SubjectAlternativeNameBuilder();
             names.AddDnsName("localhost");
             names.AddIpAddress(IPAddress.Loopback);
             request.CertificateExtensions.Add(names.Build());
-            using var certificate = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(1));
+            using var certificate = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddYears(10));
             return X509CertificateLoader.LoadPkcs12(certificate.Export(X509ContentType.Pfx), null);
         }
     }

@@ -1,4 +1,3 @@
-using System.Net;
 using Microsoft.Data.Sqlite;
 using Xunit;
 
@@ -14,8 +13,6 @@ public class MailApi : AdditionalHRApi
     {
         Sink = new SmtpSink.SmtpSink(0, MailFolder);
         Sink.Start();
-        // The code always asks for STARTTLS; the sink's certificate is self-signed, and this machine trusts it.
-        ServicePointManager.ServerCertificateValidationCallback = (_, _, _, _) => true;
     }
 
     protected override void ConfigureClient(HttpClient client)
