@@ -166,9 +166,14 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
     {
         await SeedAppraisal();
         await Seed(
-            "INSERT OR IGNORE INTO EmailTemplateType (EmailTemplateTypeCode, Name, Arabic_Name, AppModuleCode, HaveUserAccount, IsEditable) VALUES (502, 'Sign', 'وقع', 1, 1, 1), (503, 'Evaluators', 'المقيمون', 1, 1, 1), (506, 'Opinion', 'رأي', 1, 1, 1)",
-            "INSERT OR IGNORE INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) VALUES (502, 'Sign', 'وقع', 'Sign', 'Sign @Model.EmployeeName', '', 1), (503, 'Evaluate', 'قيم', 'Evaluate now', 'Evaluate @Model.SubEvaluationName', '', 1), (506, 'Opinion', 'رأي', 'Your opinion', 'Opinion on @Model.SubEvaluationName', '', 1)",
-            "INSERT OR IGNORE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES ('EvaluatorNumStartCompetencySignature', '1', 1, 1, 1, 1), ('MustEmployeeOpinionOnEvaluationElement', 'true', 1, 1, 1, 2)");
+            "INSERT OR IGNORE INTO EmailTemplateType (EmailTemplateTypeCode, Name, Arabic_Name, AppModuleCode, HaveUserAccount, IsEditable) VALUES (485, 'Setting', 'إعداد', 1, 1, 1), (502, 'Sign', 'وقع', 1, 1, 1), (503, 'Evaluators', 'المقيمون', 1, 1, 1), (506, 'Opinion', 'رأي', 1, 1, 1)",
+            "INSERT OR IGNORE INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) VALUES (485, 'Setting', 'إعداد', 'Setting', 'Set up @Model.Name', '', 1), (502, 'Sign', 'وقع', 'Sign', 'Sign @Model.EmployeeName', '', 1), (503, 'Evaluate', 'قيم', 'Evaluate now', 'Evaluate @Model.SubEvaluationName', '', 1), (506, 'Opinion', 'رأي', 'Your opinion', 'Opinion on @Model.SubEvaluationName', '', 1)",
+            "INSERT OR IGNORE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES ('EvaluatorNumStartCompetencySignature', '1', 1, 1, 1, 1), ('MustEmployeeOpinionOnEvaluationElement', 'true', 1, 1, 1, 2)",
+            "INSERT INTO EvaluationTrackDetail (EvaluationTrackCode, StepNumber, UserTypeCode) VALUES (301, 2, 1)");
+        // The responsible users saved are the ones notified.
+        await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = 301, ResponsibleKPIUserId = 301, ResponsibleCompetencyUserId = 301 });
+        await _api.Post("api/AppraisalSetting/SaveAppraisalSettingUserResponsible", new { AppraisalSettingCode = 301, ResponsibleKPIUserId = 1, ResponsibleCompetencyUserId = 1 });
+        Assert.Equal("301,1", (string)await Seed("SELECT group_concat(UserCode) FROM (SELECT u.UserCode FROM Notification n JOIN NotificationUser u ON u.NotificationCode = n.NotificationCode WHERE n.NotificationTypeCode = 485 ORDER BY n.NotificationCode)"));
         const string url = "api/CompetencySetting/";
         Assert.False((bool)(await _api.Get(url + "GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
         await _api.Post(url + "SaveCompetencySetting", new[] { new { AppraisalSettingDetailCode = 301, CompetencyTypeCode = 311, CompetencyRuleCode = 1, Weight = 60 }, new { AppraisalSettingDetailCode = 301, CompetencyTypeCode = 312, CompetencyRuleCode = 2, Weight = 40 } });
@@ -183,7 +188,8 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
 
         var planning = (int)types.First(t => (int)t["competencyCode"] == 321)["competencyTypeSettingCode"];
         Assert.Equal(2, (await _api.Get(url + $"GetCompetencyTypeSettingDetail?competencyTypeSettingCode={planning}"))["competencyTypeSettingDetails"].Count());
-        await _api.Post(url + "SaveCompetencyManagerEvaluationSettingDetail", new[] { new { AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
+        for (var i = 0; i < 2; i++) await _api.Post(url + "SaveCompetencyManagerEvaluationSettingDetail", new[] { new { AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
+        Assert.Equal(2L, await Seed("SELECT COUNT(*) FROM CompetencyTypeSettingDetails WHERE EvaluationTypeCode = 2"));
         await _api.Post(url + "SaveCompetencyTypeSettingDetail", new[] { new { CompetencyTypeSettingCode = planning, EvaluationTypeCode = 1, EffectInEvaluation = true }, new { CompetencyTypeSettingCode = planning, EvaluationTypeCode = 2, EffectInEvaluation = true } });
         var details = (await _api.Get(url + $"GetCompetencyTypeSettingDetail?competencyTypeSettingCode={planning}"))["competencyTypeSettingDetails"];
         Assert.All(details, d => Assert.True((bool)d["isSelected"]));
@@ -200,7 +206,9 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         // The manager evaluations: a named user for Planning's manager evaluation, the hierarchy for every other one.
         const string manager = "api/CompetencyManagerEvaluation/";
         var managerDetail = (int)details.First(d => (int)d["evaluationTypeCode"] == 2)["competencyTypeSettingDetailCode"];
-        await _api.Post(manager + "SaveAllCompetencyManagerEvaluation", new { AppraisalSettingDetailCode = 301, ManagerEvaluatorType = 1, CompetencyManagerHierarchies = new[] { new { UserTypeCode = 1 } } });
+        await _api.Post(manager + "SaveAllCompetencyManagerEvaluation", new { AppraisalSettingDetailCode = 301, ManagerEvaluatorType = 1, CompetencyManagerHierarchies = new[] { new { UserTypeCode = 3 } } });
+        await _api.Post(manager + "SaveAppraisalSettingManagerEvaluation", new { AppraisalSettingDetailCode = 301, ManagerEvaluatorType = 1, CompetencyManagerHierarchies = new[] { new { UserTypeCode = 1 } } });
+        Assert.Equal(1, (int)(await _api.Get(manager + $"GetCompetencyManagerEvaluation?competencyTypeSettingDetailCode={managerDetail}"))["competencyManagerHierarchies"].Single()["userTypeCode"]);
         await _api.Post(manager + "SaveCompetencyManagerEvaluation", new { CompetencyTypeSettingDetailCode = managerDetail, ManagerEvaluatorType = 2, CompetencyManagerUser = new { UserCode = 301, CompetencyManagerUserEmployees = new[] { new { EmployeeCode = 311 } } } });
         Assert.Equal(2, (int)(await _api.Get(manager + $"GetCompetencyManagerEvaluation?competencyTypeSettingDetailCode={managerDetail}"))["managerEvaluatorType"]);
         await _api.Post(manager + "SaveCompetencyManagerEvaluation", new { CompetencyTypeSettingDetailCode = managerDetail, ManagerEvaluatorType = 2, CompetencyManagerUser = new { UserCode = 1 } });
@@ -256,6 +264,14 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         Assert.Equal(indicators, (int)(await _api.Get(sign + $"GetCompetencyEvaluationType?competencyApprovalSignCode={signCode}"))["competencyTypeEvaluations"].Single()["competencySettingCode"]);
         await _api.Send(HttpMethod.Post, sign, new { CompetencyApprovalSignCode = signCode, Approved = 1, SignatureComment = "Agreed" }, userCode: 301);
         Assert.Equal(1, (int)(await _api.Send(HttpMethod.Post, sign + "GetCompetencyApprovalSearch", new { MySignApproved = true }, userCode: 301)).Single()["approved"]);
+        // Omar, the second step too, sends it back to the first step, which alone waits for him then.
+        var second = (int)(await _api.Send(HttpMethod.Post, sign + "GetCompetencyApprovalSearch", new { MySignPending = true }, userCode: 301)).Single()["competencyApprovalSignCode"];
+        await _api.Send(HttpMethod.Post, sign, new { CompetencyApprovalSignCode = second, Approved = 2, SignatureCommentInverse = "Again" }, userCode: 301);
+        Assert.Equal(signCode, (int)(await _api.Send(HttpMethod.Post, sign + "GetCompetencyApprovalSearch", new { MySignPending = true }, userCode: 301)).Single()["competencyApprovalSignCode"]);
+        await _api.Send(HttpMethod.Post, sign, new { CompetencyApprovalSignCode = signCode, Approved = 1 }, userCode: 301);
+        await _api.Send(HttpMethod.Post, sign, new { CompetencyApprovalSignCode = second, Approved = 1 }, userCode: 301);
+        var elements = await _api.Get(sign + $"GetCompetenciesWithEmlement?competencyApprovalCode={approval}&competencySettingCode={indicators}");
+        Assert.Equal(("Sets goals", 3.5, 0.0), ((string)elements[0]["competencyElementEvaluationList"].Single()["elementName"], (double)elements[0]["averageResult"], (double)elements[1]["averageResult"]));
 
         var categories = await _api.Send(HttpMethod.Get, evaluate + "GetEvaluationCategories?appraisalSettingCode=301", userCode: 301);
         Assert.Equal(2, (int)categories.Single(c => (int)c["evaluationType"] == 2)["count"]);
@@ -313,11 +329,15 @@ public class PMSApiCompetencyTests : IClassFixture<PMSApi>
         var setting = (int)(await _api.Get("api/CompetencySetting/GetCompetencySetting?appraisalSettingDetailCode=301"))["competencySettings"][0]["competencySettingCode"];
         var types = (await _api.Get($"api/CompetencySetting/GetCompetencyTypeSetting?competencySettingCode={setting}"))["competencyTypeSettings"];
         Assert.Equal(new[] { 321, 322 }, types.Select(t => (int)t["competencyCode"]));
-        await _api.Post("api/CompetencySetting/SaveCompetencyManagerEvaluationSettingDetail", new[] { new { AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
+        for (var i = 0; i < 2; i++) await _api.Post("api/CompetencySetting/SaveCompetencyManagerEvaluationSettingDetail", new[] { new { AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
+        Assert.Equal(2L, await PMSCompetencyTests.Seed(_api, "PMS", "SELECT COUNT(*) FROM CompetencyTypeSettingDetails WHERE EvaluationTypeCode = 2"));
         var detail = (int)(await _api.Get($"api/CompetencySetting/GetCompetencyTypeSettingDetail?competencyTypeSettingCode={(int)types[0]["competencyTypeSettingCode"]}"))["competencyTypeSettingDetails"].First(d => (bool)d["isSelected"])["competencyTypeSettingDetailCode"];
         await _api.Post("api/CompetencyManagerEvaluation/SaveAllCompetencyManagerEvaluation", new { AppraisalSettingDetailCode = 301, ManagerEvaluatorType = 1, CompetencyManagerHierarchies = new[] { new { UserTypeCode = 2 } } });
         var read = await _api.Get($"api/CompetencyManagerEvaluation/GetCompetencyManagerEvaluation?competencyTypeSettingDetailCode={detail}");
         Assert.Equal(2, (int)read["competencyManagerHierarchies"][0]["userTypeCode"]);
+        await _api.Post("api/CompetencyManagerEvaluation/SaveAppraisalSettingManagerEvaluation", new { AppraisalSettingDetailCode = 301, ManagerEvaluatorType = 2, CompetencyManagerUser = new { UserCode = 1, EvaluateAllEmployee = true } });
+        Assert.Equal(2, (int)(await _api.Get($"api/CompetencyManagerEvaluation/GetCompetencyManagerEvaluation?competencyTypeSettingDetailCode={detail}"))["managerEvaluatorType"]);
+        Assert.Equal(1, (int)(await _api.Get($"api/CompetencyManagerEvaluation/GetListCompetencyManagerUsers?competencyTypeSettingDetailCode={detail}")).Single()["userCode"]);
         Assert.True((bool)(await _api.Get("api/CompetencySetting/GetCompetencySettingSearch?appraisalSettingCode=301"))[0]["canSubmit"]);
         await PMSCompetencyTests.Seed(_api, "PMS", "INSERT INTO EmailTemplate (EmailTemplateTypeCode, Name, Arabic_Name, Subject, Body, MessageTemplate, IsDefault) VALUES (503, 'Evaluate', 'قيم', 'Evaluate now', 'Evaluate @Model.SubEvaluationName', '', 1)");
         await _api.Post("api/CompetencySetting/SubmitSubCompetencySetting?appraisalSettingDetailCode=301", null);

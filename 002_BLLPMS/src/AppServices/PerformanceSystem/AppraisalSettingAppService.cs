@@ -600,10 +600,9 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             appraisalSetting.Audit.ModificationDate = audit.ModificationDate;
             appraisalSetting.Audit.ModifiedBy = audit.ModifiedBy;
             _unitOfWork.AppraisalSettingRepo.UpdateAppraisalSettingUserResponsible(appraisalSetting);
-            // The mail is built and sent before Commit, using values loaded from the repository.
-            // The responsible user ids come from the stored record, not from this request.
-            SendMail(appraisalSettingUserRes.AppraisalSettingCode, audit.ModifiedBy.GetValueOrDefault());
             _unitOfWork.Commit();
+            // The mail is built after Commit, so the stored responsible users are the ones saved here.
+            SendMail(appraisalSettingUserRes.AppraisalSettingCode, audit.ModifiedBy.GetValueOrDefault());
         }
 
         public AppraisalSettingUserResponsibleDto GetAppraisalSettingUserResponsible(int appraisalSettingCode)

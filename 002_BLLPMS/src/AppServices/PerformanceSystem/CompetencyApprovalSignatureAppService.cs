@@ -160,7 +160,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
 
 
 
-            var result = competencies.Select(p => new CompetencyEvaluationDetailDto()
+            var result = competencies.Include(p => p.Competency).Include(p => p.CompetencyElementEvaluations).ThenInclude(e => e.CompetencyElement).ToList().Select(p => new CompetencyEvaluationDetailDto()
             {
                 CompetencyName = HeaderDataProperties.IsArabicLanguage ? p.Competency.Arabic_Name : p.Competency.Name,
                 CompetencyTypeSettingCode = p.CompetencyTypeSettingCode,

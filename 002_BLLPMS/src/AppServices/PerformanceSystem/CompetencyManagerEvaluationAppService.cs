@@ -58,11 +58,14 @@ public class CompetencyManagerEvaluationAppService : ICompetencyManagerEvaluatio
     }
 
     /// <summary>
-    /// Only passes the log data to the unit of work; nothing is saved here.
+    /// Saves the manager evaluator for every manager-evaluated competency type setting of the
+    /// appraisal setting detail, as SaveAll does.
     /// </summary>
     public void SaveAppraisalSettingManagerEvaluation(AppraisalSettingManagerEvaluationModel model)
     {
         _unitOfWork.LogData = LogData;
+        SaveAll(new CompetencyManagerEvaluationAddDto { AppraisalSettingDetailCode = model.AppraisalSettingDetailCode, ManagerEvaluatorType = model.ManagerEvaluatorType, Audit = model.Audit,
+            CompetencyManagerHierarchies = model.CompetencyManagerHierarchies, CompetencyManagerUser = model.CompetencyManagerUser });
     }
 
     public void Save(CompetencyManagerEvaluationAddDto model)

@@ -178,15 +178,14 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                     
             }
 
-            // Existing rows are looked up only by the first built entity's setting code, so rows
-            // of other settings touched in this call are neither removed nor edited.
+            // Existing rows are looked up for every setting code built above.
             var db_Entities = _unitOfWork.CompetencyTypeSettingDetailRepo.GetAllQueryable()
-                                                         .Where(p => p.CompetencyTypeSettingCode == entities.FirstOrDefault()!.CompetencyTypeSettingCode)
+                                                         .Where(p => entities.Select(e => e.CompetencyTypeSettingCode).Contains(p.CompetencyTypeSettingCode))
                                                          .ToList();
             if (db_Entities != null && db_Entities.Count > 0)
             {
                 // Entities built above never carry a detail code, so this list is always empty and
-                // every existing row for that setting code is removed before the new rows are
+                // every existing row for those setting codes is removed before the new rows are
                 // added.
                 var entityCompetencyTypeSettingDetailCodeList = entities.Where(p => p.CompetencyTypeSettingDetailCode > 0).Select(p => p.CompetencyTypeSettingDetailCode).ToList();
                 var db_EntitiesForRemove = db_Entities.Where(p => !entityCompetencyTypeSettingDetailCodeList.Contains(p.CompetencyTypeSettingDetailCode)).ToList();

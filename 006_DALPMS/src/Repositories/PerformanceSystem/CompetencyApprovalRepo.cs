@@ -118,9 +118,9 @@ namespace DAL.PMS.Repositories.PerformanceSystem
                 {
                     revsereSinature.Turn = (int)EnumApprovalSignatureTurn.ReadyForAction;
                     revsereSinature.Approved = (int)EnumSignatureApprovalStatus.OnProcess;
-                    // SetValues at the end copies every scalar from entity, including Turn, onto
-                    // this same row, so the caller's values are applied after this assignment.
-                    dbCompetencyApprovalSignature.Turn = (int)EnumApprovalSignatureTurn.NotInTurn;
+                    // SetValues at the end copies every scalar from entity onto the stored row, so
+                    // the sender's step is set NotInTurn on entity.
+                    entity.Turn = (int)EnumApprovalSignatureTurn.NotInTurn;
                     _context.Entry(revsereSinature).State = EntityState.Modified;
                 }
                 else
