@@ -169,7 +169,7 @@ namespace BLL.PMS.AppServices.PerformanceSystem
 
                     ElementCode = g.Key.CompetencyElementCode,
                     ElementName = HeaderDataProperties.IsArabicLanguage ? g.Key.Arabic_Name : g.Key.Name,
-                    AverageResult = Math.Round(g.Average(e => e.Result), 2),
+                    AverageResult = Math.Round(g.Average(e => e.Result), 2, MidpointRounding.AwayFromZero), // as SQL Server's ROUND
 
                 }).ToList()
             }).ToList();
