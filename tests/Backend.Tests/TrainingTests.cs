@@ -13,6 +13,12 @@ public class TrainingApi : AdditionalHRApi
         client.DefaultRequestHeaders.Add("BranchId", "1");
     }
 
+    // The signed-in user is Ali's user 5, whose code is not his employee code 1.
+    public new Task<JToken> Get(string url, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Get, url, null, expected, 5);
+    public new Task<JToken> Post(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Post, url, body, expected, 5);
+    public new Task<JToken> Put(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Put, url, body, expected, 5);
+    public new Task<JToken> Delete(string url, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Delete, url, null, expected, 5);
+
     // The Startup sets the stand-in's switch for the whole process; the tests that build contexts on SQL Server need it unset.
     protected override void Dispose(bool disposing)
     {
@@ -31,7 +37,7 @@ public class TrainingTests : IClassFixture<TrainingApi>
     [Fact]
     public async Task ACourseIsPlannedRegisteredAttendedAndGraded()
     {
-        await SeedErp();
+        await SeedErp(_api);
 
         // Set-up: an academic year, a category, an external trainer and an employee made internal trainer.
         var yearCode = (int)(await _api.Post("api/AcademicYear", new { Name = "2027", Arabic_Name = "٢٠٢٧", IsActive = false }))["academicYearCode"];
@@ -48,10 +54,12 @@ public class TrainingTests : IClassFixture<TrainingApi>
         await _api.Post("api/Trainer/SetEmployeeAsInternalTrainer", new { EmployeeCode = 1, Status = true });
         Assert.Equal(1, (int)(await _api.Get("api/Trainer/GetInternalTrainers")).Single()["employeeCode"]);
 
-        // A course in the category and year, with an outline and a media file that lands in the course's folder.
-        var courseCode = (int)(await _api.Post("api/Course", new { Name = "C# basics", Arabic_Name = "سي شارب", CourseCategoryCode = categoryCode, AcademicYearCode = yearCode, CourseLevel = 1, CourseOutLines = new[] { new { Name = "Types", Arabic_Name = "الأنواع" } } }))["courseCode"];
+        // A course in the category and year, with an outline, a cover photo and a media file that land in the course's folder.
+        var courseCode = (int)(await _api.Post("api/Course", new { Name = "C# basics", Arabic_Name = "سي شارب", CourseCategoryCode = categoryCode, AcademicYearCode = yearCode, CourseLevel = 1,
+            CoverPhotoFileName = "cover.jpg", CoverPhotoContent = new byte[] { 5 }, CourseOutLines = new[] { new { Name = "Types", Arabic_Name = "الأنواع" } } }))["courseCode"];
         var course = await _api.Get($"api/Course/GetById?id={courseCode}");
         Assert.Equal(("C# basics", "Types"), ((string)course["name"], (string)course["courseOutLines"].Single()["name"]));
+        Assert.EndsWith($"/{courseCode:0000000}/0.jpg", (string)course["coverPhotoFileURL"]);
         Assert.Equal(courseCode, (int)(await _api.Get($"api/Course/GetList?courseCategoryCode={categoryCode}")).Single()["courseCode"]);
         Assert.Equal("2027/28", (string)(await _api.Post("api/Course/GetCoursesSearch", new { CourseCategoryCode = categoryCode, PagingRequest = Paging }))["items"].Single()["academicYear"]["name"]);
 
@@ -61,6 +69,8 @@ public class TrainingTests : IClassFixture<TrainingApi>
         var mediaRead = await _api.Get($"api/CourseMedia/GetById?id={media["courseMediaCode"]}");
         Assert.Equal(("AQID", true), ((string)mediaRead["content"], ((string)mediaRead["link"]).EndsWith($"/{courseCode:0000000}/{media["fileName"]}")));
         Assert.Equal("Slides", (string)(await _api.Post("api/CourseMedia/GetCourseMediasSearch", new { CourseCode = courseCode, PagingRequest = Paging }))["items"].Single()["title"]);
+        await _api.Post("api/CourseMedia", new { CourseCode = courseCode, Title = "Site", Link = "http://site" }); // a link has no file to read
+        Assert.Equal(new[] { "AQID", null }, (await _api.Get($"api/Course/GetById?id={courseCode}"))["courseMedias"].Select(m => (string)m["content"]));
 
         // A plan of the course, published, with a session and its own media.
         Assert.Equal("English", (string)(await _api.Get("api/CommonList/GetLanguages")).Single()["name"]);
@@ -85,13 +95,13 @@ public class TrainingTests : IClassFixture<TrainingApi>
         Assert.Equal("CQ==", (string)(await _api.Get($"api/CoursePlanMedia/GetById?id={planMedia["coursePlanMediaCode"]}"))["content"]);
         Assert.Equal("Handout", (string)(await _api.Post("api/CoursePlanMedia/GetCoursePlanMediasSearch", new { CoursePlanCode = planCode, PagingRequest = Paging }))["items"].Single()["title"]);
 
-        // Employees register: the first fills the capacity, the second waits; the first gets an attendance line and a degree line.
-        Assert.Equal(new[] { 1, 2 }, (await _api.Get($"api/CoursePlanRegistration/GetCoursePlanAllowedToRegisterEmployees?coursePlanCode={planCode}&managerUserCode=1")).Select(e => (int)e["employeeCode"]));
+        // Employees register: the first fills the capacity, the second waits; the first gets an attendance line and a degree line, the second a new degree line.
+        Assert.Equal(new[] { 1, 2 }, (await _api.Get($"api/CoursePlanRegistration/GetCoursePlanAllowedToRegisterEmployees?coursePlanCode={planCode}&managerUserCode=5")).Select(e => (int)e["employeeCode"]));
         Assert.Equal(planCode, (int)(await _api.Post("api/CoursePlanRegistration/GetCoursePlanRegistrationsSearch", new { EmployeeCode = 1, PagingRequest = Paging }))["items"].Single()["coursePlanCode"]);
         var first = await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = planCode, EmployeeCode = 1 });
         var second = await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = planCode, EmployeeCode = 2 });
         Assert.Equal((1, 0), ((int)first["registrationStatus"], (int)second["registrationStatus"]));
-        Assert.Equal("Registered|1", RunSql("AdditionalHR", $"SELECT Body || '|' || UserCode FROM Notification JOIN NotificationUser USING (NotificationCode) WHERE EntityCode = {planCode} ORDER BY NotificationCode LIMIT 1"));
+        Assert.Equal("Registered|5", RunSql(_api, "AdditionalHR", $"SELECT Body || '|' || UserCode FROM Notification JOIN NotificationUser USING (NotificationCode) WHERE EntityCode = {planCode} ORDER BY NotificationCode LIMIT 1"));
         Assert.Equal(0, (int)(await _api.Get($"api/CoursePlanRegistration/{second["coursePlanRegistrationCode"]}"))["registrationStatus"]);
         Assert.Equal(1, (int)(await _api.Get($"api/CoursePlanRegistration/GetCoursePlanRegistrationByEmployeeCode?coursePlanCode={planCode}&employeeCode=1"))["registrationStatus"]);
         Assert.Equal(new[] { 1, 2 }, (await _api.Get($"api/CoursePlanRegistration/GetByCoursePlan?coursePlanCode={planCode}")).Select(r => (int)r["employeeCode"]));
@@ -103,14 +113,19 @@ public class TrainingTests : IClassFixture<TrainingApi>
         attendance["status"] = 1;
         await _api.Post("api/CoursePlanSessionAttendance", new[] { attendance });
         Assert.Equal(1, (int)(await _api.Get($"api/CoursePlanSessionAttendance/{attendance["coursePlanSessionAttendanceCode"]}"))["status"]);
+        attendance["status"] = 0;
+        await _api.Put($"api/CoursePlanSessionAttendance/{attendance["coursePlanSessionAttendanceCode"]}", attendance);
+        Assert.Equal(0, (int)(await _api.Get($"api/CoursePlanSessionAttendance/{attendance["coursePlanSessionAttendanceCode"]}"))["status"]);
 
         var degree = (JObject)(await _api.Post("api/CoursePlanEmployeeDegree/GetCoursePlanEmployeeDegreesSearch", new { CoursePlanCode = planCode })).Single();
         degree["degree"] = 85;
         await _api.Post("api/CoursePlanEmployeeDegree", new[] { degree });
         Assert.Equal(85, (double)(await _api.Get($"api/CoursePlanEmployeeDegree/{degree["coursePlanEmployeeDegreeCode"]}"))["degree"]);
+        await _api.Post("api/CoursePlanEmployeeDegree", new[] { new { CoursePlanEmployeeDegreeCode = 0, CoursePlanCode = planCode, EmployeeCode = 2, Degree = 40 } });
+        Assert.Equal($"5|{DateTime.Today:yyyy-MM-dd}", RunSql(_api, "AdditionalHR", $"SELECT Audit_CreatedBy || '|' || date(Audit_CreationDate) FROM CoursePlanEmployeeDegrees WHERE EmployeeCode = 2 AND CoursePlanCode = {planCode}"));
 
         // The course is required by both employees' position and was requested by Mona in an approved training request.
-        RunSql("AdditionalHR", $@"INSERT INTO Rec_PositionCourses (PositionCode, CourseCode) VALUES ('P1', {courseCode});
+        RunSql(_api, "AdditionalHR", $@"INSERT INTO Rec_PositionCourses (PositionCode, CourseCode) VALUES ('P1', {courseCode});
             INSERT INTO WF_MasterRequests (MasterRequestCode, EmployeeCode, RequestTypeCode, MainType, DepartmentApproval) VALUES (1, 2, 70, 0, 1);
             INSERT INTO WF_TrainingCourseRequest (MasterRequestCode, CourseCode) VALUES (1, {courseCode});");
         var required = await _api.Post("api/RequiredPositionCourses/GetRequiredPositionCourses", new { CourseCode = courseCode });
@@ -122,7 +137,7 @@ public class TrainingTests : IClassFixture<TrainingApi>
     [Fact]
     public async Task APlanAndItsCourseAreChangedThenRemoved()
     {
-        await SeedErp();
+        await SeedErp(_api);
         var categoryCode = (int)(await _api.Post("api/CourseCategory", new { Name = "Languages", Arabic_Name = "لغات" }))["courseCategoryCode"];
         await _api.Put($"api/CourseCategory/{categoryCode}", new { Name = "Foreign languages", Arabic_Name = "لغات" });
         Assert.Contains((await _api.Post("api/CourseCategory/GetCourseCategorysSearch", new { PagingRequest = Paging }))["items"], c => (string)c["name"] == "Foreign languages");
@@ -146,14 +161,17 @@ public class TrainingTests : IClassFixture<TrainingApi>
         Assert.Equal(new[] { "0.png", (string)replaced["fileName"] }, Directory.GetFiles(courseFolder).Select(Path.GetFileName).Order());
         Assert.Equal("Verbs", (string)(await _api.Get("api/CourseMedia")).Single(m => (int)m["courseMediaCode"] == mediaCode)["title"]);
 
-        // A plan that takes the course's media, then is edited with its session, media and an employee's degree.
+        // A plan that takes the course's media (a new file for its copy leaves the course's file), then is edited with its session, media and an employee's degree.
         var plan = Plan(courseCode, trainerCode, capacity: 2, waitingList: 1);
         plan["CoursePlanMedias"] = JArray.FromObject(new[] { new { CourseMediaCode = mediaCode, Title = "Verbs" } });
         var planCode = (int)(await _api.Post("api/CoursePlan", plan))["coursePlanCode"];
         plan["Location"] = "Hall B";
         await _api.Put($"api/CoursePlan/{planCode}", plan);
-        Assert.Equal("Hall B", (string)(await _api.Post("api/CoursePlan/GetAllCoursePlansSearch", new { CourseCode = courseCode })).Single()["location"]);
-        Assert.Equal(replaced["fileName"], (await _api.Get("api/CoursePlanMedia/GetList")).Single(m => (int)m["coursePlanCode"] == planCode)["fileName"]);
+        Assert.Equal("Hall B", (string)(await _api.Post("api/CoursePlan/GetAllCoursePlansSearch", new { CourseCode = courseCode, ManagerUserCode = 5 })).Single()["location"]);
+        var copy = (await _api.Get("api/CoursePlanMedia/GetList")).Single(m => (int)m["coursePlanCode"] == planCode);
+        Assert.Equal(replaced["fileName"], copy["fileName"]);
+        await _api.Put($"api/CoursePlanMedia/{copy["coursePlanMediaCode"]}", new { CoursePlanCode = planCode, Title = "Verbs 2", FileName = "verbs2.txt", Content = new byte[] { 3 } });
+        Assert.Equal("Ag==", (string)(await _api.Get($"api/CourseMedia/GetById?id={mediaCode}"))["content"]);
         var session = new { CoursePlanCode = planCode, SessionDate = DateTime.Today.AddDays(31), FromTime = "09:00:00", ToTime = "10:00:00" };
         var sessionCode = (int)(await _api.Post("api/CoursePlanSession", session))["coursePlanSessionCode"];
         await _api.Put($"api/CoursePlanSession/{sessionCode}", new { CoursePlanSessionCode = sessionCode, session.CoursePlanCode, session.SessionDate, FromTime = "08:00:00", session.ToTime });
@@ -187,7 +205,7 @@ public class TrainingTests : IClassFixture<TrainingApi>
     [Fact]
     public async Task RegistrationKeepsToCapacityWaitingListAndDeadlines()
     {
-        await SeedErp();
+        await SeedErp(_api);
         var categoryCode = (int)(await _api.Post("api/CourseCategory", new { Name = "Safety", Arabic_Name = "سلامة" }))["courseCategoryCode"];
         var courseCode = (int)(await _api.Post("api/Course", new { Name = "First aid", Arabic_Name = "إسعافات", CourseCategoryCode = categoryCode, CourseLevel = 1 }))["courseCode"];
         var trainerCode = (int)(await _api.Post("api/Trainer", new { Name = "Omar", Arabic_Name = "عمر" }))["trainerCode"];
@@ -196,24 +214,32 @@ public class TrainingTests : IClassFixture<TrainingApi>
         async Task<JToken> Register(int employeeCode, HttpStatusCode expected = HttpStatusCode.OK) =>
             await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = planCode, EmployeeCode = employeeCode }, expected);
 
-        // One place and one on the waiting list: the third registration is refused and not kept.
+        // One place and one on the waiting list: the third registration is refused and not kept, also once the waiting list is below its count.
         var first = await Register(1);
         var second = await Register(2);
         Assert.Equal("The course plan is full", (string)(await Register(3, HttpStatusCode.InternalServerError))["title"]);
         Assert.Equal(new[] { 1, 2 }, (await _api.Get($"api/CoursePlanRegistration/GetByCoursePlan?coursePlanCode={planCode}")).Select(r => (int)r["employeeCode"]));
         Assert.Equal(-1, (int)(await _api.Get($"api/CoursePlanRegistration/GetCoursePlanRegistrationByEmployeeCode?coursePlanCode={planCode}&employeeCode=3"))["registrationStatus"]);
+        plan["CapacityWaitingList"] = 0;
+        await _api.Put($"api/CoursePlan/{planCode}", plan);
+        Assert.Equal("The course plan is full", (string)(await Register(3, HttpStatusCode.InternalServerError))["title"]);
 
         // The waiting one moves up only when a place is free, and only its maker may withdraw a registration.
         var promote = new { CoursePlanRegistrationCode = (int)second["coursePlanRegistrationCode"], CoursePlanCode = planCode, EmployeeCode = 2 };
         Assert.Equal("The course plan capacity is exceeded", (string)(await _api.Post("api/CoursePlanRegistration/ChangeCoursePlanRegistrationStatus", promote, HttpStatusCode.InternalServerError))["title"]);
         plan["CoursePlanCode"] = planCode;
         Assert.Equal("Employees are already registered in this course plan", (string)(await _api.Post("api/CoursePlan/ChangeCoursePlanStatus", plan, HttpStatusCode.InternalServerError))["title"]);
-        var removal = await _api.Send(HttpMethod.Delete, $"api/CoursePlanRegistration/{first["coursePlanRegistrationCode"]}", null, HttpStatusCode.InternalServerError, userCode: 2);
+        var removal = await _api.Send(HttpMethod.Delete, $"api/CoursePlanRegistration/{first["coursePlanRegistrationCode"]}", null, HttpStatusCode.InternalServerError, userCode: 6);
         Assert.Equal("The registration can only be removed by the user who made it", (string)removal["title"]);
         await _api.Delete($"api/CoursePlanRegistration/{first["coursePlanRegistrationCode"]}");
         await _api.Post("api/CoursePlanRegistration/ChangeCoursePlanRegistrationStatus", promote);
         Assert.Equal(1, (int)(await _api.Get($"api/CoursePlanRegistration/{promote.CoursePlanRegistrationCode}"))["registrationStatus"]);
         Assert.Equal(2, (int)(await _api.Post("api/CoursePlanEmployeeDegree/GetCoursePlanEmployeeDegreesSearch", new { CoursePlanCode = planCode })).Single()["employeeCode"]);
+
+        // With no waiting list, the free place is taken and the next registration is refused.
+        var noWaiting = (int)(await _api.Post("api/CoursePlan", Plan(courseCode, trainerCode, capacity: 1, waitingList: 0)))["coursePlanCode"];
+        Assert.Equal(1, (int)(await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = noWaiting, EmployeeCode = 1 }))["registrationStatus"]);
+        Assert.Equal("The course plan is full", (string)(await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = noWaiting, EmployeeCode = 2 }, HttpStatusCode.InternalServerError))["title"]);
 
         // A plan starting in three days is past both its five-day publishing and registration limits.
         var late = Plan(courseCode, trainerCode, capacity: 5, waitingList: 0, startsInDays: 3);
@@ -229,7 +255,7 @@ public class TrainingTests : IClassFixture<TrainingApi>
     [Fact]
     public async Task IncompleteInputAndUnknownRecordsAreRefused()
     {
-        await SeedErp();
+        await SeedErp(_api);
         var invalid = await _api.Post("api/AcademicYear", new { Name = "", Arabic_Name = "٢٠٣٠" }, HttpStatusCode.BadRequest);
         Assert.Contains("Name is required", invalid["errors"]["Name"].Values<string>());
         invalid = await _api.Post("api/Trainer", new { Name = "Nour" }, HttpStatusCode.BadRequest);
@@ -247,12 +273,13 @@ public class TrainingTests : IClassFixture<TrainingApi>
         await _api.Post("api/CoursePlanSession", session);
         Assert.Equal("A session already exists on this date", (string)(await _api.Post("api/CoursePlanSession", session, HttpStatusCode.InternalServerError))["title"]);
 
+        Assert.Empty((await _api.Get($"api/RequiredPositionCourses/GetEmployeeDataByCourseCode?courseCode={courseCode}"))["employeeCodes"]);
         foreach (var url in new[] { "AcademicYear/999", "CoursePlanSessionAttendance/999", "CoursePlanEmployeeDegree/999", "CourseMedia/GetById?id=999" })
             Assert.Equal("No data exists", (string)(await _api.Get($"api/{url}", HttpStatusCode.InternalServerError))["title"]);
         Assert.Equal("No data exists", (string)(await _api.Delete("api/CoursePlan/999", HttpStatusCode.InternalServerError))["title"]);
     }
 
-    private static JObject Plan(int courseCode, int trainerCode, int capacity, int waitingList, int startsInDays = 30) => JObject.FromObject(new
+    internal static JObject Plan(int courseCode, int trainerCode, int capacity, int waitingList, int startsInDays = 30) => JObject.FromObject(new
     {
         CourseCode = courseCode, LanguageCode = 1, CoursePlanNumber = 1, CoursePlanContents = "Basics", CoursePlanRequirments = "None",
         Location = "Hall A", LocationAddress = "Main street", LocationMapLink = "map", FromDate = DateTime.Today.AddDays(startsInDays),
@@ -261,33 +288,68 @@ public class TrainingTests : IClassFixture<TrainingApi>
         PublishBeforeStartDaysCount = 5, RegisterBeforeStartDaysCount = 5, IsForAllCompany = true,
     });
 
-    // The ERP's data that no training job creates: the branch, a language, three active employees (two in one position), the user
-    // of employee 1 who manages those two, the highest course level, and the mail templates of the plan and registration mails.
-    private async Task SeedErp()
+    // The ERP's data that no training job creates: the branch, a language, three active employees (two in one position), user 5 of
+    // employee 1 who manages those two, user 6 of employee 2, the highest course level, and the plan and registration mails' templates.
+    internal static async Task SeedErp(AdditionalHRApi api)
     {
-        await _api.Get("api/CommonList/GetCoursePlanStatus");
-        RunSql("DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
-        RunSql("AdditionalHR", @"INSERT OR IGNORE INTO Languages (LanguageCode, Name, Arabic_Name) VALUES (1, 'English', 'انجليزي');
+        await api.Get("api/CommonList/GetCoursePlanStatus");
+        RunSql(api, "DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
+        RunSql(api, "AdditionalHR", @"INSERT OR IGNORE INTO Languages (LanguageCode, Name, Arabic_Name) VALUES (1, 'English', 'انجليزي');
             INSERT OR IGNORE INTO HRStatus (HRStatusCode, Name, HRActive, IsTerminated) VALUES (1, 'Active', 1, 0);
             INSERT OR IGNORE INTO Positions (PositionCode, Name, Arabic_Name, Closed) VALUES ('P1', 'Developer', 'مطور', 0);
             INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, Active, HRStatusCode, PositionCode, LocationCode, IsInternalTrainer, BirthDate, ResignationDate)
                 VALUES (1, 'Ali', 'علي', 'ali@example.com', 1, 1, 'P1', NULL, 0, '1990-01-01', NULL), (2, 'Mona', 'منى', 'mona@example.com', 1, 1, 'P1', NULL, 0, '1991-01-01', NULL),
                 (3, 'Hany', 'هاني', 'hany@example.com', 1, 1, NULL, NULL, 0, '1992-01-01', NULL);
             INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel)
-                VALUES (1, 'ali', 'علي', 1, 1, 1, 1, 1, 0, 1, 1), (2, 'mona', 'منى', 2, 1, 0, 1, 1, 0, 1, 1);
+                VALUES (5, 'ali', 'علي', 1, 1, 1, 1, 1, 0, 1, 1), (6, 'mona', 'منى', 2, 1, 0, 1, 1, 0, 1, 1);
             INSERT OR IGNORE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES ('TRNGMaximumCourseLevel', '4', 1, 1, 1, 1);
-            INSERT OR IGNORE INTO SecurityUserEmployee (SecurityUserCode, EmployeeCode) VALUES (1, 1), (1, 2);
+            INSERT OR IGNORE INTO SecurityUserEmployee (SecurityUserCode, EmployeeCode) VALUES (5, 1), (5, 2);
             INSERT OR IGNORE INTO EmailTemplate (EmailTemplateCode, Name, Arabic_Name, Subject, Body, MessageTemplate, EmailTemplateTypeCode, IsDefault)
                 VALUES (1, 'Published', 'نشر', 'Plan published', 'Plan @Model.CoursePlanNumber', '', 372, 1), (2, 'Registered', 'تسجيل', 'Registered', '@Model.RegistrationStatus', '', 373, 1),
                        (3, 'Cancelled', 'إلغاء', 'Cancelled', '@Model.RegistrationStatus', '', 374, 1), (4, 'Status', 'حالة', 'Status', '@Model.RegistrationStatus', '', 379, 1);");
     }
 
-    private object RunSql(string database, string sql)
+    internal static object RunSql(AdditionalHRApi api, string database, string sql)
     {
-        using var connection = new Microsoft.Data.Sqlite.SqliteConnection($"Data Source={Path.Combine(_api.Folder, database + ".db")};Foreign Keys=False");
+        using var connection = new Microsoft.Data.Sqlite.SqliteConnection($"Data Source={Path.Combine(api.Folder, database + ".db")};Foreign Keys=False");
         connection.Open();
         using var command = connection.CreateCommand();
         command.CommandText = sql;
         return command.ExecuteScalar();
+    }
+}
+
+public class TrainingMailTests : IClassFixture<MailApi>
+{
+    private readonly MailApi _api;
+
+    public TrainingMailTests(MailApi api) => _api = api;
+
+    private Task<JToken> Post(string url, object body) => _api.Send(HttpMethod.Post, url, body, HttpStatusCode.OK, 5);
+
+    [Fact]
+    public async Task PublishingAPlanOfNamedEmployeesMailsThemOnly()
+    {
+        await TrainingTests.SeedErp(_api);
+        TrainingTests.RunSql(_api, "AdditionalHR", $@"INSERT INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES
+            ('MailHost', '127.0.0.1', 1, 1, 1, 1), ('MailPort', '{_api.Sink.Port}', 1, 1, 1, 2), ('MailUserName', 'hr@example.com', 1, 1, 1, 3),
+            ('MailPassword', 'secret', 1, 1, 1, 4), ('MailSenderName', 'HR', 1, 1, 1, 5), ('FromAddress', 'hr@example.com', 1, 1, 1, 6), ('MailIsEnableSSL', 'True', 1, 1, 1, 7)");
+        var categoryCode = (int)(await Post("api/CourseCategory", new { Name = "Sales", Arabic_Name = "مبيعات" }))["courseCategoryCode"];
+        var courseCode = (int)(await Post("api/Course", new { Name = "Selling", Arabic_Name = "بيع", CourseCategoryCode = categoryCode, CourseLevel = 1 }))["courseCode"];
+        var trainerCode = (int)(await Post("api/Trainer", new { Name = "Lina", Arabic_Name = "لينا" }))["trainerCode"];
+        var plan = TrainingTests.Plan(courseCode, trainerCode, capacity: 5, waitingList: 0);
+        plan["IsForAllCompany"] = false;
+        plan["IsDependOnEmployee"] = true;
+        plan["CoursePlanEmployees"] = JArray.FromObject(new[] { new { EmployeeCode = 2 } });
+        plan["CoursePlanCode"] = (int)(await Post("api/CoursePlan", plan))["coursePlanCode"];
+        plan["Status"] = 1;
+
+        await Post("api/CoursePlan/ChangeCoursePlanStatus", plan);
+
+        for (var i = 0; i < 100 && !Directory.EnumerateFiles(_api.MailFolder).Any(); i++)
+            await Task.Delay(100);
+        var mail = File.ReadAllText(Directory.EnumerateFiles(_api.MailFolder).Single());
+        Assert.Contains("X-Envelope-To: mona@example.com\r\n", mail);
+        Assert.Contains("Subject: Plan published", mail);
     }
 }

@@ -99,11 +99,11 @@ namespace API.AdditionalHR.Controllers.Training
         [HttpPost]
         public async Task<IActionResult> Post(List<CoursePlanEmployeeDegreeDto> value)
         {
-            // Each item is stamped by itself: one with a CoursePlanEmployeeDegreeCode is an
-            // existing row and keeps its insert date, one without is new and gets both dates. For
-            // example, a list of two rows, one with a code and one without, gets one of each
+            // Each item is stamped by itself: one with a CoursePlanEmployeeDegreeCode above 0 is an
+            // existing row and keeps its insert date, one with 0 or none is new and gets both dates.
+            // For example, a list of two rows, one with a code and one with 0, gets one of each
             // stamp.
-            value.ForEach(v => v.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, v.CoursePlanEmployeeDegreeCode.HasValue ? FillOptions.ModificationProperties : FillOptions.AllProperties));
+            value.ForEach(v => v.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, v.CoursePlanEmployeeDegreeCode > 0 ? FillOptions.ModificationProperties : FillOptions.AllProperties));
             try
             {
                 _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);

@@ -113,9 +113,9 @@ public class CoursePlanSessionAttendanceController : DALTATOControllerBaseContro
 
         try
         {
-            // Only LogData is set here. The value is returned without any save call in this
-            // action.
+            // The one attendance is saved as the batch POST saves its list.
             _appService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
+            _appService.Save([value]);
             return GetOk(value);
         }
         catch (Exception ex)

@@ -182,10 +182,11 @@ public class CoursePlanMediaService : _IAppServices.ICoursePlanMediaService, ILo
                 await azureStorageManagement.CreateFile(courseCode.ToString(courseCodeFormat) ?? "", model.FileName, stream);
             }
 
-            // The old file is removed only when no other media row still references that file
-            // name, so rows that share a file keep it.
+            // The old file is removed only when no other plan media or course media row still
+            // references that file name, so rows that share a file keep it.
             if (id != 0 && deletedFile != string.Empty &&
-                !_unitOfWork.CoursePlanRepository.CheckCourseMediaFileExistsInCoursePlanMedias(deletedFile))
+                !_unitOfWork.CoursePlanRepository.CheckCourseMediaFileExistsInCoursePlanMedias(deletedFile) &&
+                !_unitOfWork.CourseRepository.CheckCoursePlanMediaFileExistsInCourseMedias(deletedFile))
             {
                 await azureStorageManagement.DeleteFile(courseCode.ToString(courseCodeFormat) ?? "", deletedFile);
             }
@@ -202,7 +203,8 @@ public class CoursePlanMediaService : _IAppServices.ICoursePlanMediaService, ILo
             }
 
             if (id != 0 && deletedFile != string.Empty &&
-                !_unitOfWork.CoursePlanRepository.CheckCourseMediaFileExistsInCoursePlanMedias(deletedFile))
+                !_unitOfWork.CoursePlanRepository.CheckCourseMediaFileExistsInCoursePlanMedias(deletedFile) &&
+                !_unitOfWork.CourseRepository.CheckCoursePlanMediaFileExistsInCourseMedias(deletedFile))
             {
                 localStorageManagement.DeleteFile(ApplicationContext.AppConfiguration.BranchFolder, courseCode.ToString(courseCodeFormat), deletedFile);
             }

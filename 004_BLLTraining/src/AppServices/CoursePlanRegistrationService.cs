@@ -138,7 +138,7 @@ public class CoursePlanRegistrationService : _IAppServices.ICoursePlanRegistrati
         var employee = _unitOfWork.CommonRepo.GetEmployee(entity.EmployeeCode);
         var employeeDto = _mapper.Map<EmployeeDto>(employee);
 
-        var employeeLoggedIn = _unitOfWork.CommonRepo.GetEmployee(LogData.UserCode);
+        var employeeLoggedIn = _unitOfWork.CommonRepo.GetEmployeeByUser(LogData.UserCode);
         var employeeLoggedInDto = _mapper.Map<EmployeeDto>(employeeLoggedIn);
 
         var coursePlanEntity = _unitOfWork.CoursePlanRepository.GetById(entity.CoursePlanCode);
@@ -176,9 +176,9 @@ public class CoursePlanRegistrationService : _IAppServices.ICoursePlanRegistrati
         // Set Registration Status in Basic List in not full capacity
         SetRegistrationStatusBasic(coursePlan, entity, ref result);
 
-        // Only an exact match with the waiting-list capacity rejects the entry; a count already
-        // above that capacity passes.
-        if (capacityWaitingList == coursePlan.CapacityWaitingList)
+        // An entry left on the waiting list is rejected when that list is already at or above its
+        // capacity.
+        if (entity.RegistrationStatus == (int)RegistrationStatus.WaitingList && capacityWaitingList >= coursePlan.CapacityWaitingList)
         {
             entity.RegistrationStatus = -1;
             // Remove runs the creator check and sends the cancellation mail, and its commit result

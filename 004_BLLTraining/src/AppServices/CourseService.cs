@@ -66,9 +66,9 @@ public class CourseService : ICourseService, ILogData
             throw new CustomException(TrainingCommonRes.NotExistdata);
         }
         var mappedCourse = _mapper.Map<CourseDto>(entity);
-        // Every media file is read synchronously while the DTO is built, so response time grows
-        // with the number and size of the media files.
-        mappedCourse.CourseMedias.ForEach(p => p.Content = ReadFile(clientCode, branchId, p).GetAwaiter().GetResult());
+        // Every media file (a link-only media has none) is read synchronously while the DTO is
+        // built, so response time grows with the number and size of the media files.
+        mappedCourse.CourseMedias.Where(p => !string.IsNullOrEmpty(p.FileName)).ToList().ForEach(p => p.Content = ReadFile(clientCode, branchId, p).GetAwaiter().GetResult());
 
         // Unlike the plan service, the URL here is built from the id passed in.
         mappedCourse.CoverPhotoFileURL =
@@ -140,9 +140,9 @@ public class CourseService : ICourseService, ILogData
             _unitOfWork.CourseRepository.Edit(entity);
         }
 
-        // Local mode creates the course folder and writes the photo before Commit, so the folder
-        // and file stay on disk even if the commit fails. On a new course the key may not be
-        // assigned yet when the folder name is built.
+        // Local mode creates the course folder and writes the photo after Commit, once a new
+        // course has its key for the folder name.
+        var commitedRec = _unitOfWork.Commit();
         if (!_isAzure)
         {
             var fileSystem = new LocalStorageManagement(moduleDirectory);
@@ -155,7 +155,6 @@ public class CourseService : ICourseService, ILogData
                 fileSystem.CreateFile(AppConfiguration.BranchFolder, entity.CourseCode.ToString(courseCodeFormat), model.CoverPhotoFileName, cdStream);
             }
         }
-        var commitedRec = _unitOfWork.Commit();
         // The key is copied back after Commit so that a newly added course returns its code.
         model.CourseCode = entity.CourseCode;
         return commitedRec;

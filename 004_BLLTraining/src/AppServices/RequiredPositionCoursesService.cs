@@ -165,7 +165,7 @@ public class RequiredPositionCoursesService : IRequiredPositionCoursesService
         return new RequiredPositionCourseItemDto()
         {
             CourseCode = courseCode,
-            CourseCategoryCode = empsDataByCourse[0].CourseCategoryCode,
+            CourseCategoryCode = empsDataByCourse.FirstOrDefault()?.CourseCategoryCode ?? 0,
             SectionCodes = empsDataByCourse.Select(x => x.SectionCode).ToList(),
             PositionCodes = empsDataByCourse.Select(x => x.PositionCode).ToList(),
             EmployeeCodes = empsDataByCourse.Select(x => x.EmployeeCode).ToList(),

@@ -17,8 +17,8 @@ namespace DAL.Training.IRepositories
         PagingResult<Course> GetAllSearch(SearchCourseDto search);
         Course GetById(int id);
         /// <summary>
-        /// Checks plan media for the file name, so course media files still referenced by a plan
-        /// can be kept.
+        /// Checks course media for the file name, so plan media files still referenced by a course
+        /// media can be kept.
         /// </summary>
         bool CheckCoursePlanMediaFileExistsInCourseMedias(string fileName);
 

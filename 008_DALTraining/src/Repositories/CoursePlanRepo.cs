@@ -304,7 +304,7 @@ public partial class CoursePlanRepo : ICoursePlanRepo<CoursePlan>
             // This runs in memory, one employee lookup per plan, because the search was already
             // materialised.
             var dependsOnOtherList = courseList
-                                    .Where(p => !p.IsDependOnEmployee
+                                    .Where(p => !p.IsForAllCompany && !p.IsDependOnEmployee
                                           && GetEmployeesCodeByPositionsAndLevelsAndSections(
                                                 p.CoursePlanSections.Select(x => x.SectionCode).ToList(),
                                                 p.CoursePlanPositions.Select(x => x.PositionCode).ToList(),
@@ -391,8 +391,9 @@ public partial class CoursePlanRepo : ICoursePlanRepo<CoursePlan>
     #region public methods
 
     /// <summary>
-    /// Each of sections, positions and levels filters only when the plan has entries for it. A plan
-    /// with none, or an unknown plan code, yields every active employee.
+    /// A plan that names its employees yields those; otherwise each of sections, positions and levels
+    /// filters only when the plan has entries for it. A plan with none, or an unknown plan code,
+    /// yields every active employee.
     /// </summary>
     public List<Employee> GetEmployeesCodeByPositionsAndLevelsAndSections(int coursePlanCode)
     {
@@ -410,6 +411,8 @@ public partial class CoursePlanRepo : ICoursePlanRepo<CoursePlan>
 
 
         var employeeList = _context.Employees
+                                   .WhereIf(coursePlan?.IsDependOnEmployee == true,
+                                       p => coursePlan.CoursePlanEmployees.Select(x => x.EmployeeCode).Contains(p.EmployeeCode))
                                    .WhereIf(coursePlan?.CoursePlanSections?.Any() == true,
                                        p => coursePlan.CoursePlanSections.Select(x => x.SectionCode).Contains(p.SectionCode))
                                    .WhereIf(coursePlan?.CoursePlanPositions?.Any() == true,

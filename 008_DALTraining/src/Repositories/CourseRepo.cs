@@ -156,7 +156,7 @@ namespace DAL.Training.Repositories
 
         public bool CheckCoursePlanMediaFileExistsInCourseMedias(string fileName)
         {
-            return _context.CourseMedias.AsNoTracking().Any(x => x.FileName.Equals(fileName, StringComparison.Ordinal));
+            return _context.CourseMedias.AsNoTracking().Any(x => x.FileName == fileName);
         }
     }
 }
