@@ -82,7 +82,7 @@ namespace BLL.Recruitment.AppServices
                 foreach (var file in model.HirinigRequiredFiles.Select(w => w.RecruitRequiredFileCode).ToList())
                 {
                     var hireFile = _unitOfWork.RecruitRequiredFilesRepository.GetById(file);
-                    var filePath = Path.Combine(ApplicationContext.AppConfiguration.RecruitmentFolderRecruitRequiredFiles, "RecruitRequiredFiles", file.ToString(ApplicationContext.AppConfiguration.StringRecruitFileFormatCode), hireFile?.FileName ?? "");
+                    var filePath = Path.Combine(ApplicationContext.AppConfiguration.RecruitmentFolderRecruitRequiredFiles, RecruitRequiredFilesService.recruitRequiredFilesDirectory, file.ToString(ApplicationContext.AppConfiguration.StringRecruitFileFormatCode), hireFile?.FileName ?? "");
 
                     if (File.Exists(filePath))
                     {

@@ -23,7 +23,7 @@ namespace BLL.Recruitment.AppServices
     {
         #region Properties 
 
-        const string recruitRequiredFilesDirectory = "RecruitRequiredFiles";
+        internal const string recruitRequiredFilesDirectory = "RecruitRequiredFiles";
         private bool _isAzure;
         private readonly IMapper _mapper;
         private readonly IUnitOfWork _unitOfWork;
