@@ -89,6 +89,8 @@ namespace API.AdditionalHR
 
         public IConfiguration Configuration { get; }
 
+        private static readonly System.Threading.SemaphoreSlim ConnectionLock = new System.Threading.SemaphoreSlim(1, 1);
+
         // This method gets called by the runtime. Use this method to add services to the container.
         public void ConfigureServices(IServiceCollection services)
         {
@@ -184,6 +186,9 @@ namespace API.AdditionalHR
                 }
 
 
+                await ConnectionLock.WaitAsync();
+                try
+                {
                 SetConnectionManagers(Configuration, context);
 
 
@@ -207,6 +212,11 @@ namespace API.AdditionalHR
 
 
                 await next.Invoke();
+                }
+                finally
+                {
+                    ConnectionLock.Release();
+                }
             });
 
             app.UseHttpsRedirection();
