@@ -166,6 +166,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
+        [DALTATOPermissionAction([26091])]
         [HttpDelete("DeleteAppraisalGoalSettingDetailResponsible")]
         public async Task<IActionResult> DeleteAppraisalGoalSettingDetailResponsible(int responsibleCode)
         {
