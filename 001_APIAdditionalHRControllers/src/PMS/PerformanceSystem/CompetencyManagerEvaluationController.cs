@@ -59,6 +59,7 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
             }
         }
 
+        [DALTATOPermissionAction(SharedKernel.Global.EmployeeService.PerformanceSystem.CompetencyManagerEvaluation.Edit)]
         [HttpDelete]
         [Route("RemoveCompetencyManagerUser")]
         public async Task<IActionResult> RemoveCompetencyManagerUser(int id)
