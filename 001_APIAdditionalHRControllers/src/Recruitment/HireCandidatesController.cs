@@ -100,6 +100,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
             }
         }
 
+        [DALTATOPermissionAction(new int[] { 5079 })]
         [Route("GetHiringDetails")]
         [HttpGet]
         public async Task<IActionResult> GetHiringDetails(int applyForJobCode)
