@@ -167,6 +167,7 @@ public class JobOfferController : DALTATOControllerBaseController
     /// No LogData is assigned before this update or before CancelJobOffer, unlike the parameter
     /// controllers.
     /// </summary>
+    [DALTATOPermissionAction(5074)]
     [Route("UpdateJobOfferSendEmail")]
     [HttpPost]
     public async Task<IActionResult> UpdateJobOfferSendEmail(JobOfferDto value)
@@ -183,6 +184,7 @@ public class JobOfferController : DALTATOControllerBaseController
     }
 
 
+    [DALTATOPermissionAction(5074)]
     [Route("CancelJobOffer/{id}")]
     [HttpDelete]
     public async Task<IActionResult> CancelJobOffer(int id)
