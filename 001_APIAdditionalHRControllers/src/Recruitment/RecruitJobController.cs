@@ -162,6 +162,7 @@ namespace API.AdditionalHR.Controllers.Recruitment
             }
         }
 
+        [DALTATOPermissionAction((int)Permission.EditRecruitJob)]
         [Route("PublishOnline")]
         [HttpGet]
         public async Task<IActionResult> PublishOnline(int recruitJobCode)
