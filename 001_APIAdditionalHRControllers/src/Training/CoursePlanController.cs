@@ -191,6 +191,7 @@ namespace API.AdditionalHR.Controllers.Training
         }
 
 
+        [DALTATOPermissionAction(24025, 24027)]
         [HttpPost]
         [Route("ChangeCoursePlanStatus")]
         public async Task<IActionResult> ChangeCoursePlanStatus([FromBody] CoursePlanDto value)
