@@ -151,6 +151,8 @@ namespace BLL.PMS.AppServices.Appraisal
             // Counts only elements this user created in the category, so the maximum-elements
             // limit applies per creator, not per category in total.
             var appraisalElementCountByCategoryCode = GetAppraisalElementCountByCategoryCode(appraisalCategoryCode, actionBy);
+            if (id != 0 && _unitOfWork.AppraisalElementRepo.GetAll().Any(p => p.AppraisalElementCode == id && p.CreatedBy == actionBy && p.AppraisalElementCategories.Any(x => x.AppraisalCategoryCode == appraisalCategoryCode)))
+                appraisalElementCountByCategoryCode--;
 
             // Count and target-value limits are enforced only for elements marked for managers; a
             // null limit on the category means no limit.
