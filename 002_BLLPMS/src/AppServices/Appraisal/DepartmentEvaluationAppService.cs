@@ -176,7 +176,7 @@ namespace BLL.PMS.AppServices.Appraisal
                 if (employeeEvaluationCategory.AppraisalCategories.IsCalculated && employeeEvaluationCategory.ActualPercentage > 0)
                 {
                     empTotalCategoryPercentage += employeeEvaluationCategory.TargetPercentage;
-                    empTotalActualCategoryPercentage += employeeEvaluationCategory.ActualPercentage ?? 0;
+                    empTotalActualCategoryPercentage += employeeEvaluationCategory.TargetPercentage > 0 ? (employeeEvaluationCategory.ActualPercentage ?? 0) : 0;
                     continue;
                 }
                 // Calculation method 3 also keeps the stored actual percentage. If that value is
