@@ -37,7 +37,7 @@ namespace BLL.PMS.AppServices.Appraisal
                 query = ApplayQuickSearch(search, query);
             }
 
-            var entity = query.ToPagingResult(search.PagingRequest);
+            var entity = query.ToPagingResult(search?.PagingRequest);
 
             return _mapper.Map<PagingResult<PromotionStatus>, PagingResult<PromotionStatusDto>>(entity);
 
