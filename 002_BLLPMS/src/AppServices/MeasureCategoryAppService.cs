@@ -56,10 +56,10 @@ namespace BLL.PMS.AppServices
                 // stored exactly at midnight compare equal.
                 dateNewFromat = date;
             }
-            // When the text is not a date, dateNewFromat stays null and the date comparisons match
-            // only rows whose dates are null.
+            // When the text is not a date, dateNewFromat stays null and the date comparisons are
+            // skipped.
             var query2 = query.WhereIf(search.IsQuickSearch && !string.IsNullOrEmpty(search.SrchQuickSearch), p => p.Arabic_Name.Contains(search.SrchQuickSearch) || p.Name.Contains(search.SrchQuickSearch)
-         || p.EntryStartDate == dateNewFromat || p.EntryEndDate == dateNewFromat).AsQueryable();
+         || (dateNewFromat != null && (p.EntryStartDate == dateNewFromat || p.EntryEndDate == dateNewFromat))).AsQueryable();
 
 
             var result = query2.ToPagingResult(search.PagingRequest);
