@@ -519,8 +519,8 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
 
             #endregion
 
-            // No evaluation code is passed here, so the element rows use the first competency
-            // evaluation found by type setting code, which must exist after the commit above.
+            // No evaluation code is passed here, so the element rows use the competency evaluation
+            // found by type setting code, employee and period, which must exist after the commit above.
             AddCompetencyElementEvaluationSaveList(competencyEvaluation, actionBy, dateTime);
 
             if (competencyEvaluation.Course != null)
@@ -860,10 +860,14 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
         CompetencyEvaluationMasterSaveDto competencyEvaluation, int actionBy, DateTime dateTime,
         int competencyEvaluationCod = 0)
     {
-        // This fallback takes the first evaluation row for the type setting without filtering by
-        // employee or period. It is replaced whenever a positive code is passed in.
+        // This fallback takes the evaluation row for the type setting that belongs to the employee
+        // and period. It is replaced whenever a positive code is passed in.
         var competencyEvaluationCode = unitOfWork.CompetencyEvaluationRepo.GetAllQueryable().Where(p =>
                 p.CompetencyTypeSettingCode == competencyEvaluation.CompetencyTypeSettingCode)
+            .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.EmployeeCode ==
+                        competencyEvaluation.EmployeeCode)
+            .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod
+                .AppraisalperiodCode == competencyEvaluation.PeriodCode)
             .Select(p => p.CompetencyEvaluationCode).FirstOrDefault();
 
         if (competencyEvaluationCod > 0)
@@ -891,8 +895,8 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
     }
 
     /// <summary>
-    /// With no existing course, a new row is attached to the first evaluation found for the type
-    /// setting. Otherwise the existing row's course and comment are overwritten.
+    /// With no existing course, a new row is attached to the evaluation found for the type
+    /// setting, employee and period. Otherwise the existing row's course and comment are overwritten.
     /// </summary>
     private void SaveCompetencyEvaluationCourse(CompetencyEvaluationMasterSaveDto competencyEvaluation,
         int actionBy,
@@ -902,6 +906,10 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
         {
             var competencyEvaluationCode = unitOfWork.CompetencyEvaluationRepo.GetAllQueryable().Where(p =>
                     p.CompetencyTypeSettingCode == competencyEvaluation.CompetencyTypeSettingCode)
+                .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.EmployeeCode ==
+                            competencyEvaluation.EmployeeCode)
+                .Where(p => p.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation.AppraisalEmployeeperiod
+                    .AppraisalperiodCode == competencyEvaluation.PeriodCode)
                 .Select(p => p.CompetencyEvaluationCode).FirstOrDefault();
 
             var competencyEvaluationCourse = new CompetencyEvaluationCourse
@@ -1003,7 +1011,7 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
             {
                 var emp = unitOfWork.EmployeeRepo.GetById(employeeTypeId.GetValueOrDefault());
 
-                evaluatorEmpcode = unitOfWork.SecurityUserRepo.GetAllQueryable()
+                evaluatorEmpcode = emp == null ? 0 : unitOfWork.SecurityUserRepo.GetAllQueryable()
                     .Where(p => p.EmployeeCode == emp.EmployeeCode).Select(p => p.SecurityUserCode)
                     .FirstOrDefault();
             }
@@ -1016,11 +1024,10 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
                         .FirstOrDefault();
                 }
 
-                // When userId is null, the lookup by user type above is discarded and this returns
-                // 0.
+                // When userId is null, the user found by user type above is returned.
                 if (userId == null)
                 {
-                    return 0;
+                    return evaluatorEmpcode;
                 }
 
                 evaluatorEmpcode = unitOfWork.SecurityUserRepo
@@ -1030,12 +1037,12 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
         else if (userType == 15 && (employeeTypeId == 0 || employeeTypeId == null))
         {
             evaluatorEmpcode = unitOfWork.SecurityUserRepo.GetById(userId.GetValueOrDefault())
-                .SecurityUserCode;
+                ?.SecurityUserCode ?? 0;
         }
         else
         {
             var emp = unitOfWork.EmployeeRepo.GetById(employeeTypeId.GetValueOrDefault());
-            evaluatorEmpcode = unitOfWork.SecurityUserRepo.GetAllQueryable()
+            evaluatorEmpcode = emp == null ? 0 : unitOfWork.SecurityUserRepo.GetAllQueryable()
                 .Where(p => p.EmployeeCode == emp.EmployeeCode).Select(p => p.SecurityUserCode)
                 .FirstOrDefault();
         }
