@@ -97,10 +97,9 @@ namespace BLL.Recruitment.AppServices
         public int Save(CompanySizeDto model, int id = 0)
         {
             _unitOfWork.LogData = LogData;
-            // The duplicate check uses model.CompanySizeCode, not the id argument, to exclude the
-            // row being edited. If they differ on edit, the row can clash with itself or a real
-            // duplicate can slip through.
-            if (CheckIsFromToExist(model.FromSize, model.ToSize, model.CompanySizeCode))
+            // On edit the duplicate check excludes the row named by the id argument; on add it
+            // uses model.CompanySizeCode.
+            if (CheckIsFromToExist(model.FromSize, model.ToSize, id != 0 ? id : model.CompanySizeCode))
             {
                 throw new CustomException(RecruitmentCommonRes.MsgIsFromToExist);
             }
