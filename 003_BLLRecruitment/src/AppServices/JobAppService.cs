@@ -96,7 +96,7 @@ namespace BLL.Recruitment.AppServices
             var entity = _mapper.Map<Position>(entityModel);
             _unitOfWork.PositionRepository.Edit(entityModel.PositionCode, entity);
             
-                if (entityModel.PositionCourses.Any())
+                if (entityModel.PositionCourses != null)
                 {
                     //remove all existing courses of the position
                     var positionCourses= _unitOfWork.PositionCourseRepository.GetAllQueryable().Where(x=>x.PositionCode== entityModel.PositionCode).ToList();
@@ -118,7 +118,14 @@ namespace BLL.Recruitment.AppServices
         {
             //Save File In Position Folder
             var userCode = actionBy.ToString("0000000");
-            var path = Path.Combine(DAL.Recruitment.ApplicationContext.AppConfiguration.RecruitmentFolder + "Positions", "0000" + entityModel.PositionCode);
+            var folderName = "0000" + entityModel.PositionCode;
+            if (Path.GetFileName(folderName) != folderName
+                || Path.GetFileName(entityModel.JobDescriptionFileName) != entityModel.JobDescriptionFileName
+                || entityModel.JobDescriptionFileName == "." || entityModel.JobDescriptionFileName == "..")
+            {
+                return;
+            }
+            var path = Path.Combine(DAL.Recruitment.ApplicationContext.AppConfiguration.RecruitmentFolder + "Positions", folderName);
             string sourcePath = Path.Combine(Path.Combine([DAL.Recruitment.ApplicationContext.AppConfiguration.TempArchiveFolder + userCode]), entityModel.JobDescriptionFileName);
             string destPath = Path.Combine(path, entityModel.JobDescriptionFileName);
             if (File.Exists(sourcePath))
