@@ -87,7 +87,7 @@ public class CoursePlanSessionService : ICoursePlanSessionService, ILogData
 
         // Rejects a second session on the same date in the same plan. The session's own code is
         // passed so that an edit does not count as a clash with itself.
-        if (_unitOfWork.CoursePlanSessionRepository.CheckIfCoursePlanSessionDateDuplicated(model.CoursePlanCode, model.SessionDate, model.CoursePlanSessionCode))
+        if (_unitOfWork.CoursePlanSessionRepository.CheckIfCoursePlanSessionDateDuplicated(model.CoursePlanCode, model.SessionDate, id != 0 ? id : model.CoursePlanSessionCode))
         {
             throw new CustomException(TrainingCommonRes.CoursePlanSessionDateDuplicated);
         }
