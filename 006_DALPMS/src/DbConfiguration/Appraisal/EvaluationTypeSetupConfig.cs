@@ -36,11 +36,11 @@ namespace DAL.PMS.DbConfiguration.Appraisal
 
 
 
-            // The foreign key sits on EvaluationType, so EvaluationType rows depend on a setup row
+            // The foreign key sits on EvaluationTypeSetup, so setup rows depend on an EvaluationType row
             // sharing the same EvaluationTypeCode, not the other way round.
             builder.HasOne(r => r.EvaluationType)
                 .WithOne(r => r.EvaluationTypeSetup)
-              .HasForeignKey<EvaluationType>(f => f.EvaluationTypeCode);
+              .HasForeignKey<EvaluationTypeSetup>(f => f.EvaluationTypeCode);
 
 
 
