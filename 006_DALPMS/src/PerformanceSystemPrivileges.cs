@@ -248,7 +248,7 @@ namespace DAL.PMS
         /// <summary>
         /// تم تغطيتها من قبل التابع الحكومة - إعداد الاستعراض
         /// </summary>
-        AppraisalSettingEdit = 26075,
+        AppraisalSettingEdit = 26076,
         /// <summary>
         /// تم تغطيتها من قبل التابع الحكومة - إعداد الاستعراض
         /// </summary>
