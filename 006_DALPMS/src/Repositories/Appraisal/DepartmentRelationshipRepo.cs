@@ -74,9 +74,9 @@ namespace DAL.PMS.Repositories.Appraisal
 
         public void Edit(DepartmentRelationship entity)
         {
-            // The stored row is read untracked only to carry its creation details over to the
-            // incoming entity before the values are copied.
-            DepartmentRelationship? existing = _context.DepartmentRelationships.AsNoTracking().SingleOrDefault(c => c.DepartmentRelationshipCode == entity.DepartmentRelationshipCode);
+            // The stored row is read tracked; its creation details are carried over to the
+            // incoming entity before the values are copied onto the stored row.
+            DepartmentRelationship? existing = _context.DepartmentRelationships.SingleOrDefault(c => c.DepartmentRelationshipCode == entity.DepartmentRelationshipCode);
             entity.CreationDate = existing.CreationDate;
             entity.CreatedBy = existing.CreatedBy;
             entity.CreationDateHijri = existing.CreationDateHijri;
