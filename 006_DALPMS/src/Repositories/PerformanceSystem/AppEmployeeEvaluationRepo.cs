@@ -72,7 +72,7 @@ namespace DAL.PMS.Repositories.PerformanceSystem
             // OUTER APPLY keeps the row when the setting has no detail rows, and
             // AppraisalSettingDetailCode is then null. TOP 1 returns at most one detail per
             // setting, so the join cannot repeat KPI rows and inflate the counts.
-            Query.AppendLine(@" OUTER APPLY ( SELECT TOP 1 AppraisalSettingDetailCode FROM PMS.AppraisalSettingDetails d WHERE d.AppraisalSettingCode = employeeperiod.AppraisalSettingCode) AS settingDetail");
+            Query.AppendLine(@" OUTER APPLY ( SELECT TOP 1 AppraisalSettingDetailCode FROM PMS.AppraisalSettingDetails d WHERE d.AppraisalSettingCode = employeeperiod.AppraisalSettingCode ORDER BY d.AppraisalSettingDetailCode) AS settingDetail");
             Query.AppendLine(@" inner join [PMS].AppraisalSettingPeriods settingPeriod on settingPeriod.AppraisalSettingPeriodCode=employeeperiod.AppraisalperiodCode ");
             Query.AppendLine(@"  ");
             Query.AppendLine(@" inner join Employees emp on emp.EmployeeCode=empSubEvaluation.EmployeeCode ");
