@@ -81,6 +81,7 @@ namespace DAL.PMS.Repositories.PerformanceSystem
             }
             catch (Exception ex)
             {
+                throw;
             }
             return savedKPIs;
         }
