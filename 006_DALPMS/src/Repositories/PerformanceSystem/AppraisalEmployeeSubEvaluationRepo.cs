@@ -65,7 +65,7 @@ namespace DAL.PMS.Repositories.PerformanceSystem
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
     }
