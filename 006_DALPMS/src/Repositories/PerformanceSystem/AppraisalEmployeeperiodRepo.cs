@@ -63,7 +63,7 @@ namespace DAL.PMS.Repositories.PerformanceSystem
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
