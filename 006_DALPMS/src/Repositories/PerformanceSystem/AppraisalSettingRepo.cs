@@ -200,7 +200,8 @@ namespace DAL.PMS.Repositories.PerformanceSystem
             var query = new StringBuilder();
 
             GetEmployeeBaseQuary(query);
-            query.AppendLine($"WHERE e.EmployeeCode Not in({employeeCodeFromFilterIn})");
+            if (listEmployeeInFilter.Any())
+                query.AppendLine($"WHERE e.EmployeeCode Not in({employeeCodeFromFilterIn})");
             var parameters = new Dictionary<String, Object> {
                 { "LanguageId", (int)LanguageId  }
             };
@@ -214,6 +215,8 @@ namespace DAL.PMS.Repositories.PerformanceSystem
         public List<EmployeeFilterModel> GetAppraisalSettingEmployeeInfo(List<int> employeeCodeList, Languages LanguageId)
         {
 
+            if (!employeeCodeList.Any())
+                return new List<EmployeeFilterModel>();
             string employeeCodesString = string.Join(",", employeeCodeList);
             var query = new StringBuilder();
 
