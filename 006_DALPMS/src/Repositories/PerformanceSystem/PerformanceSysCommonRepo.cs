@@ -69,6 +69,8 @@ namespace DAL.PMS.Repositories.PerformanceSystem
         {
             // The codes are joined into the IN list, e.g. [3, 7] becomes "3,7" and gives In(3,7).
             string reportCodeStr = string.Join(",", reportCodeList);
+            if (reportCodeStr == "")
+                return new List<ReportModel>();
             string str = @"select * from Reports where [ReportCode]In(" + reportCodeStr + ") ";
             return DapperDataLayer
                 .Query<ReportModel>(ConnectionManager.BranchConnectionString, str.ToString())
