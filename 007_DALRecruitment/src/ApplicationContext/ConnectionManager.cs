@@ -50,6 +50,7 @@ namespace DAL.Recruitment.ApplicationContext
             if (!string.IsNullOrEmpty(dbClientServer) && BranchId > 0)
             {
                 ErpClientConnectionString = ConnectionStringData.GetConnectionString(null, dbClientServer, dbClientName);
+                ConnectionStringData.ErpClientConnectionString = ErpClientConnectionString;
                 // Branch becomes null if no row matches, and the AppConfiguration paths that use
                 // it will then throw.
                 Branch = DapperDataLayer.Query<BranchModel>(ErpClientConnectionString, "SELECT * FROM Branches WHERE BranchId=@BranchId", new Dictionary<string, object> { { "BranchId", BranchId } }).FirstOrDefault();
