@@ -84,6 +84,7 @@ namespace DAL.Recruitment.Repositories
                  .Include(p => p.ApplyForJobs)
                 .Include(p => p.RecruitJobBranchs)
                 .Include(p => p.RecruitJobAnswers).Include(p => p.RecruitJobOfferParameters).Include(p => p.RecruitJobCountries)
+                .Include(p => p.RecruitJobEducations).Include(p => p.RecruitJobNationalities)
                 .Single(p => p.RecruitJobCode == id);
 
             _context.ApplyForJobs.RemoveRange(recruitJob.ApplyForJobs);
@@ -92,6 +93,8 @@ namespace DAL.Recruitment.Repositories
             _context.JobApplyingStages.RemoveRange(recruitJob.JobApplyingStages);
             _context.JobOffers.RemoveRange(recruitJob.JobOffers);
             _context.RecruitJobAnswers.RemoveRange(recruitJob.RecruitJobAnswers);
+            _context.RecruitJobEducationss.RemoveRange(recruitJob.RecruitJobEducations);
+            _context.RecruitJobNationalitiess.RemoveRange(recruitJob.RecruitJobNationalities);
             _context.RecruitJobOfferParameters.RemoveRange(recruitJob.RecruitJobOfferParameters);
             _context.RecruitJobCountrys.RemoveRange(recruitJob.RecruitJobCountries);
             _context.RecruitJobBranchs.RemoveRange(recruitJob.RecruitJobBranchs);
