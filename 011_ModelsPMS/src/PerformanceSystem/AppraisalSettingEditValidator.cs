@@ -19,10 +19,10 @@ public class AppraisalSettingEditValidator : AbstractValidator<AppraisalSettingE
             y == DateTime.Now.Year + 1 ||
             y == DateTime.Now.Year + 2
         ).WithMessage(PerformanceSystemCommonRes.MsgPYearValidation);
-        // The Must lambda reads Count, so a null list gets past NotNull to the lambda;
+        // The Must lambda checks for null before reading Count, since a null list gets past NotNull to the lambda;
         // FluentValidation keeps running later rules in the chain unless the cascade mode stops
         // them.
-        RuleFor(x => x.AppraisalSettingDetails).NotNull().Must(details => details.Count > 0)
+        RuleFor(x => x.AppraisalSettingDetails).NotNull().Must(details => details != null && details.Count > 0)
          .WithMessage(PerformanceSystemCommonRes.MsgMustEnterAtleastoneItem);
 
         // Every detail must also carry a positive AppraisalSettingCode of its own.
