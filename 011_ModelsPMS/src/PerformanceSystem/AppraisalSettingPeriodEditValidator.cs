@@ -17,7 +17,7 @@ public class AppraisalSettingPeriodEditValidator : AbstractValidator<AppraisalSe
         RuleFor(x => x.Name).NotNull().NotEmpty().WithMessage(PerformanceSystemCommonRes.NameRequired).MaximumLength(PropertiesLengthFields.NameMaxLength).WithMessage(string.Format(PerformanceSystemCommonRes.NameExceededMaxLength, PropertiesLengthFields.NameMaxLength));
         RuleFor(x => x.Arabic_Name).NotNull().NotEmpty().WithMessage(PerformanceSystemCommonRes.Arabic_NameRequired).MaximumLength(PropertiesLengthFields.Arabic_NameMaxLength).WithMessage(string.Format(PerformanceSystemCommonRes.Arabic_NameExceededMaxLength, PropertiesLengthFields.Arabic_NameMaxLength));
         RuleFor(x => x.Priority).NotNull().WithMessage(PerformanceSystemCommonRes.PriorityRequired);
-        RuleFor(x => x.AppraisalSettingPeriodDetails).NotNull().Must(details => details.Count > 0).WithMessage(PerformanceSystemCommonRes.MsgMustEnterAtleastoneItem);
+        RuleFor(x => x.AppraisalSettingPeriodDetails).NotNull().Must(details => details == null || details.Count > 0).WithMessage(PerformanceSystemCommonRes.MsgMustEnterAtleastoneItem);
         RuleForEach(x => x.AppraisalSettingPeriodDetails).ChildRules(
             detail =>
             {
