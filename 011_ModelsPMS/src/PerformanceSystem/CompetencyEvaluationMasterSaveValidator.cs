@@ -8,16 +8,16 @@ namespace Models.PMS.PerformanceSystem
         public CompetencyEvaluationMasterSaveValidator()
         {
             RuleFor(x => x.AppraisalSettingDetailCode)
-                .NotNull().WithMessage("AppraisalSettingDetailCode Required ");
+                .NotEmpty().WithMessage("AppraisalSettingDetailCode Required ");
 
             RuleFor(x => x.EmployeeCode)
-               .NotNull().WithMessage(PerformanceSystemCommonRes.EmployeeCodeRequired);
+               .NotEmpty().WithMessage(PerformanceSystemCommonRes.EmployeeCodeRequired);
 
             RuleFor(x => x.CompetencyTypeSettingCode)
-               .NotNull().WithMessage("CompetencyTypeSettingCode Required ");
+               .NotEmpty().WithMessage("CompetencyTypeSettingCode Required ");
 
             RuleFor(x => x.PeriodCode)
-                 .NotNull().WithMessage("PeriodCode Required ");
+                 .NotEmpty().WithMessage("PeriodCode Required ");
 
             // Rules apply per list item. A null or empty list produces no errors here.
             RuleForEach(x => x.CompetencyElementEvaluationSaveList)
