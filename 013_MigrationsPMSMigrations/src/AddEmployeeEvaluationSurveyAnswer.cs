@@ -34,9 +34,9 @@ namespace Migrations.PMS.Migrations
                     SelectedOptionCode = table.Column<int>(type: "int", nullable: true),
                     IsSubmitted = table.Column<bool>(type: "bit", nullable: true),
                     CreatedBy = table.Column<int>(type: "int", nullable: false),
-                    UpdatedBy = table.Column<byte>(type: "tinyint", nullable: false),
-                    DeletedBy = table.Column<byte>(type: "tinyint", nullable: false),
-                    DeletedOn = table.Column<DateTime>(type: "datetime2", nullable: false, defaultValueSql: "GETDATE()")
+                    UpdatedBy = table.Column<int>(type: "int", nullable: true),
+                    DeletedBy = table.Column<int>(type: "int", nullable: true),
+                    DeletedOn = table.Column<DateTime>(type: "datetime2", nullable: true)
                 },
                 constraints: table =>
                 {
