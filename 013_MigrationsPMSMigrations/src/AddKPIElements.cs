@@ -31,7 +31,7 @@ namespace Migrations.PMS.Migrations
                     Grouping = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
                     Definition = table.Column<string>(type: "nvarchar(500)", maxLength: 500, nullable: true),
                     MeasureToolCode = table.Column<int>(type: "int", nullable: false),
-                    Createdby = table.Column<DateTime>(type: "datetime", nullable: false),
+                    Createdby = table.Column<int>(type: "int", nullable: false),
                     Modifiedby = table.Column<int>(type: "int", nullable: true),
                     Modifiedon = table.Column<DateTime>(type: "datetime", nullable: true)
                 },
