@@ -31,7 +31,7 @@ namespace Migrations.PMS.Migrations
                     MeasureToolCode = table.Column<int>(type: "int", nullable: false),
                     LastHstUpdateDate = table.Column<DateTime>(type: "datetime", nullable: false),
                     EditorIP = table.Column<int>(type: "int", nullable: true),
-                    EditorNodeName = table.Column<DateTime>(type: "datetime", nullable: true)
+                    EditorNodeName = table.Column<string>(type: "nvarchar(max)", nullable: true)
                 },
                 constraints: table =>
                 {
