@@ -9,8 +9,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Migrations.PMS.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(PMSContext))]
-    [Migration("20250619132200_UpdateCompetencyEvaluationElemintSubmit")]
     public partial class UpdateCompetencyEvaluationElemintSubmit : Migration
     {
         /// <inheritdoc />
