@@ -46,21 +46,19 @@ namespace Migrations.PMS.Migrations
                 nullable: false,
                 defaultValue: false);
 
-            migrationBuilder.AddColumn<bool>(
+            migrationBuilder.AddColumn<DateTime>(
                 name: "ApprovedDate",
                 schema: "PMS",
                 table: "AppraisalGoalObjectiveDetails",
-                type: "bit",
-                nullable: false,
-                defaultValue: false);
+                type: "datetime2",
+                nullable: true);
 
-            migrationBuilder.AddColumn<bool>(
+            migrationBuilder.AddColumn<string>(
                 name: "Comment",
                 schema: "PMS",
                 table: "AppraisalGoalObjectiveDetails",
-                type: "bit",
-                nullable: false,
-                defaultValue: false);
+                type: "nvarchar(max)",
+                nullable: true);
 
             // Each history row records one approval of a detail. Many rows may point at the same
             // detail, and HistoryCode is an identity that starts at 1 and steps by 1.
