@@ -103,6 +103,10 @@ namespace SharedKernel.BLL
                         ShareFileClient file = directory.GetFileClient(p.Name);
                         await file.DeleteIfExistsAsync();
                     }
+                    else
+                    {
+                        await DeleteFolder(directoryName + "/" + p.Name);
+                    }
                 }
             }
             await directory.DeleteIfExistsAsync();
