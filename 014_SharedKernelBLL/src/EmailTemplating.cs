@@ -37,9 +37,9 @@ namespace SharedKernel.BLL
 
         public static string RazorParse(this string body, object model)
         {
-            // A fresh GUID key on every call means RazorEngine never finds this template in its
-            // cache, so the body is compiled again each time.
-            var key = Guid.NewGuid().ToString();
+            // The template text is the cache key, so RazorEngine compiles each distinct body
+            // once and reuses the compiled template on later calls.
+            var key = body;
             return Engine.Razor.RunCompile(body, key, null, model);
         }
 
@@ -252,11 +252,11 @@ namespace SharedKernel.BLL
                     mail.Subject = subject;
                     mail.IsBodyHtml = true;
 
-                    // For this host, the stored user name and password are not used.
+                    // For this host, the stored user name and password are used as given.
                     if (emailSettings.HostName == "smtp.sendgrid.net")
                     {
                         smtp.UseDefaultCredentials = false;
-                        smtp.Credentials = new System.Net.NetworkCredential("apikey", "<SENDGRID_API_KEY>");
+                        smtp.Credentials = new System.Net.NetworkCredential(emailSettings.UserName, emailSettings.Password);
                     }
                     else
                     if (!string.IsNullOrEmpty(emailSettings.UserName) && !string.IsNullOrEmpty(emailSettings.Password))
@@ -267,7 +267,7 @@ namespace SharedKernel.BLL
 
                     smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
 
-                    smtp.EnableSsl = true;
+                    smtp.EnableSsl = emailSettings.EnableSsl;
 
                     //To do it send more than 100 mail
                     smtp.Timeout = Int32.MaxValue;
@@ -366,7 +366,7 @@ namespace SharedKernel.BLL
                     if (Host == "smtp.sendgrid.net")
                     {
                         smtp.UseDefaultCredentials = false;
-                        smtp.Credentials = new System.Net.NetworkCredential("apikey", "<SENDGRID_API_KEY>");
+                        smtp.Credentials = new System.Net.NetworkCredential(UserName, Password);
                     }
                     else
                     if (!string.IsNullOrEmpty(UserName) && !string.IsNullOrEmpty(Password))
@@ -415,7 +415,7 @@ namespace SharedKernel.BLL
                     index = index + 5;
                     int tempEnd = body.IndexOf("\"", index, StringComparison.OrdinalIgnoreCase);
 
-                    if (tempEnd > -1)
+                    if (tempEnd > index && !body.Substring(index, tempEnd - index).StartsWith("cid:", StringComparison.OrdinalIgnoreCase))
                     {
                         string fileName = body.Substring(index, (tempEnd - index));
                         string embedImageId = "pic" + (index - 5).ToString();
