@@ -82,6 +82,8 @@ namespace SharedKernel.BLL
 
             //get deleted attached files, to remove from directory
             DirectoryInfo dir = new DirectoryInfo(recordStoragePAth);
+            if (!dir.Exists)
+                return;
 
             FileInfo[] files = dir.GetFiles();
 
@@ -98,9 +100,9 @@ namespace SharedKernel.BLL
 
             string subDirectoryPath = Path.Combine(directoryPath, code.ToString(stringCodeFormat));
 
-            if (System.IO.File.Exists(subDirectoryPath))
+            if (System.IO.Directory.Exists(subDirectoryPath))
             {
-                localStorageManagement.ReadFile(subDirectoryPath, fileName);
+                return localStorageManagement.ReadFile(subDirectoryPath, fileName);
             }
             return null;
         }
