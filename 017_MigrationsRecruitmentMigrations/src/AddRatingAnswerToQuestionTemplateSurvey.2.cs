@@ -27,7 +27,7 @@ namespace Migrations.Recruitment.Migrations
                 {
                     Id = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
-                    QuestionTemplateCode = table.Column<string>(type: "nvarchar(max)", nullable: false),
+                    QuestionTemplateCode = table.Column<int>(type: "int", nullable: false),
                     SurveyTypeCode = table.Column<string>(type: "nvarchar(6)", nullable: false),
                     NumOption = table.Column<int>(type: "int", nullable: false),
                     RatingAnswerAdd = table.Column<bool>(type: "bit", nullable: false, defaultValue: false),
