@@ -19,19 +19,18 @@ namespace Models.Training
 
             RuleFor(x => x.CoursePlanContents).Length(0, _500_).WithMessage(TrainingCommonRes.CourseContentsExceededMaxLength);
 
-            // ToDate must be non-default only while FromDate <= ToDate; when ToDate is earlier,
-            // this rule is skipped and no message is raised.
-            RuleFor(x => x.ToDate).NotNull().NotEmpty().When(x => x.FromDate <= x.ToDate).WithMessage(TrainingCommonRes.FromDateToDateValidation);
+            // ToDate must be non-default and must not be earlier than FromDate.
+            RuleFor(x => x.ToDate).NotNull().NotEmpty().Must((x, _) => x.FromDate <= x.ToDate).WithMessage(TrainingCommonRes.FromDateToDateValidation);
 
             // TimeSpan.Days counts whole days, so from day 1 08:00 to day 5 07:00 gives 3. The
-            // check runs only when that span reaches DaysCount.
-            RuleFor(x => x.ToDate).NotNull().NotEmpty().When(x => (x.ToDate.Subtract(x.FromDate).Days) >= x.DaysCount).WithMessage(TrainingCommonRes.DaysCountValidation);
+            // check fails when that span is below DaysCount.
+            RuleFor(x => x.ToDate).NotNull().NotEmpty().Must((x, _) => (x.ToDate.Subtract(x.FromDate).Days) >= x.DaysCount).WithMessage(TrainingCommonRes.DaysCountValidation);
 
-            // MaxDegree must be non-zero only while SuccessDegree does not exceed it.
-            RuleFor(x => x.MaxDegree).NotNull().NotEmpty().When(x => (x.SuccessDegree <= x.MaxDegree)).WithMessage(TrainingCommonRes.MaxDegreeSuccessDegreeValidation);
+            // When both degrees are given, MaxDegree must be non-zero and SuccessDegree must not exceed it.
+            RuleFor(x => x.MaxDegree).NotNull().NotEmpty().Must((x, _) => (x.SuccessDegree <= x.MaxDegree)).When(x => x.SuccessDegree != null && x.MaxDegree != null).WithMessage(TrainingCommonRes.MaxDegreeSuccessDegreeValidation);
 
-            // Runs only when the minimum is between 1 and DaysCount. NotEmpty on an int rejects 0.
-            RuleFor(x => x.DaysCount).NotNull().NotEmpty().When(x => x.MinimumAttendanceDaysCount <= x.DaysCount && x.MinimumAttendanceDaysCount > 0).WithMessage(TrainingCommonRes.MinimumAttendanceDaysCountValidation);
+            // Runs only when the minimum is at least 1; the minimum must not exceed DaysCount. NotEmpty on an int rejects 0.
+            RuleFor(x => x.DaysCount).NotNull().NotEmpty().Must((x, _) => x.MinimumAttendanceDaysCount <= x.DaysCount).When(x => x.MinimumAttendanceDaysCount > 0).WithMessage(TrainingCommonRes.MinimumAttendanceDaysCountValidation);
 
             // A null list counts as empty through ?.Any() == true. All four lists must be
             // non-empty for IsForAllCompany to be forced false.
