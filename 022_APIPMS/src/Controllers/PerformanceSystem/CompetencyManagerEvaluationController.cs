@@ -72,6 +72,7 @@ namespace API.PMS.Controllers.PerformanceSystem
             }
         }
 
+        [DALTATOPermissionAction(26124)]
         [HttpDelete, Route("RemoveCompetencyManagerUser")]
         public async Task<IActionResult> RemoveCompetencyManagerUser(int id)
         {
