@@ -90,6 +90,8 @@ namespace API.PMS
             });
         }
 
+        private static readonly System.Threading.SemaphoreSlim ConnectionLock = new System.Threading.SemaphoreSlim(1, 1);
+
         // This method gets called by the runtime. Use this method to configure the HTTP request pipeline.
         public void Configure(IApplicationBuilder app, IWebHostEnvironment env)
         {
@@ -121,6 +123,9 @@ namespace API.PMS
                 }
 
 
+                await ConnectionLock.WaitAsync();
+                try
+                {
                 var serverParam = string.Empty;
                 if (context.Request.Headers.TryGetValue("dbServer", out var serverArray))
                 {
@@ -182,6 +187,11 @@ namespace API.PMS
                 }
 
                 await next();
+                }
+                finally
+                {
+                    ConnectionLock.Release();
+                }
             });
 
 
