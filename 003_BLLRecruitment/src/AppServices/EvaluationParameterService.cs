@@ -81,6 +81,7 @@ namespace BLL.Recruitment.AppServices
         public int Save(EvaluationParameterDto model, int id = 0)
         {
             _unitOfWork.LogData = LogData;
+            if (id != 0) model.EvaluationParameterCode = id;
             // Runs before mapping so that a duplicate name stops the save before anything is
             // queued in the unit of work.
             ValidateDto(model);

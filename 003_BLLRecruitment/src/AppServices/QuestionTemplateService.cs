@@ -125,7 +125,7 @@ public class QuestionTemplateService : IQuestionTemplateService, ILogData
         var isEdit = id != 0;
         var entity = _mapper.Map<QuestionTemplateDto, QuestionTemplate>(model);
 
-        if (IsQuestionExist(model.QuestionTemplateCode,model.QuestionTypeCode,model.QuestionDescription))
+        if (IsQuestionExist(isEdit ? id : model.QuestionTemplateCode,model.QuestionTypeCode,model.QuestionDescription))
         {
             throw new CustomException(RecruitmentCommonRes.MsgQuestionDescriptionExist);
         }

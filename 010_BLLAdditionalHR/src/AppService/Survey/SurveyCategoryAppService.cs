@@ -52,6 +52,7 @@ namespace BLL.AdditionalHR.AppService.Survey
         public int Save(SurveyCategoryDto model, int id = 0)
         {
             _unitOfWork.LogData = LogData;
+            if (id != 0) model.SurveyCategoryCode = id;
             // Runs before mapping and throws on a duplicate name, so nothing is staged when
             // validation fails.
             CheckValidation(model);

@@ -50,6 +50,7 @@ namespace BLL.AdditionalHR.AppService.Survey
         public int Save(SurveyTypeDto model, int id = 0)
         {
             _unitOfWork.LogData = LogData;
+            if (id != 0) model.SurveyTypeCode = id;
             CheckValidation(model);
             if (model.WithoutCategories) { model.SurveyTypeCategories = null; }
             var data = _mapper.Map<SurveyType>(model);
