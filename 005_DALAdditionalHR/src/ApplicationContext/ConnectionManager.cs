@@ -48,6 +48,7 @@ public class ConnectionManager
         {
 
             ErpClientConnectionString = ConnectionStringData.GetConnectionString(null, dbClientServer, dbClientName);
+            ConnectionStringData.ErpClientConnectionString = ErpClientConnectionString;
             // FirstOrDefault leaves Branch null when no row matches, and the settings step below
             // is skipped.
             Branch = DapperDataLayer.Query<BranchModel>(ErpClientConnectionString, "SELECT * FROM Branches WHERE BranchId=@BranchId", new Dictionary<string, object> { { "@BranchId", BranchId } }).FirstOrDefault();
