@@ -285,6 +285,7 @@ public class PMSAppraisalTests : IClassFixture<AdditionalHRApi>
 
         await Refused(HttpMethod.Post, "api/AppraisalElement", Element("Same sort", limited, 1), "The sort number already exists in appraisal category 'Limited'");
         await Refused(HttpMethod.Post, "api/AppraisalElement", Element("Second", limited, 2, new { IsElementForManager = true }), "The maximum of the minimum element count");
+        await _api.Put($"api/AppraisalElement/{first}", Element("First", limited, 1, new { IsElementForManager = true }, first));
         var other = await Category("Targeted", new { MinTargetValueElement = 5.0 });
         await Refused(HttpMethod.Post, "api/AppraisalElement", Element("Low", other, 1, new { IsElementForManager = true, TargetValue = 3 }), "cannot be less than the appraisal category's element target value (5)");
 

@@ -204,8 +204,10 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         await SeedErp();
         var (category, site, stage) = await SetUp("Audit", "Annex", false);
 
-        // A job nobody applied for is deleted; an open job's position cannot be opened twice on its site.
-        var draft = (int)(await Post("api/RecruitJob", NewJob(category, site, stage)))["recruitJobCode"];
+        // A job nobody applied for is deleted with its nationalities; an open job's position cannot be opened twice on its site.
+        var draftJob = JObject.FromObject(NewJob(category, site, stage));
+        draftJob["RecruitJobNationalities"] = JArray.FromObject(new[] { new { NationalityCode = 1 } });
+        var draft = (int)(await Post("api/RecruitJob", draftJob))["recruitJobCode"];
         await Call(HttpMethod.Delete, $"api/RecruitJob/{draft}");
         Assert.Equal("No data exists", (string)(await Get($"api/RecruitJob/{draft}", HttpStatusCode.InternalServerError))["title"]);
         var job = (int)(await Post("api/RecruitJob", NewJob(category, site, stage)))["recruitJobCode"];

@@ -65,6 +65,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
     {
         var id = (int)(await _api.Post("api/CompanySize", new { FromSize = 10, ToSize = 50 }))["companySizeCode"];
         await _api.Put($"api/CompanySize/{id}", new { FromSize = 10, ToSize = 100 });
+        await _api.Put($"api/CompanySize/{id}", new { FromSize = 10, ToSize = 100 });
 
         var list = await SendWithHeader(HttpMethod.Get, "api/CompanySize/GetCompanySizeList", null, "Culture", "en");
         Assert.Equal(" From 10 To 100", (string)list.Single(s => (int)s["companySizeCode"] == id)["fromToDesc"]);

@@ -268,10 +268,15 @@ public class TrainingTests : IClassFixture<TrainingApi>
         var categoryCode = (int)(await _api.Post("api/CourseCategory", new { Name = "Finance", Arabic_Name = "مالية" }))["courseCategoryCode"];
         var courseCode = (int)(await _api.Post("api/Course", new { Name = "Excel", Arabic_Name = "اكسل", CourseCategoryCode = categoryCode, CourseLevel = 1 }))["courseCode"];
         var trainerCode = (int)(await _api.Post("api/Trainer", new { Name = "Nour", Arabic_Name = "نور" }))["trainerCode"];
+        var reversed = Plan(courseCode, trainerCode, capacity: 1, waitingList: 0);
+        reversed["ToDate"] = DateTime.Today;
+        invalid = await _api.Post("api/CoursePlan", reversed, HttpStatusCode.BadRequest);
+        Assert.Contains("From date must not be after to date", invalid["errors"]["ToDate"].Values<string>());
         var planCode = (int)(await _api.Post("api/CoursePlan", Plan(courseCode, trainerCode, capacity: 1, waitingList: 0)))["coursePlanCode"];
         var session = new { CoursePlanCode = planCode, SessionDate = DateTime.Today.AddDays(30), FromTime = "09:00:00", ToTime = "10:00:00" };
-        await _api.Post("api/CoursePlanSession", session);
+        var sessionCode = (int)(await _api.Post("api/CoursePlanSession", session))["coursePlanSessionCode"];
         Assert.Equal("A session already exists on this date", (string)(await _api.Post("api/CoursePlanSession", session, HttpStatusCode.InternalServerError))["title"]);
+        await _api.Put($"api/CoursePlanSession/{sessionCode}", session with { ToTime = "11:00:00" });
 
         Assert.Empty((await _api.Get($"api/RequiredPositionCourses/GetEmployeeDataByCourseCode?courseCode={courseCode}"))["employeeCodes"]);
         foreach (var url in new[] { "AcademicYear/999", "CoursePlanSessionAttendance/999", "CoursePlanEmployeeDegree/999", "CourseMedia/GetById?id=999" })
