@@ -1,4 +1,4 @@
-// Stand-in for the mail server that ConfigParameter MailHost/MailPort name (issue 18): an SMTP receiver on
+// Stand-in for the mail server that ConfigParameter MailHost/MailPort name: an SMTP receiver on
 // 127.0.0.1 that writes each message it takes into a folder as an .eml file, the envelope sender and
 // recipients in X-Envelope-From/X-Envelope-To (the code sends its To recipients as Bcc). The code's
 // SmtpClient always sets EnableSsl, so STARTTLS is offered with a self-signed certificate for
