@@ -1,7 +1,7 @@
 // Stand-in for the mail server that ConfigParameter MailHost/MailPort name: an SMTP receiver on
 // 127.0.0.1 that writes each message it takes into a folder as an .eml file, the envelope sender and
 // recipients in X-Envelope-From/X-Envelope-To (the code sends its To recipients as Bcc). The code's
-// SmtpClient always sets EnableSsl, so STARTTLS is offered with a self-signed certificate for
+// SmtpClient sets EnableSsl as MailIsEnableSSL says (always, for Recruitment's mails), so STARTTLS is offered with a self-signed certificate for
 // localhost/127.0.0.1, and AUTH LOGIN/PLAIN accept any credentials. The certificate stands where .NET on Linux
 // takes trusted roots from, the current user's Root store (~/.dotnet/corefx/cryptography/x509stores/root):
 // made on the first start, taken from there at the next ones, so the programs run by the same user trust it.
