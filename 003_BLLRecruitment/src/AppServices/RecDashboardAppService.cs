@@ -106,7 +106,7 @@ public class RecDashboardAppService(IUnitOfWork unitOfWork) : IRecDashboardAppSe
             RecruitJobCode = p.Entity.RecruitJobCode,
             ForeignerUserCode = p.Entity.ForeignerUserCode,
             SubmissionDate = p.Entity.SubmissionDate,
-            CandidateTotalGrade = (int)(p.Entity.TotalGrade ?? 0),
+            CandidateTotalGrade = p.Entity.TotalGrade ?? 0,
             EvaluationStatus = p.Entity.EvaluationStatus,
             KillerQuestion = p.Entity.killerQuestion,
             IsHired = p.Entity.IsHired,

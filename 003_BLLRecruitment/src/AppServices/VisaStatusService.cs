@@ -75,8 +75,7 @@ namespace BLL.Recruitment.AppServices
             }
 
             _unitOfWork.VisaStatusRepository.Remove(data);
-            var result = _unitOfWork.Commit();
-            return result;
+            return _unitOfWork.Commit();
         }
 
         public int Save(VisaStatusDto model, int id = 0)
