@@ -208,7 +208,7 @@ internal class CandidateApplyingStagesRepository : ICandidateApplyingStagesRepos
     public IQueryable<CandidateApplyingStagesModel> GetCandidatesForInterviewResult(CandidateApplyingStagesSearchDto search)
     {
         var query = SearchStages(_context, search).Where(p => !p.SendInvetation);
-        if (search.SrchResultStatus == 3)
+        if (search.SrchResultStatus == (int)FilterWithStageResult.EvaluationOfTheStage)
             query = query.Where(p => p.TestResult == null || p.TestResult == 0);
         else if (search.SrchResultStatus != null)
             query = query.Where(p => p.TestResult == search.SrchResultStatus);

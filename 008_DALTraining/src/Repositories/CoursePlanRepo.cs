@@ -11,6 +11,7 @@ using DALTATO.Dapper;
 using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
 using SqlServerStandIn;
+using SharedKernel.Training;
 
 namespace DAL.Training.Repositories;
 
@@ -454,7 +455,7 @@ public partial class CoursePlanRepo : ICoursePlanRepo<CoursePlan>
 
     public int GetCoursePlanAllowedToRegisterEmployeesCount(int employeeCode)
     {
-        return _context.CoursePlans.Where(p => p.Status == 1).ToList()
+        return _context.CoursePlans.Where(p => p.Status == (int)CoursePlanStatus.Published).ToList()
             .Count(p => p.IsForAllCompany
                         || (p.IsDependOnEmployee && p.CoursePlanEmployees.Any(x => x.EmployeeCode == employeeCode))
                         || (!p.IsDependOnEmployee && GetEmployeesCodeByPositionsAndLevelsAndSections(

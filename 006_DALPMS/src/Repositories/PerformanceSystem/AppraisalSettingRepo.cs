@@ -321,7 +321,7 @@ namespace DAL.PMS.Repositories.PerformanceSystem
         }
         public List<QuestionTemplate> GetQuestionTemplateDefaultForPMS()
         {
-            return _context.Rec_QuestionTemplates.AsNoTracking().Where(x=>x.SystemMenuCode == 1094 && x.IsDefaultForPMS && x.IsActive).ToList();
+            return _context.Rec_QuestionTemplates.AsNoTracking().Where(x=>x.SystemMenuCode == (int)SystemMenuCode.PerformanceSystemPMS && x.IsDefaultForPMS && x.IsActive).ToList();
         }
         public List<QuestionTemplate> GetAppraisalSettingQuestionsForPMS(int appraisalSettingDetailCode)
         {
@@ -335,7 +335,7 @@ namespace DAL.PMS.Repositories.PerformanceSystem
                 .Where(q => q.AppraisalSettingDetailCode == AppraisalSettingDetailDetailCode)
                 .Select(q => q.QuestionTemplateCode);
             return _context.Rec_QuestionTemplates.AsNoTracking().Include(q => q.QuestionTypeNavigation)
-                .Where(x => x.SystemMenuCode == 1094 && x.IsActive && !usedTemplates.Contains(x.QuestionTemplateCode))
+                .Where(x => x.SystemMenuCode == (int)SystemMenuCode.PerformanceSystemPMS && x.IsActive && !usedTemplates.Contains(x.QuestionTemplateCode))
                 .WhereIf(questionTypeCode.HasValue, x => x.QuestionTypeCode == questionTypeCode)
                 .ToList();
         }
