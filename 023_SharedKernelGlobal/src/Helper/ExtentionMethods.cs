@@ -7,7 +7,7 @@ namespace SharedKernel.Global.Helper
     {
         public static string RazorParse(this string body, object model)
         {
-            return Engine.Razor.RunCompile(body, Guid.NewGuid().ToString(), null, model);
+            return Engine.Razor.RunCompile(body, body, null, model);
         }
     }
 }
