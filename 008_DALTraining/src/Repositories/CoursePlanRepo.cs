@@ -11,7 +11,6 @@ using DALTATO.Dapper;
 using DALTATO.ExtensionMethods;
 using DALTATO.ExtensionMethods.Paging;
 using SqlServerStandIn;
-using SharedKernel.Training;
 
 namespace DAL.Training.Repositories;
 
@@ -455,14 +454,7 @@ public partial class CoursePlanRepo : ICoursePlanRepo<CoursePlan>
 
     public int GetCoursePlanAllowedToRegisterEmployeesCount(int employeeCode)
     {
-        return _context.CoursePlans.Where(p => p.Status == (int)CoursePlanStatus.Published).ToList()
-            .Count(p => p.IsForAllCompany
-                        || (p.IsDependOnEmployee && p.CoursePlanEmployees.Any(x => x.EmployeeCode == employeeCode))
-                        || (!p.IsDependOnEmployee && GetEmployeesCodeByPositionsAndLevelsAndSections(
-                                p.CoursePlanSections.Select(x => x.SectionCode).ToList(),
-                                p.CoursePlanPositions.Select(x => x.PositionCode).ToList(),
-                                p.CoursePlanLevels.Select(x => x.LevelCode).ToList())
-                            .Contains(employeeCode)));
+        return GetPagedSearch(new SearchCoursePlanRegistrationDto { EmployeeCode = employeeCode }).TotalCount;
     }
 
     public PagingResult<CoursePlan> GetPagedSearch(SearchCoursePlanRegistrationDto search)
