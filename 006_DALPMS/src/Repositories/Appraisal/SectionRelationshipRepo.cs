@@ -75,7 +75,7 @@ namespace DAL.PMS.Repositories.Appraisal
         public void Edit(SectionRelationship entity)
         {
             // Every scalar value of the passed entity is copied, creation details included.
-            SectionRelationship newEntity = _context.SectionRelationships.AsTracking().SingleOrDefault(c => c.SectionRelationshipCode == entity.SectionRelationshipCode);
+            SectionRelationship newEntity = _context.SectionRelationships.SingleOrDefault(c => c.SectionRelationshipCode == entity.SectionRelationshipCode);
             _context.Entry(newEntity).CurrentValues.SetValues(entity);
         }
 
