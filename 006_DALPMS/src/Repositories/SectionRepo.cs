@@ -62,7 +62,7 @@ namespace DAL.PMS.Repositories
             var withCode = textKind == DropDownTextKinds.CodeAndName;
             return _context.Sections.AsNoTracking()
                 .Where(p => p.Closed != true)
-                .Where(p => userSections == null || userSections.Count == 0 || userSections.Contains(p.SectionCode))
+                .Where(p => userSections == null || userSections.Contains(p.SectionCode))
                 .Where(p => string.IsNullOrEmpty(departmentCode) || p.DepartmentCode == departmentCode)
                 .Select(s => new Section()
                 {
