@@ -24,7 +24,7 @@ namespace DAL.PMS.Repositories
 
         public IQueryable<T> GetAllQueryable() => _context.Set<T>().AsNoTracking();
 
-        private T FindByKey(object id)
+        protected T FindByKey(object id)
         {
             var keyType = _context.Model.FindEntityType(typeof(T)).FindPrimaryKey().Properties[0].ClrType;
             return _context.Set<T>().Find(Convert.ChangeType(id, Nullable.GetUnderlyingType(keyType) ?? keyType));
