@@ -19,27 +19,8 @@ public class CandidatesStatusService(IUnitOfWork unitOfWork) : ICandidatesStatus
 
     public PagingResult<CandidateApplyingStagesModel> GetCandidateApplyingStages(CandidateApplyingStagesSearchDto search)
     {
-        bool isSecondLang = HeaderDataProperties.IsSecondLang;
-        return unitOfWork.CandidateApplyingStagesRepository.GetCandidateApplyingStages(search)
-            .Select(p => new CandidateApplyingStagesModel
-            {
-                JobApplyingStageCode = p.JobApplyingStageCode,
-                ForeignerUserCode = p.ForeignerUserCode,
-                RecruitJobCode = p.RecruitJobCode,
-                ApplyForJobCode = p.ForeignerUserNavigation.ApplyForJobs.Where(x => x.RecruitJobCode == p.RecruitJobCode).Select(x => x.ApplyForJobCode).FirstOrDefault(),
-                GenderCode = p.ForeignerUserNavigation.RecruitEmployees.Select(x => (int)x.GenderCode).FirstOrDefault(),
-                CountryName = p.ForeignerUserNavigation.RecruitEmployees.Select(x => isSecondLang ? x.CountryNavigation.Arabic_Name : x.CountryNavigation.Name).FirstOrDefault(),
-                CityName = p.ForeignerUserNavigation.RecruitEmployees.Select(x => isSecondLang ? x.CityNavigation.Arabic_Name : x.CityNavigation.Name).FirstOrDefault(),
-                CandidateNmae = isSecondLang ? p.ForeignerUserNavigation.Arabic_Name : p.ForeignerUserNavigation.Name,
-                CandidatePhone = p.ForeignerUserNavigation.PhoneNumber,
-                JobPositionName = isSecondLang ? p.RecruitJobNavigation.PositionNavigation.Arabic_Name : p.RecruitJobNavigation.PositionNavigation.Name,
-                SendInvitation = p.SendInvetation,
-                TestResult = p.TestResult,
-                SendToManger = p.SendToManger,
-                PersonalInterviewStageCode = p.PersonalInterviewStageCode,
-                PersonalInterviewStageName = isSecondLang ? p.PersonalInterviewStagesNavigation.Arabic_Name : p.PersonalInterviewStagesNavigation.Name,
-                CandidateOpinion = p.CandidateOpinion
-            }).ToPagingResult(search.PagingRequest);
+        return DAL.Recruitment.Repositories.CandidateApplyingStagesRepository.SelectCandidates(unitOfWork.CandidateApplyingStagesRepository.GetCandidateApplyingStages(search))
+            .ToPagingResult(search.PagingRequest);
     }
 
     internal static IQueryable<ApplyForJobDto> SelectAppliedJobs(IQueryable<ApplyForJob> query)

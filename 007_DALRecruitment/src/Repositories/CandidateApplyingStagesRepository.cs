@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace DAL.Recruitment.Repositories;
 
-internal class CandidateApplyingStagesRepository : ICandidateApplyingStagesRepository, System.IDisposable
+public class CandidateApplyingStagesRepository : ICandidateApplyingStagesRepository, System.IDisposable
 {
     private RecruitmentContext _context;
     public CandidateApplyingStagesRepository(RecruitmentContext context)
@@ -232,7 +232,7 @@ internal class CandidateApplyingStagesRepository : ICandidateApplyingStagesRepos
         return query;
     }
 
-    internal static IQueryable<CandidateApplyingStagesModel> SelectCandidates(IQueryable<JobApplyingStages> query)
+    public static IQueryable<CandidateApplyingStagesModel> SelectCandidates(IQueryable<JobApplyingStages> query)
     {
         bool isSecondLang = HeaderDataProperties.IsSecondLang;
         return query.Select(p => new CandidateApplyingStagesModel
