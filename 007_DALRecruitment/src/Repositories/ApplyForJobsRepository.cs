@@ -124,11 +124,6 @@ namespace DAL.Recruitment.Repositories
             _context.Entry(applyForJob).CurrentValues.SetValues(entity);
         }
 
-        public void Edit(ApplyForJob entity)
-        {
-            Edit(entity.ApplyForJobCode, entity);
-        }
-
         public List<ApplyForJob> GetApplyForJobLstByIdZ(List<int?> idz)
         {
             return _context.ApplyForJobs.AsNoTracking().Where(p => idz.Contains(p.ApplyForJobCode)).ToList();

@@ -84,11 +84,6 @@ namespace DAL.Recruitment.Repositories
             _context.Entry(jobApplyingStage).CurrentValues.SetValues(entity);
         }
 
-        public void Edit(JobApplyingStages entity)
-        {
-            Edit(entity.JobApplyingStageCode, entity);
-        }
-
         public void Remove(JobApplyingStages entity)
         {
             _context.JobApplyingStages.Remove(entity);

@@ -19,22 +19,6 @@ public class PersonalInterviewStageRepository(RecruitmentContext context) : IPer
         GC.SuppressFinalize(this);
     }
 
-    public void Add(PersonalInterviewStages entity)
-    {
-        _context.Rec_PersonalInterviewStages.Add(entity);
-    }
-
-    public void Edit(PersonalInterviewStages entity)
-    {
-        var personalInterviewStage = _context.Rec_PersonalInterviewStages.Single(p => p.PersonalInterviewStageCode == entity.PersonalInterviewStageCode);
-        _context.Entry(personalInterviewStage).CurrentValues.SetValues(entity);
-    }
-
-    public void Remove(PersonalInterviewStages entity)
-    {
-        _context.Rec_PersonalInterviewStages.Remove(entity);
-    }
-
     public IEnumerable<PersonalInterviewStages> GetAll()
     {
         return _context.Rec_PersonalInterviewStages.AsNoTracking().ToList();
