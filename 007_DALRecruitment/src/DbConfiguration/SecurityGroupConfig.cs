@@ -9,7 +9,5 @@ public class SecurityGroupConfig : IEntityTypeConfiguration<SecurityGroup>
     public void Configure(EntityTypeBuilder<SecurityGroup> builder)
     {
         builder.HasKey(e => e.SecurityGroupCode);
-
-        builder.ToTable("SecurityGroup");
     }
 }
