@@ -153,14 +153,13 @@ public class CandidateInvitationService : CommonFunctionsService, ICandidateInvi
 
         if (model.SentByEmail == true)
         {
-            var configs = DapperDataLayer.Query<ConfigParameterDto>(ConnectionManager.BranchConnectionString, "select ConfigValue,ConfigKey from ConfigParameter where ConfigKey in( 'MailHost','MailUserName','MailPassword','MailPort','MailSenderName')").ToList();
             var to = _unitOfWork.ForeignerUsersRepository.GetEmailForeignerUser(new List<int> { applyingStage.ForeignerUserCode })
                 .Where(p => p.Email.IsValidEmailAddress()).Select(p => new MailAddress(p.Email, p.Name)).ToList();
             var cc = (model.EmailCC ?? string.Empty).Split(',', ';', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
                 .Where(p => p.IsValidEmailAddress()).Select(p => new MailAddress(p)).ToList();
             if (to.Any())
             {
-                ConnectionManager.BranchConnectionString.SendMailWithEmbeddedImages(to, null, cc, null, model.EmailSubject, model.EmailContent, AppConfiguration.EmailFilesRecruitmentUserInterviewFolder, configs);
+                ConnectionManager.BranchConnectionString.SendMailWithEmbeddedImages(to, null, cc, null, model.EmailSubject, model.EmailContent, AppConfiguration.EmailFilesRecruitmentUserInterviewFolder);
             }
         }
 
