@@ -1380,7 +1380,7 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
         var competencyTypeSettings = unitOfWork.CompetencyTypeSettingRepo.GetAllQueryable()
             .Where(p => typeSettingCodes.Contains(p.CompetencyTypeSettingCode)).ToList();
         var listCompetencyElementCode = GetEmployeeCompetencyElementCodesForEvaluation(employeeCode, competencyTypeSettings);
-        var isSubmited = savedEmpElementEvaluations.Any(y => y.Submit);
+        var isSubmited = CheckIsSubmited(employeeCode, periodCode, savedEmpElementEvaluations, detailsQueryable.First());
 
         return competencyTypeSettings.Select(x =>
         {
