@@ -135,6 +135,40 @@ namespace BLL.PMS.Helper
             }
         }
         #endregion GetImagePathUser
+
+        #region Goal objective mails
+        public static List<EmployeeDto> GetUsers(IUnitOfWork _unitOfWork, List<int> userCodes)
+        {
+            return [.. _unitOfWork.SecurityUserRepo.GetSecurityUserByCods(userCodes).Select(p => new EmployeeDto()
+            {
+                EMail = p.Email,
+                Name = p.Name,
+                Arabic_Name = p.Arabic_Name,
+                EmployeeCode = p.EmployeeCode.GetValueOrDefault()
+            })];
+        }
+
+        public static EmailTemplateDto GetGoalObjectiveEmailTemplate(IUnitOfWork _unitOfWork, AutoMapper.IMapper _mapper, int templateCode, DAL.PMS.Entities.PerformanceSystem.AppraisalGoalSettingDetail detail)
+        {
+            var emailTemplate = _unitOfWork.PerformanceSysCommonRepo.GetEmailTemplate(templateCode);
+            var emailTemplateDto = _mapper.Map<EmailTemplateDto>(emailTemplate);
+            var fields = new Models.PMS.PerformanceSystem.AppraisalGoalObjectiveFields
+            {
+                Name = detail.AppraisalGoalSetting.AppraisalSetting.Evaluation.Name,
+                Arabic_Name = detail.AppraisalGoalSetting.AppraisalSetting.Evaluation.Arabic_Name,
+                CompanyGoalName = detail.CompanyGoal.Name,
+                CompanyGoalNameAR = detail.CompanyGoal.Arabic_Name,
+                GoalTypeName = detail.GoalType.Name,
+                GoalTypeNameAR = detail.GoalType.Arabic_Name,
+                MeasureToolName = detail.MeasureTool.Name,
+                MeasureToolNameAR = detail.MeasureTool.Arabic_Name,
+                Weight = detail.Weight.ToString(),
+                Target = detail.Target.ToString()
+            };
+            emailTemplateDto.Body = SharedKernel.Global.Helper.ExtentionMethods.RazorParse(emailTemplateDto.Body, fields);
+            return emailTemplateDto;
+        }
+        #endregion Goal objective mails
         #endregion
     }
 }

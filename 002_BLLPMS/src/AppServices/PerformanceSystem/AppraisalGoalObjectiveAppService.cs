@@ -270,8 +270,8 @@ namespace BLL.PMS.AppServices.PerformanceSystem
             _unitOfWork.AppraisalGoalObjectiveRepo.UpdateAppraisalGoalObjectiveIsSent(appraisalGoalObjectiveCode, responsibleKPIUserId.Value);
             _unitOfWork.Commit();
 
-            var emailTemplate = GetEmailTemplate((int)EmailTemplateTypesCode.SendAppraisalGoalObjective, record.AppraisalGoalSettingDetail);
-            PMSHelper.SendMail(_unitOfWork, emailTemplate, actionBy, GetUsers([responsibleKPIUserId.Value]), SendMailData, appraisalGoalObjectiveCode, true);
+            var emailTemplate = PMSHelper.GetGoalObjectiveEmailTemplate(_unitOfWork, _mapper, (int)EmailTemplateTypesCode.SendAppraisalGoalObjective, record.AppraisalGoalSettingDetail);
+            PMSHelper.SendMail(_unitOfWork, emailTemplate, actionBy, PMSHelper.GetUsers(_unitOfWork, [responsibleKPIUserId.Value]), SendMailData, appraisalGoalObjectiveCode, true);
         }
 
         public void SaveAppraisalGoalObjectiveKPI(List<AppraisalGoalObjectiveKPIDto> appraisalGoalObjectiveKPIs, int modifiedBy, DateTime modificationDate)
@@ -417,40 +417,8 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                 .Include(p => p.AppraisalGoalSetting).ThenInclude(p => p.AppraisalSetting).ThenInclude(p => p.Evaluation)
                 .Include(p => p.CompanyGoal).Include(p => p.GoalType).Include(p => p.MeasureTool)
                 .First(p => p.AppraisalGoalSettingDetailCode == appraisalGoalSettingDetailCode);
-            var emailTemplate = GetEmailTemplate((int)EmailTemplateTypesCode.SendForwerdAppraisalGoalObjective, detail);
-            PMSHelper.SendMail(_unitOfWork, emailTemplate, actionBy, GetUsers([forwardToUserId]), SendMailData, appraisalGoalObjectiveCode, true);
-        }
-
-        private List<EmployeeDto> GetUsers(List<int> userCodes)
-        {
-            return [.. _unitOfWork.SecurityUserRepo.GetSecurityUserByCods(userCodes).Select(p => new EmployeeDto()
-            {
-                EMail = p.Email,
-                Name = p.Name,
-                Arabic_Name = p.Arabic_Name,
-                EmployeeCode = p.EmployeeCode.GetValueOrDefault()
-            })];
-        }
-
-        private EmailTemplateDto GetEmailTemplate(int templateCode, AppraisalGoalSettingDetail detail)
-        {
-            var emailTemplate = _unitOfWork.PerformanceSysCommonRepo.GetEmailTemplate(templateCode);
-            var emailTemplateDto = _mapper.Map<EmailTemplateDto>(emailTemplate);
-            var fields = new AppraisalGoalObjectiveFields
-            {
-                Name = detail.AppraisalGoalSetting.AppraisalSetting.Evaluation.Name,
-                Arabic_Name = detail.AppraisalGoalSetting.AppraisalSetting.Evaluation.Arabic_Name,
-                CompanyGoalName = detail.CompanyGoal.Name,
-                CompanyGoalNameAR = detail.CompanyGoal.Arabic_Name,
-                GoalTypeName = detail.GoalType.Name,
-                GoalTypeNameAR = detail.GoalType.Arabic_Name,
-                MeasureToolName = detail.MeasureTool.Name,
-                MeasureToolNameAR = detail.MeasureTool.Arabic_Name,
-                Weight = detail.Weight.ToString(),
-                Target = detail.Target.ToString()
-            };
-            emailTemplateDto.Body = emailTemplateDto.Body.RazorParse(fields);
-            return emailTemplateDto;
+            var emailTemplate = PMSHelper.GetGoalObjectiveEmailTemplate(_unitOfWork, _mapper, (int)EmailTemplateTypesCode.SendForwerdAppraisalGoalObjective, detail);
+            PMSHelper.SendMail(_unitOfWork, emailTemplate, actionBy, PMSHelper.GetUsers(_unitOfWork, [forwardToUserId]), SendMailData, appraisalGoalObjectiveCode, true);
         }
     }
 }

@@ -162,35 +162,8 @@ namespace BLL.PMS.AppServices.PerformanceSystem
                 .Include(p => p.AppraisalGoalSettingDetail).ThenInclude(p => p.MeasureTool)
                 .First(p => p.AppraisalGoalObjectiveCode == appraisalGoalObjectiveCode);
             var templateCode = isReturned ? EmailTemplateTypesCode.ReturnDepartmentGoals : EmailTemplateTypesCode.ApproveDepartmentGoals;
-            var users = _unitOfWork.SecurityUserRepo.GetSecurityUserByCods([objective.Audit.CreatedBy]).Select(p => new EmployeeDto()
-            {
-                EMail = p.Email,
-                Name = p.Name,
-                Arabic_Name = p.Arabic_Name,
-                EmployeeCode = p.EmployeeCode.GetValueOrDefault()
-            }).ToList();
-            PMSHelper.SendMail(_unitOfWork, GetEmailTemplate((int)templateCode, objective.AppraisalGoalSettingDetail), audit.CreatedBy, users, SendMailData, appraisalGoalObjectiveCode, true);
-        }
-
-        private EmailTemplateDto GetEmailTemplate(int templateCode, AppraisalGoalSettingDetail detail)
-        {
-            var emailTemplate = _unitOfWork.PerformanceSysCommonRepo.GetEmailTemplate(templateCode);
-            var emailTemplateDto = _mapper.Map<EmailTemplateDto>(emailTemplate);
-            var fields = new AppraisalGoalObjectiveFields
-            {
-                Name = detail.AppraisalGoalSetting.AppraisalSetting.Evaluation.Name,
-                Arabic_Name = detail.AppraisalGoalSetting.AppraisalSetting.Evaluation.Arabic_Name,
-                CompanyGoalName = detail.CompanyGoal.Name,
-                CompanyGoalNameAR = detail.CompanyGoal.Arabic_Name,
-                GoalTypeName = detail.GoalType.Name,
-                GoalTypeNameAR = detail.GoalType.Arabic_Name,
-                MeasureToolName = detail.MeasureTool.Name,
-                MeasureToolNameAR = detail.MeasureTool.Arabic_Name,
-                Weight = detail.Weight.ToString(),
-                Target = detail.Target.ToString()
-            };
-            emailTemplateDto.Body = emailTemplateDto.Body.RazorParse(fields);
-            return emailTemplateDto;
+            PMSHelper.SendMail(_unitOfWork, PMSHelper.GetGoalObjectiveEmailTemplate(_unitOfWork, _mapper, (int)templateCode, objective.AppraisalGoalSettingDetail), audit.CreatedBy,
+                PMSHelper.GetUsers(_unitOfWork, [objective.Audit.CreatedBy]), SendMailData, appraisalGoalObjectiveCode, true);
         }
     }
 }
