@@ -1,4 +1,3 @@
-using SharedKernel.Global.Exceptions;
 using API.AdditionalHR.Controllers;
 using BLL.AdditionalHR.IAppSerivce;
 using BLL.AdditionalHR.IAppSerivce.Orientations;

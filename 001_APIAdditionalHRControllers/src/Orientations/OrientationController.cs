@@ -15,7 +15,7 @@ namespace API.AdditionalHR.Controllers.Orientations
 {
     /// <summary>
     /// Every action below wraps a synchronous service call. The await is reached only on failure,
-    /// when DALTATOException builds the error response.
+    /// when SSTException builds the error response.
     /// </summary>
     public class OrientationController : DALTATOControllerBaseController
     {
@@ -68,7 +68,7 @@ namespace API.AdditionalHR.Controllers.Orientations
         {
             // Post and Put both call Save, so this Add fill option is the only thing that marks
             // the record as new. It is set before the try block, so a failure here is not turned
-            // into an error response by DALTATOException.
+            // into an error response by SSTException.
             model.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.CreationProperties);
             try
             {

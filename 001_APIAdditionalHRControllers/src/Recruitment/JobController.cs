@@ -33,7 +33,7 @@ public class JobController(IJobAppService appService, IIntegrationManagerForCore
         }
         catch (System.Exception ex)
         {
-            // Errors go through DALTATOException here, while the other recruitment controllers
+            // Errors go through SSTException here, while the other recruitment controllers
             // use GetProblem.
             return await SSTException.GetException(ex);
         }

@@ -11,7 +11,7 @@ namespace BLL.PMS._IAppServices.Appraisal
     public interface IPromotionStatusAppService : ILogData
     {
         /// <summary>
-        /// The search argument must not be null, since its PagingRequest is always read.
+        /// A null search pages every status.
         /// </summary>
         PagingResult<PromotionStatusDto> GetAll(QuickSearchDto search);
         List<PromotionStatusDto> GetAllPromotionStatus();
