@@ -2,6 +2,7 @@ using System.Net;
 using System.Text;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -44,6 +45,42 @@ public class Api<TStartup> : WebApplicationFactory<TStartup> where TStartup : cl
     public Task<JToken> Post(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Post, url, body, expected);
     public Task<JToken> Put(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Put, url, body, expected);
     public Task<JToken> Delete(string url, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Delete, url, null, expected);
+
+    // Runs the statements on one of the program's files, as the ERP or another screen writes its rows; gives back the last one's first value.
+    public object Sql(string database, params string[] statements)
+    {
+        using var connection = new SqliteConnection($"Data Source={Path.Combine(Folder, database + ".db")};Foreign Keys=False");
+        connection.Open();
+        object last = null;
+        foreach (var statement in statements)
+        {
+            using var command = connection.CreateCommand();
+            command.CommandText = statement;
+            last = command.ExecuteScalar();
+        }
+        return last;
+    }
+
+    // The first column of every row the statements give back, from one of the program's files or through the connection given (the stand-in's).
+    public List<string> Rows(string database, params string[] statements) => Rows(new SqliteConnection($"Data Source={Path.Combine(Folder, database + ".db")}"), statements);
+
+    public static List<string> Rows(SqliteConnection connection, params string[] statements)
+    {
+        using (connection)
+        {
+            connection.Open();
+            var rows = new List<string>();
+            foreach (var statement in statements)
+            {
+                using var command = connection.CreateCommand();
+                command.CommandText = statement;
+                using var reader = command.ExecuteReader();
+                while (reader.Read())
+                    rows.Add(reader.IsDBNull(0) ? null : reader.GetString(0));
+            }
+            return rows;
+        }
+    }
 }
 
 public class AdditionalHRApi : Api<API.AdditionalHR.Startup> { }

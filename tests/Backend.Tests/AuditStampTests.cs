@@ -1,4 +1,3 @@
-using Microsoft.Data.Sqlite;
 using SharedKernel.Global.Entities;
 using Xunit;
 
@@ -43,27 +42,14 @@ public class AuditDataTests : IClassFixture<AuditedApi>
     public async Task AnAuditedSaveLeavesRowsWithTheCallersUserMenuAndAddress()
     {
         await _api.Get("api/SurveyCategory");
-        Execute("AdditionalHR", "INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1, 'admin', 'مدير', 1, 1, 0, 0, 0, 1, 1); " +
+        _api.Rows("AdditionalHR", "INSERT INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1, 'admin', 'مدير', 1, 1, 0, 0, 0, 1, 1); " +
             "INSERT INTO SystemMenu (SystemMenuCode, Name, Arabic_Name, IsVisible, ShowInPrivilegePage) VALUES (77, 'Survey categories', 'فئات', 1, 1)");
 
         await _api.Post("api/SurveyCategory", new { Name = "Audited", Arabic_Name = "مدقق" });
         var id = (int)(await _api.Get("api/SurveyCategory")).Single(c => (string)c["name"] == "Audited")["surveyCategoryCode"];
         await _api.Put($"api/SurveyCategory/{id}", new { SurveyCategoryCode = id, Name = "Audited 2", Arabic_Name = "مدقق" });
 
-        var rows = Execute("AdditionalHR_Log", "SELECT AuditType || '|' || UserCode || '|' || MenuCode || '|' || IPAddress || '|' || UserNameWin || '|' || UserDescription || '|' || MenuDescription FROM AuditData WHERE TableName = 'dbo.SurveyCategory' ORDER BY TimeAccessed");
+        var rows = _api.Rows("AdditionalHR_Log", "SELECT AuditType || '|' || UserCode || '|' || MenuCode || '|' || IPAddress || '|' || UserNameWin || '|' || UserDescription || '|' || MenuDescription FROM AuditData WHERE TableName = 'dbo.SurveyCategory' ORDER BY TimeAccessed");
         Assert.Equal(new[] { @"C|1|77|10.1.2.3|HR\sara|admin|Survey categories", @"U|1|77|10.1.2.3|HR\sara|admin|Survey categories" }, rows);
-    }
-
-    private List<string> Execute(string database, string sql)
-    {
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, database + ".db")}");
-        connection.Open();
-        using var command = connection.CreateCommand();
-        command.CommandText = sql;
-        using var reader = command.ExecuteReader();
-        var rows = new List<string>();
-        while (reader.Read())
-            rows.Add(reader.IsDBNull(0) ? null : reader.GetString(0));
-        return rows;
     }
 }

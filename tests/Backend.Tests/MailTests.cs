@@ -1,4 +1,3 @@
-using Microsoft.Data.Sqlite;
 using Xunit;
 
 namespace Backend.Tests;
@@ -59,7 +58,7 @@ public class MailTests : IClassFixture<MailApi>
         await Seed();
         var stage = (int)(await _api.Post("api/JobApplySteps", new { Name = "Interview", Arabic_Name = "مقابلة", Subject = "Your interview", Body = "<p>Dear @Model.CandidateName, you are invited to the @Model.StageName stage</p>", NeedInvatition = true }))["personalInterviewStageCode"];
         // The candidate applied through the recruitment portal: his user, the job he applied for and his application's stage.
-        Execute($@"INSERT INTO ForeignerUser (ForeignerUserCode, Name, Arabic_Name, UserName, Password, Email, IsActive, IsOffline, ApproveTermsAndConditions) VALUES (7, 'Omar', 'عمر', 'omar', 'x', 'omar@example.com', 1, 0, 1);
+        _api.Sql("AdditionalHR", $@"INSERT INTO ForeignerUser (ForeignerUserCode, Name, Arabic_Name, UserName, Password, Email, IsActive, IsOffline, ApproveTermsAndConditions) VALUES (7, 'Omar', 'عمر', 'omar', 'x', 'omar@example.com', 1, 0, 1);
             INSERT INTO Rec_RecruitJob (RecruitJobCode, PositionCode, ContractCode, JobCategoryCode, WorkSiteCode, GenderCode, FromExperience, ConstantJobLocation, IgnoreEducationStatus, InternalJob, IsActive, OnlineStatus, ShowConditionJob, Status) VALUES (1, 'P1', 1, 1, 1, 0, 0, 0, 0, 0, 1, 1, 0, 1);
             INSERT INTO Rec_JobApplyingStages (JobApplyingStageCode, RecruitJobCode, ForeignerUserCode, PersonalInterviewStageCode, SendInvetation, SendToManger, CandidateOpinion) VALUES (3, 1, 7, {stage}, 1, 0, '')");
 
@@ -70,7 +69,7 @@ public class MailTests : IClassFixture<MailApi>
         Assert.Contains("To: \"Omar\" <omar@example.com>", mail);
         Assert.Contains("Subject: Your interview", mail);
         Assert.Contains("<p>Dear Omar, you are invited to the Interview stage</p>", mail);
-        Assert.Equal("0", Query("SELECT SendInvetation FROM Rec_JobApplyingStages WHERE JobApplyingStageCode = 3"));
+        Assert.Equal("0", _api.Sql("AdditionalHR", "SELECT SendInvetation FROM Rec_JobApplyingStages WHERE JobApplyingStageCode = 3")?.ToString());
     }
 
     // The message the sink stored for a recipient (quoted-printable soft line breaks joined); the send may run on a thread of its own.
@@ -86,36 +85,12 @@ public class MailTests : IClassFixture<MailApi>
         throw new Xunit.Sdk.XunitException($"No mail to {recipient} in {_api.MailFolder}");
     }
 
-    private void Execute(string sql)
-    {
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "AdditionalHR.db")};Foreign Keys=False");
-        connection.Open();
-        using var command = connection.CreateCommand();
-        command.CommandText = sql;
-        command.ExecuteNonQuery();
-    }
-
-    private string Query(string sql)
-    {
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "AdditionalHR.db")}");
-        connection.Open();
-        using var command = connection.CreateCommand();
-        command.CommandText = sql;
-        return command.ExecuteScalar()?.ToString();
-    }
-
     // The mail settings pointing at the sink, the branch, the language, the employee with his user, and the registration mail's template.
     private async Task Seed()
     {
         await _api.Get("api/CommonList/GetCoursePlanStatus");
-        using (var erp = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "DALTATO.ERP_Client.db")}"))
-        {
-            erp.Open();
-            using var insert = erp.CreateCommand();
-            insert.CommandText = "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')";
-            insert.ExecuteNonQuery();
-        }
-        Execute($@"INSERT OR IGNORE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES
+        _api.Sql("DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
+        _api.Sql("AdditionalHR", $@"INSERT OR IGNORE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES
                 ('MailHost', '127.0.0.1', 1, 1, 1, 1), ('MailPort', '{_api.Sink.Port}', 1, 1, 1, 2), ('MailUserName', 'hr@example.com', 1, 1, 1, 3),
                 ('MailPassword', 'secret', 1, 1, 1, 4), ('MailSenderName', 'HR', 1, 1, 1, 5), ('FromAddress', 'hr@example.com', 1, 1, 1, 6), ('MailIsEnableSSL', 'True', 1, 1, 1, 7);
             INSERT OR IGNORE INTO Languages (LanguageCode, Name, Arabic_Name) VALUES (1, 'English', 'انجليزي');

@@ -1,5 +1,4 @@
 using System.Net;
-using Microsoft.Data.Sqlite;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -17,11 +16,7 @@ public class PMSAppraisalTests : IClassFixture<AdditionalHRApi>
     private async Task<object> Seed(string sql)
     {
         await _api.Get("api/Lookup/GetElementTypes");
-        using var db = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "AdditionalHR.db")};Foreign Keys=False");
-        db.Open();
-        using var command = db.CreateCommand();
-        command.CommandText = sql;
-        return command.ExecuteScalar();
+        return _api.Sql("AdditionalHR", sql);
     }
 
     private Task<object> SeedOrganisation() => Seed(@"

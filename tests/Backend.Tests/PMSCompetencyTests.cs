@@ -1,5 +1,4 @@
 using System.Net;
-using Microsoft.Data.Sqlite;
 using Models.PMS.Resource;
 using Xunit;
 
@@ -17,16 +16,7 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
     internal static async Task<object> Seed<T>(Api<T> api, string database, params string[] sql) where T : class
     {
         await api.CreateClient().GetAsync("api/CompetencySetting/GetCompetencySettingUserType");
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(api.Folder, database + ".db")}");
-        connection.Open();
-        object last = null;
-        foreach (var statement in sql)
-        {
-            using var command = connection.CreateCommand();
-            command.CommandText = statement;
-            last = command.ExecuteScalar();
-        }
-        return last;
+        return api.Sql(database, sql);
     }
 
     [Fact]

@@ -1,5 +1,4 @@
 using System.Net;
-using Microsoft.Data.Sqlite;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -298,18 +297,5 @@ public class PMSGoalTests : IClassFixture<AdditionalHRApi>
             "INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel, UserTypeCode) VALUES (1, 'Admin', 'مدير', 'admin@example.com', 7, 1, 1, 1, 1, 0, 1, 1, 1)");
     }
 
-    // Rows the ERP or other screens own, straight into the stand-in's file; returns the last statement's first value.
-    private object Seed(params string[] sql)
-    {
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "AdditionalHR.db")}");
-        connection.Open();
-        object result = null;
-        foreach (var statement in sql)
-        {
-            using var command = connection.CreateCommand();
-            command.CommandText = statement;
-            result = command.ExecuteScalar();
-        }
-        return result;
-    }
+    private object Seed(params string[] sql) => _api.Sql("AdditionalHR", sql);
 }

@@ -1,5 +1,4 @@
 using System.Net;
-using Microsoft.Data.Sqlite;
 using Models.PMS.Resource;
 using Xunit;
 
@@ -212,13 +211,6 @@ public class PMSSetupTests : IClassFixture<AdditionalHRApi>
     private async Task Seed(params string[] statements)
     {
         await _api.Get("WeatherForecast"); // the first request creates the tables
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "AdditionalHR.db")}");
-        connection.Open();
-        foreach (var statement in statements)
-        {
-            using var command = connection.CreateCommand();
-            command.CommandText = statement;
-            command.ExecuteNonQuery();
-        }
+        _api.Sql("AdditionalHR", statements);
     }
 }

@@ -1,6 +1,5 @@
 using System.Net;
 using System.Text;
-using Microsoft.Data.Sqlite;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -33,15 +32,6 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
     private Task<JToken> Get(string url, HttpStatusCode expected = HttpStatusCode.OK) => Call(HttpMethod.Get, url, null, expected);
     private Task<JToken> Post(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Call(HttpMethod.Post, url, body, expected);
 
-    private object Scalar(string database, string sql)
-    {
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, database + ".db")}");
-        connection.Open();
-        using var command = connection.CreateCommand();
-        command.CommandText = sql;
-        return command.ExecuteScalar();
-    }
-
     // The message the sink stored for a recipient under a subject (quoted-printable soft line breaks joined).
     private async Task<string> Mail(string recipient, string subject)
     {
@@ -56,10 +46,10 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
     // What the ERP owns and no job here creates: the branch, a position, lookups, mail settings, e-mail templates and a user.
     private async Task SeedErp()
     {
-        if (File.Exists(Path.Combine(_api.Folder, "AdditionalHR.db")) && Scalar("AdditionalHR", "SELECT COUNT(*) FROM Positions").Equals(1L)) return;
+        if (File.Exists(Path.Combine(_api.Folder, "AdditionalHR.db")) && _api.Sql("AdditionalHR", "SELECT COUNT(*) FROM Positions").Equals(1L)) return;
         await Get("api/RecruitJob/GetOnlineJobs");
-        Scalar("DALTATO.ERP_Client", "INSERT INTO Branches(BranchId, Name, Arabic_Name, DCenterFolderName) VALUES (1,'Main','رئيسي','DC1')");
-        Scalar("AdditionalHR", @"INSERT INTO Positions(PositionCode, Name, Arabic_Name) VALUES ('P1','Accountant','محاسب');
+        _api.Sql("DALTATO.ERP_Client", "INSERT INTO Branches(BranchId, Name, Arabic_Name, DCenterFolderName) VALUES (1,'Main','رئيسي','DC1')");
+        _api.Sql("AdditionalHR", @"INSERT INTO Positions(PositionCode, Name, Arabic_Name) VALUES ('P1','Accountant','محاسب');
             INSERT INTO Contract(ContractCode, Name, Arabic_Name) VALUES (1,'Full time','دوام');
             INSERT INTO Country(CountryCode, Name, Arabic_Name) VALUES (1,'Egypt','مصر');
             INSERT INTO City(CityCode, Name, Arabic_Name, CountryCode) VALUES (1,'Cairo','القاهرة',1);
@@ -124,7 +114,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         Assert.Contains((await Post("api/CVBank/GetCVBankSearch", new { PagingRequest = Page }))["items"], c => (string)c["email"] == "sara@example.com");
         await Call(HttpMethod.Put, "api/CVBank", new { RecruitEmployeeCode = cv, Name = "Sara Ali", Arabic_Name = "Sara Ali", Email = "sara@example.com", PhoneNumber = "0599", IdentityNumber = "123", GenderCode = 2,
             BirthDate = "1995-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 });
-        Assert.Equal("0599", Scalar("AdditionalHR", $"SELECT PhoneNumber FROM ForeignerUser WHERE ForeignerUserCode = {candidate}"));
+        Assert.Equal("0599", _api.Sql("AdditionalHR", $"SELECT PhoneNumber FROM ForeignerUser WHERE ForeignerUserCode = {candidate}"));
         await Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
         var applied = (await Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single();
         var apply = (int)applied["applyForJobCode"];
@@ -133,7 +123,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         Assert.Equal("Sara Ali", (string)(await Post("RecruitJobCandidates/Candidates_Read", new { SrchRecruitJobCode = job, StrUserCode = "1", PagingRequest = Page }))["items"][0]["candidateNmae"]);
         Assert.Contains(await Get("RecruitJobCandidates"), c => (int)c["applyForJobCode"] == apply);
         await Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 1, SendEmailEvalStatus = true } });
-        Assert.Equal(1L, Scalar("AdditionalHR", $"SELECT EvaluationStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
+        Assert.Equal(1L, _api.Sql("AdditionalHR", $"SELECT EvaluationStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
 
         // RecruitJobStages: the candidate is put on the job's stage.
         await Post("api/RecruitJobStages/UpdateForeignerJobStages", new[] { new { RecruitJobCode = job, ForeignerUserCode = candidate, PersonalInterviewStageCode = stage, StepNumber = 1, IsSelected = true, UserCodeResponsibleInterview = "1" } });
@@ -148,7 +138,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         Assert.Equal("Dear Sara Ali", (string)invitation["emailContent"]);
         await Post("api/CandidateInvitation/PostSendInvitation", new { JobApplyingStageCode = applyingStage, PersonalInterviewStageCode = stage, InvitationDate = "2027-02-01", InterviewScheduleCode = (int)slot["interviewScheduleCode"],
             SentByEmail = true, EmailSubject = "Invitation", EmailContent = (string)invitation["emailContent"] });
-        Assert.Equal("Dear Sara Ali", Scalar("AdditionalHR", $"SELECT EmailContent FROM Rec_JobApplyingStageDetail WHERE JobApplyingStageCode = {applyingStage}"));
+        Assert.Equal("Dear Sara Ali", _api.Sql("AdditionalHR", $"SELECT EmailContent FROM Rec_JobApplyingStageDetail WHERE JobApplyingStageCode = {applyingStage}"));
 
         // CandidatesStatus: the candidate's application and stage.
         Assert.Equal(apply, (int)(await Post("api/CandidatesStatus/GetCandidatesAppliedJobsByRecJob", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"][0]["applyForJobCode"]);
@@ -159,7 +149,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         await Post("api/EvaluationInterviewStage", new[] { new { EvaluationParameterCode = parameter, PersonalInterviewStageCode = stage } });
         Assert.Equal("Talk", (string)(await Get($"api/EvaluationInterviewStage/GetEvaluationInterviewStage?personalInterviewStageCode={stage}"))[0]["name"]);
         await Call(HttpMethod.Put, "api/ResponsibleForEvaluationStages", new { userCode = 1, isChecked = true });
-        Assert.Equal(1L, Scalar("AdditionalHR", "SELECT RecruitResponsibleInterview FROM SecurityUser WHERE SecurityUserCode = 1"));
+        Assert.Equal(1L, _api.Sql("AdditionalHR", "SELECT RecruitResponsibleInterview FROM SecurityUser WHERE SecurityUserCode = 1"));
 
         // InterviewResult: the candidate attended and passed; the interviewer's notes file is linked where it was stored.
         var detail = await Post($"api/InterviewResult/GetJobApplyingStageById?jobApplyingStageCode={applyingStage}", new { });
@@ -228,13 +218,13 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         // Its mail, sent later, is marked on the application as the candidates' grid reads it.
         await Post($"RecruitJobCandidates/SentEmailRecruitEvaluation?foreignerUserCode={candidate}&applyForJobCode={apply}&evaluationStatus=2", new { });
         Assert.Contains("Sorry", await Mail("omar@example.com", "Not passed"));
-        Assert.Equal(1L, Scalar("AdditionalHR", $"SELECT SendEmailEvalStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
+        Assert.Equal(1L, _api.Sql("AdditionalHR", $"SELECT SendEmailEvalStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
         Assert.Equal(apply, (int)(await Get($"api/RecruitmentDashboard/GetCandidateAcceptedAndRejectedInJobs?srchFieldCode=2&srchRecruitJobCode={job}")).Single()["applyForJobCode"]);
 
         // A stage that needs no invitation is entered with its detail row at once.
         await Post("api/RecruitJobStages/UpdateForeignerJobStages", new[] { new { RecruitJobCode = job, ForeignerUserCode = candidate, PersonalInterviewStageCode = stage, StepNumber = 1, IsSelected = true } });
         var applying = (int)(await Post("api/InterviewResult/GetCandidatesForInterviewResult", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"].Single()["jobApplyingStageCode"];
-        Assert.Equal(1L, Scalar("AdditionalHR", $"SELECT COUNT(*) FROM Rec_JobApplyingStageDetail WHERE JobApplyingStageCode = {applying}"));
+        Assert.Equal(1L, _api.Sql("AdditionalHR", $"SELECT COUNT(*) FROM Rec_JobApplyingStageDetail WHERE JobApplyingStageCode = {applying}"));
 
         // Unknown codes, a deleted CV and a deleted reason come back as the services' "No data exists".
         await Call(HttpMethod.Delete, $"api/CVBank/{cv}");
@@ -280,7 +270,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
 
         Assert.Contains("Dear candidate", await Mail("hala@example.com", "Passed"));
         Assert.Contains("Hala is to be interviewed at the Sales interview stage, 1 of 1", await Mail("admin@example.com", "Interview stage"));
-        Assert.Equal("Interview stage", Scalar("AdditionalHR", $"SELECT Subject FROM Notification WHERE EntityCode = {apply}"));
+        Assert.Equal("Interview stage", _api.Sql("AdditionalHR", $"SELECT Subject FROM Notification WHERE EntityCode = {apply}"));
     }
 
     [Fact]
@@ -292,7 +282,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         Directory.CreateDirectory(temp);
         File.WriteAllText(Path.Combine(temp, "cv.pdf"), "cv");
         var (job, candidate, _, cv) = await Applied("Support", "Hub", true, "Lina", "cv.pdf");
-        Scalar("AdditionalHR", $"INSERT INTO Rec_RecruitEmployeeContact(RecruitEmployeeCode, ContactTypeCode, ContactValue, IsDefault) VALUES ({cv}, 1, '0555', 1)");
+        _api.Sql("AdditionalHR", $"INSERT INTO Rec_RecruitEmployeeContact(RecruitEmployeeCode, ContactTypeCode, ContactValue, IsDefault) VALUES ({cv}, 1, '0555', 1)");
 
         var offerUrl = $"api/JobOffer/GetJobOfferNew?recruitJobCode={job}&foreignerUserCode={candidate}";
         await Post("api/JobOffer/SaveJobOffer", await Get(offerUrl));

@@ -1,6 +1,5 @@
 using System.Net;
 using System.Text;
-using Microsoft.Data.Sqlite;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -18,11 +17,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
     private async Task Seed(string database, string sql)
     {
         await SendWithHeader(HttpMethod.Get, "api/RecruitmentCommon/GetSymbol", null, "BranchId", "1");
-        using var connection = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, database + ".db")}");
-        connection.Open();
-        using var command = connection.CreateCommand();
-        command.CommandText = sql;
-        command.ExecuteNonQuery();
+        _api.Sql(database, sql);
     }
 
     // A candidate as the candidate portal stores one, with the ERP's rows it refers to.

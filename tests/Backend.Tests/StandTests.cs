@@ -4,7 +4,6 @@ using DAL.PMS.ApplicationContext;
 using DAL.Recruitment.ApplicationContext;
 using DAL.Training.ApplicationContext;
 using Microsoft.AspNetCore.Mvc;
-using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
@@ -93,20 +92,6 @@ public class StandTests : IClassFixture<AdditionalHRApi>, IClassFixture<PMSApi>
         return string.IsNullOrEmpty(text) ? null : JToken.Parse(text);
     }
 
-    // Data the ERP owns, written straight into a stand-in file; returns the first column of the last statement's rows.
-    private static List<string> Execute(string connectionString, params string[] statements)
-    {
-        using var connection = new StandInConnection(connectionString);
-        connection.Open();
-        var rows = new List<string>();
-        foreach (var statement in statements)
-        {
-            using var command = connection.CreateCommand();
-            command.CommandText = statement;
-            using var reader = command.ExecuteReader();
-            while (reader.Read())
-                rows.Add(reader.GetString(0));
-        }
-        return rows;
-    }
+    // Data the ERP owns, written straight into a stand-in file; returns the first column of the statements' rows.
+    private static List<string> Execute(string connectionString, params string[] statements) => AdditionalHRApi.Rows(new StandInConnection(connectionString), statements);
 }

@@ -1,5 +1,4 @@
 using System.Net;
-using Microsoft.Data.Sqlite;
 using Models.AdditionalHR.Survey.Resource;
 using Newtonsoft.Json.Linq;
 using SharedKernel.Global.Resource;
@@ -200,7 +199,7 @@ public class SurveyOrientationTests : IClassFixture<BranchApi>
         await _api.Post("api/Survey", new { Name = name, Arabic_Name = name + " ع", SurveyTypeCode = SurveyTypeId, EmployeeRuleFilterId = 1, StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7) });
         var id = int.Parse(Query($"SELECT SurveyCode FROM Survey WHERE Name = '{name}'"));
         // No job places template questions in a survey: they are stored as the ERP does.
-        Execute($"INSERT INTO SurveyQuestion (QuestionTemplateCode, SurveyCode) VALUES (1, {id}), (2, {id})");
+        _api.Sql("AdditionalHR", $"INSERT INTO SurveyQuestion (QuestionTemplateCode, SurveyCode) VALUES (1, {id}), (2, {id})");
         return id;
     }
 
@@ -219,39 +218,15 @@ public class SurveyOrientationTests : IClassFixture<BranchApi>
         return id;
     }
 
-    private string Database => Path.Combine(_api.Folder, "AdditionalHR.db");
-
-    private void Execute(string sql)
-    {
-        using var connection = new SqliteConnection($"Data Source={Database};Foreign Keys=False");
-        connection.Open();
-        using var command = connection.CreateCommand();
-        command.CommandText = sql;
-        command.ExecuteNonQuery();
-    }
-
-    private string Query(string sql)
-    {
-        using var connection = new SqliteConnection($"Data Source={Database}");
-        connection.Open();
-        using var command = connection.CreateCommand();
-        command.CommandText = sql;
-        return command.ExecuteScalar()?.ToString();
-    }
+    private string Query(string sql) => _api.Sql("AdditionalHR", sql)?.ToString();
 
     // The ERP's rows that no job creates: the branch, an employee with a user, a rule filter that selects him, the question
     // types, templates and answers, and the share-survey e-mail template.
     private async Task Seed()
     {
         await _api.Get("api/SurveyType");
-        using (var erp = new SqliteConnection($"Data Source={Path.Combine(_api.Folder, "DALTATO.ERP_Client.db")}"))
-        {
-            erp.Open();
-            using var insert = erp.CreateCommand();
-            insert.CommandText = "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')";
-            insert.ExecuteNonQuery();
-        }
-        Execute($@"INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, DepartmentCode, HiringDate, BirthDate, ResignationDate) VALUES (10, 'Sara', 'سارة', 'sara@example.com', 'D1', '{DateTime.Today.AddDays(-2):yyyy-MM-dd HH:mm:ss}', '1990-01-01', '2112-12-12');
+        _api.Sql("DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
+        _api.Sql("AdditionalHR", $@"INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, DepartmentCode, HiringDate, BirthDate, ResignationDate) VALUES (10, 'Sara', 'سارة', 'sara@example.com', 'D1', '{DateTime.Today.AddDays(-2):yyyy-MM-dd HH:mm:ss}', '1990-01-01', '2112-12-12');
             INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, Email, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (5, 'sara', 'سارة', 'sara@example.com', 10, 1, 0, 0, 1, 0, 1, 1);
             INSERT OR IGNORE INTO EmployeeRuleFilter (EmployeeRuleFilterId, Name, Arabic_Name, EmployeeFilter, IsActive, DepartmentCodes, DivisionCodes, LevelCodes, LocationCodes, PositionCodes, SectionCodes, SecurityGroupCodes, FromDepartmentCode, ToDepartmentCode, FromDivisionCode, ToDivisionCode, FromPositionCode, ToPositionCode, FromSectionCode, ToSectionCode) VALUES (1, 'D1', 'D1', ' and emp.DepartmentCode = ''D1'' ', 1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '');
             INSERT OR IGNORE INTO Rec_QuestionType (QuestionTypeCode, Name, Arabic_Name) VALUES (2, 'Closed', 'مغلق'), (5, 'Multi choice', 'اختيار');

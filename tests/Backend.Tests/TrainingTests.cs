@@ -101,7 +101,7 @@ public class TrainingTests : IClassFixture<TrainingApi>
         var first = await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = planCode, EmployeeCode = 1 });
         var second = await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = planCode, EmployeeCode = 2 });
         Assert.Equal((1, 0), ((int)first["registrationStatus"], (int)second["registrationStatus"]));
-        Assert.Equal("Registered|5", RunSql(_api, "AdditionalHR", $"SELECT Body || '|' || UserCode FROM Notification JOIN NotificationUser USING (NotificationCode) WHERE EntityCode = {planCode} ORDER BY NotificationCode LIMIT 1"));
+        Assert.Equal("Registered|5", _api.Sql("AdditionalHR", $"SELECT Body || '|' || UserCode FROM Notification JOIN NotificationUser USING (NotificationCode) WHERE EntityCode = {planCode} ORDER BY NotificationCode LIMIT 1"));
         Assert.Equal(0, (int)(await _api.Get($"api/CoursePlanRegistration/{second["coursePlanRegistrationCode"]}"))["registrationStatus"]);
         Assert.Equal(1, (int)(await _api.Get($"api/CoursePlanRegistration/GetCoursePlanRegistrationByEmployeeCode?coursePlanCode={planCode}&employeeCode=1"))["registrationStatus"]);
         Assert.Equal(new[] { 1, 2 }, (await _api.Get($"api/CoursePlanRegistration/GetByCoursePlan?coursePlanCode={planCode}")).Select(r => (int)r["employeeCode"]));
@@ -122,10 +122,10 @@ public class TrainingTests : IClassFixture<TrainingApi>
         await _api.Post("api/CoursePlanEmployeeDegree", new[] { degree });
         Assert.Equal(85, (double)(await _api.Get($"api/CoursePlanEmployeeDegree/{degree["coursePlanEmployeeDegreeCode"]}"))["degree"]);
         await _api.Post("api/CoursePlanEmployeeDegree", new[] { new { CoursePlanEmployeeDegreeCode = 0, CoursePlanCode = planCode, EmployeeCode = 2, Degree = 40 } });
-        Assert.Equal($"5|{DateTime.Today:yyyy-MM-dd}", RunSql(_api, "AdditionalHR", $"SELECT Audit_CreatedBy || '|' || date(Audit_CreationDate) FROM CoursePlanEmployeeDegrees WHERE EmployeeCode = 2 AND CoursePlanCode = {planCode}"));
+        Assert.Equal($"5|{DateTime.Today:yyyy-MM-dd}", _api.Sql("AdditionalHR", $"SELECT Audit_CreatedBy || '|' || date(Audit_CreationDate) FROM CoursePlanEmployeeDegrees WHERE EmployeeCode = 2 AND CoursePlanCode = {planCode}"));
 
         // The course is required by both employees' position and was requested by Mona in an approved training request.
-        RunSql(_api, "AdditionalHR", $@"INSERT INTO Rec_PositionCourses (PositionCode, CourseCode) VALUES ('P1', {courseCode});
+        _api.Sql("AdditionalHR", $@"INSERT INTO Rec_PositionCourses (PositionCode, CourseCode) VALUES ('P1', {courseCode});
             INSERT INTO WF_MasterRequests (MasterRequestCode, EmployeeCode, RequestTypeCode, MainType, DepartmentApproval) VALUES (1, 2, 70, 0, 1);
             INSERT INTO WF_TrainingCourseRequest (MasterRequestCode, CourseCode) VALUES (1, {courseCode});");
         var required = await _api.Post("api/RequiredPositionCourses/GetRequiredPositionCourses", new { CourseCode = courseCode });
@@ -298,8 +298,8 @@ public class TrainingTests : IClassFixture<TrainingApi>
     internal static async Task SeedErp(AdditionalHRApi api)
     {
         await api.Get("api/CommonList/GetCoursePlanStatus");
-        RunSql(api, "DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
-        RunSql(api, "AdditionalHR", @"INSERT OR IGNORE INTO Languages (LanguageCode, Name, Arabic_Name) VALUES (1, 'English', 'انجليزي');
+        api.Sql("DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
+        api.Sql("AdditionalHR", @"INSERT OR IGNORE INTO Languages (LanguageCode, Name, Arabic_Name) VALUES (1, 'English', 'انجليزي');
             INSERT OR IGNORE INTO HRStatus (HRStatusCode, Name, HRActive, IsTerminated) VALUES (1, 'Active', 1, 0);
             INSERT OR IGNORE INTO Positions (PositionCode, Name, Arabic_Name, Closed) VALUES ('P1', 'Developer', 'مطور', 0);
             INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, Active, HRStatusCode, PositionCode, LocationCode, IsInternalTrainer, BirthDate, ResignationDate)
@@ -312,15 +312,6 @@ public class TrainingTests : IClassFixture<TrainingApi>
             INSERT OR IGNORE INTO EmailTemplate (EmailTemplateCode, Name, Arabic_Name, Subject, Body, MessageTemplate, EmailTemplateTypeCode, IsDefault)
                 VALUES (1, 'Published', 'نشر', 'Plan published', 'Plan @Model.CoursePlanNumber', '', 372, 1), (2, 'Registered', 'تسجيل', 'Registered', '@Model.RegistrationStatus', '', 373, 1),
                        (3, 'Cancelled', 'إلغاء', 'Cancelled', '@Model.RegistrationStatus', '', 374, 1), (4, 'Status', 'حالة', 'Status', '@Model.RegistrationStatus', '', 379, 1);");
-    }
-
-    internal static object RunSql(AdditionalHRApi api, string database, string sql)
-    {
-        using var connection = new Microsoft.Data.Sqlite.SqliteConnection($"Data Source={Path.Combine(api.Folder, database + ".db")};Foreign Keys=False");
-        connection.Open();
-        using var command = connection.CreateCommand();
-        command.CommandText = sql;
-        return command.ExecuteScalar();
     }
 }
 
@@ -336,7 +327,7 @@ public class TrainingMailTests : IClassFixture<MailApi>
     public async Task PublishingAPlanOfNamedEmployeesMailsThemOnly()
     {
         await TrainingTests.SeedErp(_api);
-        TrainingTests.RunSql(_api, "AdditionalHR", $@"INSERT INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES
+        _api.Sql("AdditionalHR", $@"INSERT INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES
             ('MailHost', '127.0.0.1', 1, 1, 1, 1), ('MailPort', '{_api.Sink.Port}', 1, 1, 1, 2), ('MailUserName', 'hr@example.com', 1, 1, 1, 3),
             ('MailPassword', 'secret', 1, 1, 1, 4), ('MailSenderName', 'HR', 1, 1, 1, 5), ('FromAddress', 'hr@example.com', 1, 1, 1, 6), ('MailIsEnableSSL', 'True', 1, 1, 1, 7)");
         var categoryCode = (int)(await Post("api/CourseCategory", new { Name = "Sales", Arabic_Name = "مبيعات" }))["courseCategoryCode"];
