@@ -29,11 +29,13 @@ public class Api<TStartup> : WebApplicationFactory<TStartup> where TStartup : cl
         }));
     }
 
-    public async Task<JToken> Send(HttpMethod method, string url, object body = null, HttpStatusCode expected = HttpStatusCode.OK, int userCode = 1)
+    public async Task<JToken> Send(HttpMethod method, string url, object body = null, HttpStatusCode expected = HttpStatusCode.OK, int userCode = 1,
+        IDictionary<string, string> headers = null)
     {
         var client = CreateClient();
         var request = new HttpRequestMessage(method, url);
         if (userCode != 0) request.Headers.Add("UserCode", userCode.ToString());
+        foreach (var (name, value) in headers ?? new Dictionary<string, string>()) request.Headers.Add(name, value);
         if (body != null) request.Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
         var response = await client.SendAsync(request);
         var text = await response.Content.ReadAsStringAsync();

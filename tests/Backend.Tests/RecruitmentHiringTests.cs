@@ -1,6 +1,5 @@
 using System.Net;
 using System.Text;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -15,22 +14,6 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
     private static readonly object Page = new { PageNumber = 1, PageSize = 10 };
 
     public RecruitmentHiringTests(MailApi api) => _api = api;
-
-    // The recruitment folders hang on the request's branch, so each call names branch 1 of the ERP client file.
-    private async Task<JToken> Call(HttpMethod method, string url, object body = null, HttpStatusCode expected = HttpStatusCode.OK)
-    {
-        var request = new HttpRequestMessage(method, url);
-        request.Headers.Add("UserCode", "1");
-        request.Headers.Add("BranchId", "1");
-        if (body != null) request.Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
-        var response = await _api.CreateClient().SendAsync(request);
-        var text = await response.Content.ReadAsStringAsync();
-        Assert.True(expected == response.StatusCode, $"{method} {url}: {(int)response.StatusCode} {text}");
-        return string.IsNullOrEmpty(text) ? null : JToken.Parse(text);
-    }
-
-    private Task<JToken> Get(string url, HttpStatusCode expected = HttpStatusCode.OK) => Call(HttpMethod.Get, url, null, expected);
-    private Task<JToken> Post(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Call(HttpMethod.Post, url, body, expected);
 
     // The message the sink stored for a recipient under a subject (quoted-printable soft line breaks joined).
     private async Task<string> Mail(string recipient, string subject)
@@ -47,7 +30,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
     private async Task SeedErp()
     {
         if (File.Exists(Path.Combine(_api.Folder, "AdditionalHR.db")) && _api.Sql("AdditionalHR", "SELECT COUNT(*) FROM Positions").Equals(1L)) return;
-        await Get("api/RecruitJob/GetOnlineJobs");
+        await _api.Get("api/RecruitJob/GetOnlineJobs");
         _api.Sql("DALTATO.ERP_Client", "INSERT INTO Branches(BranchId, Name, Arabic_Name, DCenterFolderName) VALUES (1,'Main','رئيسي','DC1')");
         _api.Sql("AdditionalHR", @"INSERT INTO Positions(PositionCode, Name, Arabic_Name) VALUES ('P1','Accountant','محاسب');
             INSERT INTO Contract(ContractCode, Name, Arabic_Name) VALUES (1,'Full time','دوام');
@@ -71,9 +54,9 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
     // A job category, a work site and an interview stage, as the recruitment set-up jobs make them.
     private async Task<(int Category, int Site, int Stage)> SetUp(string name, string site, bool needInvitation)
     {
-        var category = (int)(await Post("api/JobCategory", new { Name = name, Arabic_Name = name }))["jobCategoryCode"];
-        var workSite = (int)(await Post("api/WorkSite", new { Name = site, Arabic_Name = site, CountryCode = 1, CityCode = 1, LocationCode = 1, WorkSiteAddress = "Main st", PostalCode = "11" }))["workSiteCode"];
-        var stage = (int)(await Post("api/JobApplySteps", new { Name = name + " interview", Arabic_Name = name, Subject = "Invitation", Body = "Dear @Model.CandidateName", NeedInvatition = needInvitation }))["personalInterviewStageCode"];
+        var category = (int)(await _api.Post("api/JobCategory", new { Name = name, Arabic_Name = name }))["jobCategoryCode"];
+        var workSite = (int)(await _api.Post("api/WorkSite", new { Name = site, Arabic_Name = site, CountryCode = 1, CityCode = 1, LocationCode = 1, WorkSiteAddress = "Main st", PostalCode = "11" }))["workSiteCode"];
+        var stage = (int)(await _api.Post("api/JobApplySteps", new { Name = name + " interview", Arabic_Name = name, Subject = "Invitation", Body = "Dear @Model.CandidateName", NeedInvatition = needInvitation }))["personalInterviewStageCode"];
         return (category, workSite, stage);
     }
 
@@ -82,9 +65,9 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
 
     private async Task<(int Cv, int Candidate)> NewCv(string name, string email, string cvFile = null)
     {
-        var cv = (int)await Post("api/CVBank", new { Name = name, Arabic_Name = name, Email = email, PhoneNumber = "0500", IdentityNumber = "123", GenderCode = 2,
+        var cv = (int)await _api.Post("api/CVBank", new { Name = name, Arabic_Name = name, Email = email, PhoneNumber = "0500", IdentityNumber = "123", GenderCode = 2,
             ForeignerUserPassword = "x", BirthDate = "1995-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1, CVFilePath = cvFile });
-        return (cv, (int)(await Get($"api/CVBank/{cv}"))["foreignerUserCode"]);
+        return (cv, (int)(await _api.Get($"api/CVBank/{cv}"))["foreignerUserCode"]);
     }
 
     [Fact]
@@ -93,99 +76,99 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         await SeedErp();
         // RecruitJob: the job is opened on its stage (set-up jobs give category, work site and stage).
         var (category, site, stage) = await SetUp("Finance", "HQ", true);
-        var job = (int)(await Post("api/RecruitJob", NewJob(category, site, stage)))["recruitJobCode"];
-        var opened = await Get($"api/RecruitJob/{job}");
+        var job = (int)(await _api.Post("api/RecruitJob", NewJob(category, site, stage)))["recruitJobCode"];
+        var opened = await _api.Get($"api/RecruitJob/{job}");
         opened["jobDescription"] = "Books and taxes";
-        await Call(HttpMethod.Put, $"api/RecruitJob/{job}", opened);
-        Assert.Equal("Books and taxes", (string)(await Get($"api/RecruitJob/{job}"))["jobDescription"]);
-        Assert.Contains((await Post("api/RecruitJob/GetRecruitJobSearch", new { PagingRequest = Page }))["items"], j => (int)j["recruitJobCode"] == job);
-        Assert.True((bool)(await Get($"api/RecruitJob/GetPersonalInterviewStagesRecJob?recruitJobCode={job}"))[0]["isSelected"]);
-        await Get($"api/RecruitJob/PublishOnline?recruitJobCode={job}");
-        Assert.Contains(await Get("api/RecruitJob/GetOnlineJobs"), j => (int)j["recruitJobCode"] == job);
-        Assert.Equal("مصر - القاهرة - Main st", (string)(await Get($"api/RecruitJob/GetJobDetails/{job}"))["workSiteName"]);
+        await _api.Put($"api/RecruitJob/{job}", opened);
+        Assert.Equal("Books and taxes", (string)(await _api.Get($"api/RecruitJob/{job}"))["jobDescription"]);
+        Assert.Contains((await _api.Post("api/RecruitJob/GetRecruitJobSearch", new { PagingRequest = Page }))["items"], j => (int)j["recruitJobCode"] == job);
+        Assert.True((bool)(await _api.Get($"api/RecruitJob/GetPersonalInterviewStagesRecJob?recruitJobCode={job}"))[0]["isSelected"]);
+        await _api.Get($"api/RecruitJob/PublishOnline?recruitJobCode={job}");
+        Assert.Contains(await _api.Get("api/RecruitJob/GetOnlineJobs"), j => (int)j["recruitJobCode"] == job);
+        Assert.Equal("مصر - القاهرة - Main st", (string)(await _api.Get($"api/RecruitJob/GetJobDetails/{job}"))["workSiteName"]);
 
         // RecruitJobQuestion: a question from a template.
-        await Post("api/RecruitJobQuestion", new[] { new { RecruitJobCode = job, QuestionTemplateCode = 1, QuestionGrade = 5, QuestionTypeCode = 1, QuestionKind = 1 } });
-        Assert.Equal("Why us?", (string)(await Get($"api/RecruitJobQuestion?recruitJobCode={job}"))[0]["questionDescription"]);
-        Assert.Equal(1, (int)await Get($"api/RecruitJobQuestion/GetRecruitJobQuestionsCount?recruitJobCode={job}"));
+        await _api.Post("api/RecruitJobQuestion", new[] { new { RecruitJobCode = job, QuestionTemplateCode = 1, QuestionGrade = 5, QuestionTypeCode = 1, QuestionKind = 1 } });
+        Assert.Equal("Why us?", (string)(await _api.Get($"api/RecruitJobQuestion?recruitJobCode={job}"))[0]["questionDescription"]);
+        Assert.Equal(1, (int)await _api.Get($"api/RecruitJobQuestion/GetRecruitJobQuestionsCount?recruitJobCode={job}"));
 
         // CVBank: the candidate's CV; the candidate applies (UndeclaredPosition's apply job).
         var (cv, candidate) = await NewCv("Sara Ali", "sara@example.com");
-        Assert.Contains((await Post("api/CVBank/GetCVBankSearch", new { PagingRequest = Page }))["items"], c => (string)c["email"] == "sara@example.com");
-        await Call(HttpMethod.Put, "api/CVBank", new { RecruitEmployeeCode = cv, Name = "Sara Ali", Arabic_Name = "Sara Ali", Email = "sara@example.com", PhoneNumber = "0599", IdentityNumber = "123", GenderCode = 2,
+        Assert.Contains((await _api.Post("api/CVBank/GetCVBankSearch", new { PagingRequest = Page }))["items"], c => (string)c["email"] == "sara@example.com");
+        await _api.Put("api/CVBank", new { RecruitEmployeeCode = cv, Name = "Sara Ali", Arabic_Name = "Sara Ali", Email = "sara@example.com", PhoneNumber = "0599", IdentityNumber = "123", GenderCode = 2,
             BirthDate = "1995-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 });
         Assert.Equal("0599", _api.Sql("AdditionalHR", $"SELECT PhoneNumber FROM ForeignerUser WHERE ForeignerUserCode = {candidate}"));
-        await Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
-        var applied = (await Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single();
+        await _api.Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
+        var applied = (await _api.Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single();
         var apply = (int)applied["applyForJobCode"];
 
         // RecruitJobCandidates: the candidate passes the evaluation (its mail fails without settings).
-        Assert.Equal("Sara Ali", (string)(await Post("RecruitJobCandidates/Candidates_Read", new { SrchRecruitJobCode = job, StrUserCode = "1", PagingRequest = Page }))["items"][0]["candidateNmae"]);
-        Assert.Contains(await Get("RecruitJobCandidates"), c => (int)c["applyForJobCode"] == apply);
-        await Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 1, SendEmailEvalStatus = true } });
+        Assert.Equal("Sara Ali", (string)(await _api.Post("RecruitJobCandidates/Candidates_Read", new { SrchRecruitJobCode = job, StrUserCode = "1", PagingRequest = Page }))["items"][0]["candidateNmae"]);
+        Assert.Contains(await _api.Get("RecruitJobCandidates"), c => (int)c["applyForJobCode"] == apply);
+        await _api.Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 1, SendEmailEvalStatus = true } });
         Assert.Equal(1L, _api.Sql("AdditionalHR", $"SELECT EvaluationStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
 
         // RecruitJobStages: the candidate is put on the job's stage.
-        await Post("api/RecruitJobStages/UpdateForeignerJobStages", new[] { new { RecruitJobCode = job, ForeignerUserCode = candidate, PersonalInterviewStageCode = stage, StepNumber = 1, IsSelected = true, UserCodeResponsibleInterview = "1" } });
-        Assert.Contains(await Get($"api/RecruitJobStages/GetForeignerJobStagesSearch?recruitJobCode={job}&foreignerUserCode={candidate}"), s => (bool)s["isSelected"]);
+        await _api.Post("api/RecruitJobStages/UpdateForeignerJobStages", new[] { new { RecruitJobCode = job, ForeignerUserCode = candidate, PersonalInterviewStageCode = stage, StepNumber = 1, IsSelected = true, UserCodeResponsibleInterview = "1" } });
+        Assert.Contains(await _api.Get($"api/RecruitJobStages/GetForeignerJobStagesSearch?recruitJobCode={job}&foreignerUserCode={candidate}"), s => (bool)s["isSelected"]);
 
         // CandidateInvitation and InterviewSchedule: a time is offered and the invitation sent.
-        var applying = (await Post("api/CandidateInvitation/GetCandidateInvitationSearch", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"].Single();
+        var applying = (await _api.Post("api/CandidateInvitation/GetCandidateInvitationSearch", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"].Single();
         var applyingStage = (int)applying["jobApplyingStageCode"];
-        await Post("api/InterviewSchedule/SaveInterviewSchedule", new[] { new { JobApplyingStageCode = applyingStage, Date = "2027-02-01", FromTime = "10:00:00", ToTime = "11:00:00" } });
-        var slot = (await Get($"api/InterviewSchedule/GetInterviewSchedule?jobApplyingStageCode={applyingStage}"))["interviewScheduleList"].Single();
-        var invitation = await Get($"api/CandidateInvitation/GetSendInvitation?jobApplyingStageCode={applyingStage}&personalInterviewStageCode={stage}&userCode={candidate}");
+        await _api.Post("api/InterviewSchedule/SaveInterviewSchedule", new[] { new { JobApplyingStageCode = applyingStage, Date = "2027-02-01", FromTime = "10:00:00", ToTime = "11:00:00" } });
+        var slot = (await _api.Get($"api/InterviewSchedule/GetInterviewSchedule?jobApplyingStageCode={applyingStage}"))["interviewScheduleList"].Single();
+        var invitation = await _api.Get($"api/CandidateInvitation/GetSendInvitation?jobApplyingStageCode={applyingStage}&personalInterviewStageCode={stage}&userCode={candidate}");
         Assert.Equal("Dear Sara Ali", (string)invitation["emailContent"]);
-        await Post("api/CandidateInvitation/PostSendInvitation", new { JobApplyingStageCode = applyingStage, PersonalInterviewStageCode = stage, InvitationDate = "2027-02-01", InterviewScheduleCode = (int)slot["interviewScheduleCode"],
+        await _api.Post("api/CandidateInvitation/PostSendInvitation", new { JobApplyingStageCode = applyingStage, PersonalInterviewStageCode = stage, InvitationDate = "2027-02-01", InterviewScheduleCode = (int)slot["interviewScheduleCode"],
             SentByEmail = true, EmailSubject = "Invitation", EmailContent = (string)invitation["emailContent"] });
         Assert.Equal("Dear Sara Ali", _api.Sql("AdditionalHR", $"SELECT EmailContent FROM Rec_JobApplyingStageDetail WHERE JobApplyingStageCode = {applyingStage}"));
 
         // CandidatesStatus: the candidate's application and stage.
-        Assert.Equal(apply, (int)(await Post("api/CandidatesStatus/GetCandidatesAppliedJobsByRecJob", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"][0]["applyForJobCode"]);
-        Assert.Equal(applyingStage, (int)(await Post("api/CandidatesStatus/GetCandidateApplyingStages", new { SrchRecruitJobCode = job, SrchForeignerUserCode = candidate, PagingRequest = Page }))["items"][0]["jobApplyingStageCode"]);
+        Assert.Equal(apply, (int)(await _api.Post("api/CandidatesStatus/GetCandidatesAppliedJobsByRecJob", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"][0]["applyForJobCode"]);
+        Assert.Equal(applyingStage, (int)(await _api.Post("api/CandidatesStatus/GetCandidateApplyingStages", new { SrchRecruitJobCode = job, SrchForeignerUserCode = candidate, PagingRequest = Page }))["items"][0]["jobApplyingStageCode"]);
 
         // EvaluationInterviewStage: the stage is evaluated on a parameter; ResponsibleForEvaluationStages: the user evaluates.
-        var parameter = (int)(await Post("api/EvaluationParameter", new { Name = "Talk", Arabic_Name = "حديث", IsActive = true, ParameterTypeCode = 1, MaxValueDegree = 10 }))["evaluationParameterCode"];
-        await Post("api/EvaluationInterviewStage", new[] { new { EvaluationParameterCode = parameter, PersonalInterviewStageCode = stage } });
-        Assert.Equal("Talk", (string)(await Get($"api/EvaluationInterviewStage/GetEvaluationInterviewStage?personalInterviewStageCode={stage}"))[0]["name"]);
-        await Call(HttpMethod.Put, "api/ResponsibleForEvaluationStages", new { userCode = 1, isChecked = true });
+        var parameter = (int)(await _api.Post("api/EvaluationParameter", new { Name = "Talk", Arabic_Name = "حديث", IsActive = true, ParameterTypeCode = 1, MaxValueDegree = 10 }))["evaluationParameterCode"];
+        await _api.Post("api/EvaluationInterviewStage", new[] { new { EvaluationParameterCode = parameter, PersonalInterviewStageCode = stage } });
+        Assert.Equal("Talk", (string)(await _api.Get($"api/EvaluationInterviewStage/GetEvaluationInterviewStage?personalInterviewStageCode={stage}"))[0]["name"]);
+        await _api.Put("api/ResponsibleForEvaluationStages", new { userCode = 1, isChecked = true });
         Assert.Equal(1L, _api.Sql("AdditionalHR", "SELECT RecruitResponsibleInterview FROM SecurityUser WHERE SecurityUserCode = 1"));
 
         // InterviewResult: the candidate attended and passed; the interviewer's notes file is linked where it was stored.
-        var detail = await Post($"api/InterviewResult/GetJobApplyingStageById?jobApplyingStageCode={applyingStage}", new { });
-        await Post("api/InterviewResult/SaveInterviewResult", new { JobApplyingStageDetailCode = (int)detail["jobApplyingStageDetailCode"], JobApplyingStageCode = applyingStage, PersonalInterviewStageCode = stage,
+        var detail = await _api.Post($"api/InterviewResult/GetJobApplyingStageById?jobApplyingStageCode={applyingStage}", new { });
+        await _api.Post("api/InterviewResult/SaveInterviewResult", new { JobApplyingStageDetailCode = (int)detail["jobApplyingStageDetailCode"], JobApplyingStageCode = applyingStage, PersonalInterviewStageCode = stage,
             ForeignerUserCode = candidate, RecruitJobCode = job, AttendInterview = 1, ResultStatus = 1, TestResult = 1, ResultNotes = "good", Rec_JobApplyingStageFiles = new[] { new { FileName = "notes.txt", FileBase64 = "bm90ZXM=" } } });
-        var result = await Get($"api/InterviewResult/GetInvitationResult?jobApplyingStageCode={applyingStage}&userCode={candidate}&personalInterviewStageCode={stage}&recruitJobCode={job}");
+        var result = await _api.Get($"api/InterviewResult/GetInvitationResult?jobApplyingStageCode={applyingStage}&userCode={candidate}&personalInterviewStageCode={stage}&recruitJobCode={job}");
         Assert.Equal("good", (string)result["jobApplyingStageDetailDto"]["resultNotes"]);
         Assert.Equal($"http://127.0.0.1:5080/_DC/DC1/Recruitment/InterviewResult/{applyingStage:0000000}/notes.txt", (string)result["jobApplyingStageFilesList"].Single()["pathUrl"]);
 
         // JobOffer: the offer is prepared from its template, saved and sent.
-        var offer = await Get($"api/JobOffer/GetJobOfferNew?recruitJobCode={job}&foreignerUserCode={candidate}");
+        var offer = await _api.Get($"api/JobOffer/GetJobOfferNew?recruitJobCode={job}&foreignerUserCode={candidate}");
         Assert.Equal("Our offer", (string)offer["emailContent"]);
         offer["offerStatus"] = 1;
-        await Post("api/JobOffer/SaveJobOffer", offer);
-        var saved = (await Get($"api/JobOffer/GetJobOffer?recruitJobCode={job}&foreignerUserCode={candidate}")).Single();
+        await _api.Post("api/JobOffer/SaveJobOffer", offer);
+        var saved = (await _api.Get($"api/JobOffer/GetJobOffer?recruitJobCode={job}&foreignerUserCode={candidate}")).Single();
         Assert.Equal("مدير", (string)saved["createdByName"]);
         saved["sendEmail"] = true;
-        await Post("api/JobOffer/UpdateJobOfferSendEmail", saved);
-        Assert.True((bool)(await Get($"api/JobOffer/GetOfferDetailsById?jobOfferCode={(int)saved["jobOfferCode"]}"))["sendEmail"]);
+        await _api.Post("api/JobOffer/UpdateJobOfferSendEmail", saved);
+        Assert.True((bool)(await _api.Get($"api/JobOffer/GetOfferDetailsById?jobOfferCode={(int)saved["jobOfferCode"]}"))["sendEmail"]);
 
         // RejectHiring: a reason is kept for refusals; HireCandidates: the candidate is hired.
-        var reason = (int)(await Post("api/RejectHiring", new { Name = "No show", Arabic_Name = "لم يحضر" }))["rejectHiringCode"];
-        await Call(HttpMethod.Put, $"api/RejectHiring/{reason}", new { RejectHiringCode = reason, Name = "Absent", Arabic_Name = "غائب" });
-        Assert.Equal("Absent", (string)(await Get($"api/RejectHiring/{reason}"))["name"]);
-        Assert.Contains((await Post("api/HireCandidates/GetCandidatesForHire", new { SrchRecruitJobCode = job, StrUserCode = "1", PagingRequest = Page }))["items"], c => (int)c["applyForJobCode"] == apply);
-        await Post("api/HireCandidates/SaveHiringDetails", new { ApplyForJobCode = apply, HireResult = true, HirinigDate = "2027-03-01", Note = "ok", ForeignerUserCode = candidate });
-        await Post("api/HireCandidates/UpdateCandidateIsHired", new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, IsHired = true });
-        Assert.True((bool)(await Get($"api/HireCandidates/GetHiringDetails?applyForJobCode={apply}"))["hireResult"]);
+        var reason = (int)(await _api.Post("api/RejectHiring", new { Name = "No show", Arabic_Name = "لم يحضر" }))["rejectHiringCode"];
+        await _api.Put($"api/RejectHiring/{reason}", new { RejectHiringCode = reason, Name = "Absent", Arabic_Name = "غائب" });
+        Assert.Equal("Absent", (string)(await _api.Get($"api/RejectHiring/{reason}"))["name"]);
+        Assert.Contains((await _api.Post("api/HireCandidates/GetCandidatesForHire", new { SrchRecruitJobCode = job, StrUserCode = "1", PagingRequest = Page }))["items"], c => (int)c["applyForJobCode"] == apply);
+        await _api.Post("api/HireCandidates/SaveHiringDetails", new { ApplyForJobCode = apply, HireResult = true, HirinigDate = "2027-03-01", Note = "ok", ForeignerUserCode = candidate });
+        await _api.Post("api/HireCandidates/UpdateCandidateIsHired", new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, IsHired = true });
+        Assert.True((bool)(await _api.Get($"api/HireCandidates/GetHiringDetails?applyForJobCode={apply}"))["hireResult"]);
 
         // RecruitEmployeeData: the candidate's data; Job: the position; RecruitmentDashboard: the hire is counted.
-        Assert.Equal(cv, (int)(await Get($"api/RecruitEmployeeData/GetRecruitEmployeeByForeignerUser/{candidate}"))["recruitEmployeeCode"]);
-        await Call(HttpMethod.Put, "api/Job", new { PositionCode = "P1", Name = "Accountant", Arabic_Name = "محاسب", JobRequirementsEn = "CPA", PositionCourses = new object[0] });
-        Assert.Equal("CPA", (string)(await Get("api/Job/P1"))["jobRequirementsEn"]);
-        Assert.Equal(1, (int)(await Get($"api/RecruitmentDashboard/GetHiredStatistics/{job}")).First(s => (int)s["fieldCode"] == 1)["count"]);
-        Assert.Equal("Sara Ali", (string)(await Get($"api/RecruitmentDashboard/GetCandidatesHired?srchFieldCode=1&srchRecruitJobCode={job}")).Single()["candidateNmae"]);
-        Assert.Equal(1, (int)(await Get($"api/RecruitmentDashboard/GetAcceptedAndRejectedStatistics/{job}")).First(s => (int)s["fieldCode"] == 1)["count"]);
+        Assert.Equal(cv, (int)(await _api.Get($"api/RecruitEmployeeData/GetRecruitEmployeeByForeignerUser/{candidate}"))["recruitEmployeeCode"]);
+        await _api.Put("api/Job", new { PositionCode = "P1", Name = "Accountant", Arabic_Name = "محاسب", JobRequirementsEn = "CPA", PositionCourses = new object[0] });
+        Assert.Equal("CPA", (string)(await _api.Get("api/Job/P1"))["jobRequirementsEn"]);
+        Assert.Equal(1, (int)(await _api.Get($"api/RecruitmentDashboard/GetHiredStatistics/{job}")).First(s => (int)s["fieldCode"] == 1)["count"]);
+        Assert.Equal("Sara Ali", (string)(await _api.Get($"api/RecruitmentDashboard/GetCandidatesHired?srchFieldCode=1&srchRecruitJobCode={job}")).Single()["candidateNmae"]);
+        Assert.Equal(1, (int)(await _api.Get($"api/RecruitmentDashboard/GetAcceptedAndRejectedStatistics/{job}")).First(s => (int)s["fieldCode"] == 1)["count"]);
     }
 
     [Fact]
@@ -197,53 +180,53 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         // A job nobody applied for is deleted with its nationalities; an open job's position cannot be opened twice on its site.
         var draftJob = JObject.FromObject(NewJob(category, site, stage));
         draftJob["RecruitJobNationalities"] = JArray.FromObject(new[] { new { NationalityCode = 1 } });
-        var draft = (int)(await Post("api/RecruitJob", draftJob))["recruitJobCode"];
-        await Call(HttpMethod.Delete, $"api/RecruitJob/{draft}");
-        Assert.Equal("No data exists", (string)(await Get($"api/RecruitJob/{draft}", HttpStatusCode.InternalServerError))["title"]);
-        var job = (int)(await Post("api/RecruitJob", NewJob(category, site, stage)))["recruitJobCode"];
-        await Get($"api/RecruitJob/PublishOnline?recruitJobCode={job}");
-        Assert.Equal("This position is still active", (string)(await Post("api/RecruitJob", NewJob(category, site, stage), HttpStatusCode.InternalServerError))["title"]);
+        var draft = (int)(await _api.Post("api/RecruitJob", draftJob))["recruitJobCode"];
+        await _api.Delete($"api/RecruitJob/{draft}");
+        Assert.Equal("No data exists", (string)(await _api.Get($"api/RecruitJob/{draft}", HttpStatusCode.InternalServerError))["title"]);
+        var job = (int)(await _api.Post("api/RecruitJob", NewJob(category, site, stage)))["recruitJobCode"];
+        await _api.Get($"api/RecruitJob/PublishOnline?recruitJobCode={job}");
+        Assert.Equal("This position is still active", (string)(await _api.Post("api/RecruitJob", NewJob(category, site, stage), HttpStatusCode.InternalServerError))["title"]);
 
         // A CV's e-mail is kept once, and its validator wants the required fields.
         var (cv, candidate) = await NewCv("Omar", "omar@example.com");
-        Assert.Equal("Email already exists", (string)(await Post("api/CVBank", new { Name = "Omar", Arabic_Name = "عمر", Email = "omar@example.com", PhoneNumber = "0511", IdentityNumber = "456", GenderCode = 1, BirthDate = "1990-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 }, HttpStatusCode.InternalServerError))["title"]);
-        Assert.NotNull((await Post("api/CVBank", new { Name = "Nada", Email = "nada@example.com" }, HttpStatusCode.BadRequest))["errors"]["BirthDate"]);
+        Assert.Equal("Email already exists", (string)(await _api.Post("api/CVBank", new { Name = "Omar", Arabic_Name = "عمر", Email = "omar@example.com", PhoneNumber = "0511", IdentityNumber = "456", GenderCode = 1, BirthDate = "1990-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 }, HttpStatusCode.InternalServerError))["title"]);
+        Assert.NotNull((await _api.Post("api/CVBank", new { Name = "Nada", Email = "nada@example.com" }, HttpStatusCode.BadRequest))["errors"]["BirthDate"]);
 
         // A job with an application cannot be deleted; a failed evaluation is counted and listed by the dashboard.
-        await Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
-        Assert.Equal("This job cannot be deleted", (string)(await Call(HttpMethod.Delete, $"api/RecruitJob/{job}", null, HttpStatusCode.InternalServerError))["title"]);
-        var apply = (int)(await Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single()["applyForJobCode"];
-        await Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 2 } });
-        Assert.Equal(1, (int)(await Get($"api/RecruitmentDashboard/GetAcceptedAndRejectedStatistics/{job}")).First(s => (int)s["fieldCode"] == 2)["count"]);
+        await _api.Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
+        Assert.Equal("This job cannot be deleted", (string)(await _api.Delete($"api/RecruitJob/{job}", HttpStatusCode.InternalServerError))["title"]);
+        var apply = (int)(await _api.Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single()["applyForJobCode"];
+        await _api.Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 2 } });
+        Assert.Equal(1, (int)(await _api.Get($"api/RecruitmentDashboard/GetAcceptedAndRejectedStatistics/{job}")).First(s => (int)s["fieldCode"] == 2)["count"]);
         // Its mail, sent later, is marked on the application as the candidates' grid reads it.
-        await Post($"RecruitJobCandidates/SentEmailRecruitEvaluation?foreignerUserCode={candidate}&applyForJobCode={apply}&evaluationStatus=2", new { });
+        await _api.Post($"RecruitJobCandidates/SentEmailRecruitEvaluation?foreignerUserCode={candidate}&applyForJobCode={apply}&evaluationStatus=2", new { });
         Assert.Contains("Sorry", await Mail("omar@example.com", "Not passed"));
         Assert.Equal(1L, _api.Sql("AdditionalHR", $"SELECT SendEmailEvalStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
-        Assert.Equal(apply, (int)(await Get($"api/RecruitmentDashboard/GetCandidateAcceptedAndRejectedInJobs?srchFieldCode=2&srchRecruitJobCode={job}")).Single()["applyForJobCode"]);
+        Assert.Equal(apply, (int)(await _api.Get($"api/RecruitmentDashboard/GetCandidateAcceptedAndRejectedInJobs?srchFieldCode=2&srchRecruitJobCode={job}")).Single()["applyForJobCode"]);
 
         // A stage that needs no invitation is entered with its detail row at once.
-        await Post("api/RecruitJobStages/UpdateForeignerJobStages", new[] { new { RecruitJobCode = job, ForeignerUserCode = candidate, PersonalInterviewStageCode = stage, StepNumber = 1, IsSelected = true } });
-        var applying = (int)(await Post("api/InterviewResult/GetCandidatesForInterviewResult", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"].Single()["jobApplyingStageCode"];
+        await _api.Post("api/RecruitJobStages/UpdateForeignerJobStages", new[] { new { RecruitJobCode = job, ForeignerUserCode = candidate, PersonalInterviewStageCode = stage, StepNumber = 1, IsSelected = true } });
+        var applying = (int)(await _api.Post("api/InterviewResult/GetCandidatesForInterviewResult", new { SrchRecruitJobCode = job, PagingRequest = Page }))["items"].Single()["jobApplyingStageCode"];
         Assert.Equal(1L, _api.Sql("AdditionalHR", $"SELECT COUNT(*) FROM Rec_JobApplyingStageDetail WHERE JobApplyingStageCode = {applying}"));
 
         // Unknown codes, a deleted CV and a deleted reason come back as the services' "No data exists".
-        await Call(HttpMethod.Delete, $"api/CVBank/{cv}");
-        Assert.Equal("No data exists", (string)(await Get($"api/CVBank/{cv}", HttpStatusCode.InternalServerError))["title"]);
-        var reason = (int)(await Post("api/RejectHiring", new { Name = "Salary", Arabic_Name = "الراتب" }))["rejectHiringCode"];
-        await Call(HttpMethod.Delete, $"api/RejectHiring/{reason}");
-        Assert.Equal("No data exists", (string)(await Get($"api/RejectHiring/{reason}", HttpStatusCode.InternalServerError))["title"]);
-        Assert.Equal("No data exists", (string)(await Get($"api/CandidateInvitation/GetSendInvitation?jobApplyingStageCode=999&personalInterviewStageCode={stage}&userCode={candidate}", HttpStatusCode.InternalServerError))["title"]);
-        Assert.Equal("No data exists", (string)(await Post("api/InterviewResult/GetJobApplyingStageById?jobApplyingStageCode=999", new { }, HttpStatusCode.InternalServerError))["title"]);
+        await _api.Delete($"api/CVBank/{cv}");
+        Assert.Equal("No data exists", (string)(await _api.Get($"api/CVBank/{cv}", HttpStatusCode.InternalServerError))["title"]);
+        var reason = (int)(await _api.Post("api/RejectHiring", new { Name = "Salary", Arabic_Name = "الراتب" }))["rejectHiringCode"];
+        await _api.Delete($"api/RejectHiring/{reason}");
+        Assert.Equal("No data exists", (string)(await _api.Get($"api/RejectHiring/{reason}", HttpStatusCode.InternalServerError))["title"]);
+        Assert.Equal("No data exists", (string)(await _api.Get($"api/CandidateInvitation/GetSendInvitation?jobApplyingStageCode=999&personalInterviewStageCode={stage}&userCode={candidate}", HttpStatusCode.InternalServerError))["title"]);
+        Assert.Equal("No data exists", (string)(await _api.Post("api/InterviewResult/GetJobApplyingStageById?jobApplyingStageCode=999", new { }, HttpStatusCode.InternalServerError))["title"]);
     }
 
     // A candidate applies for a new job on a stage of its own; the application's code comes back.
     private async Task<(int Job, int Candidate, int Apply, int Cv)> Applied(string name, string site, bool needInvitation, string candidateName, string cvFile = null)
     {
         var (category, workSite, stage) = await SetUp(name, site, needInvitation);
-        var job = (int)(await Post("api/RecruitJob", NewJob(category, workSite, stage)))["recruitJobCode"];
+        var job = (int)(await _api.Post("api/RecruitJob", NewJob(category, workSite, stage)))["recruitJobCode"];
         var (cv, candidate) = await NewCv(candidateName, candidateName.ToLower() + "@example.com", cvFile);
-        await Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
-        return (job, candidate, (int)(await Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single()["applyForJobCode"], cv);
+        await _api.Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });
+        return (job, candidate, (int)(await _api.Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={job}")).Single()["applyForJobCode"], cv);
     }
 
     [Fact]
@@ -251,9 +234,9 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
     {
         await SeedErp();
         var (_, candidate, apply, _) = await Applied("Legal", "Tower", true, "Nour");
-        var file = (int)(await Post("api/RecruitRequiredFile", new { Name = "Contract", Arabic_Name = "عقد", FileName = "contract.txt", Content = Encoding.UTF8.GetBytes("signed"), IsForHirinig = true }))["recruitRequiredFileCode"];
+        var file = (int)(await _api.Post("api/RecruitRequiredFile", new { Name = "Contract", Arabic_Name = "عقد", FileName = "contract.txt", Content = Encoding.UTF8.GetBytes("signed"), IsForHirinig = true }))["recruitRequiredFileCode"];
 
-        await Post("api/HireCandidates/SaveHiringDetails", new { ApplyForJobCode = apply, HireResult = true, HirinigDate = "2027-03-01", ForeignerUserCode = candidate, HirinigRequiredFiles = new[] { new { RecruitRequiredFileCode = file } } });
+        await _api.Post("api/HireCandidates/SaveHiringDetails", new { ApplyForJobCode = apply, HireResult = true, HirinigDate = "2027-03-01", ForeignerUserCode = candidate, HirinigRequiredFiles = new[] { new { RecruitRequiredFileCode = file } } });
 
         var mail = await Mail("nour@example.com", "Hired");
         Assert.Contains("name=contract.txt", mail);
@@ -266,7 +249,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         await SeedErp();
         var (job, candidate, apply, _) = await Applied("Sales", "Mall", false, "Hala");
 
-        await Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 1, SendEmailEvalStatus = true } });
+        await _api.Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 1, SendEmailEvalStatus = true } });
 
         Assert.Contains("Dear candidate", await Mail("hala@example.com", "Passed"));
         Assert.Contains("Hala is to be interviewed at the Sales interview stage, 1 of 1", await Mail("admin@example.com", "Interview stage"));
@@ -285,13 +268,13 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         _api.Sql("AdditionalHR", $"INSERT INTO Rec_RecruitEmployeeContact(RecruitEmployeeCode, ContactTypeCode, ContactValue, IsDefault) VALUES ({cv}, 1, '0555', 1)");
 
         var offerUrl = $"api/JobOffer/GetJobOfferNew?recruitJobCode={job}&foreignerUserCode={candidate}";
-        await Post("api/JobOffer/SaveJobOffer", await Get(offerUrl));
-        var second = await Get(offerUrl);
+        await _api.Post("api/JobOffer/SaveJobOffer", await _api.Get(offerUrl));
+        var second = await _api.Get(offerUrl);
         Assert.Null((int?)second["jobOfferCode"]);
-        await Post("api/JobOffer/SaveJobOffer", second);
-        Assert.Equal(2, (await Get($"api/JobOffer/GetJobOffer?recruitJobCode={job}&foreignerUserCode={candidate}")).Select(o => (int)o["jobOfferCode"]).Distinct().Count());
+        await _api.Post("api/JobOffer/SaveJobOffer", second);
+        Assert.Equal(2, (await _api.Get($"api/JobOffer/GetJobOffer?recruitJobCode={job}&foreignerUserCode={candidate}")).Select(o => (int)o["jobOfferCode"]).Distinct().Count());
 
-        var details = await Get($"api/JobOffer/CandidateDetails?foreignerUserCode={candidate}&recruitJobCode={job}");
+        var details = await _api.Get($"api/JobOffer/CandidateDetails?foreignerUserCode={candidate}&recruitJobCode={job}");
         Assert.Equal("0555", (string)details["recruitEmployeeContacts"].Single()["contactValue"]);
         Assert.Equal($"http://127.0.0.1:5080/_DC/DC1/Recruitment/PersonalData/{cv:0000000}/cv.pdf", (string)details["recruitEmployee"]["cvFilePathUrl"]);
     }

@@ -1,7 +1,5 @@
 using System.Net;
 using System.Text;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Backend.Tests;
@@ -16,7 +14,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
     // The ERP's and the candidate portal's rows that no job of this program creates.
     private async Task Seed(string database, string sql)
     {
-        await SendWithHeader(HttpMethod.Get, "api/RecruitmentCommon/GetSymbol", null, "BranchId", "1");
+        await _api.Send(HttpMethod.Get, "api/RecruitmentCommon/GetSymbol", headers: new Dictionary<string, string> { ["BranchId"] = "1" });
         _api.Sql(database, sql);
     }
 
@@ -28,18 +26,6 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
             VALUES (1, 1, 'منى', 'mona@example.com', 1, 0, 'Mona', 'x', 'mona');
         INSERT OR IGNORE INTO Rec_RecruitEmployee (RecruitEmployeeCode, BirthDate, CityCode, CountryCode, ForeignerUserCode, GenderCode, IdentityNumber, MaritalCode, NationalityCode)
             VALUES (1, '1995-01-01', 1, 1, 1, 2, '2950101', 1, 1);";
-
-    private async Task<JToken> SendWithHeader(HttpMethod method, string url, object body, string header, string value)
-    {
-        var request = new HttpRequestMessage(method, url);
-        request.Headers.Add("UserCode", "1");
-        request.Headers.Add(header, value);
-        if (body != null) request.Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
-        var response = await _api.CreateClient().SendAsync(request);
-        var text = await response.Content.ReadAsStringAsync();
-        Assert.True(response.IsSuccessStatusCode, $"{method} {url}: {(int)response.StatusCode} {text}");
-        return JToken.Parse(text);
-    }
 
     [Fact]
     public async Task ACompanyDomainIsCreatedSearchedUpdatedAndDeleted()
@@ -62,7 +48,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         await _api.Put($"api/CompanySize/{id}", new { FromSize = 10, ToSize = 100 });
         await _api.Put($"api/CompanySize/{id}", new { FromSize = 10, ToSize = 100 });
 
-        var list = await SendWithHeader(HttpMethod.Get, "api/CompanySize/GetCompanySizeList", null, "Culture", "en");
+        var list = await _api.Send(HttpMethod.Get, "api/CompanySize/GetCompanySizeList", headers: new Dictionary<string, string> { ["Culture"] = "en" });
         Assert.Equal(" From 10 To 100", (string)list.Single(s => (int)s["companySizeCode"] == id)["fromToDesc"]);
         await _api.Delete($"api/CompanySize/{id}");
     }
@@ -126,7 +112,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
         await Seed("AdditionalHR", $"INSERT INTO Positions (PositionCode, Name, Arabic_Name, JobCategoryCode) VALUES ('ENG1', 'Engineer', 'مهندس', {id})");
 
         Assert.Contains(await _api.Get("api/JobCategory/GetJobCategoryList"), c => (int)c["jobCategoryCode"] == id);
-        var job = (await SendWithHeader(HttpMethod.Get, "api/JobCategory/GetAllJobsList", null, "Culture", "ar")).Single(p => (string)p["positionCode"] == "ENG1");
+        var job = (await _api.Send(HttpMethod.Get, "api/JobCategory/GetAllJobsList", headers: new Dictionary<string, string> { ["Culture"] = "ar" })).Single(p => (string)p["positionCode"] == "ENG1");
         Assert.Equal((id, "هندسة"), ((int)job["jobCategoryCode"], (string)job["jobCategoryName"]));
         var refused = await _api.Delete($"api/JobCategory/{id}", HttpStatusCode.InternalServerError);
         Assert.Equal("This job category is related to jobs and cannot be deleted", (string)refused["title"]);
@@ -254,12 +240,12 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
     {
         await Seed("DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
         var file = new { Name = "Passport", Arabic_Name = "جواز السفر", FileName = "passport.txt", Content = Encoding.UTF8.GetBytes("scan") };
-        var id = (int)(await SendWithHeader(HttpMethod.Post, "api/RecruitRequiredFile", file, "BranchId", "1"))["recruitRequiredFileCode"];
+        var id = (int)(await _api.Send(HttpMethod.Post, "api/RecruitRequiredFile", file, headers: new Dictionary<string, string> { ["BranchId"] = "1" }))["recruitRequiredFileCode"];
 
-        var stored = await SendWithHeader(HttpMethod.Get, $"api/RecruitRequiredFile/{id}", null, "BranchId", "1");
+        var stored = await _api.Send(HttpMethod.Get, $"api/RecruitRequiredFile/{id}", headers: new Dictionary<string, string> { ["BranchId"] = "1" });
         Assert.Equal(("Passport", "scan"), ((string)stored["name"], Encoding.UTF8.GetString((byte[])stored["content"])));
         Assert.Contains((await _api.Post("api/RecruitRequiredFile/GetRecruitRequiredFilesSearch", new { IsQuickSearch = true, SrchQuickSearch = "جواز" }))["items"], f => (int)f["recruitRequiredFileCode"] == id);
-        await SendWithHeader(HttpMethod.Delete, $"api/RecruitRequiredFile/{id}", null, "BranchId", "1");
+        await _api.Send(HttpMethod.Delete, $"api/RecruitRequiredFile/{id}", headers: new Dictionary<string, string> { ["BranchId"] = "1" });
         await _api.Get($"api/RecruitRequiredFile/{id}", HttpStatusCode.InternalServerError);
     }
 
@@ -270,7 +256,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
 
         Assert.Equal("ACC1", (string)(await _api.Get("api/UndeclaredPosition/GetUndeclaredPosition")).Single()["positionCode"]);
         var search = new { PositionCode = "ACC1", IsQuickSearch = true, SrchQuickSearch = "mona@" };
-        var candidate = (await SendWithHeader(HttpMethod.Post, "api/UndeclaredPosition/CandidatesUndeclaredPosition", search, "Culture", "en"))["items"].Single();
+        var candidate = (await _api.Send(HttpMethod.Post, "api/UndeclaredPosition/CandidatesUndeclaredPosition", search, headers: new Dictionary<string, string> { ["Culture"] = "en" }))["items"].Single();
         Assert.Equal(("Mona", "Egypt"), ((string)candidate["name"], (string)candidate["countryName"]));
         Assert.Empty((await _api.Post("api/UndeclaredPosition/CandidatesUndeclaredPosition", new { PositionCode = "ENG9" }))["items"]);
         Assert.False((bool)(await _api.Get("api/UndeclaredPosition/GetAllRecruitEmployeeUndeclaredPosition?recruitEmployeeCode=1")).Single()["isAppliedForJob"]);

@@ -6,7 +6,6 @@ using DAL.Training.ApplicationContext;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
-using Newtonsoft.Json.Linq;
 using SqlServerStandIn;
 using ConnectionManager = DAL.PMS.ApplicationContext.ConnectionManager;
 using Xunit;
@@ -54,7 +53,7 @@ public class StandTests : IClassFixture<AdditionalHRApi>, IClassFixture<PMSApi>
                 "INSERT INTO AppSettingsBranches (BranchId, AppSettingId, ValueSetting) VALUES (3, 3, 'SA')");
         var headers = new Dictionary<string, string> { ["dbServer"] = server, ["dbName"] = "Branch3", ["logDbName"] = "Branch3_Log", ["ClientCode"] = "1", ["BranchId"] = "3" };
 
-        await Send(_additionalHR, HttpMethod.Get, "api/MeasureType/GetList", headers, HttpStatusCode.InternalServerError); // no rows yet
+        await _additionalHR.Send(HttpMethod.Get, "api/MeasureType/GetList", null, HttpStatusCode.InternalServerError, headers: headers); // no rows yet
         Assert.Equal(("Riyadh", "SA", "CountryCode"), (ConnectionManager.Branch.Name, ConnectionManager.CountryCode, ConnectionManager.Branch.BranchAppSettings.Single().KeySetting));
         var tables = Execute(DatabaseSwitch.ConnectionString(server, "Branch3"), "SELECT name FROM sqlite_master WHERE type = 'table'");
         using (var scope = _additionalHR.Services.CreateScope())
@@ -66,30 +65,16 @@ public class StandTests : IClassFixture<AdditionalHRApi>, IClassFixture<PMSApi>
             "INSERT INTO Trgt_HowToMeasures (HowToMeasureCode, Name, Arabic_Name) VALUES (1, 'Figure', 'Figure')",
             "INSERT INTO Trgt_TargetValueTypes (TargetValueTypeCode, Name, Arabic_Name) VALUES (2, 'Numeric', 'Numeric')",
             "INSERT INTO Trgt_MeasureTypes (MeasureTypeCode, Name, Arabic_Name, HowToMeasureCode, TargetValueTypeCode, IsPredeFined, Audit_CreatedBy, Audit_CreationDate) VALUES (2, 'Figure', 'Figure', 1, 2, 1, 1, GETDATE())");
-        Assert.Equal("Figure", (string)(await Send(_additionalHR, HttpMethod.Get, "api/MeasureType/GetList", headers)).Single()["name"]);
+        Assert.Equal("Figure", (string)(await _additionalHR.Send(HttpMethod.Get, "api/MeasureType/GetList", headers: headers)).Single()["name"]);
 
         headers.Remove("dbName");
-        await Send(_additionalHR, HttpMethod.Post, "api/HowToMeasure", headers, body: new { Name = "Saving", Arabic_Name = "Saving" });
+        await _additionalHR.Send(HttpMethod.Post, "api/HowToMeasure", new { Name = "Saving", Arabic_Name = "Saving" }, headers: headers);
         Assert.Equal(["Saving"], Execute(DatabaseSwitch.ConnectionString(server, "AdditionalHR"), "SELECT Name FROM Trgt_HowToMeasures"));
 
         headers["dbName"] = "PMS3";
-        await Send(_pms, HttpMethod.Get, "api/none", headers, HttpStatusCode.NotFound);
+        await _pms.Send(HttpMethod.Get, "api/none", null, HttpStatusCode.NotFound, headers: headers);
         Assert.Equal("Riyadh", ConnectionManager.Branch.Name);
         Assert.Contains("Trgt_MeasureTypes", Execute(DatabaseSwitch.ConnectionString(server, "PMS3"), "SELECT name FROM sqlite_master WHERE type = 'table'"));
-    }
-
-    private static async Task<JToken> Send<T>(Api<T> api, HttpMethod method, string url, Dictionary<string, string> headers,
-        HttpStatusCode expected = HttpStatusCode.OK, object body = null) where T : class
-    {
-        var request = new HttpRequestMessage(method, url);
-        foreach (var (name, value) in headers.Append(new("UserCode", "1")))
-            request.Headers.Add(name, value);
-        if (body != null)
-            request.Content = new StringContent(Newtonsoft.Json.JsonConvert.SerializeObject(body), System.Text.Encoding.UTF8, "application/json");
-        var response = await api.CreateClient().SendAsync(request);
-        var text = await response.Content.ReadAsStringAsync();
-        Assert.True(expected == response.StatusCode, $"{method} {url}: {(int)response.StatusCode} {text}");
-        return string.IsNullOrEmpty(text) ? null : JToken.Parse(text);
     }
 
     // Data the ERP owns, written straight into a stand-in file; returns the first column of the statements' rows.
