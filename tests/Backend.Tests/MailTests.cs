@@ -20,6 +20,22 @@ public class MailApi : AdditionalHRApi
         client.DefaultRequestHeaders.Add("IsSendMail", "true");
         client.DefaultRequestHeaders.Add("BranchId", "1");
     }
+
+    // The mail settings that point the program at the sink.
+    public string MailSettings => $@"INSERT OR IGNORE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES
+        ('MailHost', '127.0.0.1', 1, 1, 1, 1), ('MailPort', '{Sink.Port}', 1, 1, 1, 2), ('MailUserName', 'hr@example.com', 1, 1, 1, 3),
+        ('MailPassword', 'secret', 1, 1, 1, 4), ('MailSenderName', 'HR', 1, 1, 1, 5), ('FromAddress', 'hr@example.com', 1, 1, 1, 6), ('MailIsEnableSSL', 'True', 1, 1, 1, 7)";
+
+    // The message the sink stored for a recipient, under a subject if one is named (quoted-printable soft line breaks joined); the send may run on a thread of its own.
+    public async Task<string> Mail(string recipient, string subject = null)
+    {
+        for (var i = 0; i < 100; i++, await Task.Delay(100))
+        {
+            var mail = Directory.EnumerateFiles(MailFolder).Select(File.ReadAllText).FirstOrDefault(m => m.Contains($"X-Envelope-To: {recipient}") && (subject == null || m.Contains($"Subject: {subject}")));
+            if (mail != null) return mail.Replace("=\r\n", "");
+        }
+        throw new Xunit.Sdk.XunitException($"No mail {subject} to {recipient} in {MailFolder}");
+    }
 }
 
 public class MailTests : IClassFixture<MailApi>
@@ -46,7 +62,7 @@ public class MailTests : IClassFixture<MailApi>
 
         await _api.Post("api/CoursePlanRegistration", new { CoursePlanCode = (int)plan["coursePlanCode"], EmployeeCode = 1 });
 
-        var mail = await Mail("ali@example.com");
+        var mail = await _api.Mail("ali@example.com");
         Assert.Contains("From: \"HR\" <hr@example.com>", mail);
         Assert.Contains("Subject: Registered for a course", mail);
         Assert.Contains($"<p>First aid from {from:yyyy-MM-dd}: Registered, by Ali</p>", mail);
@@ -65,24 +81,11 @@ public class MailTests : IClassFixture<MailApi>
         var invitation = await _api.Get($"api/CandidateInvitation/GetSendInvitation?jobApplyingStageCode=3&personalInterviewStageCode={stage}&userCode=7");
         await _api.Post("api/CandidateInvitation/PostSendInvitation", invitation);
 
-        var mail = await Mail("omar@example.com");
+        var mail = await _api.Mail("omar@example.com");
         Assert.Contains("To: \"Omar\" <omar@example.com>", mail);
         Assert.Contains("Subject: Your interview", mail);
         Assert.Contains("<p>Dear Omar, you are invited to the Interview stage</p>", mail);
         Assert.Equal("0", _api.Sql("AdditionalHR", "SELECT SendInvetation FROM Rec_JobApplyingStages WHERE JobApplyingStageCode = 3")?.ToString());
-    }
-
-    // The message the sink stored for a recipient (quoted-printable soft line breaks joined); the send may run on a thread of its own.
-    private async Task<string> Mail(string recipient)
-    {
-        for (var i = 0; i < 100; i++)
-        {
-            var mail = Directory.EnumerateFiles(_api.MailFolder).Select(File.ReadAllText).FirstOrDefault(m => m.Contains($"X-Envelope-To: {recipient}"));
-            if (mail != null)
-                return mail.Replace("=\r\n", "");
-            await Task.Delay(100);
-        }
-        throw new Xunit.Sdk.XunitException($"No mail to {recipient} in {_api.MailFolder}");
     }
 
     // The mail settings pointing at the sink, the branch, the language, the employee with his user, and the registration mail's template.
@@ -90,10 +93,7 @@ public class MailTests : IClassFixture<MailApi>
     {
         await _api.Get("api/CommonList/GetCoursePlanStatus");
         _api.Sql("DALTATO.ERP_Client", "INSERT OR IGNORE INTO Branches (BranchId, Name, DCenterFolderName) VALUES (1, 'Main', 'Main')");
-        _api.Sql("AdditionalHR", $@"INSERT OR IGNORE INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES
-                ('MailHost', '127.0.0.1', 1, 1, 1, 1), ('MailPort', '{_api.Sink.Port}', 1, 1, 1, 2), ('MailUserName', 'hr@example.com', 1, 1, 1, 3),
-                ('MailPassword', 'secret', 1, 1, 1, 4), ('MailSenderName', 'HR', 1, 1, 1, 5), ('FromAddress', 'hr@example.com', 1, 1, 1, 6), ('MailIsEnableSSL', 'True', 1, 1, 1, 7);
-            INSERT OR IGNORE INTO Languages (LanguageCode, Name, Arabic_Name) VALUES (1, 'English', 'انجليزي');
+        _api.Sql("AdditionalHR", _api.MailSettings, @"INSERT OR IGNORE INTO Languages (LanguageCode, Name, Arabic_Name) VALUES (1, 'English', 'انجليزي');
             INSERT OR IGNORE INTO Employees (EmployeeCode, Name, Arabic_Name, EMail, Active, LocationCode, BirthDate, ResignationDate) VALUES (1, 'Ali', 'علي', 'ali@example.com', 1, NULL, '1990-01-01', NULL);
             INSERT OR IGNORE INTO SecurityUser (SecurityUserCode, Name, Arabic_Name, EmployeeCode, IsActive, IsAdmin, IsEditable, RecieveEmailNotifications, RecruitResponsibleInterview, SecurityGroupCode, SecurityLevel) VALUES (1, 'ali', 'علي', 1, 1, 1, 1, 1, 0, 1, 1);
             INSERT OR IGNORE INTO EmailTemplate (EmailTemplateCode, Name, Arabic_Name, Subject, Body, MessageTemplate, EmailTemplateTypeCode, IsDefault) VALUES

@@ -15,24 +15,13 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
 
     public RecruitmentHiringTests(MailApi api) => _api = api;
 
-    // The message the sink stored for a recipient under a subject (quoted-printable soft line breaks joined).
-    private async Task<string> Mail(string recipient, string subject)
-    {
-        for (var i = 0; i < 50; i++, await Task.Delay(100))
-        {
-            var mail = Directory.EnumerateFiles(_api.MailFolder).Select(File.ReadAllText).FirstOrDefault(m => m.Contains($"X-Envelope-To: {recipient}") && m.Contains($"Subject: {subject}"));
-            if (mail != null) return mail.Replace("=\r\n", "");
-        }
-        throw new Xunit.Sdk.XunitException($"No mail '{subject}' to {recipient}");
-    }
-
     // What the ERP owns and no job here creates: the branch, a position, lookups, mail settings, e-mail templates and a user.
     private async Task SeedErp()
     {
         if (File.Exists(Path.Combine(_api.Folder, "AdditionalHR.db")) && _api.Sql("AdditionalHR", "SELECT COUNT(*) FROM Positions").Equals(1L)) return;
         await _api.Get("api/RecruitJob/GetOnlineJobs");
         _api.Sql("DALTATO.ERP_Client", "INSERT INTO Branches(BranchId, Name, Arabic_Name, DCenterFolderName) VALUES (1,'Main','رئيسي','DC1')");
-        _api.Sql("AdditionalHR", @"INSERT INTO Positions(PositionCode, Name, Arabic_Name) VALUES ('P1','Accountant','محاسب');
+        _api.Sql("AdditionalHR", _api.MailSettings, @"INSERT INTO Positions(PositionCode, Name, Arabic_Name) VALUES ('P1','Accountant','محاسب');
             INSERT INTO Contract(ContractCode, Name, Arabic_Name) VALUES (1,'Full time','دوام');
             INSERT INTO Country(CountryCode, Name, Arabic_Name) VALUES (1,'Egypt','مصر');
             INSERT INTO City(CityCode, Name, Arabic_Name, CountryCode) VALUES (1,'Cairo','القاهرة',1);
@@ -43,8 +32,6 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
             INSERT INTO Rec_ParameterType(ParameterTypeCode, Name, Arabic_Name, IsActive) VALUES (1,'Degree','درجة',1);
             INSERT INTO Rec_QuestionTemplate(QuestionTemplateCode, QuestionTypeCode, QuestionKind, QuestionDescription, QuestionDescription_Arabic, QuestionGrade, IsDefaultForNewJob, IsActive, IsDefaultForPMS, Audit_CreatedBy, Audit_CreationDate) VALUES (1,1,1,'Why us?','لماذا نحن',5,0,1,0,1,'2026-01-01');
             INSERT INTO Rec_ContactType(ContactTypeCode, Name, Arabic_Name) VALUES (1,'Mobile','جوال');
-            INSERT INTO ConfigParameter(ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES ('MailHost','127.0.0.1',1,1,1,1), ('MailPort','" + _api.Sink.Port + @"',1,1,1,2),
-                ('MailUserName','hr@example.com',1,1,1,3), ('MailPassword','secret',1,1,1,4), ('MailSenderName','HR',1,1,1,5);
             INSERT INTO EmailTemplateType(EmailTemplateTypeCode, AppModuleCode, Name, Arabic_Name, HaveUserAccount, IsEditable) VALUES (174,1,'Passed','نجح',0,0), (175,1,'Failed','رسب',0,0), (325,1,'Stage','مرحلة',0,0), (59,1,'Hired','تعيين',0,0), (46,1,'Offer','عرض',0,0);
             INSERT INTO EmailTemplate(EmailTemplateCode, Name, Arabic_Name, EmailTemplateTypeCode, Subject, Body, IsDefault, MessageTemplate) VALUES (1,'Passed','نجح',174,'Passed','Dear candidate',1,''), (2,'Hired','تعيين',59,'Hired','Welcome',1,''), (3,'Offer','عرض',46,'Offer','Our offer',1,''),
                 (4,'Failed','رسب',175,'Not passed','Sorry',1,''), (5,'Stage','مرحلة',325,'Interview stage','@Model.CandidateName is to be interviewed at the @Model.StageName stage, @Model.StageNumber of @Model.StageCount',1,'');
@@ -200,7 +187,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         Assert.Equal(1, (int)(await _api.Get($"api/RecruitmentDashboard/GetAcceptedAndRejectedStatistics/{job}")).First(s => (int)s["fieldCode"] == 2)["count"]);
         // Its mail, sent later, is marked on the application as the candidates' grid reads it.
         await _api.Post($"RecruitJobCandidates/SentEmailRecruitEvaluation?foreignerUserCode={candidate}&applyForJobCode={apply}&evaluationStatus=2", new { });
-        Assert.Contains("Sorry", await Mail("omar@example.com", "Not passed"));
+        Assert.Contains("Sorry", await _api.Mail("omar@example.com", "Not passed"));
         Assert.Equal(1L, _api.Sql("AdditionalHR", $"SELECT SendEmailEvalStatus FROM Rec_ApplyForJob WHERE ApplyForJobCode = {apply}"));
         Assert.Equal(apply, (int)(await _api.Get($"api/RecruitmentDashboard/GetCandidateAcceptedAndRejectedInJobs?srchFieldCode=2&srchRecruitJobCode={job}")).Single()["applyForJobCode"]);
 
@@ -238,7 +225,7 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
 
         await _api.Post("api/HireCandidates/SaveHiringDetails", new { ApplyForJobCode = apply, HireResult = true, HirinigDate = "2027-03-01", ForeignerUserCode = candidate, HirinigRequiredFiles = new[] { new { RecruitRequiredFileCode = file } } });
 
-        var mail = await Mail("nour@example.com", "Hired");
+        var mail = await _api.Mail("nour@example.com", "Hired");
         Assert.Contains("name=contract.txt", mail);
         Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("signed")), mail);
     }
@@ -251,8 +238,8 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
 
         await _api.Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = apply, RecruitJobCode = job, ForeignerUserCode = candidate, EvaluationStatus = 1, SendEmailEvalStatus = true } });
 
-        Assert.Contains("Dear candidate", await Mail("hala@example.com", "Passed"));
-        Assert.Contains("Hala is to be interviewed at the Sales interview stage, 1 of 1", await Mail("admin@example.com", "Interview stage"));
+        Assert.Contains("Dear candidate", await _api.Mail("hala@example.com", "Passed"));
+        Assert.Contains("Hala is to be interviewed at the Sales interview stage, 1 of 1", await _api.Mail("admin@example.com", "Interview stage"));
         Assert.Equal("Interview stage", _api.Sql("AdditionalHR", $"SELECT Subject FROM Notification WHERE EntityCode = {apply}"));
     }
 

@@ -327,9 +327,7 @@ public class TrainingMailTests : IClassFixture<MailApi>
     public async Task PublishingAPlanOfNamedEmployeesMailsThemOnly()
     {
         await TrainingTests.SeedErp(_api);
-        _api.Sql("AdditionalHR", $@"INSERT INTO ConfigParameter (ConfigKey, ConfigValue, ConfigCategoryCode, ConfigType, IsVisible, OrderNo) VALUES
-            ('MailHost', '127.0.0.1', 1, 1, 1, 1), ('MailPort', '{_api.Sink.Port}', 1, 1, 1, 2), ('MailUserName', 'hr@example.com', 1, 1, 1, 3),
-            ('MailPassword', 'secret', 1, 1, 1, 4), ('MailSenderName', 'HR', 1, 1, 1, 5), ('FromAddress', 'hr@example.com', 1, 1, 1, 6), ('MailIsEnableSSL', 'True', 1, 1, 1, 7)");
+        _api.Sql("AdditionalHR", _api.MailSettings);
         var categoryCode = (int)(await Post("api/CourseCategory", new { Name = "Sales", Arabic_Name = "مبيعات" }))["courseCategoryCode"];
         var courseCode = (int)(await Post("api/Course", new { Name = "Selling", Arabic_Name = "بيع", CourseCategoryCode = categoryCode, CourseLevel = 1 }))["courseCode"];
         var trainerCode = (int)(await Post("api/Trainer", new { Name = "Lina", Arabic_Name = "لينا" }))["trainerCode"];
@@ -342,8 +340,7 @@ public class TrainingMailTests : IClassFixture<MailApi>
 
         await Post("api/CoursePlan/ChangeCoursePlanStatus", plan);
 
-        for (var i = 0; i < 100 && !Directory.EnumerateFiles(_api.MailFolder).Any(); i++)
-            await Task.Delay(100);
+        await _api.Mail("mona@example.com");
         var mail = File.ReadAllText(Directory.EnumerateFiles(_api.MailFolder).Single());
         Assert.Contains("X-Envelope-To: mona@example.com\r\n", mail);
         Assert.Contains("Subject: Plan published", mail);
