@@ -18,13 +18,6 @@ public class TrainingApi : AdditionalHRApi
     public new Task<JToken> Post(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Post, url, body, expected, 5);
     public new Task<JToken> Put(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Put, url, body, expected, 5);
     public new Task<JToken> Delete(string url, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Delete, url, null, expected, 5);
-
-    // The Startup sets the stand-in's switch for the whole process; the tests that build contexts on SQL Server need it unset.
-    protected override void Dispose(bool disposing)
-    {
-        base.Dispose(disposing);
-        SqlServerStandIn.DatabaseSwitch.Provider = null;
-    }
 }
 
 public class TrainingTests : IClassFixture<TrainingApi>
