@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Backend.Tests;
 
-// The front end names the branch, whose folder holds the orientations' media.
+// The front end names the branch in every request; the branch's row says which folder under ErpPhysicalPath holds its files.
 public class BranchApi : AdditionalHRApi
 {
     protected override void ConfigureClient(HttpClient client)

@@ -4,15 +4,8 @@ using Xunit;
 
 namespace Backend.Tests;
 
-// The ERP front end names the branch in every request; the branch's row says which folder under ErpPhysicalPath holds its files.
-public class TrainingApi : AdditionalHRApi
+public class TrainingApi : BranchApi
 {
-    protected override void ConfigureClient(HttpClient client)
-    {
-        base.ConfigureClient(client);
-        client.DefaultRequestHeaders.Add("BranchId", "1");
-    }
-
     // The signed-in user is Ali's user 5, whose code is not his employee code 1.
     public new Task<JToken> Get(string url, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Get, url, null, expected, 5);
     public new Task<JToken> Post(string url, object body, HttpStatusCode expected = HttpStatusCode.OK) => Send(HttpMethod.Post, url, body, expected, 5);
