@@ -14,6 +14,12 @@ public class MailApi : AdditionalHRApi
         Sink.Start();
     }
 
+    protected override void Dispose(bool disposing)
+    {
+        base.Dispose(disposing);
+        Sink.Stop();
+    }
+
     protected override void ConfigureClient(HttpClient client)
     {
         base.ConfigureClient(client);
