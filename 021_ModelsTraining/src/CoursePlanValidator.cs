@@ -32,9 +32,9 @@ namespace Models.Training
             // Runs only when the minimum is at least 1; the minimum must not exceed DaysCount. NotEmpty on an int rejects 0.
             RuleFor(x => x.DaysCount).NotNull().NotEmpty().Must((x, _) => x.MinimumAttendanceDaysCount <= x.DaysCount).When(x => x.MinimumAttendanceDaysCount > 0).WithMessage(TrainingCommonRes.MinimumAttendanceDaysCountValidation);
 
-            // A null list counts as empty through ?.Any() == true. All four lists must be
-            // non-empty for IsForAllCompany to be forced false.
-            RuleFor(x => x.IsForAllCompany).Equal(false).When(x => (x.CoursePlanSections?.Any() == true && x.CoursePlanPositions?.Any() == true && x.CoursePlanLevels?.Any() == true && x.CoursePlanEmployees?.Any() == true)).WithMessage(TrainingCommonRes.IsForAllCompanyValidation);
+            // A null list counts as empty through ?.Any() == true. Any one non-empty list forces
+            // IsForAllCompany to be false.
+            RuleFor(x => x.IsForAllCompany).Equal(false).When(x => (x.CoursePlanSections?.Any() == true || x.CoursePlanPositions?.Any() == true || x.CoursePlanLevels?.Any() == true || x.CoursePlanEmployees?.Any() == true)).WithMessage(TrainingCommonRes.IsForAllCompanyValidation);
 
             // Listing any employee requires IsDependOnEmployee to be true.
             RuleFor(x => x.IsDependOnEmployee).Equal(true).When(x => x.CoursePlanEmployees?.Any() == true).WithMessage(TrainingCommonRes.IsDependOnEmployeeValidation);

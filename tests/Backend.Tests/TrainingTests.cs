@@ -258,6 +258,11 @@ public class TrainingTests : IClassFixture<TrainingApi>
         reversed["ToDate"] = DateTime.Today;
         invalid = await _api.Post("api/CoursePlan", reversed, HttpStatusCode.BadRequest);
         Assert.Contains("From date must not be after to date", invalid["errors"]["ToDate"].Values<string>());
+        _api.Sql("AdditionalHR", "INSERT OR IGNORE INTO Sections (SectionCode, Name, Arabic_Name) VALUES ('S1', 'Sales', 'مبيعات')");
+        var wholeCompany = Plan(courseCode, trainerCode, capacity: 1, waitingList: 0);
+        wholeCompany["CoursePlanSections"] = JArray.FromObject(new[] { new { SectionCode = "S1" } }); // a company-wide plan names a section
+        invalid = await _api.Post("api/CoursePlan", wholeCompany, HttpStatusCode.BadRequest);
+        Assert.Contains("The course plan cannot be for all the company when sections, positions, levels or employees are selected", invalid["errors"]["IsForAllCompany"].Values<string>());
         var planCode = (int)(await _api.Post("api/CoursePlan", Plan(courseCode, trainerCode, capacity: 1, waitingList: 0)))["coursePlanCode"];
         var session = new { CoursePlanCode = planCode, SessionDate = DateTime.Today.AddDays(30), FromTime = "09:00:00", ToTime = "10:00:00" };
         var sessionCode = (int)(await _api.Post("api/CoursePlanSession", session))["coursePlanSessionCode"];
