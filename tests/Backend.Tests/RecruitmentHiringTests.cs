@@ -174,10 +174,12 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         await _api.Get($"api/RecruitJob/PublishOnline?recruitJobCode={job}");
         Assert.Equal("This position is still active", (string)(await _api.Post("api/RecruitJob", NewJob(category, site, stage), HttpStatusCode.InternalServerError))["title"]);
 
-        // A CV's e-mail is kept once, and its validator wants the required fields.
+        // A CV's e-mail is kept once, when added and when edited, and its validator wants the required fields.
         var (cv, candidate) = await NewCv("Omar", "omar@example.com");
         Assert.Equal("Email already exists", (string)(await _api.Post("api/CVBank", new { Name = "Omar", Arabic_Name = "عمر", Email = "omar@example.com", PhoneNumber = "0511", IdentityNumber = "456", GenderCode = 1, BirthDate = "1990-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 }, HttpStatusCode.InternalServerError))["title"]);
         Assert.NotNull((await _api.Post("api/CVBank", new { Name = "Nada", Email = "nada@example.com" }, HttpStatusCode.BadRequest))["errors"]["BirthDate"]);
+        var (other, _) = await NewCv("Huda", "huda@example.com");
+        Assert.Equal("Email already exists", (string)(await _api.Put("api/CVBank", new { RecruitEmployeeCode = other, Name = "Huda", Arabic_Name = "هدى", Email = "omar@example.com", PhoneNumber = "0522", IdentityNumber = "789", GenderCode = 2, BirthDate = "1995-01-01", CityCode = 1, CountryCode = 1, MaritalCode = 1, NationalityCode = 1 }, HttpStatusCode.InternalServerError))["title"]);
 
         // A job with an application cannot be deleted; a failed evaluation is counted and listed by the dashboard.
         await _api.Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = job });

@@ -236,7 +236,7 @@ namespace BLL.Recruitment.AppServices
 
 		private int SaveForeignerUser(RecruitEmployeeDto model)
 		{
-			int emailCount = _unitOfWork.ForeignerUsersRepository.GetAllQueryable().Where(f => f.Email == model.Email).Count();
+			int emailCount = _unitOfWork.ForeignerUsersRepository.GetAllQueryable().Where(f => f.Email == model.Email && f.ForeignerUserCode != model.ForeignerUserCode).Count();
 
 			ForeignerUser foreignerUser = new ForeignerUser
 			{
@@ -256,7 +256,7 @@ namespace BLL.Recruitment.AppServices
 
 			if (model.ForeignerUserCode > 0)
 			{
-				if (emailCount > 1)
+				if (emailCount > 0)
 				{
 					throw new CustomException(RecruitmentCommonRes.MsgEmailIsExist);
 				}
