@@ -351,7 +351,11 @@ namespace BLL.Recruitment.AppServices
 				return userImage;
 			}
 			var FileUrl = userImage.TrimStart('/', '\\');
-			var physicalPhotoPath = Path.Combine(ApplicationContext.AppConfiguration.ErpPhysicalPath, FileUrl);
+			var physicalPhotoPath = Path.GetFullPath(Path.Combine(ApplicationContext.AppConfiguration.ErpPhysicalPath, FileUrl));
+			if (!physicalPhotoPath.StartsWith(Path.GetFullPath(ApplicationContext.AppConfiguration.ErpPhysicalPath + "/"), StringComparison.Ordinal))
+			{
+				throw new UnauthorizedAccessException();
+			}
 			Byte[] bytes = File.ReadAllBytes(physicalPhotoPath);
 			String file = Convert.ToBase64String(bytes);
 			return "data:image/gif;base64," + file;
