@@ -368,8 +368,8 @@ namespace BLL.Recruitment.AppServices
 				return;
 			}
 			var FileUrl = userImage.TrimStart('/', '\\');
-			var physicalPhotoPath = Path.Combine(ApplicationContext.AppConfiguration.ErpPhysicalPath, FileUrl);
-			if (File.Exists(physicalPhotoPath))
+			var physicalPhotoPath = Path.GetFullPath(Path.Combine(ApplicationContext.AppConfiguration.ErpPhysicalPath, FileUrl));
+			if (physicalPhotoPath.StartsWith(Path.GetFullPath(ApplicationContext.AppConfiguration.ErpPhysicalPath + "/"), StringComparison.Ordinal) && File.Exists(physicalPhotoPath))
 			{
 
 				File.Delete(physicalPhotoPath);
