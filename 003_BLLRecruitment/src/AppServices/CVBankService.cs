@@ -207,6 +207,7 @@ namespace BLL.Recruitment.AppServices
 
 		public int SaveOfflineCv(RecruitEmployeeDto model, int actionBy)
 		{
+			model.CVFilePath = Path.GetFileName(model.CVFilePath);
 			var RecruitEmployee = _mapper.Map<RecruitEmployee>(model);
 
 			if (model.RecruitEmployeeCode > 0)
