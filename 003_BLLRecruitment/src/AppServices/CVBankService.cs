@@ -207,6 +207,7 @@ namespace BLL.Recruitment.AppServices
 
 		public int SaveOfflineCv(RecruitEmployeeDto model, int actionBy)
 		{
+			model.CVFilePath = Path.GetFileName(model.CVFilePath);
 			var RecruitEmployee = _mapper.Map<RecruitEmployee>(model);
 
 			if (model.RecruitEmployeeCode > 0)
@@ -236,7 +237,7 @@ namespace BLL.Recruitment.AppServices
 
 		private int SaveForeignerUser(RecruitEmployeeDto model)
 		{
-			int emailCount = _unitOfWork.ForeignerUsersRepository.GetAllQueryable().Where(f => f.Email == model.Email).Count();
+			int emailCount = _unitOfWork.ForeignerUsersRepository.GetAllQueryable().Where(f => f.Email == model.Email && f.ForeignerUserCode != model.ForeignerUserCode).Count();
 
 			ForeignerUser foreignerUser = new ForeignerUser
 			{
@@ -256,7 +257,7 @@ namespace BLL.Recruitment.AppServices
 
 			if (model.ForeignerUserCode > 0)
 			{
-				if (emailCount > 1)
+				if (emailCount > 0)
 				{
 					throw new CustomException(RecruitmentCommonRes.MsgEmailIsExist);
 				}
@@ -351,7 +352,11 @@ namespace BLL.Recruitment.AppServices
 				return userImage;
 			}
 			var FileUrl = userImage.TrimStart('/', '\\');
-			var physicalPhotoPath = Path.Combine(ApplicationContext.AppConfiguration.ErpPhysicalPath, FileUrl);
+			var physicalPhotoPath = Path.GetFullPath(Path.Combine(ApplicationContext.AppConfiguration.ErpPhysicalPath, FileUrl));
+			if (!physicalPhotoPath.StartsWith(Path.GetFullPath(ApplicationContext.AppConfiguration.ErpPhysicalPath + "/"), StringComparison.Ordinal))
+			{
+				throw new UnauthorizedAccessException();
+			}
 			Byte[] bytes = File.ReadAllBytes(physicalPhotoPath);
 			String file = Convert.ToBase64String(bytes);
 			return "data:image/gif;base64," + file;
@@ -364,8 +369,8 @@ namespace BLL.Recruitment.AppServices
 				return;
 			}
 			var FileUrl = userImage.TrimStart('/', '\\');
-			var physicalPhotoPath = Path.Combine(ApplicationContext.AppConfiguration.ErpPhysicalPath, FileUrl);
-			if (File.Exists(physicalPhotoPath))
+			var physicalPhotoPath = Path.GetFullPath(Path.Combine(ApplicationContext.AppConfiguration.ErpPhysicalPath, FileUrl));
+			if (physicalPhotoPath.StartsWith(Path.GetFullPath(ApplicationContext.AppConfiguration.ErpPhysicalPath + "/"), StringComparison.Ordinal) && File.Exists(physicalPhotoPath))
 			{
 
 				File.Delete(physicalPhotoPath);
