@@ -179,7 +179,10 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         var planning = (int)types.First(t => (int)t["competencyCode"] == 321)["competencyTypeSettingCode"];
         Assert.Equal(2, (await _api.Get(url + $"GetCompetencyTypeSettingDetail?competencyTypeSettingCode={planning}"))["competencyTypeSettingDetails"].Count());
         for (var i = 0; i < 2; i++) await _api.Post(url + "SaveCompetencyManagerEvaluationSettingDetail", new[] { new { AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
-        Assert.Equal(2L, await Seed("SELECT COUNT(*) FROM CompetencyTypeSettingDetails WHERE EvaluationTypeCode = 2"));
+        // Saved again with a stored row's code, the rows are stored anew under the caller.
+        var stored = (long)await Seed("SELECT MIN(CompetencyTypeSettingDetailCode) FROM CompetencyTypeSettingDetails WHERE EvaluationTypeCode = 2");
+        await _api.Post(url + "SaveCompetencyManagerEvaluationSettingDetail", new[] { new { CompetencyTypeSettingDetailCode = stored, AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
+        Assert.Equal(2L, await Seed("SELECT COUNT(*) FROM CompetencyTypeSettingDetails WHERE EvaluationTypeCode = 2 AND CreatedBy = 1"));
         await _api.Post(url + "SaveCompetencyTypeSettingDetail", new[] { new { CompetencyTypeSettingCode = planning, EvaluationTypeCode = 1, EffectInEvaluation = true }, new { CompetencyTypeSettingCode = planning, EvaluationTypeCode = 2, EffectInEvaluation = true } });
         var details = (await _api.Get(url + $"GetCompetencyTypeSettingDetail?competencyTypeSettingCode={planning}"))["competencyTypeSettingDetails"];
         Assert.All(details, d => Assert.True((bool)d["isSelected"]));
@@ -320,7 +323,9 @@ public class PMSApiCompetencyTests : IClassFixture<PMSApi>
         var types = (await _api.Get($"api/CompetencySetting/GetCompetencyTypeSetting?competencySettingCode={setting}"))["competencyTypeSettings"];
         Assert.Equal(new[] { 321, 322 }, types.Select(t => (int)t["competencyCode"]));
         for (var i = 0; i < 2; i++) await _api.Post("api/CompetencySetting/SaveCompetencyManagerEvaluationSettingDetail", new[] { new { AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
-        Assert.Equal(2L, await PMSCompetencyTests.Seed(_api, "PMS", "SELECT COUNT(*) FROM CompetencyTypeSettingDetails WHERE EvaluationTypeCode = 2"));
+        var stored = (long)await PMSCompetencyTests.Seed(_api, "PMS", "SELECT MIN(CompetencyTypeSettingDetailCode) FROM CompetencyTypeSettingDetails WHERE EvaluationTypeCode = 2");
+        await _api.Post("api/CompetencySetting/SaveCompetencyManagerEvaluationSettingDetail", new[] { new { CompetencyTypeSettingDetailCode = stored, AppraisalSettingDetailCode = 301, EvaluationTypeCode = 2, EffectInEvaluation = true } });
+        Assert.Equal(2L, await PMSCompetencyTests.Seed(_api, "PMS", "SELECT COUNT(*) FROM CompetencyTypeSettingDetails WHERE EvaluationTypeCode = 2 AND CreatedBy = 1"));
         var detail = (int)(await _api.Get($"api/CompetencySetting/GetCompetencyTypeSettingDetail?competencyTypeSettingCode={(int)types[0]["competencyTypeSettingCode"]}"))["competencyTypeSettingDetails"].First(d => (bool)d["isSelected"])["competencyTypeSettingDetailCode"];
         await _api.Post("api/CompetencyManagerEvaluation/SaveAllCompetencyManagerEvaluation", new { AppraisalSettingDetailCode = 301, ManagerEvaluatorType = 1, CompetencyManagerHierarchies = new[] { new { UserTypeCode = 2 } } });
         var read = await _api.Get($"api/CompetencyManagerEvaluation/GetCompetencyManagerEvaluation?competencyTypeSettingDetailCode={detail}");

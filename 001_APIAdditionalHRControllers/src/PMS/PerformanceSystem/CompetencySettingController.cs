@@ -274,11 +274,16 @@ namespace API.AdditionalHR.Controllers.PMS.PerformanceSystem
         [Route("SaveCompetencyManagerEvaluationSettingDetail")]
         public async Task<IActionResult> SaveCompetencyManagerEvaluationSettingDetail([FromBody] List<Models.PMS.PerformanceSystem.CompetencyTypeSettingManagerDetailDto> valueList)
         {
-            // Only new rows (null or zero code) are stamped here; there is no Modify branch, so
-            // existing rows reach the service with the audit from the request body.
+            // New rows (null or zero code) get Create audit; existing rows get both stamps, as the
+            // service stores every item's rows anew from its creation stamp.
             foreach (var item in valueList.Where(p => p.CompetencyTypeSettingDetailCode == null || p.CompetencyTypeSettingDetailCode == 0).ToList())
             {
                 item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.CreationProperties);
+            }
+
+            foreach (var item in valueList.Where(p => p.CompetencyTypeSettingDetailCode != null && p.CompetencyTypeSettingDetailCode > 0).ToList())
+            {
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, FillOptions.AllProperties);
             }
 
             try

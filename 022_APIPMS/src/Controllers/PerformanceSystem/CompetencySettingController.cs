@@ -217,6 +217,11 @@ namespace API.PMS.Controllers.PerformanceSystem
                 item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate);
             }
 
+            foreach (var item in valueList.Where(p => p.CompetencyTypeSettingDetailCode != null && p.CompetencyTypeSettingDetailCode > 0).ToList())
+            {
+                item.Audit = CreateModifyDto.CreateFactory(ActionBy, ActionDate, SharedKernel.Global.FillOptions.AllProperties);
+            }
+
             try
             {
                 _competencyTypeSettingDetailAppService.LogData = LogData.CreateLogData(IPAddress, ActionBy, MenuCode, WinUserName, IsAuditingDataEnabled);
