@@ -112,7 +112,7 @@ namespace SharedKernel.BLL
             Dictionary<string, byte[]> filesDictionary = new Dictionary<string, byte[]>();
             // A repeated file name makes Dictionary.Add throw ArgumentException.
             fileNames.ForEach(
-                fileName => filesDictionary.Add(fileName, localStorageManagement.ReadFile(directoryPath, code.ToString(stringCodeFormat), fileName))
+                fileName => filesDictionary.Add(fileName, localStorageManagement.ReadFile(Path.Combine(directoryPath, code.ToString(stringCodeFormat)), fileName))
                 );
 
             return filesDictionary;
