@@ -31,8 +31,8 @@ namespace Migrations.PMS.Migrations
                 {
                     CalculationMethodCode = table.Column<int>(type: "int", nullable: false)
                         .Annotation("SqlServer:Identity", "1, 1"),
-                    EnglishName = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
-                    ArabicName = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false)
+                    Name = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false),
+                    Arabic_Name = table.Column<string>(type: "nvarchar(150)", maxLength: 150, nullable: false)
                 },
                 constraints: table =>
                 {
