@@ -14,15 +14,15 @@ namespace Migrations.PMS.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Existing KPIElements rows receive 0 here, because a non-null column added to a
-            // populated table needs a value for every row.
+            // Existing KPIElements rows receive 1, the first method the seed below inserts, because
+            // a non-null column added to a populated table needs a value for every row.
             migrationBuilder.AddColumn<int>(
                 name: "CalculationMethodCode",
                 schema: "PMS",
                 table: "KPIElements",
                 type: "int",
                 nullable: false,
-                defaultValue: 0);
+                defaultValue: 1);
 
             migrationBuilder.CreateTable(
                 name: "KPICalculationMethods",
@@ -38,6 +38,9 @@ namespace Migrations.PMS.Migrations
                 {
                     table.PrimaryKey("PK_KPICalculationMethods", x => x.CalculationMethodCode);
                 });
+
+            // Seeding runs once the table exists and before the foreign key below checks the rows.
+            migrationBuilder.Sql(InsertQuery.GetInsertQueryForKPICalculationMethods());
 
             // Indexes the referencing column so lookups and the delete check on the principal
             // table avoid scanning KPIElements.
@@ -58,9 +61,6 @@ namespace Migrations.PMS.Migrations
                 principalTable: "KPICalculationMethods",
                 principalColumn: "CalculationMethodCode",
                 onDelete: ReferentialAction.Restrict);
-            
-            // Seeding runs last, once the table and its constraints exist.
-            migrationBuilder.Sql(InsertQuery.GetInsertQueryForKPICalculationMethods());
         }
 
         /// <inheritdoc />
