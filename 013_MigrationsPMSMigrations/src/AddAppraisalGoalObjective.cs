@@ -15,9 +15,9 @@ namespace Migrations.PMS.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Existing rows receive 0 here because the column is non-nullable. The foreign key
-            // added at the end of Up validates those rows, so the migration only succeeds if
-            // Evaluations holds a row with EvaluationCode 0 or this table is empty.
+            // Existing rows receive 0 here because the column is non-nullable; the update below
+            // gives each the evaluation of its appraisal setting, as the goal setting service does
+            // on save, so the foreign key added at the end of Up finds a match for every row.
             migrationBuilder.AddColumn<int>(
                 name: "EvaluationCode",
                 schema: "PMS",
@@ -25,6 +25,8 @@ namespace Migrations.PMS.Migrations
                 type: "int",
                 nullable: false,
                 defaultValue: 0);
+
+            migrationBuilder.Sql("UPDATE d SET d.EvaluationCode = s.EvaluationCode FROM [PMS].[AppraisalGoalSettingDetails] d INNER JOIN [PMS].[AppraisalGoalSettings] g ON g.AppraisalGoalSettingCode = d.AppraisalGoalSettingCode INNER JOIN [PMS].[AppraisalSettings] s ON s.AppraisalSettingCode = g.AppraisalSettingCode");
 
             // Tables are created parent first: objectives, then details, then KPIs. Each foreign
             // key needs its principal table to exist already, so reordering these calls breaks the
@@ -205,7 +207,7 @@ namespace Migrations.PMS.Migrations
                 column: "AppraisalGoalSettingDetailCode");
 
             // This foreign key is added last, after the column and its index exist. It checks
-            // every existing row, including those defaulted to 0 above, so it fails if any
+            // every existing row, including those updated above, so it fails if any
             // EvaluationCode has no match in Evaluations.
             migrationBuilder.AddForeignKey(
                 name: "FK_AppraisalGoalSettingDetails_Evaluations_EvaluationCode",
