@@ -261,7 +261,9 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         await _api.Post("api/JobOffer/SaveJobOffer", second);
         Assert.Equal(2, (await _api.Get($"api/JobOffer/GetJobOffer?recruitJobCode={job}&foreignerUserCode={candidate}")).Select(o => (int)o["jobOfferCode"]).Distinct().Count());
 
-        var details = await _api.Get($"api/JobOffer/CandidateDetails?foreignerUserCode={candidate}&recruitJobCode={job}");
+        var detailsUrl = $"api/JobOffer/CandidateDetails?foreignerUserCode={candidate}&recruitJobCode={job}";
+        var details = await _api.Get(detailsUrl);
+        await _api.Send(HttpMethod.Get, detailsUrl, expected: HttpStatusCode.Unauthorized, userCode: 0);
         Assert.Equal("0555", (string)details["recruitEmployeeContacts"].Single()["contactValue"]);
         Assert.Equal($"http://127.0.0.1:5080/_DC/DC1/Recruitment/PersonalData/{cv:0000000}/cv.pdf", (string)details["recruitEmployee"]["cvFilePathUrl"]);
     }

@@ -201,6 +201,7 @@ public class JobOfferController : DALTATOControllerBaseController
         }
     }
 
+    [DALTATOPermissionAction(5072)]
     [Route("CandidateDetailsWithGeneralQuestion")]
     [HttpGet]
     public async Task<IActionResult> CandidateDetailsWithGeneralQuestion(int foreignerUserCode,
@@ -217,6 +218,7 @@ public class JobOfferController : DALTATOControllerBaseController
         }
     }
 
+    [DALTATOPermissionAction(5072)]
     [Route("CandidateDetails")]
     [HttpGet]
     public async Task<IActionResult> CandidateDetails(int foreignerUserCode,
