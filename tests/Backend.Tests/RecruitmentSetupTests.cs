@@ -136,6 +136,7 @@ public class RecruitmentSetupTests : IClassFixture<AdditionalHRApi>
 
         var clash = await _api.Post("api/JobOfferParameter", Parameter("Food", 1), HttpStatusCode.InternalServerError);
         Assert.Equal("Order number already exists", (string)clash["title"]);
+        await _api.Put($"api/JobOfferParameter/{transport}", Parameter("Transport", 2));
         await _api.Delete($"api/JobOfferParameter/{housing}");
         await _api.Get($"api/JobOfferParameter/{housing}", HttpStatusCode.InternalServerError);
     }

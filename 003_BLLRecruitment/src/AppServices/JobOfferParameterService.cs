@@ -83,11 +83,12 @@ namespace BLL.Recruitment.AppServices
         public int Save(JobOfferParameterDto model, int id = 0)
         {
             _unitOfWork.LogData = LogData;
+            if (id != 0) model.JobOfferParameterCode = id;
 
             var entity = _mapper.Map<JobOfferParameter>(model);
 
-            // Validation runs against the mapped entity, before the id is set. On edit, the code
-            // it compares is whatever the model carried, not id.
+            // Validation runs against the mapped entity. On edit, the code it compares is the
+            // route id, so the edited row is not matched with itself.
             ValidateEntity(entity);
 
             if (id == 0)
