@@ -241,6 +241,17 @@ public class RecruitmentHiringTests : IClassFixture<MailApi>
         Assert.Contains("Dear candidate", await _api.Mail("hala@example.com", "Passed"));
         Assert.Contains("Hala is to be interviewed at the Sales interview stage, 1 of 1", await _api.Mail("admin@example.com", "Interview stage"));
         Assert.Equal("Interview stage", _api.Sql("AdditionalHR", $"SELECT Subject FROM Notification WHERE EntityCode = {apply}"));
+
+        // A job opened with no interview stages still mails the passed candidate his result.
+        var (category, site, stage) = await SetUp("Retail", "Kiosk", false);
+        var bare = JObject.FromObject(NewJob(category, site, stage));
+        bare.Remove("RecruitJobStages");
+        var bareJob = (int)(await _api.Post("api/RecruitJob", bare))["recruitJobCode"];
+        var (cv, rana) = await NewCv("Rana", "rana@example.com");
+        await _api.Post("api/UndeclaredPosition/ApplyForJobOfUndeclaredPosition", new { RecruitEmployeeCode = cv, RecruitJobCode = bareJob });
+        var bareApply = (int)(await _api.Get($"api/RecruitJob/GetApplyForJobListByRecruitJobCode?recruitJobCode={bareJob}")).Single()["applyForJobCode"];
+        await _api.Post("RecruitJobCandidates", new[] { new { ApplyForJobCode = bareApply, RecruitJobCode = bareJob, ForeignerUserCode = rana, EvaluationStatus = 1, SendEmailEvalStatus = true } });
+        Assert.Contains("Dear candidate", await _api.Mail("rana@example.com", "Passed"));
     }
 
     [Fact]

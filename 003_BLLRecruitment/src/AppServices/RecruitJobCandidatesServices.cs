@@ -272,11 +272,11 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
 
         IList<RecruitJobStages> lstRecruitJobStages = _unitOfWork.RecruitJobStagesRepository.GetRecruitJobStagesByJobCode(recruitJobCode);
 
-        // StepNumber 1 is the first interview stage. If the job has no such stage, entity is null
-        // and the next line throws.
+        // StepNumber 1 is the first interview stage. If the job has no such stage, entity is null,
+        // no stage is read and only the candidate's mail goes out.
         var entity = lstRecruitJobStages.Where(x => x.StepNumber == 1).FirstOrDefault();
 
-        var personalInterviewStag = _unitOfWork.PersonalInterviewStagesRepository.GetById(entity.PersonalInterviewStageCode);
+        var personalInterviewStag = entity == null ? null : _unitOfWork.PersonalInterviewStagesRepository.GetById(entity.PersonalInterviewStageCode);
         EmailTemplate emailTemplate = _unitOfWork.EmailTemplateLevelRepository.GetEmailTemplate((int)emailTemplateCode, null, lstRecruitJobCandidates.GeneralTypeCode);
 
 
@@ -296,7 +296,7 @@ public class RecruitJobCandidatesServices : CommonFunctionsService, IRecruitJobC
 
 
 
-        if (emailTemplateCode == EmailTemplateCodes.EvaluationStatusSuccess && !string.IsNullOrEmpty(entity.UserCodeResponsibleInterview) && !personalInterviewStag.NeedInvatition)
+        if (emailTemplateCode == EmailTemplateCodes.EvaluationStatusSuccess && !string.IsNullOrEmpty(entity?.UserCodeResponsibleInterview) && !personalInterviewStag.NeedInvatition)
         {
             var recruitModel = _unitOfWork.RecruitJobRepository.GetById(recruitJobCode);
             var recruitJob = _mapper.Map<RecruitJobDto>(recruitModel);
