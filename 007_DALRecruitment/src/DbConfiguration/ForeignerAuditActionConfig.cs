@@ -30,7 +30,7 @@ namespace DAL.Recruitment.DbConfiguration
         public void Configure(EntityTypeBuilder<ForeignerAuditAction> builder)
         {
 
-            builder.HasKey(e => e.ForeignerUserCode)
+            builder.HasKey(e => e.AuditID)
 ;
 
 
