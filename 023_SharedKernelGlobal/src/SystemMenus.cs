@@ -29,10 +29,6 @@ namespace SharedKernel.Global {
         UserTypes=176,
         ConditionsAndQualificationscategories=217,
         Reports=233,
-        /// <summary>
-        /// Shares 338 with NewJobRequestSignature; conversion from the number gives back only one
-        /// of the two names.
-        /// </summary>
         News=338,
         CategoryTask=403,
         Task=404,
@@ -116,10 +112,7 @@ namespace SharedKernel.Global {
         TransferRequest=335,
         TransferRequestSignature=336,
         NewJobRequest=237,
-        /// <summary>
-        /// Shares 338 with News, not the 238 that the NewJobRequest pair at 237 would suggest.
-        /// </summary>
-        NewJobRequestSignature=338,
+        NewJobRequestSignature=238,
         MonthlyEffectsRequest=239,
         MonthlyEffectsRequestSignature=240,
         BonusType=241,
