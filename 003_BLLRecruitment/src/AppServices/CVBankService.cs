@@ -355,7 +355,7 @@ namespace BLL.Recruitment.AppServices
 			var physicalPhotoPath = Path.GetFullPath(Path.Combine(ApplicationContext.AppConfiguration.ErpPhysicalPath, FileUrl));
 			if (!physicalPhotoPath.StartsWith(Path.GetFullPath(ApplicationContext.AppConfiguration.ErpPhysicalPath + "/"), StringComparison.Ordinal))
 			{
-				throw new UnauthorizedAccessException();
+				throw new CustomException(RecruitmentCommonRes.NotExistdata);
 			}
 			Byte[] bytes = File.ReadAllBytes(physicalPhotoPath);
 			String file = Convert.ToBase64String(bytes);
