@@ -304,6 +304,10 @@ public class PMSCompetencyTests : IClassFixture<AdditionalHRApi>
         await _api.Post(save, null);
         Assert.Equal(PerformanceSystemCommonRes.MsgCantSaveHaveClosedEvaluation, (string)(await _api.Post(save, null, HttpStatusCode.InternalServerError))["title"]);
 
+        // With two evaluators to start the signatures, Omar submitting his own evaluation twice counts once.
+        await Seed("UPDATE ConfigParameter SET ConfigValue = '2' WHERE ConfigKey = 'EvaluatorNumStartCompetencySignature'");
+        for (var i = 0; i < 2; i++) await _api.Send(HttpMethod.Post, evaluate + "SaveEmployeeCompetencyEvaluation", evaluation with { EmployeeCode = 312, Type = 2 }, userCode: 301);
+        Assert.Equal("0 1", (string)await Seed("SELECT Status || ' ' || CountEvaluatorSubmited FROM CompetencyApprovals WHERE EmployeeCode = 312"));
     }
 }
 

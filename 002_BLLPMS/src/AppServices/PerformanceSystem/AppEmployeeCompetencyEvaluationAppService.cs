@@ -565,6 +565,21 @@ public partial class AppEmployeeCompetencyEvaluationAppService(IUnitOfWork unitO
 
         if (competencyApproval != null)
         {
+            // An evaluator is counted once: his submit again on an open approval that the employee's
+            // opinion did not send back leaves the count as it is.
+            if (competencyApproval.Status == 0 && competencyApproval.EmpOpinionStatus != 2 &&
+                unitOfWork.CompetencyElementEvaluationRepo.GetAllQueryable()
+                    .Where(p => p.EvaluationBy == actionBy && p.Submit)
+                    .Where(p => p.CompetencyEvaluation.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation
+                        .EmployeeCode == competencyEvaluation.EmployeeCode)
+                    .Where(p => p.CompetencyEvaluation.CompetencyTypeEvaluation.AppraisalEmployeeSubEvaluation
+                        .AppraisalEmployeeperiod.AppraisalperiodCode == competencyEvaluation.PeriodCode)
+                    .Any(p => p.CompetencyEvaluation.CompetencyTypeSetting.CompetencySetting
+                        .AppraisalSettingDetailCode == competencyEvaluation.AppraisalSettingDetailCode))
+            {
+                return;
+            }
+
             var countEvaluatorSubmited = competencyApproval.CountEvaluatorSubmited;
             // The count is incremented before the comparison. For example, with a threshold of 3
             // and 2 previous submits, this submit makes 3 and starts the signature track.
